@@ -1,0 +1,615 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Forms;
+using Microsoft.Windows.Controls.Ribbon;
+using DataRow = System.Data.DataRow;
+using DataView = System.Data.DataView;
+using MidasLib;
+using ListBox = System.Windows.Controls.ListBox;
+using Window = System.Windows.Window;
+using Clipboard = System.Windows.Clipboard;
+using Point = System.Windows.Point;
+using Binding = System.Windows.Data.Binding;
+using BindingMode = System.Windows.Data.BindingMode;
+using System.Data.SqlServerCe;
+using Midas.OkienkaDialogowe;
+
+namespace Midas
+{
+    /// <summary>
+    /// Interaction logic for MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : RibbonWindow
+    {
+        #region Raporty
+        private void OnPracownicyWykazUrlopow(object sender, EventArgs e)
+        {
+            WindowWybierzDetaleRaportowe okno = new WindowWybierzDetaleRaportowe(0);
+            okno.ShowDialog();
+            if (okno.output != -1)
+            {
+                // The yearly list covers the chosen year from 1 January; adding 11 months and 30
+                // days gives 31 December, e.g. 2020-01-01 becomes 2020-12-31.
+                DateTime start = DateTime.Parse(okno.output.ToString() + "-01-01", ci);
+                DateTime stop = start.AddMonths(11).AddDays(30);
+
+                ListaUrlopowDlaWszystkichKierowcow(modulPlacowy.listaKierowcow, start, stop);
+
+                ReportListaWszystkichUrlopow showCar = new ReportListaWszystkichUrlopow();
+                showCar.DataSource = ewidencja.Urlopy;
+
+                if (firma.nazwa == null) firma.nazwa = "";
+                showCar.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
+                showCar.ReportParameters["NIPFirmy"].Value = firma.nIP;
+                showCar.ReportParameters["IsDemo"].Value = isDemo;
+                showCar.ReportParameters["Data"].Value = DateTime.Now.ToString("yyyy-MM-dd");
+                // The Rok parameter is last year relative to today, not the year chosen in the
+                // dialog.
+                showCar.ReportParameters["Rok"].Value = DateTime.Now.AddYears(-1).Year;
+
+                WindowReportViewer report = new WindowReportViewer(showCar);
+                report.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                report.Owner = this;
+                report.ShowDialog();
+                this.Focus();
+            }
+        }
+        private void OnPracownicyWypowiedzenie(object sender, EventArgs e)
+        {
+            WindowWarunkiWypowiedzenia warunki = new WindowWarunkiWypowiedzenia();
+            warunki.Owner = this;
+            warunki.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            warunki.Begin();
+            warunki.ShowDialog();
+
+            // These values are read before the save flag is checked, so the date picker and list
+            // must have a selection even when the dialog is cancelled, or this throws.
+            DateTime data = warunki.dtpWypowiedzenieOd.SelectedDate.Value;
+            string okres = warunki.listaOkresowWypowiedzenia[warunki.lbxOkresWypowiedzenia.SelectedIndex].ToString();
+            string powody = warunki.txtPowodWypowiedzenia.Text;
+            string podstawa = warunki.txtPodstawaPrawna.Text;
+            if (warunki.save == true)
+            {
+                ReportWypowiedzenieUmowyOPrace report = new ReportWypowiedzenieUmowyOPrace();
+
+                report.ReportParameters["Firma"].Value = firma.nazwa;
+                // The flat number joins the house number with "/" only when it is non-empty, e.g.
+                // "Ulica 5/2".
+                if(firma.numerLokalu=="")
+                    report.ReportParameters["FirmaAdres"].Value = firma.ulica + " " + firma.numer + " " + firma.kod + " " + firma.miasto;
+                else 
+                    report.ReportParameters["FirmaAdres"].Value = firma.ulica + " " + firma.numer + "/" + firma.numerLokalu + " " + firma.kod + " " + firma.miasto;
+                report.ReportParameters["FirmaRegon"].Value = firma.rEGON;
+                report.ReportParameters["FirmaNip"].Value = firma.nIP;
+                report.ReportParameters["Data"].Value = data.ToString("yyyy-MM-dd");
+                report.ReportParameters["DataZawarcia"].Value =modulPlacowy.kierowcaAktywny.umowa.dataZawarcia.ToString("yyyy-MM-dd");
+                report.ReportParameters["OkresWypowiedzenia"].Value = okres;
+                report.ReportParameters["DataKoncaWypowiedzenia"].Value = Pomocnicze.dataKoncaWypowiedzenia(okres, data);
+                report.ReportParameters["Powod"].Value = powody;
+                report.ReportParameters["PodstawaPrawna"].Value = podstawa;
+                report.ReportParameters["MiastoSadu"].Value = " ";
+
+                report.ReportParameters["Pracownik"].Value = modulPlacowy.kierowcaAktywny.imie + " " + modulPlacowy.kierowcaAktywny.nazwisko;
+                if (modulPlacowy.kierowcaAktywny.nrLokalu == "")
+                    report.ReportParameters["Ulica"].Value = modulPlacowy.kierowcaAktywny.ulica + " " + modulPlacowy.kierowcaAktywny.nrDomu;
+                else
+                    report.ReportParameters["Ulica"].Value = modulPlacowy.kierowcaAktywny.ulica + " " + modulPlacowy.kierowcaAktywny.nrDomu + "/" + modulPlacowy.kierowcaAktywny.nrLokalu;
+                report.ReportParameters["Plec"].Value = Pomocnicze.zPESELnaplec(modulPlacowy.kierowcaAktywny.pesel);
+                report.ReportParameters["KodMiasto"].Value = modulPlacowy.kierowcaAktywny.kod + " " + modulPlacowy.kierowcaAktywny.miasto;
+
+
+                WindowReportViewer report2 = new WindowReportViewer(report);
+                report2.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                report2.Owner = this;
+                report2.ShowDialog(); ;
+
+                this.Focus();
+            }
+
+        }
+
+        private void OnPracownicyZestawienieDoGUSZ03(object sender, EventArgs e)
+        {
+            WindowWyborKwartalu window = new WindowWyborKwartalu();
+            window.ShowDialog();
+            if (window.save == true)
+            {
+                generujZestawienieDoGUSZ03(window.Rok, window.Kwartal, modulPlacowy.listaKierowcow);
+
+            }
+        }
+
+        private void OnPracownicySwiadectwoPracy(object sender, EventArgs e)
+        {
+            btnSwiadectwoPracy_Click(null, null);
+        }
+
+        private void OnPracownicyUmowa(object sender, EventArgs e)
+        {
+            Button_Click(null, null);
+        }
+
+        private void OnPracownicyZaswiadczenieOZarobkach(object sender, EventArgs e)
+        {
+            btnZaswiadczenieDlaBanku_Click(null, null);
+        }
+
+        private void OnPracownicyRocznaKartaPracy(object sender, EventArgs e)
+        {
+            btnRocznaKartaPracy_Click(null, null);
+        }
+
+        private void OnPracownicyMiesiecznaKartaPracy(object sender, EventArgs e)
+        {
+            DSEwidencja newDSEwidencja = new DSEwidencja();
+            WindowWybierzDetaleRaportowe okno = new WindowWybierzDetaleRaportowe(2);
+            okno.ShowDialog();
+
+            if (okno.output != -1)
+            {
+                DateTime start =
+                    DateTime.Parse(okno.output.ToString() + "-" + okno.output2.ToString() + "-01", ci);
+                // The month runs from the 1st to the day before the next month's 1st; stored days
+                // are then filled out to the whole month.
+                List<Doba> listadoblocz = GetListaDniFromDBase(start, start.AddMonths(1).AddDays(-1), 0, modulPlacowy.kierowcaAktywny);
+
+                List<Doba> listadob = DopelnijListeDob(listadoblocz, start, start.AddMonths(1).AddDays(-1), modulPlacowy.kierowcaAktywny, 0, 0);
+                newDSEwidencja = ListaDobNaEwidencje(listadob);
+
+                ReportEwidencja showCar = new ReportEwidencja();
+                showCar.DataSource = newDSEwidencja;
+
+                showCar.ReportParameters["Imie"].Value = modulPlacowy.kierowcaAktywny.imie;
+                showCar.ReportParameters["Nazwisko"].Value = modulPlacowy.kierowcaAktywny.nazwisko;
+                if (firma.nazwa == null) firma.nazwa = "";
+                showCar.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
+                if (firma.nIP == null) firma.nIP = "";
+                showCar.ReportParameters["NIPFirmy"].Value = firma.nIP;
+                showCar.ReportParameters["CzyKartaEwidencji"].Value = false;
+                showCar.ReportParameters["Miesiac"].Value = Pomocnicze.MiesiacNaNapis(start.Month);
+                showCar.ReportParameters["Rok"].Value = start.Year;
+                showCar.ReportParameters["Start"].Value = start.ToShortDateString();
+                showCar.ReportParameters["Stop"].Value = start.AddMonths(1).AddDays(-1).ToShortDateString();
+                showCar.ReportParameters["IsDemo"].Value = isDemo;
+                showCar.ReportParameters["Sredniotygodniowe"].Value = modulPlacowy.aktywne.godzinySrednioOkresowe;
+                showCar.ReportParameters["NormaSkorygowana"].Value = modulPlacowy.aktywne.normaSkorygowana;
+                showCar.ReportParameters["Norma"].Value = modulPlacowy.aktywne.norma;
+                showCar.ReportParameters["Urlop"].Value = modulPlacowy.aktywne.urlopBezplatny + modulPlacowy.aktywne.urlopOkolicznosciowy + modulPlacowy.aktywne.urlopWypoczynkowy;
+                showCar.ReportParameters["UrlopBezplatny"].Value = modulPlacowy.aktywne.urlopBezplatny;
+                showCar.ReportParameters["DniChorobowe"].Value = modulPlacowy.aktywne.chorobowe100 + modulPlacowy.aktywne.chorobowe70 +
+                    modulPlacowy.aktywne.chorobowe80 + modulPlacowy.aktywne.chorobowe100ZUS + modulPlacowy.aktywne.chorobowe70ZUS + modulPlacowy.aktywne.chorobowe80ZUS; ;
+                showCar.ReportParameters["Nieobecnosci"].Value = modulPlacowy.aktywne.nieobecnoscNieusprawiedliwiona + modulPlacowy.aktywne.nieobecnoscUsprawiedliwiona;
+
+                // Each amount still to settle is overtime or on-call minutes less what has already
+                // been compensated, formatted as time.
+                showCar.ReportParameters["DoRozliczeniaN100"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny100 - modulPlacowy.aktywne.rekompensataNadgodziny100);
+                showCar.ReportParameters["DoRozliczeniaN50"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny50 - modulPlacowy.aktywne.rekompensataNadgodziny50);
+                showCar.ReportParameters["DoRozliczeniaD100"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur100 - modulPlacowy.aktywne.rekompensataDyzur100);
+                showCar.ReportParameters["DoRozliczeniaD50"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur50 - modulPlacowy.aktywne.rekompanesataDyzur50);
+
+                WindowReportViewer report = new WindowReportViewer(showCar);
+                report.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                report.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                report.Owner = this;
+                report.ShowDialog();
+                this.Focus();
+            }
+        }
+
+        private void OnPracownicyLista(object sender, EventArgs e)
+        {
+            ListaPracownikow report = new ListaPracownikow();
+            report.DataSource = ewidencja.Kierowcy;
+
+            if (firma.nazwa == null) firma.nazwa = "";
+            if (firma.nIP == null) firma.nIP = "";
+            report.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
+            report.ReportParameters["NIPFirmy"].Value = firma.nIP;
+            report.ReportParameters["IsDemo"].Value = isDemo;
+
+            WindowReportViewer showreport = new WindowReportViewer(report);
+            showreport.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            showreport.Owner = this;
+            showreport.ShowDialog();
+            this.Focus();
+        }
+
+        private void OnPracownicyListaPelna(object sender, EventArgs e)
+        {
+            ReportListaPracownikowPelna report = new ReportListaPracownikowPelna();
+            report.DataSource = ewidencja.Kierowcy;
+
+            if (firma.nazwa == null) firma.nazwa = "";
+            if (firma.nIP == null) firma.nIP = "";
+            report.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
+            report.ReportParameters["NIPFirmy"].Value = firma.nIP;
+            report.ReportParameters["IsDemo"].Value = isDemo;
+
+            WindowReportViewer showreport = new WindowReportViewer(report);
+            showreport.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            showreport.Owner = this;
+            showreport.ShowDialog();
+            this.Focus();
+        }
+
+        private void OnPracownicyEwidencjaZatrudnien(object sender, EventArgs e)
+        {
+            NaniesKierowcow2NaDataSet();
+            ReportEwidencjaZatrudnienia report = new ReportEwidencjaZatrudnienia();
+            report.DataSource = ewidencja.Kierowcy2;
+
+            if (firma.nazwa == null) firma.nazwa = "";
+            if (firma.nIP == null) firma.nIP = "";
+            report.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
+            report.ReportParameters["NIPFirmy"].Value = firma.nIP;
+            report.ReportParameters["IsDemo"].Value = isDemo;
+
+            WindowReportViewer showreport = new WindowReportViewer(report);
+            showreport.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            showreport.Owner = this;
+            showreport.ShowDialog();
+            this.Focus();
+        }
+        #endregion Raporty
+
+        #region Nieobecnosci
+        /// <summary>
+        /// Returns the stored sick-day count for the driver. It returns 0 when there is no row or
+        /// any error occurs, so a failure cannot be told apart from zero days.
+        /// </summary>
+        private int GetChoroboweKierowcy(int ID)
+        {
+            SqlCeCommand choroby_cmd = new SqlCeCommand();
+            SqlCeDataReader choroby_reader;
+            int res = 0;
+            try { 
+                    choroby_cmd.Connection = Baza;
+                    choroby_cmd.CommandText = "select DniChorobowe from PlaceKierowcy where DriverID=@id;";
+                    choroby_cmd.Parameters.AddWithValue("@id", ID.ToString());
+
+                    choroby_reader = choroby_cmd.ExecuteReader();
+                    if (choroby_reader.Read())
+                    {
+                        // The value is formatted through ObjectToLDouble and then parsed as int,
+                        // so a fractional stored value lands in the catch and gives 0.
+                        res = int.Parse(Pomocnicze.ObjectToLDouble(choroby_reader["DniChorobowe"]));
+                    }
+                }
+            catch(Exception)
+            {
+            }
+            return res;
+        }
+
+        public void CreateListofAbsencesForLbx()
+        {
+            string opis = "";
+            listOfAbsences.Clear();
+            for (int i = 0; i < modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count; i++)
+            {
+                DateTime dt = modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start.Date;
+                opis = dt.ToShortDateString();
+                opis = opis + " - " + modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].stop.Date.ToShortDateString();
+                opis = opis + ": " + modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].typ.ToString();
+                listOfAbsences.Add(opis);
+            }
+        }
+
+        /// <summary>
+        /// Inserts an absence into the active driver's absence list, which is kept in start-date
+        /// order. Overlapping periods are trimmed or split so that the new absence wins on the days
+        /// it covers.
+        /// </summary>
+        public void NaniesNaListeNieobecnosci(Nieobecnosc n)
+        {
+            Nieobecnosc doDodania = new Nieobecnosc();
+            // A result of -1 means the new absence overlaps an existing one; any other value is
+            // the index that keeps the list ordered by start date.
+            int gdzie = GdzieWstawicNieobecnosc(n, modulPlacowy.kierowcaAktywny.listaNieobecnosci);
+
+            if (gdzie == -1)
+            {
+
+                for (int i = 0; i < modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count; i++)
+                {
+                    if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start < n.start && modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].stop > n.start)
+                    {
+                        // The existing period outlasts the new one, so it is split in three: a
+                        // head up to the day before n.start, n itself, and a tail from the day
+                        // after n.stop.
+                        if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].stop > n.stop)
+                        {
+                            doDodania = new Nieobecnosc();
+                            doDodania.start = modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start;
+                            doDodania.stop = n.start.AddDays(-1);
+                            doDodania.typ = modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].typ;
+                            // The head is inserted before the existing entry, so index i moves on
+                            // twice to reach the original object, which then becomes the tail.
+                            modulPlacowy.kierowcaAktywny.listaNieobecnosci.Insert(i, doDodania);
+                            i++;
+                            modulPlacowy.kierowcaAktywny.listaNieobecnosci.Insert(i, n);
+                            i++;
+                            modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start = n.stop.AddDays(1);
+                        }
+                        else
+                        {
+                            // The existing period ends inside the new one, so it is cut short to
+                            // the day before n.start and n goes right after it.
+                            modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].stop = n.start.AddDays(-1);
+                            i++;
+                            modulPlacowy.kierowcaAktywny.listaNieobecnosci.Insert(i, n);
+                        }
+                        // Only the first overlapping period is adjusted; any later period that n
+                        // also covers is left unchanged.
+                        return;
+                    }
+                    else if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start >= n.start && modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start < n.stop)
+                    {
+                        // The existing period runs past n.stop, so only its tail from the day
+                        // after n.stop is kept and n is inserted before it.
+                        if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].stop > n.stop)
+                        {
+                            modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start = n.stop.AddDays(1);
+
+                        }
+                        else
+                        {
+                            // The existing period lies wholly inside n and is dropped before n is
+                            // inserted at the same index.
+                            modulPlacowy.kierowcaAktywny.listaNieobecnosci.RemoveAt(i);
+                        }
+                        modulPlacowy.kierowcaAktywny.listaNieobecnosci.Insert(i, n);
+                        return;
+                    }
+                }
+            }
+            else
+                modulPlacowy.kierowcaAktywny.listaNieobecnosci.Insert(gdzie, n);
+
+        }
+
+        /// <summary>
+        /// Sets a one-entry absence for the active driver, matched on its exact start. A matching
+        /// entry is retyped, or removed when the new type is Typ.Obecnosc. Otherwise the entry is
+        /// inserted before the first later start or appended. A presence with no matching entry
+        /// changes nothing.
+        /// </summary>
+        public void NaniesNaListeNieobecnosci2(Nieobecnosc n)
+        {
+            for (int i = 0; i < modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count; i++)
+            {
+                if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start == n.start)
+                {
+                    if (n.typ != Typ.Obecnosc)
+                        modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].typ = n.typ;
+                    else
+                        modulPlacowy.kierowcaAktywny.listaNieobecnosci.RemoveAt(i);
+                    return;
+                }
+                else if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start > n.start)
+                {
+                    if (n.typ != Typ.Obecnosc)
+                        modulPlacowy.kierowcaAktywny.listaNieobecnosci.Insert(i, n);
+                    return;
+                }
+                else if (i == modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count - 1 && n.typ != Typ.Obecnosc)
+                {
+                    modulPlacowy.kierowcaAktywny.listaNieobecnosci.Add(n);
+                    return;
+                }
+            }
+            // An empty list never enters the loop, so the first absence is added here.
+            if (modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count == 0 && n.typ != Typ.Obecnosc)
+                modulPlacowy.kierowcaAktywny.listaNieobecnosci.Add(n);
+        }
+
+        /// <summary>
+        /// Same rule as the one-argument overload, but applied to the given driver's list, which is
+        /// changed in place and returned.
+        /// </summary>
+        public List<Nieobecnosc> NaniesNaListeNieobecnosci2(Nieobecnosc n, Kierowca k)
+        {
+            for (int i = 0; i < k.listaNieobecnosci.Count; i++)
+            {
+                if (k.listaNieobecnosci[i].start == n.start)
+                {
+                    if (n.typ != Typ.Obecnosc)
+                        k.listaNieobecnosci[i].typ = n.typ;
+                    else
+                        k.listaNieobecnosci.RemoveAt(i);
+                    return k.listaNieobecnosci;
+                }
+                else if (k.listaNieobecnosci[i].start > n.start)
+                {
+                    if (n.typ != Typ.Obecnosc)
+                        k.listaNieobecnosci.Insert(i, n);
+                    return k.listaNieobecnosci;
+                }
+                else if (i == k.listaNieobecnosci.Count - 1 && n.typ != Typ.Obecnosc)
+                {
+                    k.listaNieobecnosci.Add(n);
+                    return k.listaNieobecnosci;
+                }
+            }
+            if (k.listaNieobecnosci.Count == 0 && n.typ != Typ.Obecnosc)
+                k.listaNieobecnosci.Add(n);
+            return k.listaNieobecnosci;
+
+        }
+
+        /// <summary>
+        /// Merges two day lists index by index; both must be the same length and aligned by date,
+        /// or indexing lKierowcy throws. Where types agree, or one side is a presence, the absence
+        /// wins. When both are different absences, precedensKierowcy selects lKierowcy. Every day
+        /// in the result is a copy.
+        /// </summary>
+        public List<Doba> ScalListyDobZNieobecnosciami(List<Doba> lDni, List<Doba> lKierowcy, bool precedensKierowcy)
+        {
+            List<Doba> lWynikowa = new List<Doba>();
+            for (int i= 0; i < lDni.Count; i++)
+            {
+                if (lDni[i].typNieobecnosci == lKierowcy[i].typNieobecnosci)
+                {
+                    lWynikowa.Add(kopiujDobe(lDni[i]));
+                }
+                else
+                {
+                    if (lDni[i].typNieobecnosci == Typ.Obecnosc || lKierowcy[i].typNieobecnosci == Typ.Obecnosc)
+                    {
+                        if (lDni[i].typNieobecnosci == Typ.Obecnosc)
+                            lWynikowa.Add(kopiujDobe(lKierowcy[i]));
+                        else
+                            lWynikowa.Add(kopiujDobe(lDni[i]));
+                    }
+                    else
+                    {
+                        if (precedensKierowcy==true)
+                            lWynikowa.Add(kopiujDobe(lKierowcy[i]));
+                        else
+                            lWynikowa.Add(kopiujDobe(lDni[i]));
+                    }
+                }
+            }
+            return lWynikowa;
+        }
+
+        /// <summary>
+        /// Marks each absence period from lista on the days of listaDni between start and stop,
+        /// then merges with the untouched copy so that absences already on the days are kept where
+        /// the new marks are presences.
+        /// </summary>
+        public List<Doba> NaniesNieobecnosci(List<Nieobecnosc> lista, DateTime start, DateTime stop, List<Doba> listaDni )
+        {
+            // Snapshot taken before the days are reset, so that the merge below can restore what
+            // was on them.
+            List<Doba> listaReserwowa = kopiujListeDob(listaDni);
+
+            if (listaDni.Count > 0)
+            {
+                ResetujDni(start, stop, listaDni);
+
+                DateTime dtStart, dtStop;
+                // -1 and -2 appear to mean a date before or after the list range. A start before
+                // the list is clamped to index 0, and a stop past it is clamped to the list end. A
+                // range lying wholly outside the list returns the reset list with no merge.
+                int indeksStart = IndeksNaLiscieDob(start, listaDni);
+                int indeksStop = IndeksNaLiscieDob(stop, listaDni);
+                if (indeksStart == -1) indeksStart = 0;
+                else if (indeksStart == -2) return listaDni;
+                if (indeksStop == -1) return listaDni;
+                else if (indeksStop == -2) indeksStop = listaDni.Count;
+
+                for (int i = 0; i < lista.Count; i++)
+                {
+                    dtStart = lista[i].start.Date;
+                    dtStop = lista[i].stop.Date;
+                    for (int j = indeksStart; j < indeksStop; j++)
+                    {
+                        if (listaDni[j].data.Date >= dtStart && listaDni[j].data.Date <= dtStop)
+                            listaDni = NaniesNieobecnoscNaListeDob(lista[i].typ, j, listaDni);
+                        // The scan for this absence stops once its last day is reached, because
+                        // the days are in date order.
+                        if (listaDni[j].data.Date == dtStop)
+                            break;
+                    }
+                }
+            }
+            // precedensKierowcy is false, so where the original day held a different absence than
+            // the one just marked, the original absence is kept.
+            listaDni = ScalListyDobZNieobecnosciami(listaReserwowa, listaDni, false);
+            return listaDni;
+        }
+
+        #endregion Nieobecnosci
+
+        #region RecznieGenerowane
+        public void UpdateListaWorkerPoZmianieDataGrida(System.Data.DataTable workersTable)
+        {
+            modulPlacowy.listaKierowcow.Clear();
+
+            foreach (System.Data.DataRow wiersz in workersTable.Rows)
+            {
+                Kierowca nowyKierowca = new Kierowca();
+                nowyKierowca.ID = Int32.Parse(wiersz["ID"].ToString());
+                nowyKierowca.imie = wiersz["Imie"].ToString();
+                nowyKierowca.nazwisko = wiersz["Nazwisko"].ToString();
+                nowyKierowca.kod = wiersz["Kod"].ToString();
+                nowyKierowca.miasto = wiersz["Miasto"].ToString();
+                nowyKierowca.nip = wiersz["Nip"].ToString();
+                nowyKierowca.numer = wiersz["Numer"].ToString();
+                nowyKierowca.pesel = wiersz["Pesel"].ToString();
+                nowyKierowca.ulica = wiersz["Ulica"].ToString();
+                nowyKierowca.nrDomu = wiersz["NrDomu"].ToString();
+                nowyKierowca.nrLokalu = wiersz["NrLokalu"].ToString();
+                nowyKierowca.nrKonta = wiersz["NrKonta"].ToString();
+
+                modulPlacowy.listaKierowcow.Add(nowyKierowca);          
+            }
+             // The active driver is picked by the ribbon combo's index, so the table rows must be
+             // in the same order as that combo.
+             modulPlacowy.kierowcaAktywny = modulPlacowy.listaKierowcow[rcbWorkersWorkers.SelectedIndex];
+             UpdatePanelKierowcyPoWyborze();
+        }
+
+        private void dgPracownicy_SelectionChanged(object sender, EventArgs e)
+        {
+            // The grid may hold more rows than the driver list, so the index is checked against
+            // the list before use.
+            if (dataGridPracownicy.SelectedIndex != -1 && dataGridPracownicy.SelectedIndex < modulPlacowy.listaKierowcow.Count)
+            {
+                System.Data.DataRowView drv = (System.Data.DataRowView)dataGridPracownicy.SelectedItem;
+                int ID = (Int32)drv[0];
+                if (rcbWorkersWorkers.Items.Count > dataGridPracownicy.SelectedIndex)
+                    rcbWorkersWorkers.SelectedIndex = dataGridPracownicy.SelectedIndex;
+                
+                // The driver is selected by the ID in the row's first column, not by position.
+                modulPlacowy.SetKierowcaById(ID);
+
+                 UpdatePanelKierowcyPoWyborze();
+            }
+        }
+        #endregion RecznieGenerowane
+
+        /// <summary>
+        /// Shows the sick-pay, sick-hour, leave-rate and idle-time bases for the active driver. A
+        /// new or unsaved driver (ID not above 0) shows zeros.
+        /// </summary>
+        private void ObliczPodstawy(bool czyNowy)
+        {
+            if (czyNowy==false && modulPlacowy.kierowcaAktywny != null && modulPlacowy.kierowcaAktywny.ID > 0)
+            {
+                Podsumowanie po = new Podsumowanie();
+                po.norma = 0;
+                po.start = DateTime.Now;
+
+                // The two settings are forced to defaults for the calculation and then restored,
+                // so the driver's stored choices stay the same; an exception in between would
+                // leave them overwritten.
+                bool atrybut1 = modulPlacowy.kierowcaAktywny.danePlacowe.czyUzywamyDefaultow;
+                bool atrybut2 = modulPlacowy.kierowcaAktywny.danePlacowe.czyPrzestojJakPrace;
+                modulPlacowy.kierowcaAktywny.danePlacowe.czyUzywamyDefaultow = true;
+                modulPlacowy.kierowcaAktywny.danePlacowe.czyPrzestojJakPrace = false;
+
+                var x = new DaneDoPrzeliczen(po, modulPlacowy.kierowcaAktywny, modulPlacowy.podstawy, modulPlacowy.listaDodatkowychPlatnosci, Midas.Properties.Settings.Default.PlacaMinimalna);
+
+                lblPPodstawaChorobowe.Content = Pomocnicze.ObjectToLDouble(x.zaDzienChorobowego);
+                lblPPodstawaChoroboweHr.Content = Pomocnicze.ObjectToLDouble(x.dodatekStazowyZaHChorobyDoSposobuDrugiego);
+                lblPZmienneWskaznikiUrlopowe.Content = Pomocnicze.ObjectToLDouble(x.zmienneSkladnikiUrlopowe);
+                lblPPodstawaPrzestoj.Content = Pomocnicze.ObjectToLDouble(x.przestoj);
+
+                modulPlacowy.kierowcaAktywny.danePlacowe.czyUzywamyDefaultow = atrybut1;
+                modulPlacowy.kierowcaAktywny.danePlacowe.czyPrzestojJakPrace = atrybut2;
+            }
+            else
+            {
+                lblPPodstawaChorobowe.Content = "0,00";
+                lblPPodstawaChoroboweHr.Content = "0,00";
+                lblPZmienneWskaznikiUrlopowe.Content = "0,00";
+                lblPPodstawaPrzestoj.Content = "0,00";
+            }
+        }
+    }
+}

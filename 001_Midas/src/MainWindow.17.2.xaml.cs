@@ -1,0 +1,512 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Microsoft.Win32;
+using Midas.Properties;
+using System.Windows;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Data.SqlServerCe;
+using System.Windows.Controls;
+using System.Xml;
+using System.Windows.Forms;
+using Application = System.Windows.Application;
+using Binding = System.Windows.Data.Binding;
+using CheckBox = System.Windows.Controls.CheckBox;
+using Clipboard = System.Windows.Clipboard;
+using ComboBox = System.Windows.Controls.ComboBox;
+using MessageBox = System.Windows.MessageBox;
+using TextBox = System.Windows.Controls.TextBox;
+using System;
+using DataGrid = Microsoft.Windows.Controls.DataGrid;
+using DataGridCell = System.Windows.Controls.DataGridCell;
+using Microsoft.Windows.Controls.Ribbon;
+using RibbonButton = Microsoft.Windows.Controls.Ribbon.RibbonButton;
+using RibbonGroup = Microsoft.Windows.Controls.Ribbon.RibbonGroup;
+using RibbonToggleButton = Microsoft.Windows.Controls.Ribbon.RibbonToggleButton;
+using Telerik.Reporting;
+using Telerik.ReportViewer.WinForms;
+using System.Windows.Interop;
+
+
+namespace Midas
+{
+    public partial class MainWindow : RibbonWindow
+    {
+        #region Sterowanie głównymi kontrolkami ustawień
+
+        /// <summary>
+        /// Brings the three boxes back to a total of suma. The difference is taken from txtbox2
+        /// first, then from txtbox3, and only as a last resort is txtbox1 changed. Example: 10, 5
+        /// and 3 with suma 15 gives a difference of 3, so txtbox2 becomes 2.
+        /// </summary>
+        public void KorektaTextBoxowSuma(TextBox txtbox1, TextBox txtbox2, TextBox txtbox3, double suma)
+        {
+            double roznica;
+            double wartosc2 = Pomocnicze.ObjectToDouble(txtbox2.Text);
+            double wartosc3 = Pomocnicze.ObjectToDouble(txtbox3.Text);
+            double podatkiSuma = Pomocnicze.ObjectToDouble(txtbox1.Text) + wartosc2 + wartosc3;
+            // A positive difference means the boxes add up to more than suma. A negative one, such
+            // as a total of 12 against suma 15, makes wartosc2 - roznica larger, so txtbox2 grows
+            // by 3 and the other boxes stay as they are.
+            roznica = podatkiSuma - suma;
+            if (wartosc2 - roznica >= 0)
+            {
+                txtbox2.Text = (wartosc2 - roznica).ToString();
+            }
+            else
+            {
+                txtbox2.Text = "0";
+                // roznica - wartosc2 is the part of the excess that txtbox2 could not absorb once
+                // it was set to zero.
+                if (wartosc3 - (roznica - wartosc2) >= 0)
+                {
+                    txtbox3.Text = (wartosc3 - (roznica - wartosc2)).ToString();
+                }
+                else
+                {
+                    // Here txtbox2 and txtbox3 together cannot absorb the excess. Example: 10, 5
+                    // and 3 with suma 8 gives a difference of 10. txtbox2 takes 5, and the
+                    // remaining 5 is more than txtbox3 holds, so both become 0 and txtbox1 is set
+                    // to 8, which again makes the total equal suma.
+                    txtbox3.Text = "0";
+                    txtbox1.Text = suma.ToString();
+                }
+            }
+        }
+
+
+        #endregion
+        private void btnListaPlacZatwierdzZmiany_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        #region metody GenerujXML
+        void GenerujXMLa()
+        {
+            XmlDocument xml = new XmlDocument();
+
+            XmlNode header = xml.CreateXmlDeclaration("1.0", "UTF-8", null);
+            xml.AppendChild(header);
+
+            XmlNode rozrywkaElement = xml.CreateElement("products");
+            xml.AppendChild(rozrywkaElement);
+
+            // grupa1 is reused for the second product below, so productName and productPrice are
+            // appended to the product with id 1002, not to 1001.
+            XmlNode grupa1 = xml.CreateElement("product");
+            XmlAttribute k = xml.CreateAttribute("id");
+            k.Value = "1001";
+            grupa1.Attributes.Append(k);
+            rozrywkaElement.AppendChild(grupa1);
+
+            grupa1 = xml.CreateElement("product");
+            k = xml.CreateAttribute("id");
+            k.Value = "1002";
+            grupa1.Attributes.Append(k);
+            rozrywkaElement.AppendChild(grupa1);
+
+            XmlNode telewizja = xml.CreateElement("productName");
+            telewizja.AppendChild(xml.CreateTextNode("Pot"));
+            grupa1.AppendChild(telewizja);
+
+            XmlNode nazwaFilmu = xml.CreateElement("productPrice");
+            nazwaFilmu.AppendChild(xml.CreateTextNode("102.99"));
+            grupa1.AppendChild(nazwaFilmu);
+            // A failed save is ignored, so the in-memory document is still read back afterwards.
+            try
+            {
+                xml.Save(@"c:\testowy.xml");
+            }
+            catch
+            {}
+            OdczytajXMLa(xml);
+
+        }
+
+        private void OdczytajXMLa(XmlDocument xml)
+        {
+            var produkty = xml.GetElementsByTagName("products");
+            XmlNodeList produkt = xml.GetElementsByTagName("product");
+            // Index 1 is the second product element, so at least two product elements must exist
+            // or this throws.
+            var elementy = produkt[1].ChildNodes;
+            var id = produkt[1].Attributes["id"].Value;
+        }
+         #endregion
+
+
+        #region metody Ustawienia
+        private void btnUPPracodawcy_Click(object sender, RoutedEventArgs e)
+        {
+            WindowPracodawcy wp = new WindowPracodawcy();
+            wp.ShowDialog();
+        }
+
+        /// <summary>
+        /// Runs only while the contributions tab button is not checked. The order is basis codes
+        /// first, then company data, then parameters.
+        /// </summary>
+        private void OnZapiszUstawienia(object sender, ExecutedRoutedEventArgs args)
+        {
+
+            if (rbbUstawieniaSkladki.IsChecked == false)
+            {
+
+                btnUPPodstawyZatwierdz_Click(null, null);
+                btnPotwierdzUstawienia_Click( null, null);
+                btnZatwierdzParametryClick(null, null);
+                
+                // The title is cut at its first 'f' and falls back to the first ',' only when
+                // there is no 'f'. Because the appended text starts with "firma:", a repeated save
+                // cuts at that point and replaces the old company name instead of appending a
+                // second one. An earlier 'f' elsewhere in the title would cut there instead.
+                string temp = Title;
+                if (temp.IndexOf('f') != -1)
+                {
+                    temp = temp.Remove(Title.IndexOf('f'));                    
+                }
+                else if (temp.IndexOf(',') != -1)
+                {
+                    temp = temp.Remove(Title.IndexOf(','));
+                }
+                // firma.nazwa was just refreshed by btnPotwierdzUstawienia_Click above, so the
+                // title shows the name from the text box.
+                temp = temp + "firma: " + firma.nazwa;
+                Title = temp;
+                ribbon.Title = temp;
+            }
+            
+        }
+        private void OnZmienBaze(object sender, ExecutedRoutedEventArgs args)
+        {
+            StartUp(aktywnaBazaDanych);
+        }
+        private void btnUPPodstawyZatwierdz_Click(object sender, RoutedEventArgs e)
+        {
+            int przestoj, dyzur50, dyzur100, nadgodziny50, nadgodziny100, sredniotygodniowe, ns;
+
+            dyzur50 = KodPodstaw(chbUPD501, chbUPD502, chbUPD503);
+            dyzur100 = KodPodstaw(chbUPD1001, chbUPD1002, chbUPD1003);
+            nadgodziny50 = KodPodstaw(chbUPN501, chbUPN502, chbUPN503);
+            nadgodziny100 = KodPodstaw(chbUPN1001, chbUPN1002, chbUPN1003);
+            przestoj = KodPodstaw(chbUPPrzestoj1, chbUPPrzestoj2, chbUPPrzestoj3);
+            ns = KodPodstaw(chbUPNS1, chbUPNS2, chbUPNS3);
+            sredniotygodniowe = KodPodstaw(chbUPST1, chbUPST2, chbUPST3);
+
+            // Podstawy is kept as a single row: every row is deleted and exactly one is inserted
+            // with the current codes.
+            SqlCeCommand c = new SqlCeCommand();
+            c.CommandText = "Delete from Podstawy;";
+            c.Connection = Baza;
+            c.ExecuteNonQuery();
+
+            // ChoroboweNadgodziny is always written as 0 from this screen.
+            c.CommandText = "Insert into Podstawy (Przestoj, Dyzur50, Dyzur100, Nadgodziny50, Nadgodziny100, Sredniotygodniowe, NS, ChoroboweNadgodziny) Values('" +
+                            przestoj + "','" + dyzur50 + "','" + dyzur100 + "','" + nadgodziny50 + "','" + nadgodziny100 +
+                            "','" + sredniotygodniowe + "','" + ns + "','0');";
+            c.ExecuteNonQuery();
+            // Reloads the stored bases so the in-memory values match the row that was just
+            // written.
+            GetPodstawy();
+        }
+
+        /// <summary>
+        /// Collects the three checkbox values plus a fixed trailing 0, always as four elements in
+        /// this order, and passes them to Zadwojkoj to produce one integer per pay component.
+        /// </summary>
+        private int KodPodstaw(CheckBox c1, CheckBox c2, CheckBox c3)
+        {
+            List<int> listaBaz = new List<int>();
+
+            listaBaz.Add(Pomocnicze.CheckBoxToInt(c1));
+            listaBaz.Add(Pomocnicze.CheckBoxToInt(c2));
+            listaBaz.Add(Pomocnicze.CheckBoxToInt(c3));
+            listaBaz.Add(0);
+
+            return Pomocnicze.Zadwojkoj(listaBaz);
+        }
+        /// <summary>
+        /// Reverse of the saving path: element 0, 1 and 2 of each podstawy array drive checkbox 1,
+        /// 2 and 3 of that group, so the order must match KodPodstaw.
+        /// </summary>
+        private void UstawPodstawy()
+        {
+            chbUPPrzestoj1.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.przestoj[0]);
+            chbUPPrzestoj2.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.przestoj[1]);
+            chbUPPrzestoj3.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.przestoj[2]);
+
+            chbUPD501.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur50[0]);
+            chbUPD502.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur50[1]);
+            chbUPD503.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur50[2]);
+
+            chbUPD1001.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur100[0]);
+            chbUPD1002.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur100[1]);
+            chbUPD1003.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur100[2]);
+
+            chbUPN501.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny50[0]);
+            chbUPN502.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny50[1]);
+            chbUPN503.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny50[2]);
+
+            chbUPN1001.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny100[0]);
+            chbUPN1002.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny100[1]);
+            chbUPN1003.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny100[2]);
+
+            chbUPNS1.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.ns[0]);
+            chbUPNS2.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.ns[1]);
+            chbUPNS3.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.ns[2]);
+
+            chbUPST1.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[0]);
+            chbUPST2.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[1]);
+            chbUPST3.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[2]);
+        }
+
+        /// <summary>
+        /// Builds the list of deductible cost choices in a fixed order: the base amount, the base
+        /// amount raised by ZwiekszenieKosztuUzyskania, then "20%" and "0". Example: with a base of
+        /// 100 and an increase of 0.25, the second entry is 100 * 1.25 = 125.
+        /// </summary>
+        private void ZmienTabeleKosztowUzyskania()
+        {
+            listaKosztowUzyskania.Clear();
+            listaKosztowUzyskania.Add(Pomocnicze.LDouble(Settings.Default.KosztUzyskania));
+            listaKosztowUzyskania.Add(Pomocnicze.LDouble(Settings.Default.KosztUzyskania * (1 + Settings.Default.ZwiekszenieKosztuUzyskania)));
+            listaKosztowUzyskania.Add("20%");
+            listaKosztowUzyskania.Add("0");
+            // Assigning the same list instance again does not rebuild the items, so Refresh is
+            // called to show the new contents.
+            cmbPOKosztyUzyskania.ItemsSource = listaKosztowUzyskania;
+            cmbPOKosztyUzyskania.Items.Refresh();
+        }
+
+        #endregion
+        #region metody
+
+        private void btnZmienBaze_Click(object sender, RoutedEventArgs e)
+        {
+            StartUp(aktywnaBazaDanych);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Copies the selected rate row into the user settings and shows the modify and delete
+        /// buttons. When nothing is selected, only those buttons are hidden and the settings stay
+        /// unchanged.
+        /// </summary>
+        private void dgUbezpieczeniaSelectionChanged(object sender, EventArgs e)
+        {
+            if (dgUbezpieczenia.SelectedItem != null)
+            {
+                DataRowView drv =(DataRowView) dgUbezpieczenia.SelectedItem;
+                // double.Parse uses the current culture and throws on text that is not a number,
+                // including an empty cell.
+                Settings.Default.ZalDoPodatkuPracownik = double.Parse(drv["ZalDoPodatku"].ToString());
+                Settings.Default.UChorobowePlatnik = double.Parse(drv["UChorobowePlatnik"].ToString());
+                Settings.Default.UChorobowePracownik = double.Parse(drv["UChorobowePracownik"].ToString());
+                Settings.Default.UEmerytalnePlatnik = double.Parse(drv["UEmerytalnePlatnik"].ToString());
+                Settings.Default.UEmerytalnePracownik = double.Parse(drv["UEmerytalnePracownik"].ToString());
+                Settings.Default.URentowePlatnik = double.Parse(drv["URentowePlatnik"].ToString());
+                Settings.Default.URentowePracownik = double.Parse(drv["URentowePracownik"].ToString());
+                Settings.Default.UWypadkowePlatnik = double.Parse(drv["UWypadkowePlatnik"].ToString());
+                Settings.Default.UWypadkowePracownik = double.Parse(drv["UWypadkowePracownik"].ToString());
+                Settings.Default.UZdrowotnePlatnik = double.Parse(drv["UZdrowotnePlatnik"].ToString());
+                Settings.Default.UZdrowotnePracownik = double.Parse(drv["UZdrowotnePracownik"].ToString());
+                Settings.Default.UZdrowotneDoOdliczenia = double.Parse(drv["UZdrowotneDoOdliczeniaPracownik"].ToString());
+                rbbModifyPodatkiDBase.Visibility = Visibility.Visible;
+                rbbDeletePodatkiDBase.Visibility = Visibility.Visible;
+                // Only the rates read from the row are replaced. The fund rates (FEP, FGSP, FP)
+                // shown by the panel keep their current settings values.
+                UpdatePanelUbezpieczenia();
+            }
+            else
+            {
+                rbbModifyPodatkiDBase.Visibility = Visibility.Collapsed;
+                rbbDeletePodatkiDBase.Visibility = Visibility.Collapsed;
+            }
+        }
+
+        private void UpdatePanelUbezpieczenia()
+        {
+            //-------podatki
+            txtSkPlChorobowe.Text = Settings.Default.UChorobowePlatnik.ToString();
+            txtSkPrChorobowe.Text = Settings.Default.UChorobowePracownik.ToString();
+            txtSkPlEmerytalne.Text = Settings.Default.UEmerytalnePlatnik.ToString();
+            txtSkPrEmerytalne.Text = Settings.Default.UEmerytalnePracownik.ToString();
+            txtSkPlRentowe.Text = Settings.Default.URentowePlatnik.ToString();
+            txtSkPrRentowe.Text = Settings.Default.URentowePracownik.ToString();
+            txtSkPlWypadkowe.Text = Settings.Default.UWypadkowePlatnik.ToString();
+            txtSkPrWypadkowe.Text = Settings.Default.UWypadkowePracownik.ToString();
+            txtSkPlZdrowotne.Text = Settings.Default.UZdrowotnePlatnik.ToString();
+            txtSkPrZdrowotne.Text = Settings.Default.UZdrowotnePracownik.ToString();
+            txtSkPrZdrowotneDoOdl.Text = Settings.Default.UZdrowotneDoOdliczenia.ToString();
+            txtSkPrPodatek.Text = Settings.Default.ZalDoPodatkuPracownik.ToString();
+
+            txtSkPlFEP.Text = Settings.Default.UFEPPlatnik.ToString();
+            txtSkPlFGSP.Text = Settings.Default.UFunduszGSPPlatnik.ToString();
+            txtSkPlFP.Text = Settings.Default.UFunduszPracyPlatnik.ToString();
+            txtSkPrFEP.Text = Settings.Default.UFEPPracownik.ToString();
+            txtSkPrFGSP.Text = Settings.Default.UFunduszGSPPracownik.ToString();
+            txtSkPrFP.Text = Settings.Default.UFunduszPracyPracownik.ToString();
+        }
+
+        /// <summary>
+        /// Updates the company row matching firma.ID from the text boxes. A database error is shown
+        /// to the user and not rethrown, so the in-memory firma still holds the new values.
+        /// </summary>
+        private void btnPotwierdzUstawienia_Click(object sender, RoutedEventArgs e)
+        {
+            SqlCeCommand c = new SqlCeCommand();
+            firma.kod = txtKodFirmy.Text;
+            firma.miasto = txtMiastoFirmy.Text;
+            firma.nazwa = txtNazwaFirmy.Text;
+            firma.nIP = txtNIPFirmy.Text;
+            firma.numer = txtNumerFirmy.Text;
+            firma.rEGON = txtREGONFirmy.Text;
+            firma.telefon = txtTelefonFirmy.Text;
+            firma.ulica = txtUlicaFirmy.Text;
+            firma.email = txtEmailFirmy.Text;
+            firma.konto = txtKontoFirmy.Text;
+            firma.bank = txtBankFirmy.Text;
+            firma.repImie = txtReprezentantFirmyImie.Text;
+            firma.repNazwisko = txtReprezentantFirmyNazwisko.Text;
+            firma.repStanowisko = txtReprezentantFirmyStanowisko.Text;
+            firma.nazwaSkrocona = txtUNazwaSkrotowaFirmy.Text;
+            firma.gmina = txtGminaFirmy.Text;
+            firma.numerLokalu = txtNumerLokaluFirmy.Text;
+            // Casting IsChecked to bool throws when the checkbox is in its indeterminate state.
+            // The in-memory flag is the negation of the checkbox, while czy24Miesiace below stores
+            // the checkbox value itself.
+            firma.powyzej24Miesiecy = !(bool)chbUCzyFirmaMaDwaLata.IsChecked;
+            
+            try
+            {
+                c.Connection = Baza;
+                c.CommandText = @"update Firmy set Nazwa = @Nazwa" +
+                ", NIP = @NIP" +
+                ", Numer = @Numer" +
+                ", Ulica = @Ulica" +
+                ", Kod = @Kod" +
+                ", Miasto = @Miasto" +
+                ", REGON = @REGON" +
+                ", Email = @Email" +
+                ", Telefon = @Telefon" +
+                ", NrKonta = @NrKonta" +
+                ", ReprezentantImie = @ReprezentantImie" +
+                ", ReprezentantNazwisko = @ReprezentantNazwisko" +
+                ", ReprezentantStanowisko = @ReprezentantStanowisko" +
+                ", NazwaSkrocona = @NazwaSkrocona" +
+                ", Gmina = @Gmina" +
+                ", Bank = @Bank" +
+                ", NumerLokalu = @NumerLokalu" +
+                ", czy24Miesiace = @czy24Miesiace" +
+                " Where ID = @ID;";
+                c.Parameters.AddWithValue("@Nazwa", txtNazwaFirmy.Text);
+                c.Parameters.AddWithValue("@NIP", txtNIPFirmy.Text);
+                c.Parameters.AddWithValue("@Numer", txtNumerFirmy.Text);
+                c.Parameters.AddWithValue("@Ulica", txtUlicaFirmy.Text);
+                c.Parameters.AddWithValue("@Kod", txtKodFirmy.Text);
+                c.Parameters.AddWithValue("@Miasto", txtMiastoFirmy.Text);
+                c.Parameters.AddWithValue("@REGON", txtREGONFirmy.Text);
+                c.Parameters.AddWithValue("@Email", txtEmailFirmy.Text);
+                c.Parameters.AddWithValue("@Telefon", txtTelefonFirmy.Text);
+                c.Parameters.AddWithValue("@NrKonta", txtKontoFirmy.Text);
+                c.Parameters.AddWithValue("@ReprezentantImie", firma.repImie);
+                c.Parameters.AddWithValue("@ReprezentantNazwisko", firma.repNazwisko);
+                c.Parameters.AddWithValue("@ReprezentantStanowisko", firma.repStanowisko);
+                c.Parameters.AddWithValue("@NazwaSkrocona", firma.nazwaSkrocona);
+                c.Parameters.AddWithValue("@Gmina", firma.gmina);
+                c.Parameters.AddWithValue("@Bank", firma.bank);
+                c.Parameters.AddWithValue("@NumerLokalu", firma.numerLokalu);
+                c.Parameters.AddWithValue("@czy24Miesiace", Pomocnicze.CheckBoxToInt(chbUCzyFirmaMaDwaLata).ToString());
+                c.Parameters.AddWithValue("@ID", firma.ID.ToString());
+                c.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+                
+            }
+
+        }
+
+        /// <summary>
+        /// Writes the same company fields to the user settings instead of the database. Save
+        /// persists them for later sessions.
+        /// </summary>
+        private void btnPotwierdzUstawienia_Click2(object sender, RoutedEventArgs e)
+        {
+
+            firma.kod = txtKodFirmy.Text;
+            firma.miasto = txtMiastoFirmy.Text;
+            firma.nazwa = txtNazwaFirmy.Text;
+            firma.nIP = txtNIPFirmy.Text;
+            firma.numer = txtNumerFirmy.Text;
+            firma.rEGON = txtREGONFirmy.Text;
+            firma.telefon = txtTelefonFirmy.Text;
+            firma.ulica = txtUlicaFirmy.Text;
+            firma.email = txtEmailFirmy.Text;
+            firma.konto = txtKontoFirmy.Text;
+            firma.bank = txtBankFirmy.Text;
+            firma.repImie = txtReprezentantFirmyImie.Text;
+            firma.repNazwisko = txtReprezentantFirmyNazwisko.Text;
+            firma.repStanowisko = txtReprezentantFirmyStanowisko.Text;
+            firma.nazwaSkrocona = txtUNazwaSkrotowaFirmy.Text;
+            firma.gmina = txtGminaFirmy.Text;
+            firma.numerLokalu = txtNumerLokaluFirmy.Text;
+            
+            Settings.Default.KodFirmy = txtKodFirmy.Text;
+            Settings.Default.MiastoFirmy = txtMiastoFirmy.Text;
+            Settings.Default.Firma = txtNazwaFirmy.Text;
+            Settings.Default.NIPFirmy = txtNIPFirmy.Text;
+            Settings.Default.NumerFirmy = txtNumerFirmy.Text;
+            Settings.Default.REGONFirmy = txtREGONFirmy.Text;
+            Settings.Default.TelefonFirmy = txtTelefonFirmy.Text;
+            Settings.Default.AdresFirmy = txtUlicaFirmy.Text;
+            Settings.Default.EmailFirmy = txtEmailFirmy.Text;
+            Settings.Default.KontoFirmy = txtKontoFirmy.Text;
+            Settings.Default.BankFirmy = txtBankFirmy.Text;
+            Settings.Default.ReprezentantFirmyImie = txtReprezentantFirmyImie.Text;
+            Settings.Default.ReprezentantFirmyNazwisko = txtReprezentantFirmyNazwisko.Text;
+            Settings.Default.ReprezentantFirmyStanowisko = txtReprezentantFirmyStanowisko.Text;
+            Settings.Default.FirmaGmina = txtGminaFirmy.Text;
+            Settings.Default.FirmaNazwaSkrocona = txtUNazwaSkrotowaFirmy.Text;
+            Settings.Default.NumerLokaluFirmy = txtNumerLokaluFirmy.Text;
+
+            Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// The rates must be copied into podatki before PodatkiSynchronize and before the pay slip
+        /// data set is rebuilt, so that both use the new values. A box that ObjectToDouble cannot
+        /// read passes on whatever value that helper returns for it.
+        /// </summary>
+        private void btnZatwierdzUstawieniaPodatkow_Click(object sender, RoutedEventArgs e)
+        {
+            modulPlacowy.podatki.ChorobowePl = Pomocnicze.ObjectToDouble(txtSkPlChorobowe.Text);
+            modulPlacowy.podatki.ChorobowePr = Pomocnicze.ObjectToDouble(txtSkPrChorobowe.Text);
+            modulPlacowy.podatki.EmerytalnePl = Pomocnicze.ObjectToDouble(txtSkPlEmerytalne.Text);
+            modulPlacowy.podatki.EmerytalnePr = Pomocnicze.ObjectToDouble(txtSkPrEmerytalne.Text);
+            modulPlacowy.podatki.PodatekZalPr = Pomocnicze.ObjectToDouble(txtSkPrPodatek.Text);
+            modulPlacowy.podatki.RentowePl = Pomocnicze.ObjectToDouble(txtSkPlRentowe.Text);
+            modulPlacowy.podatki.RentowePr = Pomocnicze.ObjectToDouble(txtSkPrRentowe.Text);
+            modulPlacowy.podatki.WypadkowePl = Pomocnicze.ObjectToDouble(txtSkPlWypadkowe.Text);
+            modulPlacowy.podatki.WypadkowePr = Pomocnicze.ObjectToDouble(txtSkPrWypadkowe.Text);
+            modulPlacowy.podatki.ZdrowotnePl = Pomocnicze.ObjectToDouble(txtSkPlZdrowotne.Text);
+            modulPlacowy.podatki.ZdrowotnePr = Pomocnicze.ObjectToDouble(txtSkPrZdrowotne.Text);
+            modulPlacowy.podatki.ZdrowotneDoOdlPr = Pomocnicze.ObjectToDouble(txtSkPrZdrowotneDoOdl.Text);
+
+            modulPlacowy.podatki.FEPPl = Pomocnicze.ObjectToDouble(txtSkPlFEP.Text);
+            modulPlacowy.podatki.FEPPr = Pomocnicze.ObjectToDouble(txtSkPrFEP.Text);
+            modulPlacowy.podatki.FPPl = Pomocnicze.ObjectToDouble(txtSkPlFP.Text);
+            modulPlacowy.podatki.FPPr = Pomocnicze.ObjectToDouble(txtSkPrFP.Text);
+            modulPlacowy.podatki.FGSPPl = Pomocnicze.ObjectToDouble(txtSkPlFGSP.Text);
+            modulPlacowy.podatki.FGSPPr = Pomocnicze.ObjectToDouble(txtSkPrFGSP.Text);
+            modulPlacowy.podatki.PodatkiSynchronize();
+            modulPlacowy.PrzygotujDataSetaPodPasek(modulPlacowy.podatki, modulPlacowy.pensjaSzczegoly,
+                                                   modulPlacowy.aktywne,
+                                                   modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt);
+        }
+
+    }
+}

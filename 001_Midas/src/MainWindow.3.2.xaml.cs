@@ -1,0 +1,797 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.IO.Pipes;
+using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Principal;
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Baml2006;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Markup;
+using System.Resources;
+using System.Windows.Shapes;
+using System.Xml.Serialization;
+using Telerik.Reporting;
+
+using Microsoft.Win32;
+
+using Microsoft.Windows.Controls.Ribbon;
+
+namespace Midas
+{
+    ///<summary>
+    ///Klasa głównego okna aplikacji Midas
+    ///</summary>
+
+    public partial class MainWindow : RibbonWindow
+    {
+        #region CommandControl
+
+        #region CommandBinding
+
+        /// <summary>
+        /// The add command stays disabled once the driver count reaches the licensed limit, so
+        /// equal counts also block it (limit 10 with 10 drivers means no more can be added).
+        /// </summary>
+        private void OnCanExecuteAdd(object target, CanExecuteRoutedEventArgs args)
+        {          
+            if (totalKierowcy >= iloscUserow)
+            {
+                args.CanExecute = false;
+                return;
+            }
+            args.CanExecute = true;
+        }
+
+        /// <summary>
+        /// PIT-4R output needs a worker selected in the reports list, and SelectedIndex is -1 when
+        /// nothing is selected.
+        /// </summary>
+        private void OnCanExecutePIT4R(object target, CanExecuteRoutedEventArgs args)
+        {        
+                if (lbxWorkersReports.SelectedIndex == -1)
+                {
+                    args.CanExecute = false;
+                    return;
+                }
+                args.CanExecute = true;
+            
+        }
+
+        /// <summary>
+        /// Deleting needs an active driver whose ID is not 0, and it is never allowed in demo mode.
+        /// </summary>
+        private void OnCanExecuteDeleteWorker(object target, CanExecuteRoutedEventArgs args)
+        {
+            if (modulPlacowy.kierowcaAktywny == null || modulPlacowy.kierowcaAktywny.ID == 0 || isDemo)
+            {
+                args.CanExecute = false;
+                return;
+            }
+            args.CanExecute = true;
+        }
+
+        /// <summary>
+        /// Imports working-time data that the tachograph program sends over a named pipe whose name
+        /// arrives in the ArgsFileName property.
+        /// </summary>
+        private void readDataFromPipe()
+        {
+            if (Application.Current.Properties["ArgsFileName"].ToString() != "")
+            {
+                string nazwaPliku = Application.Current.Properties["ArgsFileName"].ToString();
+                // The property is cleared before the dialog is shown, so the frequent CanExecute
+                // re-queries that call this method do not offer the same import again.
+                Application.Current.Properties["ArgsFileName"] = "";
+                MessageBoxResult dialogBoxResult = MessageBox.Show(this.Window, "Program Tachospeed przesyła dane ewidencyjne",
+                                                                   "Import danych", MessageBoxButton.YesNo);
+                try
+                {
+                    using (var client = new NamedPipeClientStream(".", nazwaPliku, PipeDirection.InOut))
+                        if (dialogBoxResult == MessageBoxResult.No)
+                        {
+                            // Even when the user declines, the client connects and then closes, so
+                            // the sending side is not left waiting for a connection.
+                            client.Connect();
+                            client.Close();
+                        }
+                        else
+                            using (var sr = new StreamReader(client))
+                            {
+                                // Connect must come before the reader pulls data from the stream,
+                                // and raport must be loaded before the summary and the data set
+                                // are built from it.
+                                client.Connect();
+                                this.raport.Load(sr);
+                                this.GetZbiorczeDaneFromXML();
+                                this.WypelnijDataSet2(this.ListaDob);
+                            }
+                }
+                catch (NotSupportedException)
+                { }
+
+            }
+        }
+
+        /// <summary>
+        /// This is always enabled, and it also serves as a polling hook: every WPF re-query after
+        /// the first load checks for pending pipe data.
+        /// </summary>
+        private void OnCanExecute(object target, CanExecuteRoutedEventArgs args)
+        {
+            args.CanExecute = true;
+            if (!firstLoad)
+            {
+                this.readDataFromPipe();
+            }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Obsługa raportów
+
+        /// <summary>
+        /// Reports need at least one payment in listaPlatnosciRaportowe.
+        /// </summary>
+        private void OnCanExecuteRaporty(object target, CanExecuteRoutedEventArgs args)
+        {
+            if (listaPlatnosciRaportowe.Count == 0)
+            {
+                args.CanExecute = false;
+                return;
+            }
+            args.CanExecute = true;
+        }
+        /// <summary>
+        /// Validates the social-insurance declaration form and enables both the command and
+        /// btnPlikDoZUS. The blocks run in order and each can overwrite ok. DRA/RCA/RZA, RSA and
+        /// ZBA/ZAA only ever set it to true, while ZUA, ZWPA and ZWUA also set it to false, so a
+        /// later failing check cancels an earlier pass.
+        /// </summary>
+        private void OnCanExecute3(object target, CanExecuteRoutedEventArgs args)
+        {
+            bool ok = false;
+            bool b = false;
+            bool c = false;
+            bool d = false;
+            // These flags start true, so voluntary insurance types that are not ticked never block
+            // the ZUA check.
+            bool e = true;
+            bool f = true;
+            bool i = true;
+            bool k = true;
+            bool l = true;
+            { if (rtbZUSDRA.IsChecked == true || rtbZUSRCA.IsChecked == true || rtbZUSRZA.IsChecked == true) { if (lbxPracownicyZUS.SelectedItems.Count > 0 && dtpZUSZakresOd.SelectedDate != null) { ok = true; } }
+
+                if (rtbZUSRSA.IsChecked == true && lbxPracownicyZUS.SelectedItems.Count > 0 && dtpZUSZakresOd.SelectedDate != null && dtpZUSZakresDo.SelectedDate != null) { ok = true; }
+
+                { if (rtbZUSZBA.IsChecked == true || rtbZUSZAA.IsChecked == true) { if (lbxZUSRodzajZmiany.SelectedItems.Count > 0) { ok = true; } }
+
+                    if (rtbZUSZPA.IsChecked == true && dtpZUSZakresDo.SelectedDate != null && lbxZUSZgloszenie.SelectedIndex != -1)
+                    {
+                        // b and c start true and only fail when their optional section is ticked
+                        // and incomplete.
+                        b = true;
+                        c = true;
+                        if (chbZUSCzyJednostkaBudz.IsChecked == true || chbZUSCzyZakladBudz.IsChecked == true)
+                        {
+                            if (txtZUSOrganBudz.Text != "")
+                            {
+                                b = true;
+                            }
+                            else { b = false; }
+
+                        }
+
+                        if (chbZUSWpisEwidencja.IsChecked == true)
+                        {
+                            // When the register entry is ticked, the register number must be
+                            // exactly 3 characters long and the other two fields must be filled
+                            // in.
+                            if (dtpZUSDataEwidencja.SelectedDate != null && txtZUSNrWpisuEwidencja.Text.Length == 3 &&
+                                txtZUSOrganEwidencja.Text != "")
+                            { c = true; }
+                            else { c = false; }
+                        }
+
+                        if (c == true && b == true)
+                        {
+                            ok = true;
+                        }
+
+                    }
+
+                    if (rtbZUSZUA.IsChecked == true)   //zgłoszenie do ubezpieczeń
+                    {
+                        // b, c and d start true for the same reason. b is forced false when no
+                        // worker, no declaration type or no start date is selected.
+                        b = true;
+                        c = true;
+                        d = true;
+                        if (lbxPracownicyZUS.SelectedItems.Count > 0 && lbxZUSZgloszenie.SelectedIndex != -1 && dtpZUSZakresOd.SelectedDate != null)
+                        {
+                            if (chbZUSPracaWSzczegolnychWarunkach.IsChecked == true)
+                            {
+                                // Special working conditions need an occupation code of 6
+                                // characters and a work code of 3 characters, as extracted by
+                                // KodFromZrodlo, plus both dates.
+                                if (zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text).Length == 6 && zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text).Length == 3 &&
+                                    dtpZUSPracaWSzWOd.SelectedDate != null && dtpZUSPracaWSzWDo.SelectedDate != null)
+                                {
+                                    b = true;
+                                }
+                                else { b = false; }
+                            }
+                            if (chbZUSUSObowiazkoweZdrowotne.IsChecked == true)
+                            {
+                                if (dtpZUSObowiazkoweZdrowotne.SelectedDate != null
+                                    && txtZUSObowiazkoweOddzial.Text != "")
+                                {
+                                    c = true;
+                                }
+                                else { c = false; }
+                            }
+                            if (chbZUSUSDobrowolne.IsChecked == true)
+                            {
+                                if (chbZUSUSDobrowolneEmerytalne.IsChecked == true) { if (dtpZUSDobrowolneEmerytalne.SelectedDate != null) { e = true; } else { e = false; } }
+
+                                if (chbZUSUSDobrowolneRentowe.IsChecked == true) { if (dtpZUSDobrowolneRentowe.SelectedDate != null) { f = true; } else { f = false; } }
+
+                                if (chbZUSUSDobrowolneWypadkowe.IsChecked == true) { if (dtpZUSDobrowolneWypadkowe.SelectedDate != null) { i = true; } else { i = false; } }
+
+                                if (chbZUSUSDobrowolneChorobowe.IsChecked == true) { if (dtpZUSDobrowolneChorobowe.SelectedDate != null) { k = true; } else { k = false; } }
+
+                                if (chbZUSUSDobrowolneZdrowotne.IsChecked == true)
+                                {
+                                    // Voluntary health insurance also needs a branch code of
+                                    // exactly 3 characters.
+                                    if (dtpZUSDobrowolneZdrowotne.SelectedDate != null && txtZUSDobrowolneOddzial.Text.Length == 3)
+                                    {
+                                        l = true;
+                                    }
+                                    else { l = false; }
+                                }
+                                if (e == true && f == true && i == true && k == true && l == true) { d = true; } else { d = false; }
+                            }
+
+                        }
+                        else { b = false; }
+                        if (b == true && c == true && d == true)
+                        {
+                            ok = true;
+                        }
+                        else { ok = false; }
+                    }
+                    if (rtbZUSZWPA.IsChecked == true)
+                    {
+                        if (dtpZUSZakresDo.SelectedDate != null && lbxZUSWyrejestrowanie.SelectedIndex != -1 && cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex != -1)
+                        {
+                            ok = true;
+                        }
+                        else { ok = false; }
+                    }
+
+                    if (rtbZUSZWUA.IsChecked == true) //zgłoszenie wyrejestrowania ubezpieczonego
+                    {
+                        if (lbxPracownicyZUS.SelectedItems.Count > 0)
+                        {
+                            if (dtpZUSZakresOd.SelectedDate != null && lbxZUSWyrejestrowanie.SelectedIndex != -1 && cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex != -1)
+                            {
+                                ok = true;
+                            }
+                            else
+                            {
+                                ok = false;
+                            }
+                        }
+                        else { ok = false; }
+                    }
+                }
+                btnPlikDoZUS.IsEnabled = ok;
+                args.CanExecute = ok;
+                return;
+            }
+        }
+
+        #endregion
+
+        #region Ewidencja.cs
+
+        /// <summary>
+        /// Counts drivers across all registered databases. Each pass calls GetConnectionString(i)
+        /// and then uses BazaCustomConnect from settings, so the original string is kept in
+        /// tempBaza and written back and saved at the end.
+        /// </summary>
+        int IluJestKierowcow()
+        {
+            int result = 0;
+
+            string tempBaza = Properties.Settings.Default.BazaCustomConnect;
+
+            for (int i = 0; i < Properties.Settings.Default.Bazy.Count; i++)
+            {
+                GetConnectionString(i);
+                // The database's existence is checked before it is opened.
+                Pomocnicze.KontrolaIstnieniaBazaDanych(Properties.Settings.Default.BazaCustomConnect, this.aktywnaBazaDanych, this.applicationName);
+                var Baza = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
+
+                Baza.Open();
+                var com = new SqlCeCommand("select Count(*) from Kierowcy", Baza);
+                result += Pomocnicze.ObjectToInt(com.ExecuteScalar());
+                Baza.Close();
+            }
+
+            Properties.Settings.Default.BazaCustomConnect = tempBaza;
+            Properties.Settings.Default.Save();
+
+            return result;
+        }
+
+        /// <summary>
+        /// Writes the same four values under both LocalMachine and CurrentUser. Writing under
+        /// LocalMachine needs administrator rights.
+        /// </summary>
+        void UpdateSciezki(string serial)
+        {
+            RegistryKey rkLocalMachKey2 = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Fennonor\\Midas", true);
+
+            Assembly executingAssembly = Assembly.GetExecutingAssembly();
+
+            // OpenSubKey returns null for a missing key, so the key is created and then reopened
+            // writable, because the key must be writable before SetValue is called.
+            if (rkLocalMachKey2 == null)
+            {
+                rkLocalMachKey2 = Registry.LocalMachine;
+                rkLocalMachKey2.CreateSubKey("SOFTWARE\\Fennonor\\Midas");
+                rkLocalMachKey2 = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Fennonor\\Midas", true);
+            }
+
+
+            rkLocalMachKey2.SetValue("SerialNumber", serial, RegistryValueKind.String);
+
+            string temp = System.IO.Path.GetDirectoryName(executingAssembly.Location);
+            rkLocalMachKey2.SetValue("InstallLocation", temp, RegistryValueKind.String);
+
+
+            string aboutcomp = Pomocnicze.WczytajCompanyName(executingAssembly);
+            rkLocalMachKey2.SetValue("Publisher", aboutcomp, RegistryValueKind.String);
+
+
+            string aboutname = "Midas";
+            rkLocalMachKey2.SetValue("DisplayName", aboutname, RegistryValueKind.String);
+
+
+            //dla Current user
+            rkLocalMachKey2 = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Fennonor\\Midas", true);
+
+            if (rkLocalMachKey2 == null)
+            {
+                rkLocalMachKey2 = Registry.CurrentUser;
+                rkLocalMachKey2.CreateSubKey("SOFTWARE\\Fennonor\\Midas");
+                rkLocalMachKey2 = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Fennonor\\Midas", true);
+            }
+
+
+            rkLocalMachKey2.SetValue("SerialNumber", serial, RegistryValueKind.String);
+
+
+            temp = System.IO.Path.GetDirectoryName(executingAssembly.Location);
+            rkLocalMachKey2.SetValue("InstallLocation", temp, RegistryValueKind.String);
+
+
+            aboutcomp = Pomocnicze.WczytajCompanyName(executingAssembly);
+            rkLocalMachKey2.SetValue("Publisher", aboutcomp, RegistryValueKind.String);
+
+
+            aboutname = "Midas";
+            rkLocalMachKey2.SetValue("DisplayName", aboutname, RegistryValueKind.String);
+        }
+
+        /// <summary>
+        /// This overload always returns 0.
+        /// </summary>
+        int TestSeriala()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// With zmien set, a dialog prefilled with the stored serial is shown. On confirmation, the
+        /// driver and database limits are taken from it and the new code is stored. Access errors
+        /// end the application and return -1.
+        /// </summary>
+        int TestSeriala(bool zmien)
+        {
+            if (zmien)
+            {
+                string temp2 = Properties.Settings.Default.SerialCode;
+
+                    try
+                    {
+                    Microsoft.Win32.RegistryKey rkLocalMachKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Fennonor\\Midas", true);
+                        string em = (string)rkLocalMachKey.GetValue("SerialNumber");
+
+                        ConvertUTF f = new ConvertUTF();
+                        f.textBox1.Text = em;
+                        f.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                        f.ShowDialog();
+                        if (f.ok)
+                        {
+                            // The limits are taken before the registry write, so they are already
+                            // set even if that write then fails.
+                            this.iloscUserow = f.pracownicy;
+                            this.iloscBaz = f.bazyDanych;
+                            
+                                try
+                                {
+                                rkLocalMachKey.SetValue("SerialNumber", f.kodBaza, Microsoft.Win32.RegistryValueKind.String);
+                                }
+                                catch(System.UnauthorizedAccessException)
+                                {
+                                    MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                                    System.Windows.Application.Current.Shutdown();
+                                    return -1;
+                                    
+                                }
+                                catch (SecurityException)
+                                {
+                                    MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                                    System.Windows.Application.Current.Shutdown();
+                                    return -1;
+
+                                }
+
+                        }
+                    }
+                    catch (System.UnauthorizedAccessException)
+                    {
+                        MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                        System.Windows.Application.Current.Shutdown();
+                        return -1;
+                    }
+                    catch (SecurityException)
+                    {
+                        MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                        System.Windows.Application.Current.Shutdown();
+                        return -1;
+                    }
+
+            }
+            else
+            {
+                TestSeriala();
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Runs the database updater up to three times while it returns 1. A third result of 1
+        /// shuts the application down, and any other result ends the loop.
+        /// </summary>
+        void CzyBazaUpToDate(string connectionString)
+        {
+            int res = DBUpdater.UpdateDB(connectionString);
+            if (res == 1)
+            {
+                res = DBUpdater.UpdateDB(connectionString);
+                if (res == 1)
+                {
+                    res = DBUpdater.UpdateDB(connectionString);
+                    if (res == 1)
+                    {
+                        MessageBox.Show("Nastąpił problem z aktualizacją bazy danych, aplikacja zostanie zamknięta");
+                        System.Windows.Application.Current.Shutdown();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The database choice dialog is shown when the licence allows more than one database, or
+        /// when none is registered outside demo mode. Otherwise database 0 is used.
+        /// </summary>
+        void SelectBazaDanych(bool startProgramu, int aktywna, int limitKierowcow, string wersja)
+        {
+            if (Properties.Settings.Default.Bazy == null)
+            {
+                Properties.Settings.Default.Bazy = new StringCollection();
+            }
+            // Bazy may be null in fresh settings, so it is created before Count is read.
+            if (this.iloscBaz > 1 || (Properties.Settings.Default.Bazy.Count == 0 && !this.isDemo))
+            {
+
+                var w = new WindowZaDuzoKierowcow(this.isDemo, this.applicationName, this.aktywnaBazaDanych, limitKierowcow);
+                w.Title = w.Title + " (ver. " + wersja + ")";
+                w.applicationName = this.applicationName;
+                w.limitBaz = this.iloscBaz;
+                w.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                w.ShowDialog();
+                this.aktywnaBazaDanych = w.aktywnaBazaDanych;
+
+                // A newly created company gets the entered name, NIP and REGON, with kod set to
+                // "nowa".
+                if (w.nowa)
+                {
+                    this.firma.nazwa = w.nazwaFirmy;
+                    this.firma.nIP = w.nipFirmy;
+                    this.firma.rEGON = w.regonFirmy;
+                    this.firma.kod = "nowa";
+                }
+
+                // A cancelled dialog or a result of -1 closes the program at startup. Later in the
+                // session it restores the index passed in as aktywna.
+                if (this.aktywnaBazaDanych == -1 || !w.dalej)
+                {
+                    if (startProgramu)
+                    {
+                        this.Close();
+                        System.Windows.Application.Current.Shutdown();
+                        return;
+                    }
+                    this.aktywnaBazaDanych = aktywna;
+                }
+            }
+
+            else
+            {
+                this.aktywnaBazaDanych = 0;
+            }
+        }
+
+        #region skarbyy
+
+        /// <summary>
+        /// Returns a list index, not an ID. ID 0 is looked up as ID 1, and an unknown ID falls back
+        /// to index 0, so the first office is selected.
+        /// </summary>
+        int UrzadSkarbowyByID(int id)
+        {
+            if (id == 0)
+            {
+                id = 1;
+            }
+            for (int j = 0; j < this.listaUrzedowSkarbowych.Count; j++)
+            {
+                if (this.listaUrzedowSkarbowych[j].ID == id)
+                    return j;
+            }
+            return 0;
+        }
+
+        private void ListaUrzedowSkarbowych()
+        {
+            this.listaUrzedowS.Clear();
+            for (int i = 0; i < this.listaUrzedowSkarbowych.Count; i++)
+            {
+                this.listaUrzedowS.Add(this.listaUrzedowSkarbowych[i].miasto + ", " + this.listaUrzedowSkarbowych[i].ulica);
+            }
+
+            // The same list instance is reused, so ItemsSource is reset to null first. Assigning
+            // the identical reference would not rebind the combo box.
+            this.cmbPUUrzedySkarbowe.ItemsSource = null;
+            this.cmbPUUrzedySkarbowe.ItemsSource = this.listaUrzedowS;
+        }
+        #endregion
+
+
+        /// <summary>
+        /// Order matters here. GetKierowcy must run first, because every later loader attaches its
+        /// records to drivers found in listaKierowcow.
+        /// </summary>
+        private void GetDanePracownicze()
+        {
+
+            GetKierowcy();
+            GetWskaznikiOgolne();
+            GetDanePlacowe();
+            GetRozkladWyplaty();
+            GetPlatnosci();
+            GetSwiadczeniaPlatnosci();
+            GetUmowy();
+            GetUmowyZlecenia();
+            GetRyczalty();
+            GetNieobecnosci();
+
+            var listaUmowODzieloTemp = Pomocnicze.WczytajUmowyODzielo(0, this.Baza, 2);
+            for (int i = 0; i < listaUmowODzieloTemp.Count; i++)
+            {
+                this.RozdzielUmowy(listaUmowODzieloTemp[i], 2);
+            }
+
+
+            //jeżeli miał być przywołany po wczytaniu danych
+            if (this.modulPlacowy.kierowcaAktywny != null && !this.firstLoad &&
+                this.modulPlacowy.kierowcaAktywny.ID != 0 && this.modulPlacowy.GetIndexKierowcyByID(this.modulPlacowy.kierowcaAktywny.ID) != -1)
+            {
+                this.modulPlacowy.kierowcaAktywny = this.modulPlacowy.listaKierowcow[this.modulPlacowy.GetIndexKierowcyByID(this.modulPlacowy.kierowcaAktywny.ID)];
+
+            }
+        }
+        
+       
+
+        /// <summary>
+        /// typUmowy must match the runtime type of u, or the cast throws InvalidCastException. An
+        /// employment contract replaces the driver's single contract, while the other two kinds are
+        /// appended. A contract with no matching driver is ignored.
+        /// </summary>
+        private void RozdzielUmowy(Umowa u, int typUmowy)
+        {
+            int temp = Pomocnicze.ZnajdzIndeksPracownikaDlaUmowy(u, this.modulPlacowy.listaKierowcow);
+            if (temp > -1)
+            {
+                switch (typUmowy)
+                {
+                    case (int)TypUmowy.Trudowa:
+                        this.modulPlacowy.listaKierowcow[temp].umowa = (KierowcaUmowa)u;
+                        break;
+
+                    case (int)TypUmowy.Zlecenie:
+                        this.modulPlacowy.listaKierowcow[temp].umowyZlecenia.Add((UmowaZlecenie)u);
+                        break;
+
+                    case (int)TypUmowy.ODzielo:
+                        this.modulPlacowy.listaKierowcow[temp].umowyODzielo.Add((UmowaODzielo)u);
+                        break;
+                }
+            }
+        }
+
+        private void GetUmowyZleceniaOld()
+        {
+            //czyszczę listy umów przed wczytaniem
+            for (int i = 0; i < this.modulPlacowy.listaKierowcow.Count; i++)
+            {
+                this.modulPlacowy.listaKierowcow[i].umowyZlecenia.Clear();
+            }
+
+            SqlCeCommand tempStatement = new SqlCeCommand();
+            int index;
+            try
+            {
+                tempStatement.Connection = this.Baza;
+                tempStatement.CommandText = "select * from UmowyZlecenia";
+                SqlCeDataReader reader = tempStatement.ExecuteReader();
+                while (reader.Read())
+                {
+                    UmowaZlecenie u = new UmowaZlecenie();
+                    u.ID = Pomocnicze.ObjectToInt(reader["ID"]);
+                    u.IDPracownika = Pomocnicze.ObjectToInt(reader["IdKierowcy"]);
+                    u.miejsceWykonania = Pomocnicze.ObjectToString(reader["miejsceWykonania"]);
+                    u.imie = Pomocnicze.ObjectToString(reader["Imie"]);
+                    u.nazwisko = Pomocnicze.ObjectToString(reader["Nazwisko"]);
+                    u.nrDowodu = Pomocnicze.ObjectToString(reader["NrDowodu"]);
+                    u.dWydanyPrzez = Pomocnicze.ObjectToString(reader["DWydanyPrzez"]);
+                    u.ulica = Pomocnicze.ObjectToString(reader["Ulica"]);
+                    u.nrDomu = Pomocnicze.ObjectToString(reader["NrDomu"]);
+                    u.nrLokalu = Pomocnicze.ObjectToString(reader["NrLokalu"]);
+                    u.kod = Pomocnicze.ObjectToString(reader["Kod"]);
+                    u.miasto = Pomocnicze.ObjectToString(reader["Miasto"]);
+                    u.nazwaFirmy = Pomocnicze.ObjectToString(reader["NazwaFirmy"]);
+                    u.NIP = Pomocnicze.ObjectToString(reader["NIP"]);
+                    u.REGON = Pomocnicze.ObjectToString(reader["REGON"]);
+                    u.reprezentantImie = Pomocnicze.ObjectToString(reader["RImie"]);
+                    u.ReprezentantNazwisko = Pomocnicze.ObjectToString(reader["RNazwisko"]);
+                    u.usluga = Pomocnicze.ObjectToString(reader["Usluga"]);
+                    u.dataZawarcia = Pomocnicze.ObjectToDateTime(reader["DataZawarcia"]);
+                    u.dataRealizacji = Pomocnicze.ObjectToDateTime(reader["DataRealizacji"]);
+
+                    index = this.modulPlacowy.GetIndexKierowcyByID(u.IDPracownika);
+                    if (index > -1)
+                    {
+                        // The contract is added before its remaining fields are filled. It is the
+                        // same object, so the list entry still receives them.
+                        this.modulPlacowy.listaKierowcow[index].umowyZlecenia.Add(u);
+                    }
+
+                    u.warunkiDodatkowe = Pomocnicze.WczytajWarunkiUmowy(u.ID, this.Baza, 1);
+
+                    u.stala = Pomocnicze.Object2Bool(reader["Stala"]);
+                    u.uChorobowe = Pomocnicze.Object2Bool(reader["UChorobowe"]);
+                    u.uczenStudent = Pomocnicze.Object2Bool(reader["UczenStudent"]);
+                    u.uEmerytalne = Pomocnicze.Object2Bool(reader["UEmerytalne"]);
+                    u.uRentowe = Pomocnicze.Object2Bool(reader["URentowe"]);
+                    u.uWypadkowe = Pomocnicze.Object2Bool(reader["UWypadkowe"]);
+                    u.uZdrowotne = Pomocnicze.Object2Bool(reader["UZdrowotne"]);
+                    u.zatrudniony = Pomocnicze.Object2Bool(reader["Zatrudniony"]);
+                    u.emeryturaRenta = Pomocnicze.Object2Bool(reader["EmeryturaRenta"]);
+                    u.idPlatnosci = Pomocnicze.ObjectToInt(reader["IdPlatnosci"]);
+                    u.wynagrodzenie = Pomocnicze.ObjectToDouble(reader["Wynagrodzenie"]);
+                    u.czas = Pomocnicze.ObjectToInt(reader["Czas"]);
+                    u.powyzejMinimum = Pomocnicze.Object2Bool(reader["PowyzejMinimalnego"]);
+                    u.stala = Pomocnicze.Object2Bool(reader["Stala"]);
+                    u.identyfikator = Pomocnicze.ObjectToString(reader["Identyfikator"]);
+                    // An empty identifier is replaced by one built from the ID and the conclusion
+                    // date, in memory only.
+                    if (u.identyfikator == "")
+                    {
+                        u.identyfikator = Pomocnicze.DlugiIdZlecenia(u.ID, u.dataZawarcia, 1);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.ToString());
+            }
+        }
+        private void GetUmowyZlecenia()
+        {
+            int index;
+            var temp= Pomocnicze.WczytajUmoweZlecenie(0, this.Baza, 2);
+            for (int i = 0; i < temp.Count; i++)
+            {
+                
+                index = this.modulPlacowy.GetIndexKierowcyByID(temp[i].IDPracownika);
+                if (index > -1)
+                {
+                    this.modulPlacowy.listaKierowcow[index].umowyZlecenia.Add(temp[i]);
+                }
+            }
+            Pomocnicze.WczytajUmoweZlecenie(65, this.Baza, 1);
+            Pomocnicze.WczytajPlatnosci(886, 1, this.Baza, this.ci);
+        }
+
+        private void GetKierowcy()
+        {
+            var tempListaKierowcow = Pomocnicze.WczytajKierowcow(1, 0, this.Baza);
+            // When the first loaded entry has ID 0, the current driver list and its bindings are
+            // left unchanged.
+            if (tempListaKierowcow[0].ID == 0)
+                return;
+            
+            this.modulPlacowy.listaKierowcow = tempListaKierowcow;
+
+            //sortowanie kierowców
+            this.modulPlacowy.listaKierowcow = Pomocnicze.SortujListeKierowcow(this.modulPlacowy.listaKierowcow);
+            NaniesKierowcowNaDataSet();
+
+
+            // Two separate calls give each list its own item instances instead of shared ones.
+            this.modulPlacowy.listaNazwisk = this.GenerujListeDoComboBoxow();
+            this.modulPlacowy.listaNazwiskPracownicy = this.GenerujListeDoComboBoxow();
+
+            this.rcbWorkersEwidencja.ItemsSource = this.modulPlacowy.listaNazwisk;
+            this.rcbWorkersEwidencja.Items.Refresh();
+            this.rcbWorkersWorkers.ItemsSource = this.modulPlacowy.listaNazwisk;
+            this.rcbWorkersWorkers.Items.Refresh();
+
+            this.tabelaPracownicy = this.ewidencja.Tables["Kierowcy"];
+            this.dataGridPracownicy.ItemsSource = this.tabelaPracownicy;
+            this.LbxWorkers();
+
+        }
+
+        /// <summary>
+        /// Builds one "surname first-name" item per driver in list order, so a combo index equals
+        /// the driver index in listaKierowcow.
+        /// </summary>
+        private List<RibbonComboBoxItem> GenerujListeDoComboBoxow()
+        {
+            List<RibbonComboBoxItem> result = new List<RibbonComboBoxItem>();
+            {
+                RibbonComboBoxItem item;
+                for (int j = 0; j < this.modulPlacowy.listaKierowcow.Count; j++)
+                {
+                    item = new RibbonComboBoxItem();
+
+                    item.Content = this.modulPlacowy.listaKierowcow[j].nazwisko + " " + this.modulPlacowy.listaKierowcow[j].imie;
+                    result.Add(item);
+                }
+                return result;
+            }
+        }
+        #endregion
+    }
+
+}

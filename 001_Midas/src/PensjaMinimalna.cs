@@ -1,0 +1,8 @@
+namespace Midas
+{
+    public class PensjaMinimalna
+    {
+        public int rok;
+        public double pensja;
+    }
+}

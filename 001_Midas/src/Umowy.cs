@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Midas
+{
+    public class KierowcaUmowa: Umowa
+    {
+        public int czasUmowy = 0;
+        public bool czasOkreslony = false;
+        public string stanowisko;
+        public DateTime dataZawarcia;
+        public DateTime pierwszyDzienWPracy;
+        public DateTime dataZwolnienia;
+        public List<WarunkiUmowy> warunkiDodatkowe = new List<WarunkiUmowy>();
+    }
+
+
+    public class WarunkiUmowy
+    {
+        public int iD;
+        public int iDUmowy;
+        public int typUmowy;
+        public String opis;
+        public string tresc;
+    }
+
+    public class ZUSAssistant
+    {
+        public System.Data.SqlServerCe.SqlCeConnection connection;
+        public List<KodZUS> kodyZUS = new List<KodZUS>();
+        public List<KodZUS> kodyPrzyczyny = new List<KodZUS>();
+        public List<KodZUS> kodySwiadczenia = new List<KodZUS>();
+        public List<KodZUS> kodyZawodu = new List<KodZUS>();
+        public List<KodZUS> kodyPracy = new List<KodZUS>();
+        public List<string> zkPrzyczyny;
+        public List<string> zkSwiadczenia;
+        public List<string> zkPracy;
+        public List<string> zkZawodu;
+
+        public void GenerujZrodla()
+        {
+            zkPrzyczyny = new List<string>();
+            zkSwiadczenia = new List<string>();
+            zkPracy = new List<string>();
+            zkZawodu = new List<string>();
+
+            for(int i = 0; i < kodyPracy.Count; i++)
+            {
+                zkPracy.Add(kodyPracy[i].kod + " - " + kodyPracy[i].opis);
+            }
+            for (int i = 0; i < kodyPrzyczyny.Count; i++)
+            {
+                zkPrzyczyny.Add(kodyPrzyczyny[i].kod + " - " + kodyPrzyczyny[i].opis);
+            }
+            for (int i = 0; i < kodyZawodu.Count; i++)
+            {
+                zkZawodu.Add(kodyZawodu[i].kod + " - " + kodyZawodu[i].opis);
+            }
+            for (int i = 0; i < kodySwiadczenia.Count; i++)
+            {
+                zkSwiadczenia.Add(kodySwiadczenia[i].kod + " - " + kodySwiadczenia[i].opis);
+            }
+        }
+
+        public void RozbijKody()
+        {
+            kodyZawodu = new List<KodZUS>();
+            kodySwiadczenia = new List<KodZUS>();
+            kodyPracy = new List<KodZUS>();
+            kodyPrzyczyny = new List<KodZUS>();
+            KodZUS tmp;
+            for (int i = 0; i < kodyZUS.Count; i++)
+            {
+                tmp = Pomocnicze.KopiujKodZUS(kodyZUS[i]);
+                switch (kodyZUS[i].raport)
+                {
+                    case 1:
+                        kodyPrzyczyny.Add(tmp);
+                        break;
+                    case 2:
+                        kodySwiadczenia.Add(tmp);
+                        break;
+                    case 3:
+                        kodyZawodu.Add(tmp);
+                        break;
+                    case 4:
+                        kodyPracy.Add(tmp);
+                        break;
+                }
+            }
+            PodstawoweKodySwiadczen();
+            GenerujZrodla();
+        }
+
+        public String KodFromZrodlo(Object zrodlo)
+        {
+            string zaznaczony = Pomocnicze.ObjectToString(zrodlo);
+            if(zaznaczony == "")
+            {
+                return "0";
+            }
+            if (zaznaczony == "---")
+            {
+                return "0";
+            }
+            return Pomocnicze.ObjectToString(zaznaczony.Substring(0, zaznaczony.IndexOf('-') - 1));
+        }
+
+        void PodstawoweKodySwiadczen()
+        {
+            List<int> podstawowe = new List<int> { 331, 313, 311 }, kodySw = new List<int>();
+            for (int i = 0; i < kodySwiadczenia.Count; i++)
+            {
+                kodySw.Add(kodySwiadczenia[i].kod);
+            }
+            for (int i = 0; i < podstawowe.Count; i++)
+            {
+                if (!kodySw.Contains(podstawowe[i]))
+                {
+                    kodySwiadczenia.Add(DodajKod(podstawowe[i]));
+                }
+            }
+        }
+
+        KodZUS DodajKod(int numer)
+        {
+            KodZUS kod = new KodZUS();
+            kod.raport = 2;
+            kod.kod = numer;
+            switch (numer)
+            {
+                case 331:
+                    kod.opis = "ChoroboweFP";
+                    kod.typNieobecnosci = TypNieobecnosci.chorobowe80;
+                    break;
+                case 313:
+                    kod.opis = "ChoroboweZUS";
+                    kod.typNieobecnosci = TypNieobecnosci.chorobowe80;
+                    break;
+                case 311:
+                    kod.opis = "U. macierzyński";
+                    kod.typNieobecnosci = TypNieobecnosci.urlopMacierzynski;
+                    break;
+            }
+            Pomocnicze.ZapiszKodZus(kod, connection);
+            return kod;
+        }
+        public String KodFromNazwa(string nazwa)
+        {
+            if (nazwa == "---")
+            {
+                return "0";
+            }
+            else
+            {
+                string Nazwa = nazwa.Substring(0, nazwa.IndexOf('-') - 1);
+                return Nazwa;
+            }
+        }
+
+        public int IndeksKoduSwiadczenia(string kod)
+        {
+            for (int i = 0; i < kodySwiadczenia.Count; i++)
+            {
+                if (kodySwiadczenia[i].kod == Int32.Parse(kod))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+    }
+
+    public class KodZUS
+    {
+        public int ID;
+        public int kod;
+        public int raport;
+        public string opis;
+        public TypNieobecnosci typNieobecnosci;
+    }
+}
