@@ -1,4 +1,3 @@
-using Midas.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;

@@ -10,7 +10,6 @@ using System.Security;
 
 using System.Data.SqlServerCe;
 
-using MaskedTextBox;
 using System.Data.Sql;
 using System.Data.SqlClient;
 

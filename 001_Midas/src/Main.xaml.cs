@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Linq;
 using System.Windows;
-using Midas.Componenty;
 using Microsoft.Windows.Controls.Ribbon;
 using System.Windows.Controls;
 using Microsoft.Win32;

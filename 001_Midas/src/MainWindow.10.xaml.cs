@@ -8,7 +8,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Microsoft.Windows.Controls.Ribbon;
-using MaskedTextBox;
 
 namespace Midas
 {

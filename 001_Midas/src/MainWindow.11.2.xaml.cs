@@ -14,7 +14,7 @@ using System.Net.Security;
 
 using System.Linq;
 using System.Windows;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using Microsoft.Windows.Controls.Ribbon;
 using System.Windows.Controls.Primitives;
 using System.ServiceModel.Channels;

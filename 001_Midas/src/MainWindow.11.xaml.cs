@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using MidasRemote;
 using Telerik.Reporting.Processing;
 using Telerik.Reporting.Drawing;
 using Telerik.Reporting;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Windows.Controls.Ribbon;
 using DataRow = System.Data.DataRow;
 using DataView = System.Data.DataView;
-using MidasLib;
 using ListBox = System.Windows.Controls.ListBox;
 using Window = System.Windows.Window;
 using Clipboard = System.Windows.Clipboard;
@@ -15,7 +14,6 @@ using Point = System.Windows.Point;
 using Binding = System.Windows.Data.Binding;
 using BindingMode = System.Windows.Data.BindingMode;
 using System.Data.SqlServerCe;
-using Midas.OkienkaDialogowe;
 
 namespace Midas
 {

@@ -12,7 +12,6 @@ using System.Windows.Controls.Primitives;
 using Microsoft.Win32.SafeHandles;
 using Microsoft.Windows.Controls.Ribbon;
 using ICSharpCode.SharpZipLib.Zip;
-using BlowFish.NET;
 using ICSharpCode.SharpZipLib.BZip2;
 
 namespace Midas
@@ -242,8 +241,8 @@ namespace Midas
                 // Setting Month alone changes nothing when the calendar is already in Month mode.
                 // Passing through Decade makes the property really change, so the month view is
                 // rebuilt with the new entries.
-                clndrPNNieobecnosci.DisplayMode = Microsoft.Windows.Controls.CalendarMode.Decade;
-                clndrPNNieobecnosci.DisplayMode = Microsoft.Windows.Controls.CalendarMode.Month;
+                clndrPNNieobecnosci.DisplayMode = System.Windows.Controls.CalendarMode.Decade;
+                clndrPNNieobecnosci.DisplayMode = System.Windows.Controls.CalendarMode.Month;
 
                 // coIleWyplataIlosc is stored counting from 1, so a value of 2 selects index 1. A
                 // value of 0 means it is not set, and the index of the settlement period count is

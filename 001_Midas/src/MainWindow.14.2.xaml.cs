@@ -624,7 +624,7 @@ namespace Midas
         /// Only sets a flag. The save happens on the next current-cell change, so a whole edited
         /// row is written once.
         /// </summary>
-        private void dataGridWorkers_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+        private void dataGridWorkers_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
         {
             this.wskaznik = true;
         }

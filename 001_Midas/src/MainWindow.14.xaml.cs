@@ -5,7 +5,6 @@ using System.Linq;
 using System.Security;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Documents;
 using System.Windows.Threading;
 using System.Xml.Serialization;

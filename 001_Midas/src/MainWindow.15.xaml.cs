@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using Xades;
 
 namespace Midas
 {

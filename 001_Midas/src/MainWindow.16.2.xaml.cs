@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Collections.Generic;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using Microsoft.Windows.Controls.Ribbon;
 using System.Data.SqlServerCe;
 using Telerik.Reporting.Processing;

@@ -363,8 +363,8 @@ namespace Midas
                 // into the calendar.
                 clndrPNNieobecnosci.listOfAbsences = new List<Nieobecnosc>();
                 clndrPNNieobecnosci.List2Appointments();
-                clndrPNNieobecnosci.DisplayMode = Microsoft.Windows.Controls.CalendarMode.Decade;
-                clndrPNNieobecnosci.DisplayMode = Microsoft.Windows.Controls.CalendarMode.Month;
+                clndrPNNieobecnosci.DisplayMode = System.Windows.Controls.CalendarMode.Decade;
+                clndrPNNieobecnosci.DisplayMode = System.Windows.Controls.CalendarMode.Month;
                 clndrPNNieobecnosci.setOn = true;
             }
             else

@@ -18,7 +18,7 @@ using ComboBox = System.Windows.Controls.ComboBox;
 using MessageBox = System.Windows.MessageBox;
 using TextBox = System.Windows.Controls.TextBox;
 using System;
-using DataGrid = Microsoft.Windows.Controls.DataGrid;
+using DataGrid = System.Windows.Controls.DataGrid;
 using DataGridCell = System.Windows.Controls.DataGridCell;
 using Microsoft.Windows.Controls.Ribbon;
 using RibbonButton = Microsoft.Windows.Controls.Ribbon.RibbonButton;

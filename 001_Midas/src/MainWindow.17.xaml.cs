@@ -13,19 +13,12 @@ using Telerik.Reporting.Processing;
 
 
 using Microsoft.Windows.Controls.Ribbon;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
-using MaskedTextBoxControl;
 
 using Microsoft.Xades;
 
-using SmoLib.Godzina;
-using SmoLib.Dzien;
-using SmoLib.Kierowca;
-using SmoLib.ModulPlacowy;
-using SmoLib.Kursy;
 
-using SmoLib.WorkingData;
 
 namespace Midas
 {

@@ -11,7 +11,7 @@ using System.Data.SqlServerCe;
 using System.Data.Common;
 using System.Data;
 
-using Microsoft.Windows.Controls; //DataGridTextColumn, DataGrid, CalendarMode itp.
+using System.Windows.Controls; //DataGridTextColumn, DataGrid, CalendarMode itp.
 using Microsoft.Windows.Controls.Ribbon;
 
 using CustomCalendar;

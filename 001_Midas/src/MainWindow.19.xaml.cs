@@ -8,7 +8,7 @@ using System.Windows;
 using System.ServiceModel;
 using Microsoft.Win32;
 using System.Windows.Threading;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System.Windows.Controls;
 using System.Linq.Expressions;
 

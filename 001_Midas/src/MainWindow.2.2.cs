@@ -1,7 +1,7 @@
 namespace Midas
 {
-    using Microsoft.Windows.Controls;
-    using Microsoft.Windows.Controls.Primitives;
+    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
     using Microsoft.Windows.Controls.Ribbon;
     using System;
     using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using Microsoft.Windows.Controls.Ribbon;
 using System.Data.SqlServerCe;
 using System.Xml.Serialization;

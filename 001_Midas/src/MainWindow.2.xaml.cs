@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Windows.Controls.Ribbon;
-using Monits;
 using System.Xml.Serialization;
-using SQLEngine;
 using System.Xml.Schema;
 using System.Windows.Input;
 using System;

@@ -8,7 +8,7 @@ using System.Windows.Input;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Globalization;
-using WPFToolkit = Microsoft.Windows.Controls;
+using WPFToolkit = System.Windows.Controls;
 using Microsoft.Win32;
 using System.Windows.Threading;
 using Microsoft.Windows.Controls.Ribbon;

@@ -17,12 +17,9 @@ using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Application = System.Windows.Application;
 using ComboBox = System.Windows.Controls.ComboBox;
-using KDUExport;
 using TestTlumaczen;
 using System.ServiceModel;
 using System.Security.Cryptography;
-using MidasTest.KluczU;
-using MidasTest.Online;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace Midas

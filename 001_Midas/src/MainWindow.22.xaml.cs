@@ -8,8 +8,7 @@ using System.Windows.Threading;
 using Telerik.Reporting;
 using System.ServiceModel;
 using Microsoft.Windows.Controls.Ribbon;
-using Microsoft.Windows.Controls;
-using Midas.Controls;
+using System.Windows.Controls;
 
 
 

@@ -1,5 +1,4 @@
 using Microsoft.Windows.Controls.Ribbon;
-using RibbonControlsLibrary;
 using System.Windows.Forms.Integration;
 using System;
 using System.Security.Principal;
@@ -11,7 +10,7 @@ using System.Collections.Generic;
 using ICSharpCode.SharpZipLib.Zip;
 using BlowfishNET;
 using System.Data;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using Telerik.ReportViewer.WinForms;
 using Telerik.Reporting;
 using Telerik.Reporting.XmlSerialization;

@@ -1,13 +1,7 @@
 using Microsoft.Win32;
 using Microsoft.Xades;
-using MidasLib;
-using Microsoft.Windows.Controls;
-using MidasLib.Badania;
-using MidasLib.Baza;
-using MidasLib.ExceptionsTechnical;
-using MidasLib.Modele;
+using System.Windows.Controls;
 using Midas.Properties;
-using MidasLib.Sockets;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -369,7 +363,7 @@ namespace Midas
             MoveToPayments();
         }
 
-        private void OldcmbFirms_SelectionChanged(object sender, Microsoft.Windows.Controls.SelectedCellsChangedEventArgs e)
+        private void OldcmbFirms_SelectionChanged(object sender, System.Windows.Controls.SelectedCellsChangedEventArgs e)
         {
         }
         private bool OldCzyListySieRoznia(List<Nieobecnosc> lista1, List<Nieobecnosc> lista2)

@@ -16,10 +16,8 @@ using System.Security.Cryptography;
 using System.Diagnostics;
 using Microsoft.Win32;
 using Telerik.Reporting.XmlSerialization;
-using Com.Savoirfairelinux.Sflphone.Service;
 using System.ServiceModel;
 using System.IO.Ports;
-using ProjektCom.CallManagerService;
 namespace Midas
 {
     /// <summary>

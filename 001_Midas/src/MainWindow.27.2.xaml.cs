@@ -6,15 +6,11 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Input;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using Microsoft.Windows.Controls.Ribbon;
-using Midas.HelperClasses;
 using Midas.Properties;
-using Midas.Windows;
-using Microsoft.Windows.Themes;
 using CustomCalendar;
 using Telerik.ReportViewer.WinForms;
-using ComunicationManager;
 
 namespace Midas
 {
@@ -188,8 +184,8 @@ namespace Midas
 		/// Shares CellEditEnding with dgPlatnosci, so dataGrid1_CellEditEnding is reached from two
 		/// different grids.
 		/// </summary>
-		internal Microsoft.Windows.Controls.DataGrid dataGrid1 = new Microsoft.Windows.Controls.DataGrid();
-		internal Microsoft.Windows.Controls.DataGridComboBoxColumn _TypNieobecnosciCombo = new Microsoft.Windows.Controls.DataGridComboBoxColumn();
+		internal System.Windows.Controls.DataGrid dataGrid1 = new System.Windows.Controls.DataGrid();
+		internal System.Windows.Controls.DataGridComboBoxColumn _TypNieobecnosciCombo = new System.Windows.Controls.DataGridComboBoxColumn();
 		internal TabControl tabCPodsumowanie = new TabControl();
 		internal TabItem ewidGlowny = new TabItem();
 		internal Grid gridPosumowanie = new Grid();
@@ -304,7 +300,7 @@ namespace Midas
 		/// <summary>
 		/// Shares the WhatToDoWithThis right-click handler with dgPlatnosci.
 		/// </summary>
-		internal Microsoft.Windows.Controls.DataGrid dataGridPracownicy = new Microsoft.Windows.Controls.DataGrid();
+		internal System.Windows.Controls.DataGrid dataGridPracownicy = new System.Windows.Controls.DataGrid();
 		internal MenuItem WorkerModify = new MenuItem();
 		internal MenuItem WorkerDelete = new MenuItem();
 		internal TabControl tcWorker = new TabControl();
@@ -413,7 +409,7 @@ namespace Midas
 		internal MonthViewCalendar clndrPNNieobecnosci = new MonthViewCalendar();
 		internal Button btnEkwiwalent = new Button();
 		internal ListBox lbxPNLegenda = new ListBox();
-		internal Microsoft.Windows.Controls.DataGrid dgKSecret = new Microsoft.Windows.Controls.DataGrid();
+		internal System.Windows.Controls.DataGrid dgKSecret = new System.Windows.Controls.DataGrid();
 		internal Button btnKSUsunPlatnoscMikro = new Button();
 		internal Button btnKSZmienPlatnoscMikro = new Button();
 		internal Button btnKSDodajPlatnoscMikro = new Button();
@@ -422,9 +418,9 @@ namespace Midas
 		internal ComboBox cmbPCzasUmowy = new ComboBox();
 		internal Label lblPUOkres = new Label();
 		internal ComboBox cmbPOkresUmowy = new ComboBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpPUDataZawarcia = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpPUDataRozpoczecia = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpPUDataZwolnienia = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpPUDataZawarcia = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpPUDataRozpoczecia = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpPUDataZwolnienia = new System.Windows.Controls.DatePicker();
 		internal CheckBox chbPUDataZwolnienia = new CheckBox();
 		internal CheckBox chbPUBrakUmowy = new CheckBox();
 		internal ComboBox cmbPUUrzedySkarbowe = new ComboBox();
@@ -434,7 +430,7 @@ namespace Midas
 		internal Label lblPlatnosciPlacaNetto = new Label();
 		internal TabControl tcPlace = new TabControl();
 		internal Grid gridPayments = new Grid();
-		internal Microsoft.Windows.Controls.DatePicker dtpPlatnosciData = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpPlatnosciData = new System.Windows.Controls.DatePicker();
 		internal TextBox txtPlatnoscZaUrlopy = new TextBox();
 		internal TextBox txtPlatnoscZaChorobowe = new TextBox();
 		internal TextBox txtPlatnoscZaNadgodziny = new TextBox();
@@ -756,8 +752,8 @@ namespace Midas
 		/// chbPRsumarycznie_Checked. That handler therefore serves as a general refresh and cannot
 		/// assume the check box changed.
 		/// </summary>
-		internal Microsoft.Windows.Controls.DatePicker dtpPROd = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpPRDo = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpPROd = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpPRDo = new System.Windows.Controls.DatePicker();
 		internal ComboBox cmbPRRozliczenie = new ComboBox();
 		internal Label lblPRDNadgodziny = new Label();
 		internal Label lblPRDDyzury = new Label();
@@ -785,12 +781,12 @@ namespace Midas
 		/// on which event fired.
 		/// </summary>
 		internal CheckBox chbPRsumarycznie = new CheckBox();
-		internal Microsoft.Windows.Controls.DataGrid dgPRRozliczenie = new Microsoft.Windows.Controls.DataGrid();
+		internal System.Windows.Controls.DataGrid dgPRRozliczenie = new System.Windows.Controls.DataGrid();
 		internal TabControl tcRaporty = new TabControl();
 		internal ComboBox cmbReportsPaymentType = new ComboBox();
 		internal ComboBox cmbReportsDataType = new ComboBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpWyplatyOd = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpWyplatyDo = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpWyplatyOd = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpWyplatyDo = new System.Windows.Controls.DatePicker();
 		internal CheckBox chbAllWorkers = new CheckBox();
 		internal CheckBox chbSkladkiPracodawcy = new CheckBox();
 		/// <summary>
@@ -802,7 +798,7 @@ namespace Midas
 		/// Reuses dataGrid1's CellEditEnding handler and the WhatToDoWithThis right-click handler,
 		/// so both run for this grid as well.
 		/// </summary>
-		internal Microsoft.Windows.Controls.DataGrid dgPlatnosci = new Microsoft.Windows.Controls.DataGrid();
+		internal System.Windows.Controls.DataGrid dgPlatnosci = new System.Windows.Controls.DataGrid();
 		internal MenuItem cmiDataChenge = new MenuItem();
 		internal MenuItem cmiReportDetails = new MenuItem();
 		internal MenuItem cmiReportDelete = new MenuItem();
@@ -824,8 +820,8 @@ namespace Midas
 		/// The start date has TextInput, LostFocus and SelectedDateChanged handlers. Typed and
 		/// picked dates can therefore reach the form along different paths.
 		/// </summary>
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSZakresOd = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSZakresDo = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSZakresOd = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSZakresDo = new System.Windows.Controls.DatePicker();
 		internal ListBox lbxZUSZgloszenie = new ListBox();
 		internal ListBox lbxZUSWyrejestrowanie = new ListBox();
 		internal Label lblZUSKodPrzyczyny = new Label();
@@ -849,11 +845,11 @@ namespace Midas
 		internal ComboBox cmbZUSKodPracy = new ComboBox();
 		internal Label lblZUSOkresPracyWSzWOd = new Label();
 		internal Label lblZUSOkresPracyWSzWDo = new Label();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSPracaWSzWOd = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSPracaWSzWDo = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSPracaWSzWOd = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSPracaWSzWDo = new System.Windows.Controls.DatePicker();
 		internal CheckBox chbZUSWpisEwidencja = new CheckBox();
 		internal Label lblZUSDataEwidencja = new Label();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSDataEwidencja = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSDataEwidencja = new System.Windows.Controls.DatePicker();
 		internal Label lblZUSNrWpisuEwidencja = new Label();
 		internal TextBox txtZUSNrWpisuEwidencja = new TextBox();
 		internal Label lblZUSOrganEwidencja = new Label();
@@ -865,21 +861,21 @@ namespace Midas
 		internal CheckBox chbZUSUSObowiazkoweWypadkowe = new CheckBox();
 		internal CheckBox chbZUSUSObowiazkoweChorobowe = new CheckBox();
 		internal CheckBox chbZUSUSObowiazkoweZdrowotne = new CheckBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSObowiazkoweZdrowotne = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSObowiazkoweZdrowotne = new System.Windows.Controls.DatePicker();
 		internal Label lblZUSObowiazkoweOddzial = new Label();
 		internal TextBox txtZUSObowiazkoweOddzial = new TextBox();
 		internal Label lblZUSSpoleczne = new Label();
 		internal CheckBox chbZUSUSDobrowolne = new CheckBox();
 		internal CheckBox chbZUSUSDobrowolneEmerytalne = new CheckBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSDobrowolneEmerytalne = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSDobrowolneEmerytalne = new System.Windows.Controls.DatePicker();
 		internal CheckBox chbZUSUSDobrowolneRentowe = new CheckBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSDobrowolneRentowe = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSDobrowolneRentowe = new System.Windows.Controls.DatePicker();
 		internal CheckBox chbZUSUSDobrowolneWypadkowe = new CheckBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSDobrowolneWypadkowe = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSDobrowolneWypadkowe = new System.Windows.Controls.DatePicker();
 		internal CheckBox chbZUSUSDobrowolneChorobowe = new CheckBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSDobrowolneChorobowe = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSDobrowolneChorobowe = new System.Windows.Controls.DatePicker();
 		internal CheckBox chbZUSUSDobrowolneZdrowotne = new CheckBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpZUSDobrowolneZdrowotne = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpZUSDobrowolneZdrowotne = new System.Windows.Controls.DatePicker();
 		internal Label lblZUSDobrowolneOddzial = new Label();
 		internal TextBox txtZUSDobrowolneOddzial = new TextBox();
 		internal CheckBox chbZUSAllWorkers = new CheckBox();
@@ -929,8 +925,8 @@ namespace Midas
 		internal ComboBox cmbRSAPrzedzialChorobowy = new ComboBox();
 		internal TextBox txtRSA_IIIB_01 = new TextBox();
 		internal TextBox txtRSA_IIIB_02 = new TextBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpRSA_IIIB_03 = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpRSA_IIIB_04 = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpRSA_IIIB_03 = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpRSA_IIIB_04 = new System.Windows.Controls.DatePicker();
 		internal TextBox txtRSA_IIIB_05 = new TextBox();
 		internal TextBox txtRSA_IIIB_06 = new TextBox();
 		internal TextBox txtRZA_I_01 = new TextBox();
@@ -1010,9 +1006,9 @@ namespace Midas
 		internal TextBox txtDRA_IX_01 = new TextBox();
 		internal TextBox txtDRA_IX_02 = new TextBox();
 		internal TextBox txtDRA_IX_03 = new TextBox();
-		internal Microsoft.Windows.Controls.DatePicker dtpDRA_XI_01 = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpStartPracownik = new Microsoft.Windows.Controls.DatePicker();
-		internal Microsoft.Windows.Controls.DatePicker dtpStopPracownik = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpDRA_XI_01 = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpStartPracownik = new System.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpStopPracownik = new System.Windows.Controls.DatePicker();
 		internal ListBox lbxKierowcyRaport = new ListBox();
 		internal TabControl tcUstawienia = new TabControl();
 		internal Label lblBankFirmy = new Label();
@@ -1043,7 +1039,7 @@ namespace Midas
 		internal TextBox txtReprezentantFirmyStanowisko = new TextBox();
 		internal TextBox txtReprezentantFirmyNazwisko = new TextBox();
 		internal TextBox txtUNazwaSkrotowaFirmy = new TextBox();
-		internal Microsoft.Windows.Controls.DataGrid dgUbezpieczenia = new Microsoft.Windows.Controls.DataGrid();
+		internal System.Windows.Controls.DataGrid dgUbezpieczenia = new System.Windows.Controls.DataGrid();
 		internal Label lblUbezp = new Label();
 		internal Label lblSklPl = new Label();
 		internal Label lblSklPr = new Label();
@@ -1077,7 +1073,7 @@ namespace Midas
 		internal TextBox txtSkPrPodatek = new TextBox();
 		internal TextBox txtSkPrZdrowotneDoOdl = new TextBox();
 		internal Button btnZatwierdzUstawieniaPodatkow = new Button();
-		internal Microsoft.Windows.Controls.DatePicker dtpUPData = new Microsoft.Windows.Controls.DatePicker();
+		internal System.Windows.Controls.DatePicker dtpUPData = new System.Windows.Controls.DatePicker();
 		internal TextBox txtUKosztaUzyskania = new TextBox();
 		internal TextBox txtUBonusKosztaUzyskania = new TextBox();
 		internal TextBox txtUUlgaPodatkowa = new TextBox();

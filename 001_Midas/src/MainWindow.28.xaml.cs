@@ -23,7 +23,6 @@ using System.Data.SqlServerCe;
 
 using System.CodeDom.Compiler;
 
-using ClassDataGridTools;
 
 namespace Midas
 {
@@ -585,7 +584,7 @@ namespace Midas
         /// <summary>
         /// Export buttons stay enabled only while the grid holds at least one row.
         /// </summary>
-        private void dgPlatnosci_UnloadingRow(object sender, Microsoft.Windows.Controls.DataGridRowEventArgs e)
+        private void dgPlatnosci_UnloadingRow(object sender, System.Windows.Controls.DataGridRowEventArgs e)
         {
             if (((System.Windows.Controls.ItemsControl)dgPlatnosci).Items.Count == 0)
             {
@@ -594,7 +593,7 @@ namespace Midas
             }
         }
 
-        private void dgPlatnosci_LoadingRow(object sender, Microsoft.Windows.Controls.DataGridRowEventArgs e)
+        private void dgPlatnosci_LoadingRow(object sender, System.Windows.Controls.DataGridRowEventArgs e)
         {
             if (((System.Windows.Controls.ItemsControl)dgPlatnosci).Items.Count != 0)
             {

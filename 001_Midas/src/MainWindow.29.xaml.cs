@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using KDUExport;
 
 namespace Midas
 {

@@ -7,8 +7,6 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Data;
-using Midas.Raporty;
-using Midas.Okna;
 using System.Windows.Threading;
 using System.Net.Mail;
 using System.ServiceModel;

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Windows;
 using System.Windows.Markup;
-using KDUExport;
 using Microsoft.Windows.Controls.Ribbon;
 
 namespace Midas {

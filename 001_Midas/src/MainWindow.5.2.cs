@@ -201,8 +201,8 @@ namespace Midas
                 clndrPNNieobecnosci.List2Appointments();
                 // Moving to Decade and back to Month makes the calendar draw again, so marks left
                 // from the previous worker disappear.
-                clndrPNNieobecnosci.DisplayMode = Microsoft.Windows.Controls.CalendarMode.Decade;
-                clndrPNNieobecnosci.DisplayMode = Microsoft.Windows.Controls.CalendarMode.Month;
+                clndrPNNieobecnosci.DisplayMode = System.Windows.Controls.CalendarMode.Decade;
+                clndrPNNieobecnosci.DisplayMode = System.Windows.Controls.CalendarMode.Month;
                 clndrPNNieobecnosci.setOn = true;                
             }
             else

@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Data.SqlServerCe;
 
-using System.Windows.Controls.DataVisualization;
-using System.Windows.Controls.DataVisualization.Charting;  
 
 
 using System.Net.NetworkInformation;
@@ -25,9 +23,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Forms;
 using Telerik;
 using Telerik.Reporting;
-using FistCoreLib.Raporty;
-using FistCoreLib;
-using FistCoreLib.Utils;
 
 
 

@@ -638,7 +638,7 @@ public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
     }
 
 
-    private void dataGrid1_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+    private void dataGrid1_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
     {
         // The edit is not committed yet when this fires. The flag defers the recalculation to the
         // next CurrentCellChanged.
@@ -788,7 +788,7 @@ public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
         }
     }
 
-    private Microsoft.Windows.Controls.DataGridCell PoprawCell(Microsoft.Windows.Controls.DataGridCell cell)
+    private System.Windows.Controls.DataGridCell PoprawCell(System.Windows.Controls.DataGridCell cell)
     {
         TextBox t = (cell.Content as TextBox);
         string tresc = t.Text;
@@ -837,16 +837,16 @@ public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
         return cell;
     }
 
-    private void CellChanged(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+    private void CellChanged(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
     {
-        Microsoft.Windows.Controls.DataGrid dgp = sender as Microsoft.Windows.Controls.DataGrid;
+        System.Windows.Controls.DataGrid dgp = sender as System.Windows.Controls.DataGrid;
         int y = e.Column.DisplayIndex;
         int x = e.Row.GetIndex();
-        Microsoft.Windows.Controls.DataGridRow row = e.Row;
+        System.Windows.Controls.DataGridRow row = e.Row;
         // The cell is found through the row's visual tree. Its content must be a TextBox, which
         // PoprawCell reads and writes.
-        Microsoft.Windows.Controls.Primitives.DataGridCellsPresenter presenter = GetVisualChild<Microsoft.Windows.Controls.Primitives.DataGridCellsPresenter>(row);
-        Microsoft.Windows.Controls.DataGridCell cell = (presenter.ItemContainerGenerator.ContainerFromIndex(y) as Microsoft.Windows.Controls.DataGridCell);
+        System.Windows.Controls.Primitives.DataGridCellsPresenter presenter = GetVisualChild<System.Windows.Controls.Primitives.DataGridCellsPresenter>(row);
+        System.Windows.Controls.DataGridCell cell = (presenter.ItemContainerGenerator.ContainerFromIndex(y) as System.Windows.Controls.DataGridCell);
         cell = PoprawCell(cell);
         dgp.UpdateLayout();
     }
@@ -918,7 +918,7 @@ public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
         PanelChanged();
     }
 
-    private void dataGridWorkers_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+    private void dataGridWorkers_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
     {
         wskaznik = true;
     }

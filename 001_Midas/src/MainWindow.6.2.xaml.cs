@@ -20,11 +20,11 @@ using System.Windows.Threading;
 using System.Linq;
 using ComboBox = System.Windows.Controls.ComboBox;
 using TextBox = System.Windows.Controls.TextBox;
-using DataGrid = Microsoft.Windows.Controls.DataGrid;
-using DataGridCell = Microsoft.Windows.Controls.DataGridCell;
-using DataGridRow = Microsoft.Windows.Controls.DataGridRow;
-using DataGridCellEditEndingEventArgs = Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs;
-using DataGridCellsPresenter = Microsoft.Windows.Controls.Primitives.DataGridCellsPresenter;
+using DataGrid = System.Windows.Controls.DataGrid;
+using DataGridCell = System.Windows.Controls.DataGridCell;
+using DataGridRow = System.Windows.Controls.DataGridRow;
+using DataGridCellEditEndingEventArgs = System.Windows.Controls.DataGridCellEditEndingEventArgs;
+using DataGridCellsPresenter = System.Windows.Controls.Primitives.DataGridCellsPresenter;
 using System.Security.Policy;
 
 namespace Midas

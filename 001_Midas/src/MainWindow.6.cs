@@ -22,7 +22,7 @@ namespace Midas {
     using System.Xml.Serialization;
     using Microsoft.Win32;
     using Midas;
-    using Microsoft.Windows.Controls;
+    using System.Windows.Controls;
     using Microsoft.Windows.Controls.Ribbon;
     using WinForms = System.Windows.Forms;
     using ICSharpCode.SharpZipLib.Zip;

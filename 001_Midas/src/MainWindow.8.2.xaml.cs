@@ -326,7 +326,7 @@ namespace Midas
             }
         }
 
-        private void cmbFirms_SelectionChanged(object sender, Microsoft.Windows.Controls.SelectedCellsChangedEventArgs e)
+        private void cmbFirms_SelectionChanged(object sender, System.Windows.Controls.SelectedCellsChangedEventArgs e)
         {
             
         }

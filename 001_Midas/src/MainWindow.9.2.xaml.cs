@@ -12,7 +12,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms.Integration;
 using Microsoft.Windows.Controls.Ribbon;
 
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System.Data.SqlClient;
 
 namespace Midas

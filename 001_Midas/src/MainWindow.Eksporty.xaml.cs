@@ -3,9 +3,7 @@ using System.Data.SqlServerCe;
 using System.Net.Mail;
 using System.Windows;
 using Microsoft.Xades;
-using Microsoft.Xades.XmlDSig;
 using System.Security.Cryptography.X509Certificates;
-using Midas.Windows;
 using System.IO.Compression;
 
 namespace Midas

@@ -276,7 +276,7 @@ namespace Midas
         /// Po wprowadzeniu jakiejkolwiek zmiany w ustawieniach programu zostanie zmieniony wskaźnik.
         /// Gdy chcemy "wyjść z programu" a wskaźnik jest true to należy wykonać zapisywanie.
         /// </summary>
-        private void dataGrid1_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+        private void dataGrid1_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
         {
             // Both flags are set on any cell edit, even when the value did not change.
             wskaznik = true;

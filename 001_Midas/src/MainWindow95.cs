@@ -1,4 +1,3 @@
-using Midas.Wyglad;
 using Microsoft.Win32;
 using System.Data.SqlServerCe;
 using System.Windows;

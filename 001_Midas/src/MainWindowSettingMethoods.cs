@@ -4,16 +4,10 @@ using System.Windows.Input;
 using Midas.Properties;
 using System.Windows.Controls;
 using Telerik.Reporting.Processing;
-using Midas.Reports;
 using System.ServiceModel;
-using Srodowisko;
 using System.Data.SqlServerCe;
-using Soneta.ZUS;
 using Telerik.Reporting;
-using Soneta.Business.UI;
 using System.ServiceModel.Channels;
-using CertUtility;
-using TransferProvider;
 using Telerik.ReportViewer.WinForms;
 
 namespace Midas

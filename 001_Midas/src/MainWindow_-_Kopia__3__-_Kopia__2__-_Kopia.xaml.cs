@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Microsoft.Win32;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System.Data.SqlServerCe;
 using System.Data;
 using Microsoft.Windows.Controls.Ribbon;

@@ -13,8 +13,6 @@ using System.IO.Compression;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms;
 using System.Net.Mail;
-using RibbonControlsLibrary;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.ServiceModel;

@@ -1,4 +1,3 @@
-using Midas.Formatki.MoreDetails;
 using System;
 
 namespace Midas

@@ -1,4 +1,3 @@
-using RibbonControlsLibrary;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -4,16 +4,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Markup;
-using MaskedTextBox;
 using Telerik.Reporting.Processing;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
 using System.Linq;
 
 using Midas;
-using Midas.Enums;
 using Midas.Properties;
-using Midas.Klasy;
 
 namespace Midas
 {

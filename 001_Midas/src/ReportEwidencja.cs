@@ -6,7 +6,6 @@ namespace Midas {
     using TD = Telerik.Reporting.Drawing;
     using System.Collections.Generic;
     using Telerik.Reporting.Data;
-    using DataProvider;
     using System.Globalization;
     public partial class ReportEwidencja : Telerik.Reporting.Report {
 

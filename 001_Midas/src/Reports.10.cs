@@ -6,7 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Xml.Serialization;
 using System.Windows;
 //nasz
-using K_System;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 

@@ -1,4 +1,3 @@
-using Midas.ReportsDefinitions;
 using Microsoft.Xades;
 using Telerik.Reporting.XmlSerialization;
 

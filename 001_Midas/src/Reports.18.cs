@@ -2,7 +2,6 @@ using System.Data.SqlServerCe;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data.SqlClient;
-using Midas.Szkielety.Baza;
 namespace Midas
 {
     partial class Reports

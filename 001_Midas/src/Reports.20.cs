@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Windows;
-using Midas.Factory;
 
 namespace Midas
 {

@@ -25,9 +25,7 @@ using System.Xml.Serialization;
 using System.Xml.Xsl;
 using Telerik.Reporting.Processing;
 using Telerik.ReportViewer.WinForms;
-using ConvertFromCsv;
 
-using PocztaPolska;
 
 
 

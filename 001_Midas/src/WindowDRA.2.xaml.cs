@@ -1,4 +1,4 @@
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

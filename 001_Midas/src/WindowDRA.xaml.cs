@@ -1,8 +1,6 @@
 using System.Data.SqlServerCe;
 using System.Windows;
 using System.Windows.Controls;
-using Comms = Midas.DatabaseCommunication;
-using Midas.Users;
 using System.Collections.Generic;
 
 namespace Midas

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Windows;
 using System.Windows.Controls;
-using Comms = Midas.DatabaseCommunication;
-using Midas.Users;
 using Midas.Properties;
 
 namespace Midas

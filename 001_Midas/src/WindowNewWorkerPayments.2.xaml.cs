@@ -320,7 +320,7 @@ namespace Midas
 
         }
 
-        private void dataGrid1_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+        private void dataGrid1_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
         {
             // Defers the repair and list rebuild to CurrentCellChanged.
             wskaznik = true;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Windows;
 using Midas;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
 namespace Midas
 {

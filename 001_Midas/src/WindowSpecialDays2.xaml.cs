@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
 namespace Midas
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Collections.Generic;
 
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
 using System.Linq;
 

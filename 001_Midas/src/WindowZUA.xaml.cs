@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Data.OleDb;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System.Data.SqlClient;
 
 

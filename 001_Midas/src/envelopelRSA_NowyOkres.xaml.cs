@@ -1,7 +1,7 @@
 namespace Midas
 {
     using Midas;
-    using Microsoft.Windows.Controls;
+    using System.Windows.Controls;
     using System;
     using System.Data.OleDb;
     using System.Windows;

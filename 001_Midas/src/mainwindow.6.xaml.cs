@@ -1,5 +1,5 @@
 using Microsoft.Win32;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using Microsoft.Windows.Controls.Ribbon;
 using Midas.Properties;
 using Microsoft.Xades;

@@ -1,4 +1,3 @@
-using A076_Controllers;
 using Midas;
 using System.Collections;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using System.Windows.Data;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using Midas;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
 namespace CustomCalendar
 {
@@ -17,7 +17,7 @@ namespace CustomCalendar
 	/// Calendar that shows absences as one Appointment per day. Right-click editing is enabled only
 	/// while setOn is true.
 	/// </summary>
-	public class MonthViewCalendar : Microsoft.Windows.Controls.Calendar, INotifyPropertyChanged
+	public class MonthViewCalendar : System.Windows.Controls.Calendar, INotifyPropertyChanged
 	{
 		public static DependencyProperty AppointmentsProperty;
 		public static DependencyProperty DayDataProperty;
@@ -63,8 +63,8 @@ namespace CustomCalendar
 
 		static MonthViewCalendar()
 		{
-			AppointmentsProperty = DependencyProperty.Register("Appointments", typeof(ObservableCollection<Appointment>), typeof(Microsoft.Windows.Controls.Calendar));
-			DayDataProperty = DependencyProperty.Register("DayData", typeof(ObservableCollection<Appointment>), typeof(Microsoft.Windows.Controls.Calendar));
+			AppointmentsProperty = DependencyProperty.Register("Appointments", typeof(ObservableCollection<Appointment>), typeof(System.Windows.Controls.Calendar));
+			DayDataProperty = DependencyProperty.Register("DayData", typeof(ObservableCollection<Appointment>), typeof(System.Windows.Controls.Calendar));
 			// Makes WPF look up the default style keyed on MonthViewCalendar instead of the base
 			// Calendar style.
 			FrameworkPropertyMetadata metadata = new FrameworkPropertyMetadata(typeof(MonthViewCalendar));

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Collections.ObjectModel;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System.Windows.Input;
 using System.Collections.Generic;
 namespace CustomCalendar

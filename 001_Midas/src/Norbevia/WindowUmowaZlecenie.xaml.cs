@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Linq;
 using System.Windows;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 
 namespace Norbevia
 {
