@@ -21,9 +21,11 @@ namespace Midas
         public bool uEmerytalnePr, uEmerytalnePl, uRentowePr, uRentowePl, uChorobowePr,
                      uWypadkowePl, uZdrowotnePr, podatek;
         public bool czyWliczaneDoDyzurow;
+        public bool czyWliczaneDoNadgodzin;
         public bool czyPomniejszaneOUrlop;
         public bool czyPomniejszaneONieobecnosci;
         public bool czyPomniejszaneOChorobowe;
+        public bool czyWliczaneDoUrlopu;
         public bool wyliczaneZGodzin;
         public bool skladkiPokrywaZUS;
         public bool zasilek;

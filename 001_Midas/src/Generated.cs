@@ -538,4 +538,28 @@ namespace Midas
         }
     }
 
+    public class RachunekDoUZ
+    {
+        int ID;
+        int IDUmowy;
+        int IDPlatnosci;
+        int pracujacy;
+        int studentUczen;
+        int emerytRencista;
+        int pensjaMinimalna;
+        DateTime dataWystawienia = new DateTime();
+        private Platnosci platnosc = new Platnosci();
+        private Pasek pasek = new Pasek();
+    }
+    public class Premia
+    {
+        public int kwota;
+        public int okres;
+        public int iloscH;
+        public TypPremii rodzaj;
+        public TypPremii skalowanie;
+        public TypPremii zasilkowosc;
+        public TypPremii stawkaGodzinowa;
+    }
+
 }

@@ -384,11 +384,6 @@ namespace Midas
             lbxWorkersReports.SelectAll();
         }
 
-        private void chbAllWorkers_Unchecked(object sender, RoutedEventArgs e)
-        {
-            lbxWorkersReports.UnselectAll();
-        }
-
         private void lbxWorkersReports_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             List<Kierowca> pracownicyPlacowe = new List<Kierowca>();
@@ -405,11 +400,6 @@ namespace Midas
         private void chbZUSAllWorkers_Checked(object sender, RoutedEventArgs e)
         {
             lbxPracownicyZUS.SelectAll();
-        }
-
-        private void chbZUSAllWorkers_Unchecked(object sender, RoutedEventArgs e)
-        {
-            lbxPracownicyZUS.UnselectAll();
         }
 
         
@@ -552,11 +542,6 @@ namespace Midas
 
         }
 
-        private void btnPUrlopOblicz_Click(object sender, RoutedEventArgs e)
-        {
-            this.txtPUrlopPrzyslugujacy.Text = Pomocnicze.ObliczWymiarUrlopu(modulPlacowy.kierowcaAktywny, DateTime.Now, false).ToString();
-        }
-
         #endregion
 
         #region
@@ -693,38 +678,6 @@ namespace Midas
             this.txtPRNadgodziny.Text = Pomocnicze.ObjectToLDouble(kwota);
         }
 
-        private void btnPROszacujRyczaltDyzury_Click(object sender, RoutedEventArgs e)
-        {
-            double kwota = modulPlacowy.WyliczRyczalt(modulPlacowy.kierowcaAktywny, 3);
-            this.txtPRDyzury.Text = Pomocnicze.ObjectToLDouble(kwota);
-
-        }
-
-        private void btnPROszacujRyczaltNocne_Click(object sender, RoutedEventArgs e)
-        {
-            double kwota = modulPlacowy.WyliczRyczalt(modulPlacowy.kierowcaAktywny, 4);
-            this.txtPRNocne.Text = Pomocnicze.ObjectToLDouble(kwota);
-
-        }
-
-        private void btnPROszacujRyczaltTrudneWarunki_Click(object sender, RoutedEventArgs e)
-        {
-            double kwota = modulPlacowy.WyliczRyczalt(modulPlacowy.kierowcaAktywny, 5);
-            this.txtPRTrudneWarunki.Text = Pomocnicze.ObjectToLDouble(kwota);
-
-        }
-
-        private void btnPROszacujRyczaltSredniotygodniowe_Click(object sender, RoutedEventArgs e)
-        {
-            double kwota = modulPlacowy.WyliczRyczalt(modulPlacowy.kierowcaAktywny, 2);
-            this.txtPRSredniotygodniowe.Text = Pomocnicze.ObjectToLDouble(kwota);
-        }
-
-        private void btnPROszacujRyczaltNis_Click(object sender, RoutedEventArgs e)
-        {
-            double kwota = modulPlacowy.WyliczRyczalt(modulPlacowy.kierowcaAktywny, 1);
-            this.txtPRNiS.Text = Pomocnicze.ObjectToLDouble(kwota);
-        }
         #endregion
     }
 }

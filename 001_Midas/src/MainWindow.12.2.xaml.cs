@@ -140,99 +140,6 @@ namespace Midas
             btnRocznaKartaPracy_Click(null, null);
         }
 
-        private void OnPracownicyMiesiecznaKartaPracy(object sender, EventArgs e)
-        {
-            DSEwidencja newDSEwidencja = new DSEwidencja();
-            WindowWybierzDetaleRaportowe okno = new WindowWybierzDetaleRaportowe(2);
-            okno.ShowDialog();
-
-            if (okno.output != -1)
-            {
-                DateTime start =
-                    DateTime.Parse(okno.output.ToString() + "-" + okno.output2.ToString() + "-01", ci);
-                // The month runs from the 1st to the day before the next month's 1st; stored days
-                // are then filled out to the whole month.
-                List<Doba> listadoblocz = GetListaDniFromDBase(start, start.AddMonths(1).AddDays(-1), 0, modulPlacowy.kierowcaAktywny);
-
-                List<Doba> listadob = DopelnijListeDob(listadoblocz, start, start.AddMonths(1).AddDays(-1), modulPlacowy.kierowcaAktywny, 0, 0);
-                newDSEwidencja = ListaDobNaEwidencje(listadob);
-
-                ReportEwidencja showCar = new ReportEwidencja();
-                showCar.DataSource = newDSEwidencja;
-
-                showCar.ReportParameters["Imie"].Value = modulPlacowy.kierowcaAktywny.imie;
-                showCar.ReportParameters["Nazwisko"].Value = modulPlacowy.kierowcaAktywny.nazwisko;
-                if (firma.nazwa == null) firma.nazwa = "";
-                showCar.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
-                if (firma.nIP == null) firma.nIP = "";
-                showCar.ReportParameters["NIPFirmy"].Value = firma.nIP;
-                showCar.ReportParameters["CzyKartaEwidencji"].Value = false;
-                showCar.ReportParameters["Miesiac"].Value = Pomocnicze.MiesiacNaNapis(start.Month);
-                showCar.ReportParameters["Rok"].Value = start.Year;
-                showCar.ReportParameters["Start"].Value = start.ToShortDateString();
-                showCar.ReportParameters["Stop"].Value = start.AddMonths(1).AddDays(-1).ToShortDateString();
-                showCar.ReportParameters["IsDemo"].Value = isDemo;
-                showCar.ReportParameters["Sredniotygodniowe"].Value = modulPlacowy.aktywne.godzinySrednioOkresowe;
-                showCar.ReportParameters["NormaSkorygowana"].Value = modulPlacowy.aktywne.normaSkorygowana;
-                showCar.ReportParameters["Norma"].Value = modulPlacowy.aktywne.norma;
-                showCar.ReportParameters["Urlop"].Value = modulPlacowy.aktywne.urlopBezplatny + modulPlacowy.aktywne.urlopOkolicznosciowy + modulPlacowy.aktywne.urlopWypoczynkowy;
-                showCar.ReportParameters["UrlopBezplatny"].Value = modulPlacowy.aktywne.urlopBezplatny;
-                showCar.ReportParameters["DniChorobowe"].Value = modulPlacowy.aktywne.chorobowe100 + modulPlacowy.aktywne.chorobowe70 +
-                    modulPlacowy.aktywne.chorobowe80 + modulPlacowy.aktywne.chorobowe100ZUS + modulPlacowy.aktywne.chorobowe70ZUS + modulPlacowy.aktywne.chorobowe80ZUS; ;
-                showCar.ReportParameters["Nieobecnosci"].Value = modulPlacowy.aktywne.nieobecnoscNieusprawiedliwiona + modulPlacowy.aktywne.nieobecnoscUsprawiedliwiona;
-
-                // Each amount still to settle is overtime or on-call minutes less what has already
-                // been compensated, formatted as time.
-                showCar.ReportParameters["DoRozliczeniaN100"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny100 - modulPlacowy.aktywne.rekompensataNadgodziny100);
-                showCar.ReportParameters["DoRozliczeniaN50"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny50 - modulPlacowy.aktywne.rekompensataNadgodziny50);
-                showCar.ReportParameters["DoRozliczeniaD100"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur100 - modulPlacowy.aktywne.rekompensataDyzur100);
-                showCar.ReportParameters["DoRozliczeniaD50"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur50 - modulPlacowy.aktywne.rekompanesataDyzur50);
-
-                WindowReportViewer report = new WindowReportViewer(showCar);
-                report.WindowStartupLocation = WindowStartupLocation.CenterScreen;
-                report.WindowStartupLocation = WindowStartupLocation.CenterScreen;
-                report.Owner = this;
-                report.ShowDialog();
-                this.Focus();
-            }
-        }
-
-        private void OnPracownicyLista(object sender, EventArgs e)
-        {
-            ListaPracownikow report = new ListaPracownikow();
-            report.DataSource = ewidencja.Kierowcy;
-
-            if (firma.nazwa == null) firma.nazwa = "";
-            if (firma.nIP == null) firma.nIP = "";
-            report.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
-            report.ReportParameters["NIPFirmy"].Value = firma.nIP;
-            report.ReportParameters["IsDemo"].Value = isDemo;
-
-            WindowReportViewer showreport = new WindowReportViewer(report);
-            showreport.WindowStartupLocation = WindowStartupLocation.CenterScreen;
-            showreport.Owner = this;
-            showreport.ShowDialog();
-            this.Focus();
-        }
-
-        private void OnPracownicyListaPelna(object sender, EventArgs e)
-        {
-            ReportListaPracownikowPelna report = new ReportListaPracownikowPelna();
-            report.DataSource = ewidencja.Kierowcy;
-
-            if (firma.nazwa == null) firma.nazwa = "";
-            if (firma.nIP == null) firma.nIP = "";
-            report.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
-            report.ReportParameters["NIPFirmy"].Value = firma.nIP;
-            report.ReportParameters["IsDemo"].Value = isDemo;
-
-            WindowReportViewer showreport = new WindowReportViewer(report);
-            showreport.WindowStartupLocation = WindowStartupLocation.CenterScreen;
-            showreport.Owner = this;
-            showreport.ShowDialog();
-            this.Focus();
-        }
-
         private void OnPracownicyEwidencjaZatrudnien(object sender, EventArgs e)
         {
             NaniesKierowcow2NaDataSet();
@@ -280,20 +187,6 @@ namespace Midas
             {
             }
             return res;
-        }
-
-        public void CreateListofAbsencesForLbx()
-        {
-            string opis = "";
-            listOfAbsences.Clear();
-            for (int i = 0; i < modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count; i++)
-            {
-                DateTime dt = modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start.Date;
-                opis = dt.ToShortDateString();
-                opis = opis + " - " + modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].stop.Date.ToShortDateString();
-                opis = opis + ": " + modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].typ.ToString();
-                listOfAbsences.Add(opis);
-            }
         }
 
         /// <summary>
@@ -524,90 +417,8 @@ namespace Midas
         #endregion Nieobecnosci
 
         #region RecznieGenerowane
-        public void UpdateListaWorkerPoZmianieDataGrida(System.Data.DataTable workersTable)
-        {
-            modulPlacowy.listaKierowcow.Clear();
 
-            foreach (System.Data.DataRow wiersz in workersTable.Rows)
-            {
-                Kierowca nowyKierowca = new Kierowca();
-                nowyKierowca.ID = Int32.Parse(wiersz["ID"].ToString());
-                nowyKierowca.imie = wiersz["Imie"].ToString();
-                nowyKierowca.nazwisko = wiersz["Nazwisko"].ToString();
-                nowyKierowca.kod = wiersz["Kod"].ToString();
-                nowyKierowca.miasto = wiersz["Miasto"].ToString();
-                nowyKierowca.nip = wiersz["Nip"].ToString();
-                nowyKierowca.numer = wiersz["Numer"].ToString();
-                nowyKierowca.pesel = wiersz["Pesel"].ToString();
-                nowyKierowca.ulica = wiersz["Ulica"].ToString();
-                nowyKierowca.nrDomu = wiersz["NrDomu"].ToString();
-                nowyKierowca.nrLokalu = wiersz["NrLokalu"].ToString();
-                nowyKierowca.nrKonta = wiersz["NrKonta"].ToString();
-
-                modulPlacowy.listaKierowcow.Add(nowyKierowca);          
-            }
-             // The active driver is picked by the ribbon combo's index, so the table rows must be
-             // in the same order as that combo.
-             modulPlacowy.kierowcaAktywny = modulPlacowy.listaKierowcow[rcbWorkersWorkers.SelectedIndex];
-             UpdatePanelKierowcyPoWyborze();
-        }
-
-        private void dgPracownicy_SelectionChanged(object sender, EventArgs e)
-        {
-            // The grid may hold more rows than the driver list, so the index is checked against
-            // the list before use.
-            if (dataGridPracownicy.SelectedIndex != -1 && dataGridPracownicy.SelectedIndex < modulPlacowy.listaKierowcow.Count)
-            {
-                System.Data.DataRowView drv = (System.Data.DataRowView)dataGridPracownicy.SelectedItem;
-                int ID = (Int32)drv[0];
-                if (rcbWorkersWorkers.Items.Count > dataGridPracownicy.SelectedIndex)
-                    rcbWorkersWorkers.SelectedIndex = dataGridPracownicy.SelectedIndex;
-                
-                // The driver is selected by the ID in the row's first column, not by position.
-                modulPlacowy.SetKierowcaById(ID);
-
-                 UpdatePanelKierowcyPoWyborze();
-            }
-        }
         #endregion RecznieGenerowane
 
-        /// <summary>
-        /// Shows the sick-pay, sick-hour, leave-rate and idle-time bases for the active driver. A
-        /// new or unsaved driver (ID not above 0) shows zeros.
-        /// </summary>
-        private void ObliczPodstawy(bool czyNowy)
-        {
-            if (czyNowy==false && modulPlacowy.kierowcaAktywny != null && modulPlacowy.kierowcaAktywny.ID > 0)
-            {
-                Podsumowanie po = new Podsumowanie();
-                po.norma = 0;
-                po.start = DateTime.Now;
-
-                // The two settings are forced to defaults for the calculation and then restored,
-                // so the driver's stored choices stay the same; an exception in between would
-                // leave them overwritten.
-                bool atrybut1 = modulPlacowy.kierowcaAktywny.danePlacowe.czyUzywamyDefaultow;
-                bool atrybut2 = modulPlacowy.kierowcaAktywny.danePlacowe.czyPrzestojJakPrace;
-                modulPlacowy.kierowcaAktywny.danePlacowe.czyUzywamyDefaultow = true;
-                modulPlacowy.kierowcaAktywny.danePlacowe.czyPrzestojJakPrace = false;
-
-                var x = new DaneDoPrzeliczen(po, modulPlacowy.kierowcaAktywny, modulPlacowy.podstawy, modulPlacowy.listaDodatkowychPlatnosci, Midas.Properties.Settings.Default.PlacaMinimalna);
-
-                lblPPodstawaChorobowe.Content = Pomocnicze.ObjectToLDouble(x.zaDzienChorobowego);
-                lblPPodstawaChoroboweHr.Content = Pomocnicze.ObjectToLDouble(x.dodatekStazowyZaHChorobyDoSposobuDrugiego);
-                lblPZmienneWskaznikiUrlopowe.Content = Pomocnicze.ObjectToLDouble(x.zmienneSkladnikiUrlopowe);
-                lblPPodstawaPrzestoj.Content = Pomocnicze.ObjectToLDouble(x.przestoj);
-
-                modulPlacowy.kierowcaAktywny.danePlacowe.czyUzywamyDefaultow = atrybut1;
-                modulPlacowy.kierowcaAktywny.danePlacowe.czyPrzestojJakPrace = atrybut2;
-            }
-            else
-            {
-                lblPPodstawaChorobowe.Content = "0,00";
-                lblPPodstawaChoroboweHr.Content = "0,00";
-                lblPZmienneWskaznikiUrlopowe.Content = "0,00";
-                lblPPodstawaPrzestoj.Content = "0,00";
-            }
-        }
     }
 }

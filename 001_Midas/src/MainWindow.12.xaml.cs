@@ -13,44 +13,37 @@ namespace Midas
     public partial class MainWindow : RibbonWindow
     {
         /// <summary>
-        /// Every report-specific control is hidden or disabled and every selection is cleared
-        /// before the switch below. Each case only turns controls on, so without this reset the
-        /// controls of the previously chosen report would stay visible and enabled.
+        /// Resets every report-specific control to hidden, disabled, empty or unselected before the
+        /// switch turns on only what the chosen report uses, so no field or selection from the
+        /// previously chosen report carries over.
         /// </summary>
         private void lbxZUSSelectRaport_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            //reset wszystkiego
             chbZUSPrzekroczoneSkladki.Visibility = Visibility.Hidden;
             lbxZUSWyrejestrowanie.Visibility = Visibility.Hidden;
             lbxZUSZgloszenie.Visibility = Visibility.Hidden;
-            this.btnZUSGenerujRaport.IsEnabled = false;
+            btnZUSGenerujRaport.IsEnabled = false;
             cmbZUSKodPrzyczynyPlatnik.Visibility = Visibility.Hidden;
             cmbZUSKodPrzyczynyUbezpieczony.Visibility = Visibility.Hidden;
             lblZUSKodPrzyczyny.Visibility = Visibility.Hidden;
             lbxZUSRodzajZmiany.Visibility = Visibility.Hidden;
-            // If a selection was present, setting -1 raises that control's own SelectionChanged
-            // handler. Those handlers treat -1 as "nothing chosen", so lbxZUSRodzajZmiany disables
-            // rbbExportDoPlatnika and the reason-code combos leave the generate button off.
+            // Clearing these selections fires their own SelectionChanged handlers with
+            // SelectedIndex -1; those handlers run before the switch below decides the final state
+            // of the generate button.
             lbxZUSRodzajZmiany.SelectedIndex = -1;
             lbxZUSWyrejestrowanie.SelectedIndex = -1;
             lbxZUSZgloszenie.SelectedIndex = -1;
             cmbZUSKodPrzyczynyPlatnik.SelectedIndex = -1;
             cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex = -1;
-            // This is enabled again only for DRA, RSA, RCA, RZA, ZUA and ZWUA.
             chbZUSAllWorkers.IsEnabled = false;
-            //daty
-            this.dtpZUSZakresOd.IsEnabled = false;
-            this.dtpZUSZakresDo.IsEnabled = false;
-            //budzetowa
+            dtpZUSZakresOd.IsEnabled = false;
+            dtpZUSZakresDo.IsEnabled = false;
             lblZUSOrganBudz.Visibility = Visibility.Hidden;
-            // Visibility and IsEnabled are kept separately because ZUS ZPA shows these fields but
-            // leaves them disabled until the matching checkbox is ticked.
             lblZUSOrganBudz.IsEnabled = false;
             txtZUSOrganBudz.Visibility = Visibility.Hidden;
             txtZUSOrganBudz.IsEnabled = false;
             chbZUSCzyZakladBudz.Visibility = Visibility.Hidden;
             chbZUSCzyJednostkaBudz.Visibility = Visibility.Hidden;
-            //ewidencja
             chbZUSWpisEwidencja.Visibility = Visibility.Hidden;
             lblZUSNrWpisuEwidencja.Visibility = Visibility.Hidden;
             lblZUSNrWpisuEwidencja.IsEnabled = false;
@@ -64,12 +57,12 @@ namespace Midas
             dtpZUSDataEwidencja.IsEnabled = false;
             lblZUSDataEwidencja.Visibility = Visibility.Hidden;
             lblZUSDataEwidencja.IsEnabled = false;
-            // Clearing these texts raises their TextChanged handlers. With empty text each of them
-            // disables the generate button, which agrees with the reset above.
+            // Text is cleared after the boxes are disabled; the TextChanged handlers this fires
+            // set the button off for an empty text, and the switch below sets the final state
+            // afterwards.
             txtZUSNrWpisuEwidencja.Text = "";
             txtZUSOrganBudz.Text = "";
             txtZUSOrganEwidencja.Text = "";
-            //pracowniczy
             chbZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Hidden;
             lblZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Hidden;
             lblZUSKodPracy.Visibility = Visibility.Hidden;
@@ -103,75 +96,60 @@ namespace Midas
             lblZUSObowiazkoweOddzial.Visibility = Visibility.Hidden;
             txtZUSObowiazkoweOddzial.Text = "";
             txtZUSDobrowolneOddzial.Text = "";
-
             chbZUSUSObowiazkoweZdrowotne.Visibility = Visibility.Hidden;
             dtpZUSObowiazkoweZdrowotne.Visibility = Visibility.Hidden;
             dtpZUSDobrowolneZdrowotne.Visibility = Visibility.Hidden;
             chbZUSUSDobrowolneZdrowotne.Visibility = Visibility.Hidden;
-
-            //hidden number
             lblZUSNrRaportu.Visibility = Visibility.Hidden;
-            // The report number is shown again only for DRA, RSA, RCA and RZA.
             txtZUSNrRaportu.Visibility = Visibility.Hidden;
-            //nowe wartosci
+            // With no report selected (index -1), everything stays reset and the generate button
+            // stays disabled.
             if (lbxZUSSelectRaport.SelectedIndex != -1)
             {
-                int selectedIndex = lbxZUSSelectRaport.SelectedIndex;
-                // The list box index is used directly as an index into listaRaportowZUS, so both
-                // must hold the reports in the same order.
-                string Raport = this.listaRaportowZUS[selectedIndex];
-                // The cases match the exact strings, including the space, as in "ZUS DRA". A
-                // string with no case leaves the form in its reset state.
-                switch (Raport)
+                int i = lbxZUSSelectRaport.SelectedIndex;
+                // The list box index doubles as the index into listaRaportowZUS, so both must list
+                // the reports in the same order.
+                var SelectedRaport = listaRaportowZUS[i];
+                switch (SelectedRaport)
                 {
-                    // ZUS DRA needs no further choice, so the button is enabled straight away.
+                    // DRA, RCA and RZA need no further choices, so the generate button is enabled
+                    // as soon as one of them is picked.
                     case "ZUS DRA":
-                        this.dtpZUSZakresOd.IsEnabled = true;
-                        this.btnZUSGenerujRaport.IsEnabled = true;
-                        this.chbZUSAllWorkers.IsEnabled = true;
-
-                        //hidden number
+                        dtpZUSZakresOd.IsEnabled = true;
+                        btnZUSGenerujRaport.IsEnabled = true;
+                        chbZUSAllWorkers.IsEnabled = true;
                         lblZUSNrRaportu.Visibility = Visibility.Visible;
                         txtZUSNrRaportu.Visibility = Visibility.Visible;
-
                         break;
-                    // This report uses the end date instead of the start date.
+                    // RSA uses the end date of the range rather than the start date and leaves the
+                    // generate button disabled.
                     case "ZUS RSA":
-                        this.dtpZUSZakresDo.IsEnabled = true;
-                        this.chbZUSAllWorkers.IsEnabled = true;
-
-                        //hidden number
+                        dtpZUSZakresDo.IsEnabled = true;
+                        chbZUSAllWorkers.IsEnabled = true;
                         lblZUSNrRaportu.Visibility = Visibility.Visible;
                         txtZUSNrRaportu.Visibility = Visibility.Visible;
-
                         break;
                     case "ZUS RCA":
-                        this.dtpZUSZakresOd.IsEnabled = true;
-                        this.chbZUSAllWorkers.IsEnabled = true;
-                        this.btnZUSGenerujRaport.IsEnabled = true;
-
-                        //hidden number
+                        dtpZUSZakresOd.IsEnabled = true;
+                        chbZUSAllWorkers.IsEnabled = true;
+                        btnZUSGenerujRaport.IsEnabled = true;
                         lblZUSNrRaportu.Visibility = Visibility.Visible;
                         txtZUSNrRaportu.Visibility = Visibility.Visible;
-
+                        // The overpaid-contributions option is offered only for RCA.
                         chbZUSPrzekroczoneSkladki.Visibility = Visibility.Visible;
-
                         break;
                     case "ZUS RZA":
-                        this.dtpZUSZakresOd.IsEnabled = true;
-                        this.chbZUSAllWorkers.IsEnabled = true;
-                        this.btnZUSGenerujRaport.IsEnabled = true;
-
-                        //hidden number
+                        dtpZUSZakresOd.IsEnabled = true;
+                        chbZUSAllWorkers.IsEnabled = true;
+                        btnZUSGenerujRaport.IsEnabled = true;
                         lblZUSNrRaportu.Visibility = Visibility.Visible;
                         txtZUSNrRaportu.Visibility = Visibility.Visible;
-
                         break;
-                    // The button stays off here; lbxZUSZgloszenie_SelectionChanged enables it once
-                    // a notification entry is chosen.
+                    // ZUA leaves the generate button disabled until a registration kind is chosen
+                    // in lbxZUSZgloszenie.
                     case "ZUS ZUA":
-                        this.dtpZUSZakresOd.IsEnabled = true;
-                        this.chbZUSAllWorkers.IsEnabled = true;
+                        dtpZUSZakresOd.IsEnabled = true;
+                        chbZUSAllWorkers.IsEnabled = true;
                         lbxZUSZgloszenie.Visibility = Visibility.Visible;
                         chbZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Visible;
                         lblZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Visible;
@@ -179,45 +157,38 @@ namespace Midas
                         lblZUSKodZawodu.Visibility = Visibility.Visible;
                         cmbZUSKodPracy.Visibility = Visibility.Visible;
                         cmbZUSKodZawodu.Visibility = Visibility.Visible;
-                        lblZUSKodPracy.IsEnabled = true;
-                        lblZUSKodZawodu.IsEnabled = true;
-                        cmbZUSKodPracy.IsEnabled = true;
-                        cmbZUSKodZawodu.IsEnabled = true;
-                        cmbZUSKodUbezpieczenia.Visibility = Visibility.Visible;
-                        lblZUSKodUbezpieczenia.Visibility = Visibility.Visible;
-                        cmbZUSKodUbezpieczenia.IsEnabled = true;
-                        lblZUSKodUbezpieczenia.IsEnabled = true;
                         lblZUSOkresPracyWSzWDo.Visibility = Visibility.Visible;
                         lblZUSOkresPracyWSzWOd.Visibility = Visibility.Visible;
                         dtpZUSPracaWSzWDo.Visibility = Visibility.Visible;
                         dtpZUSPracaWSzWOd.Visibility = Visibility.Visible;
+
+                        // Pre-fills the special-conditions work period with the last month ending
+                        // today, for example 15 March back to 15 February, so both dates are set
+                        // and pass the not-null check on them.
                         dtpZUSPracaWSzWDo.SelectedDate = DateTime.Now;
-                        // The default period runs one month back to now. AddMonths clamps the day,
-                        // so on the 31st of a month that follows a 30-day month, the start falls
-                        // on the 30th.
                         dtpZUSPracaWSzWOd.SelectedDate = DateTime.Now.AddMonths(-1);
                         break;
-                    // The button stays off until both a deregistration choice and the payer reason
-                    // code are picked.
+                    // Deregistration forms need both a deregistration kind and a reason code; the
+                    // button stays off until the combo handlers see both.
                     case "ZUS ZWPA":
-                        this.dtpZUSZakresOd.IsEnabled = true;
-                        this.btnZUSGenerujRaport.IsEnabled = false;
+                        dtpZUSZakresOd.IsEnabled = true;
+                        btnZUSGenerujRaport.IsEnabled = false;
                         lbxZUSWyrejestrowanie.Visibility = Visibility.Visible;
                         lblZUSKodPrzyczyny.Visibility = Visibility.Visible;
                         cmbZUSKodPrzyczynyPlatnik.Visibility = Visibility.Visible;
                         break;
-                    // This is the same as ZWPA but with the insured-person reason code, and
-                    // all-workers is allowed.
+                    // ZWUA, unlike ZWPA, uses the insured-person reason codes and allows all
+                    // workers to be chosen.
                     case "ZUS ZWUA":
-                        this.dtpZUSZakresOd.IsEnabled = true;
-                        this.btnZUSGenerujRaport.IsEnabled = false;
+                        dtpZUSZakresOd.IsEnabled = true;
+                        btnZUSGenerujRaport.IsEnabled = false;
                         lbxZUSWyrejestrowanie.Visibility = Visibility.Visible;
                         lblZUSKodPrzyczyny.Visibility = Visibility.Visible;
                         cmbZUSKodPrzyczynyUbezpieczony.Visibility = Visibility.Visible;
-                        this.chbZUSAllWorkers.IsEnabled = true;
+                        chbZUSAllWorkers.IsEnabled = true;
                         break;
-                    // Only the change type is needed; lbxZUSRodzajZmiany_SelectionChanged enables
-                    // the button.
+                    // ZBA and ZAA enable the generate button only once a change kind is picked, in
+                    // lbxZUSRodzajZmiany_SelectionChanged.
                     case "ZUS ZBA":
                         lbxZUSRodzajZmiany.Visibility = Visibility.Visible;
                         dtpZUSZakresDo.IsEnabled = false;
@@ -226,8 +197,8 @@ namespace Midas
                         lbxZUSRodzajZmiany.Visibility = Visibility.Visible;
                         dtpZUSZakresDo.IsEnabled = false;
                         break;
-                    // The fields are shown but stay disabled until chbZUSCzyJednostkaBudz,
-                    // chbZUSCzyZakladBudz or chbZUSWpisEwidencja enables them.
+                    // ZPA shows the budget unit and registry fields, but they stay disabled until
+                    // their checkbox is ticked.
                     case "ZUS ZPA":
                         chbZUSCzyJednostkaBudz.Visibility = Visibility.Visible;
                         chbZUSCzyZakladBudz.Visibility = Visibility.Visible;
@@ -241,9 +212,8 @@ namespace Midas
                         lblZUSNrWpisuEwidencja.Visibility = Visibility.Visible;
                         dtpZUSDataEwidencja.Visibility = Visibility.Visible;
                         lblZUSDataEwidencja.Visibility = Visibility.Visible;
-                        // Setting the date raises dtpZUSDataEwidencja_SelectedDateChanged. The
-                        // registry texts were just cleared, so that handler leaves the generate
-                        // button disabled.
+                        // Defaults the registry entry date to today so the date is already set and
+                        // only the registry text fields are left to fill.
                         dtpZUSDataEwidencja.SelectedDate = DateTime.Now;
                         break;
                 }

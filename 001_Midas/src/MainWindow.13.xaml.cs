@@ -41,18 +41,6 @@ namespace Midas
             dtpZUSDobrowolneChorobowe.IsEnabled = false;
         }
 
-        private void chbZUSUSObowiazkoweZdrowotne_Checked(object sender, RoutedEventArgs e)
-        {
-            // Checked also fires while the window is being set up. Until firstLoad is cleared, the
-            // related fields are left as they are.
-            if (firstLoad == false)
-            {
-                lblZUSObowiazkoweOddzial.IsEnabled = true;
-                txtZUSObowiazkoweOddzial.IsEnabled = true;
-                dtpZUSObowiazkoweZdrowotne.IsEnabled = true;
-            }
-        }
-
         private void chbZUSUSObowiazkoweZdrowotne_UnChecked(object sender, RoutedEventArgs e)
         {
             lblZUSObowiazkoweOddzial.IsEnabled = false;
@@ -107,20 +95,6 @@ namespace Midas
             // plus one month minus one day. Day 1 of a 31-day month gives day 31 of that month.
             // Day 15 gives day 14 of the next month. Day 31 before a 30-day month is clamped by
             // AddMonths to day 30, giving day 29.
-            if (!dtpZUSZakresDo.IsEnabled)
-            {
-                if (dtpZUSZakresOd.SelectedDate != null)
-                {
-                    DateTime tmp_date = dtpZUSZakresOd.SelectedDate.Value;
-                    tmp_date = tmp_date.AddMonths(1);
-                    tmp_date = tmp_date.AddDays(-1);
-                    dtpZUSZakresDo.SelectedDate = tmp_date;
-                }
-            }
-        }
-
-        private void dtpZUSZakresOd_LostFocus(object sender, RoutedEventArgs e)
-        {
             if (!dtpZUSZakresDo.IsEnabled)
             {
                 if (dtpZUSZakresOd.SelectedDate != null)
@@ -189,16 +163,6 @@ namespace Midas
             cmbRSA_IIIA_03.ItemsSource = pesel_nip_lista;
             cmbRZA_IIIA_03.ItemsSource = pesel_nip_lista;
             rbgMultiCash.Visibility = Visibility.Hidden;
-        }
-
-        private void TIZUSNoweRaporty_Loaded(object sender, RoutedEventArgs e)
-        {
-            if (!shutItDown)
-            {
-                LbxWorkers();
-                UpdateKodyZUSNowe(zusAssistant);
-            }
-
         }
 
         private void tcNoweRaportZus_SelectionChanged(object sender, SelectionChangedEventArgs e)

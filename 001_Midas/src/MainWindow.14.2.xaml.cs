@@ -18,10 +18,6 @@ namespace Midas
     public partial class MainWindow : RibbonWindow
     {
         public DataTable tabelaPracownicy;
-        private List<UrzadSkarbowy> listaUrzedowSkarbowych;
-        public CultureInfo ci;
-        public bool wskaznik;
-        private int totalKierowcy;
 
         /// <summary>
         /// A null value is sent as an empty string, so this helper never writes a database NULL.
@@ -280,15 +276,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Drops unsaved panel edits by reselecting the active driver and reloading its panel.
-        /// </summary>
-        private void btnBack_Click(object sender, RoutedEventArgs e)
-        {
-            this.rcbWorkersWorkers.SelectedIndex = this.modulPlacowy.GetIndexKierowcyByID(this.modulPlacowy.kierowcaAktywny.ID);
-            this.UpdatePanelKierowcyPoWyborze();
-        }
-
-        /// <summary>
         /// Removes every row that belongs to driver ID across the day, pay, payout, absence,
         /// payment, contract, lump-sum, benefit and PlaceMikro tables.
         /// </summary>
@@ -361,80 +348,6 @@ namespace Midas
             }
             // This runs after the try, even when one of the deletes threw.
             this.TestBazyDanych();
-        }
-
-        private void OnWorkerModify(object sender, ExecutedRoutedEventArgs e)
-        {
-            OnChangeWorkerClicked(null, null);
-        }
-
-        /// <summary>
-        /// Deletes the driver selected in the grid. Column 0 of the row must hold the driver ID as
-        /// an int, because it is cast directly.
-        /// </summary>
-        private void OnWorkerDelete(object sender, ExecutedRoutedEventArgs e)
-        {
-            if (dataGridPracownicy.SelectedIndex != -1)
-            {
-                DataRowView view = (DataRowView)this.dataGridPracownicy.SelectedItem;
-
-                int IDKierowca = (int)view[0];
-                this.modulPlacowy.SetKierowcaById(IDKierowca);
-
-                var command = new SqlCeCommand();
-
-                try
-                {
-                    command.Connection = Baza;
-                    command.CommandText = "delete from Kierowcy where (DriverID = '" + this.modulPlacowy.kierowcaAktywny.ID + "');";
-                    command.ExecuteNonQuery();
-                    this.KasujSlady(this.modulPlacowy.kierowcaAktywny.ID);
-                    this.modulPlacowy.kierowcaAktywny = this.modulPlacowy.listaKierowcow[0];
-                }
-                catch(Exception ex)
-                {
-                    MessageBox.Show(ex.ToString());
-                }
-                // The lists are emptied and refilled from the database by GetDanePracownicze
-                // instead of removing one entry.
-                this.modulPlacowy.listaKierowcow.Clear();
-                this.modulPlacowy.listaNazwiskPracownicy.Clear();
-                this.modulPlacowy.listaNazwisk.Clear();
-                
-                this.GetDanePracownicze();
-                this.rcbWorkersWorkers.IsEnabled = true;
-                this.rcbWorkersWorkers.Items.Refresh();
-                
-                if (this.modulPlacowy.listaKierowcow.Count > 0)
-                {
-                    this.modulPlacowy.kierowcaAktywny = this.modulPlacowy.listaKierowcow[0];
-                    this.rcbWorkersWorkers.SelectedIndex = 0;
-                }
-                else
-                {
-                    this.modulPlacowy.kierowcaAktywny = null;
-                }
-                this.UpdatePanelKierowcyPoWyborze();
-                this.panelEwidencyjnyChanged = true;
-            }
-        }
-
-        private void KontrolaDataSetaKierowcy()
-        {
-            for (int i = 0; i < this.ewidencja.Tables["Kierowcy"].Rows.Count; i++)
-            {
-                if ((this.ewidencja.Tables["Kierowcy"].Rows[i]["Imie"].ToString().Length < 1) && (this.ewidencja.Tables["Kierowcy"].Rows[i]["Nazwisko"].ToString().Length < 1))
-                {
-                    // Stepping i back makes the row that shifted into slot i get checked too.
-                    this.ewidencja.Tables["Kierowcy"].Rows.RemoveAt(i);
-                    i--;
-                }
-                else if (this.ewidencja.Tables["Kierowcy"].Rows[i]["ID"].ToString().Length < 1)
-                {
-                    string[] strArray = new string[] { "Czy chcesz utworzyć kierowcę ", this.ewidencja.Tables["Kierowcy"].Rows[i]["Imie"].ToString(), " ", this.ewidencja.Tables["Kierowcy"].Rows[i]["Nazwisko"].ToString(), "?" };
-                    MessageBox.Show(string.Concat(strArray), "", MessageBoxButton.YesNo);
-                }
-            }
         }
 
         /// <summary>
@@ -573,53 +486,6 @@ namespace Midas
             return num;
         }
 
-        /// <summary>
-        /// Collects sick days into periods. A new period starts at the first sick record after a
-        /// non-sick record. First, sick days are skipped until ileWczesniej exceeds
-        /// IleChorobowegoZFP. With the setting at 33 and ileWczesniej at 30, four sick days are
-        /// skipped and the fifth opens a period. ileWczesniej is a value parameter, so the caller's
-        /// count does not change.
-        /// </summary>
-        private List<PrzedzialyChorobowe> ObliczPrzedzialyChorobowe(DateTime start, DateTime stop, Kierowca k, int typ, int ileWczesniej)
-        {
-            List<PrzedzialyChorobowe> list = new List<PrzedzialyChorobowe>();
-            List<Doba> dni = this.GetListaDniFromDBase(start, stop, 0, k);
-            PrzedzialyChorobowe item = new PrzedzialyChorobowe();
-            bool flag = false;
-            for (int i = 0; i < dni.Count; i++)
-            {
-                // Each of the three sick rates counts. Any other absence type, or none, breaks a
-                // period.
-                if (((dni[i].typNieobecnosci == TypNieobecnosci.chorobowe100) || (dni[i].typNieobecnosci == TypNieobecnosci.chorobowe80)) || (dni[i].typNieobecnosci == TypNieobecnosci.chorobowe70))
-                {
-                    if (ileWczesniej > Midas.Properties.Settings.Default.IleChorobowegoZFP)
-                    {
-                        if (!flag)
-                        {
-                            item = new PrzedzialyChorobowe();
-                            item.poczatek = dni[i].data;
-                            item.koniec = dni[i].data;
-                            flag = true;
-                        }
-                        else
-                        {
-                            item.koniec = dni[i].data;
-                        }
-                    }
-                    else
-                    {
-                        ileWczesniej++;
-                    }
-                }
-                else if (flag)
-                {
-                    flag = false;
-                    list.Add(item);
-                }
-            }
-            return list;
-        }
-        
         /// <summary>
         /// Only sets a flag. The save happens on the next current-cell change, so a whole edited
         /// row is written once.

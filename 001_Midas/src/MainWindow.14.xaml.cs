@@ -75,27 +75,6 @@ namespace Midas
             daneRZA.wybrany_indeks = cmbRZAWybraniPracownicy.SelectedIndex;
             daneRZA.firstLoadPracownik = false;
         }    
-        /// <summary>
-        /// Only the section III fields and the date flow back into the data. The header boxes are
-        /// refilled from the data, so text typed into them is replaced rather than saved.
-        /// </summary>
-        private void ZUSZmienDaneW_daneRZA(int i)
-        {          
-            txtRZA_I_01.Text = daneRZA.nrRaportu;
-            txtRZA_II_01.Text = daneRZA.f.nIP;
-            txtRZA_II_02.Text = daneRZA.f.rEGON;
-            txtRZA_II_06.Text = daneRZA.f.nazwaSkrocona;
-            daneRZA.III_A[i].IIIA_1 = txtRZA_IIIA_01.Text;
-            daneRZA.III_A[i].IIIA_2 = txtRZA_IIIA_02.Text;
-            // An item must be selected in the combo box, or calling ToString on a null
-            // SelectedItem throws.
-            daneRZA.III_A[i].IIIA_3 = cmbRZA_IIIA_03.SelectedItem.ToString();
-            daneRZA.III_B[i].IIIB_1 = txtRZA_IIIB_01.Text;
-            daneRZA.III_B[i].IIIB_2 = Pomocnicze.ObjectToDouble(txtRZA_IIIB_02.Text);
-            daneRZA.III_B[i].IIIB_3 = Pomocnicze.ObjectToDouble(txtRZA_IIIB_03.Text);
-            // The date picker must hold a date; SelectedDate.Value throws when it is empty.
-            daneRZA.DataZKtorejRaport = dtpRZA_IV_01.SelectedDate.Value;
-        }
         private void cmbRZA_IIIA_03_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // While the form is first being filled, selection changes come from code, so they are
@@ -413,68 +392,6 @@ namespace Midas
             txtDRA_IX_01.Text = daneDRA.IX.IX_1.ToString();
             txtDRA_IX_02.Text = daneDRA.IX.IX_2.ToString();
             txtDRA_IX_03.Text = Pomocnicze.LDouble(daneDRA.IX.IX_3);
-        }
-        /// <summary>
-        /// This is the reverse of ZUSWpiszDoOknaDaneDRA and must keep the same box-to-index
-        /// mapping. The header and firm fields are not read back. The change flag is cleared once
-        /// the copy is done.
-        /// </summary>
-        private void ZUSZmienDaneW_daneDRA()
-        {
-            daneDRA.nrRaportu = txtDRA_I_02_nr.Text;
-            daneDRA.III.III_1 = Pomocnicze.ObjectToInt(txtDRA_III_01.Text);
-            daneDRA.III.III_3 = Pomocnicze.ObjectToDouble(txtDRA_III_02.Text);
-            daneDRA.IV.IV[0] = Pomocnicze.ObjectToDouble(txtDRA_IV_01.Text);
-            daneDRA.IV.IV[1] = Pomocnicze.ObjectToDouble(txtDRA_IV_02.Text);
-            daneDRA.IV.IV[2] = Pomocnicze.ObjectToDouble(txtDRA_IV_03.Text);
-            daneDRA.IV.IV[3] = Pomocnicze.ObjectToDouble(txtDRA_IV_04.Text);
-            daneDRA.IV.IV[4] = Pomocnicze.ObjectToDouble(txtDRA_IV_05.Text);
-            daneDRA.IV.IV[5] = Pomocnicze.ObjectToDouble(txtDRA_IV_06.Text);
-            daneDRA.IV.IV[6] = Pomocnicze.ObjectToDouble(txtDRA_IV_07.Text);
-            daneDRA.IV.IV[7] = Pomocnicze.ObjectToDouble(txtDRA_IV_08.Text);
-            daneDRA.IV.IV[8] = Pomocnicze.ObjectToDouble(txtDRA_IV_09.Text);
-            daneDRA.IV.IV[9] = Pomocnicze.ObjectToDouble(txtDRA_IV_10.Text);
-            daneDRA.IV.IV[10] = Pomocnicze.ObjectToDouble(txtDRA_IV_11.Text);
-            daneDRA.IV.IV[11] = Pomocnicze.ObjectToDouble(txtDRA_IV_12.Text);
-            daneDRA.IV.IV[12] = Pomocnicze.ObjectToDouble(txtDRA_IV_13.Text);
-            daneDRA.IV.IV[13] = Pomocnicze.ObjectToDouble(txtDRA_IV_14.Text);
-            daneDRA.IV.IV[14] = Pomocnicze.ObjectToDouble(txtDRA_IV_15.Text);
-            daneDRA.IV.IV[15] = Pomocnicze.ObjectToDouble(txtDRA_IV_16.Text);
-            daneDRA.IV.IV[16] = Pomocnicze.ObjectToDouble(txtDRA_IV_17.Text);
-            daneDRA.IV.IV[17] = Pomocnicze.ObjectToDouble(txtDRA_IV_18.Text);
-            daneDRA.IV.IV[18] = Pomocnicze.ObjectToDouble(txtDRA_IV_19.Text);
-            daneDRA.IV.IV[19] = Pomocnicze.ObjectToDouble(txtDRA_IV_20.Text);
-            daneDRA.IV.IV[20] = Pomocnicze.ObjectToDouble(txtDRA_IV_21.Text);
-            daneDRA.IV.IV[21] = Pomocnicze.ObjectToDouble(txtDRA_IV_22.Text);
-            daneDRA.IV.IV[22] = Pomocnicze.ObjectToDouble(txtDRA_IV_23.Text);
-            daneDRA.IV.IV[23] = Pomocnicze.ObjectToDouble(txtDRA_IV_24.Text);
-            daneDRA.IV.IV[24] = Pomocnicze.ObjectToDouble(txtDRA_IV_25.Text);
-            daneDRA.IV.IV[25] = Pomocnicze.ObjectToDouble(txtDRA_IV_26.Text);
-            daneDRA.IV.IV[26] = Pomocnicze.ObjectToDouble(txtDRA_IV_27.Text);
-            daneDRA.IV.IV[27] = Pomocnicze.ObjectToDouble(txtDRA_IV_28.Text);
-            daneDRA.IV.IV[28] = Pomocnicze.ObjectToDouble(txtDRA_IV_29.Text);
-            daneDRA.IV.IV[29] = Pomocnicze.ObjectToDouble(txtDRA_IV_30.Text);
-            daneDRA.IV.IV[30] = Pomocnicze.ObjectToDouble(txtDRA_IV_31.Text);
-            daneDRA.IV.IV[31] = Pomocnicze.ObjectToDouble(txtDRA_IV_32.Text);
-            daneDRA.V.V[0] = Pomocnicze.ObjectToDouble(txtDRA_V_01.Text);
-            daneDRA.V.V[1] = Pomocnicze.ObjectToDouble(txtDRA_V_02.Text);
-            daneDRA.V.V[2] = Pomocnicze.ObjectToDouble(txtDRA_V_03.Text);
-            daneDRA.V.V[3] = Pomocnicze.ObjectToDouble(txtDRA_V_04.Text);
-            daneDRA.V.V[4] = Pomocnicze.ObjectToDouble(txtDRA_V_05.Text);
-            daneDRA.VI.VI_1 = Pomocnicze.ObjectToDouble(txtDRA_VI_01.Text);
-            daneDRA.VI.VI_2 = Pomocnicze.ObjectToDouble(txtDRA_VI_02.Text);
-            daneDRA.VII.VII[0] = Pomocnicze.ObjectToDouble(txtDRA_VII_01.Text);
-            daneDRA.VII.VII[1] = Pomocnicze.ObjectToDouble(txtDRA_VII_02.Text);
-            daneDRA.VII.VII[2] = Pomocnicze.ObjectToDouble(txtDRA_VII_03.Text);
-            daneDRA.VII.VII[3] = Pomocnicze.ObjectToDouble(txtDRA_VII_04.Text);
-            daneDRA.VII.VII[4] = Pomocnicze.ObjectToDouble(txtDRA_VII_05.Text);
-            daneDRA.VIII.VIII_1 = Pomocnicze.ObjectToDouble(txtDRA_VIII_01.Text);
-            daneDRA.VIII.VIII_2 = Pomocnicze.ObjectToDouble(txtDRA_VIII_02.Text);
-            daneDRA.VIII.VIII_3 = Pomocnicze.ObjectToDouble(txtDRA_VIII_03.Text);
-            daneDRA.IX.IX_1 = Pomocnicze.ObjectToInt(txtDRA_IX_01.Text);
-            daneDRA.IX.IX_2 = Pomocnicze.ObjectToInt(txtDRA_IX_02.Text);
-            daneDRA.IX.IX_3 = Pomocnicze.ObjectToDouble(txtDRA_IX_03.Text);
-            daneDRA.zmiana = false;
         }
         /// <summary>
         /// Changing the date marks the report as edited and recomputes the fields derived from it.

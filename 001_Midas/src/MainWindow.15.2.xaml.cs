@@ -187,24 +187,6 @@ namespace Midas
             }
         }
 
-        public void UpdatePanelPlac()
-        {
-            // The form values become both the current indicators and the saved user-setting
-            // defaults. Premia and the night multiplier are saved from memory, not from the form.
-            modulPlacowy.wskaznikiOgolneBiezace.wynagrodzenieZasadnicze = Pomocnicze.ObjectToDouble(txtPPZasadnicza.Text);
-            modulPlacowy.wskaznikiOgolneBiezace.dodatekFunkcyjny = Pomocnicze.ObjectToDouble(txtPDFunkcyjny.Text);
-            modulPlacowy.wskaznikiOgolneBiezace.dodatekStazowy = Pomocnicze.ObjectToDouble(txtPDStazowy.Text);
-            modulPlacowy.wskaznikiOgolneBiezace.wymiar = Pomocnicze.ObjectToInt(txtPWymiar.Text);
-            Properties.Settings.Default.PZasadnicza = modulPlacowy.wskaznikiOgolneBiezace.wynagrodzenieZasadnicze;
-            Properties.Settings.Default.DFunkcyjny = modulPlacowy.wskaznikiOgolneBiezace.dodatekFunkcyjny;
-            Properties.Settings.Default.DStazowy = modulPlacowy.wskaznikiOgolneBiezace.dodatekStazowy;
-            Properties.Settings.Default.Premia = modulPlacowy.wskaznikiOgolneBiezace.premia;
-            Properties.Settings.Default.DNocny = modulPlacowy.wskaznikiOgolneBiezace.mnoznikGodzinNocnych;
-            Properties.Settings.Default.Wymiar = modulPlacowy.wskaznikiOgolneBiezace.wymiar;
-            Properties.Settings.Default.Save();
-
-        }
-
         private void puptxtNrKonta_KeyDown(object sender, KeyEventArgs e)
         {
 
@@ -376,75 +358,5 @@ namespace Midas
             }
         }    
 
-        private void btnWarunkiUmowy_Click(object sender, RoutedEventArgs e)
-        {
-            WindowWarunkiUmowy window = new WindowWarunkiUmowy();
-            window.Owner = this;
-            window.UmowaID = modulPlacowy.kierowcaAktywny.umowa.ID;
-            window.tabela = ewidencja.Tables["WarunkiUmowy"];
-            window.ShowDialog();
-            if (window.changed)
-            {
-                int index = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
-                WczytajWarunkiUmowy(index);
-            }
-        }
-
-        private void btnDodajSwiadczenie_Click(object sender, RoutedEventArgs e)
-        {
-            WindowDodatkoweSwiadczenia window = new WindowDodatkoweSwiadczenia(zusAssistant,Baza);
-            window.modify = false;
-            window.idPracownika = modulPlacowy.kierowcaAktywny.ID;
-            window.idPlatnosci = -1;
-            window.Owner = this;
-            window.ShowDialog();
-            // This refresh runs whether the dialog was saved or cancelled, and the panel is always
-            // marked as changed.
-            GetSwiadczeniaPlatnosci();
-            CzysciPrzygotujPlatnosciBiezace();
-            SwiadczeniaDodatkoweLbx();
-            panelEwidencyjnyChanged = true;
-        }
-
-        private void btnModyfikujSwiadczenie_Click(object sender, RoutedEventArgs e)
-        {
-            WindowDodatkoweSwiadczenia window = new WindowDodatkoweSwiadczenia(zusAssistant, Baza);
-            window.Owner = this;
-            window.modify = true;
-            window.idPracownika = modulPlacowy.kierowcaAktywny.ID;
-            window.idPlatnosci = -1;
-            int index = LbxSwiadczeniaPracownicze.SelectedIndex;
-            int id = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
-            // The list box order must match dodatkoweSwiadczenia. With nothing selected, the index
-            // is -1 and this throws.
-            DodatkoweSwiadczenie ds = modulPlacowy.listaKierowcow[id].danePlacowe.dodatkoweSwiadczenia[index];
-            window.id = ds.id;
-            window.idPracownika = modulPlacowy.kierowcaAktywny.ID;
-            window.txtTytul.Text = ds.opis;
-            // Deductions are stored as negative amounts. The dialog shows the absolute value and
-            // signals the sign with chbOdliczenie.
-            window.chbOdliczenie.IsChecked = (ds.wysokosc < 0);
-            window.txtWysokosc.Text = Math.Abs(ds.wysokosc).ToString();
-            window.chbPodatek.IsChecked = ds.podatek;
-            window.chbSkladkiChorobowe.IsChecked = ds.uChorobowePr;
-            window.chbSkladkiEmerytalne.IsChecked = ds.uEmerytalnePr;
-            window.chbSkladkiRentowe.IsChecked = ds.uRentowePr;
-            window.chbSkladkiZdrowotne.IsChecked = ds.uZdrowotnePr;
-            window.chbSkladkiWypadkowe.IsChecked = ds.uWypadkowePl;
-            window.chbSkalowaneChorobowym.IsChecked = ds.czyPomniejszaneOChorobowe;
-            window.chbSkalowaneNieobecnosciami.IsChecked = ds.czyPomniejszaneONieobecnosci;
-            window.chbSkalowaneUrlopem.IsChecked = ds.czyPomniejszaneOUrlop;
-            window.chbCharakterStaly.IsChecked = ds.czyWliczaneDoNadgodzin;
-            window.chbWliczaneDoUrlopu.IsChecked = ds.czyWliczaneDoUrlopu;
-            window.chbWyliczaneZGodzin.IsChecked = ds.wyliczaneZGodzin;
-            // The +1 shifts past the first combo entry, so a code that is not found (-1) selects
-            // index 0.
-            window.cmbOdpowiadajacyKod.SelectedIndex = zusAssistant.IndeksKoduSwiadczenia(ds.idKodSwiadczenia.ToString())+1;
-            window.ShowDialog();
-            GetSwiadczeniaPlatnosci();
-            CzysciPrzygotujPlatnosciBiezace();
-            SwiadczeniaDodatkoweLbx();
-            panelEwidencyjnyChanged = true;
-        }
     }
 }

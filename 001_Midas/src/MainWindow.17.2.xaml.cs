@@ -143,45 +143,6 @@ namespace Midas
             wp.ShowDialog();
         }
 
-        /// <summary>
-        /// Runs only while the contributions tab button is not checked. The order is basis codes
-        /// first, then company data, then parameters.
-        /// </summary>
-        private void OnZapiszUstawienia(object sender, ExecutedRoutedEventArgs args)
-        {
-
-            if (rbbUstawieniaSkladki.IsChecked == false)
-            {
-
-                btnUPPodstawyZatwierdz_Click(null, null);
-                btnPotwierdzUstawienia_Click( null, null);
-                btnZatwierdzParametryClick(null, null);
-                
-                // The title is cut at its first 'f' and falls back to the first ',' only when
-                // there is no 'f'. Because the appended text starts with "firma:", a repeated save
-                // cuts at that point and replaces the old company name instead of appending a
-                // second one. An earlier 'f' elsewhere in the title would cut there instead.
-                string temp = Title;
-                if (temp.IndexOf('f') != -1)
-                {
-                    temp = temp.Remove(Title.IndexOf('f'));                    
-                }
-                else if (temp.IndexOf(',') != -1)
-                {
-                    temp = temp.Remove(Title.IndexOf(','));
-                }
-                // firma.nazwa was just refreshed by btnPotwierdzUstawienia_Click above, so the
-                // title shows the name from the text box.
-                temp = temp + "firma: " + firma.nazwa;
-                Title = temp;
-                ribbon.Title = temp;
-            }
-            
-        }
-        private void OnZmienBaze(object sender, ExecutedRoutedEventArgs args)
-        {
-            StartUp(aktywnaBazaDanych);
-        }
         private void btnUPPodstawyZatwierdz_Click(object sender, RoutedEventArgs e)
         {
             int przestoj, dyzur50, dyzur100, nadgodziny50, nadgodziny100, sredniotygodniowe, ns;
@@ -226,40 +187,6 @@ namespace Midas
 
             return Pomocnicze.Zadwojkoj(listaBaz);
         }
-        /// <summary>
-        /// Reverse of the saving path: element 0, 1 and 2 of each podstawy array drive checkbox 1,
-        /// 2 and 3 of that group, so the order must match KodPodstaw.
-        /// </summary>
-        private void UstawPodstawy()
-        {
-            chbUPPrzestoj1.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.przestoj[0]);
-            chbUPPrzestoj2.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.przestoj[1]);
-            chbUPPrzestoj3.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.przestoj[2]);
-
-            chbUPD501.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur50[0]);
-            chbUPD502.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur50[1]);
-            chbUPD503.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur50[2]);
-
-            chbUPD1001.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur100[0]);
-            chbUPD1002.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur100[1]);
-            chbUPD1003.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.dyzur100[2]);
-
-            chbUPN501.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny50[0]);
-            chbUPN502.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny50[1]);
-            chbUPN503.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny50[2]);
-
-            chbUPN1001.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny100[0]);
-            chbUPN1002.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny100[1]);
-            chbUPN1003.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.nadgodziny100[2]);
-
-            chbUPNS1.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.ns[0]);
-            chbUPNS2.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.ns[1]);
-            chbUPNS3.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.ns[2]);
-
-            chbUPST1.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[0]);
-            chbUPST2.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[1]);
-            chbUPST3.IsChecked = Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[2]);
-        }
 
         /// <summary>
         /// Builds the list of deductible cost choices in a fixed order: the base amount, the base
@@ -282,73 +209,7 @@ namespace Midas
         #endregion
         #region metody
 
-        private void btnZmienBaze_Click(object sender, RoutedEventArgs e)
-        {
-            StartUp(aktywnaBazaDanych);
-        }
-
         #endregion
-
-        /// <summary>
-        /// Copies the selected rate row into the user settings and shows the modify and delete
-        /// buttons. When nothing is selected, only those buttons are hidden and the settings stay
-        /// unchanged.
-        /// </summary>
-        private void dgUbezpieczeniaSelectionChanged(object sender, EventArgs e)
-        {
-            if (dgUbezpieczenia.SelectedItem != null)
-            {
-                DataRowView drv =(DataRowView) dgUbezpieczenia.SelectedItem;
-                // double.Parse uses the current culture and throws on text that is not a number,
-                // including an empty cell.
-                Settings.Default.ZalDoPodatkuPracownik = double.Parse(drv["ZalDoPodatku"].ToString());
-                Settings.Default.UChorobowePlatnik = double.Parse(drv["UChorobowePlatnik"].ToString());
-                Settings.Default.UChorobowePracownik = double.Parse(drv["UChorobowePracownik"].ToString());
-                Settings.Default.UEmerytalnePlatnik = double.Parse(drv["UEmerytalnePlatnik"].ToString());
-                Settings.Default.UEmerytalnePracownik = double.Parse(drv["UEmerytalnePracownik"].ToString());
-                Settings.Default.URentowePlatnik = double.Parse(drv["URentowePlatnik"].ToString());
-                Settings.Default.URentowePracownik = double.Parse(drv["URentowePracownik"].ToString());
-                Settings.Default.UWypadkowePlatnik = double.Parse(drv["UWypadkowePlatnik"].ToString());
-                Settings.Default.UWypadkowePracownik = double.Parse(drv["UWypadkowePracownik"].ToString());
-                Settings.Default.UZdrowotnePlatnik = double.Parse(drv["UZdrowotnePlatnik"].ToString());
-                Settings.Default.UZdrowotnePracownik = double.Parse(drv["UZdrowotnePracownik"].ToString());
-                Settings.Default.UZdrowotneDoOdliczenia = double.Parse(drv["UZdrowotneDoOdliczeniaPracownik"].ToString());
-                rbbModifyPodatkiDBase.Visibility = Visibility.Visible;
-                rbbDeletePodatkiDBase.Visibility = Visibility.Visible;
-                // Only the rates read from the row are replaced. The fund rates (FEP, FGSP, FP)
-                // shown by the panel keep their current settings values.
-                UpdatePanelUbezpieczenia();
-            }
-            else
-            {
-                rbbModifyPodatkiDBase.Visibility = Visibility.Collapsed;
-                rbbDeletePodatkiDBase.Visibility = Visibility.Collapsed;
-            }
-        }
-
-        private void UpdatePanelUbezpieczenia()
-        {
-            //-------podatki
-            txtSkPlChorobowe.Text = Settings.Default.UChorobowePlatnik.ToString();
-            txtSkPrChorobowe.Text = Settings.Default.UChorobowePracownik.ToString();
-            txtSkPlEmerytalne.Text = Settings.Default.UEmerytalnePlatnik.ToString();
-            txtSkPrEmerytalne.Text = Settings.Default.UEmerytalnePracownik.ToString();
-            txtSkPlRentowe.Text = Settings.Default.URentowePlatnik.ToString();
-            txtSkPrRentowe.Text = Settings.Default.URentowePracownik.ToString();
-            txtSkPlWypadkowe.Text = Settings.Default.UWypadkowePlatnik.ToString();
-            txtSkPrWypadkowe.Text = Settings.Default.UWypadkowePracownik.ToString();
-            txtSkPlZdrowotne.Text = Settings.Default.UZdrowotnePlatnik.ToString();
-            txtSkPrZdrowotne.Text = Settings.Default.UZdrowotnePracownik.ToString();
-            txtSkPrZdrowotneDoOdl.Text = Settings.Default.UZdrowotneDoOdliczenia.ToString();
-            txtSkPrPodatek.Text = Settings.Default.ZalDoPodatkuPracownik.ToString();
-
-            txtSkPlFEP.Text = Settings.Default.UFEPPlatnik.ToString();
-            txtSkPlFGSP.Text = Settings.Default.UFunduszGSPPlatnik.ToString();
-            txtSkPlFP.Text = Settings.Default.UFunduszPracyPlatnik.ToString();
-            txtSkPrFEP.Text = Settings.Default.UFEPPracownik.ToString();
-            txtSkPrFGSP.Text = Settings.Default.UFunduszGSPPracownik.ToString();
-            txtSkPrFP.Text = Settings.Default.UFunduszPracyPracownik.ToString();
-        }
 
         /// <summary>
         /// Updates the company row matching firma.ID from the text boxes. A database error is shown
@@ -474,38 +335,6 @@ namespace Midas
             Settings.Default.NumerLokaluFirmy = txtNumerLokaluFirmy.Text;
 
             Settings.Default.Save();
-        }
-
-        /// <summary>
-        /// The rates must be copied into podatki before PodatkiSynchronize and before the pay slip
-        /// data set is rebuilt, so that both use the new values. A box that ObjectToDouble cannot
-        /// read passes on whatever value that helper returns for it.
-        /// </summary>
-        private void btnZatwierdzUstawieniaPodatkow_Click(object sender, RoutedEventArgs e)
-        {
-            modulPlacowy.podatki.ChorobowePl = Pomocnicze.ObjectToDouble(txtSkPlChorobowe.Text);
-            modulPlacowy.podatki.ChorobowePr = Pomocnicze.ObjectToDouble(txtSkPrChorobowe.Text);
-            modulPlacowy.podatki.EmerytalnePl = Pomocnicze.ObjectToDouble(txtSkPlEmerytalne.Text);
-            modulPlacowy.podatki.EmerytalnePr = Pomocnicze.ObjectToDouble(txtSkPrEmerytalne.Text);
-            modulPlacowy.podatki.PodatekZalPr = Pomocnicze.ObjectToDouble(txtSkPrPodatek.Text);
-            modulPlacowy.podatki.RentowePl = Pomocnicze.ObjectToDouble(txtSkPlRentowe.Text);
-            modulPlacowy.podatki.RentowePr = Pomocnicze.ObjectToDouble(txtSkPrRentowe.Text);
-            modulPlacowy.podatki.WypadkowePl = Pomocnicze.ObjectToDouble(txtSkPlWypadkowe.Text);
-            modulPlacowy.podatki.WypadkowePr = Pomocnicze.ObjectToDouble(txtSkPrWypadkowe.Text);
-            modulPlacowy.podatki.ZdrowotnePl = Pomocnicze.ObjectToDouble(txtSkPlZdrowotne.Text);
-            modulPlacowy.podatki.ZdrowotnePr = Pomocnicze.ObjectToDouble(txtSkPrZdrowotne.Text);
-            modulPlacowy.podatki.ZdrowotneDoOdlPr = Pomocnicze.ObjectToDouble(txtSkPrZdrowotneDoOdl.Text);
-
-            modulPlacowy.podatki.FEPPl = Pomocnicze.ObjectToDouble(txtSkPlFEP.Text);
-            modulPlacowy.podatki.FEPPr = Pomocnicze.ObjectToDouble(txtSkPrFEP.Text);
-            modulPlacowy.podatki.FPPl = Pomocnicze.ObjectToDouble(txtSkPlFP.Text);
-            modulPlacowy.podatki.FPPr = Pomocnicze.ObjectToDouble(txtSkPrFP.Text);
-            modulPlacowy.podatki.FGSPPl = Pomocnicze.ObjectToDouble(txtSkPlFGSP.Text);
-            modulPlacowy.podatki.FGSPPr = Pomocnicze.ObjectToDouble(txtSkPrFGSP.Text);
-            modulPlacowy.podatki.PodatkiSynchronize();
-            modulPlacowy.PrzygotujDataSetaPodPasek(modulPlacowy.podatki, modulPlacowy.pensjaSzczegoly,
-                                                   modulPlacowy.aktywne,
-                                                   modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt);
         }
 
     }

@@ -110,175 +110,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Rebuilds both benefit lists. With no stored payment for the period, or no change to the
-        /// record parameters, it loads the general list. Otherwise it resets the payment's items to
-        /// their original amounts, saves them, and clears the change flag, so that rewrite happens
-        /// once per change.
-        /// </summary>
-        private void SwiadczeniaDodatkoweLbx()
-        {
-            if (modulPlacowy.listaKierowcow.Count > 0)
-            {
-                List<int> idKierowcow = new List<int>();
-                idKierowcow.Add(modulPlacowy.kierowcaAktywny.ID);
-
-                List<Platnosci> platnosci = Comms.WczytajPlatnosciSpecialized(idKierowcow, Pomocnicze.ObjectToDateTime(lblStart.Content),
-                    Pomocnicze.ObjectToDateTime(lblStop.Content), 0, 1, 0, Baza, ci);
-
-                int id = -1;
-
-                // Reads the first returned payment. Only an id above 0 counts as a stored payment.
-                if (platnosci[0].id > 0)
-                    id = platnosci[0].id;
-
-                List<string> listaSwiadczenPracownika = new List<string>();
-
-                if ((id == -1) || (zmianaParametrowEwidencji == false))
-                {
-                    listaDodatkowychSwiadczenBiezaca = Comms.WczytajDodatkoweSwiadczenia(0, 1, Baza);
-                    listaDodatkowychSwiadczenBiezaca = Pomocnicze.KontrolaListySwiadczen(listaDodatkowychSwiadczenBiezaca);
-
-                    LbxSwiadczeniaPracownicze.Items.Clear();
-
-                    // ItemsSource is cleared before a fresh list is assigned, so the box rebinds
-                    // to the new list.
-                    this.lbxESDSwiadczenia.ItemsSource = null;
-                    listaSwiadczenPracownika = new List<string>();
-
-                    for (int i = 0; i < listaDodatkowychSwiadczenBiezaca.Count; i++)
-                    {
-                        listaSwiadczenPracownika.Add(listaDodatkowychSwiadczenBiezaca[i].opis);
-                    }
-
-                    lbxESDSwiadczenia.ItemsSource = listaSwiadczenPracownika;
-
-                    if (modulPlacowy.kierowcaAktywny != null)
-                        for (int i = 0; i < modulPlacowy.kierowcaAktywny.danePlacowe.dodatkoweSwiadczenia.Count; i++)
-                            LbxSwiadczeniaPracownicze.Items.Add(modulPlacowy.kierowcaAktywny.danePlacowe.dodatkoweSwiadczenia[i].opis);
-                }
-                else
-                {
-                    listaDodatkowychSwiadczenBiezaca = Comms.WczytajDodatkoweSwiadczenia(id, 1, Baza);
-
-                    for (int i = 0; i < listaDodatkowychSwiadczenBiezaca.Count; i++)
-                        listaDodatkowychSwiadczenBiezaca[i].wysokosc = listaDodatkowychSwiadczenBiezaca[i].wysokoscOrginalna;
-
-                    listaDodatkowychSwiadczenBiezaca = Pomocnicze.KontrolaListySwiadczen(listaDodatkowychSwiadczenBiezaca);
-                    Comms.ZapiszDodatkoweSwiadczenia(0, modulPlacowy.kierowcaAktywny.ID, 0, listaDodatkowychSwiadczenBiezaca, Baza);
-
-                    LbxSwiadczeniaPracownicze.Items.Clear();
-
-                    this.lbxESDSwiadczenia.ItemsSource = null;
-                    listaSwiadczenPracownika = new List<string>();
-
-                    for (int i = 0; i < listaDodatkowychSwiadczenBiezaca.Count; i++)
-                    {
-                        listaSwiadczenPracownika.Add(listaDodatkowychSwiadczenBiezaca[i].opis);
-                    }
-
-                    lbxESDSwiadczenia.ItemsSource = listaSwiadczenPracownika;
-
-                    if (modulPlacowy.kierowcaAktywny != null)
-                        for (int i = 0; i < modulPlacowy.kierowcaAktywny.danePlacowe.dodatkoweSwiadczenia.Count; i++)
-                            LbxSwiadczeniaPracownicze.Items.Add(modulPlacowy.kierowcaAktywny.danePlacowe.dodatkoweSwiadczenia[i].opis);
-
-                    zmianaParametrowEwidencji = false;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes the selected benefit from memory and then deletes its row by id. The id is read
-        /// before RemoveAt because the entry is gone afterwards.
-        /// </summary>
-        private void btnUsunSwiadczenie_Click(object sender, RoutedEventArgs e)
-        {
-            int i = LbxSwiadczeniaPracownicze.SelectedIndex;
-            int k = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
-            int id = modulPlacowy.listaKierowcow[k].danePlacowe.dodatkoweSwiadczenia[i].id;
-
-            if (i != -1)
-                modulPlacowy.kierowcaAktywny.danePlacowe.dodatkoweSwiadczenia.RemoveAt(i);
-
-            SqlCeCommand komenda = new SqlCeCommand("delete from DodatkoweSwiadczeniaDlaPlatnosci where id=@id;", Baza);
-            komenda.Parameters.AddWithValue("@id", id);
-            komenda.ExecuteNonQuery();
-
-            GetSwiadczeniaPlatnosci();
-            CzysciPrzygotujPlatnosciBiezace();
-
-            SwiadczeniaDodatkoweLbx();
-            panelEwidencyjnyChanged = true;
-        }
-        
-        private void LbxSwiadczeniaPracownicze_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            if (LbxSwiadczeniaPracownicze.SelectedIndex != -1)
-            {
-                int i = LbxSwiadczeniaPracownicze.SelectedIndex;
-                int k = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
-
-                DodatkoweSwiadczenie swiadczenie = modulPlacowy.listaKierowcow[k].danePlacowe.dodatkoweSwiadczenia[i];
-
-                lblPSDWysokosc.Content = Pomocnicze.ObjectToPLN(swiadczenie.wysokosc);
-                lblPSDOpodatkowane.Content = (swiadczenie.podatek == true) ? "Tak" : "Nie";
-
-                switch (swiadczenie.wliczaneDoNadgodzin)
-                {
-                    case TypNadgodzinyWliczajDo.NieWliczaj:
-                        lblPSDCharakterStaly.Content = "Nie";
-                        break;
-
-                    case TypNadgodzinyWliczajDo.WliczajDoDodatku:
-                        lblPSDCharakterStaly.Content = "Do dodatku";
-                        break;
-
-                    case TypNadgodzinyWliczajDo.WliczajDoDodatkuIPodstawy:
-                        lblPSDCharakterStaly.Content = "Tak";
-                        break;
-
-                    case TypNadgodzinyWliczajDo.WliczajDoPodstawy:
-                        lblPSDCharakterStaly.Content = "Do podstawy";
-                        break;
-
-                    default:
-                        lblPSDCharakterStaly.Content = "";
-                        break;
-                }
-
-                lblPSDSChorobowe.Content = (swiadczenie.uChorobowePr == true) ? "Tak" : "Nie";
-                lblPSDSEmerytalne.Content = (swiadczenie.uEmerytalnePr == true) ? "Tak" : "Nie";
-                lblPSDSRentowe.Content = (swiadczenie.uRentowePr == true) ? "Tak" : "Nie";
-                lblPSDSWypadkowe.Content = (swiadczenie.uWypadkowePl == true) ? "Tak" : "Nie";
-                lblPSDSZdrowotne.Content = (swiadczenie.uZdrowotnePr == true) ? "Tak" : "Nie";
-
-                btnUsunSwiadczenie.Visibility = Visibility.Visible;
-                btnModyfikujSwiadczenie.Visibility = Visibility.Visible;
-
-                // The buttons are enabled only in new-employee or edit mode.
-                if (rbbNowyPracownik.IsChecked == true || rbbZmien.IsChecked == true)
-                {
-                    btnUsunSwiadczenie.IsEnabled = true;
-                    btnModyfikujSwiadczenie.IsEnabled = true;
-                }
-            }
-            else
-            {
-                lblPSDWysokosc.Content = "---";
-                lblPSDOpodatkowane.Content = "";
-                lblPSDCharakterStaly.Content = "";
-                lblPSDSChorobowe.Content = "";
-                lblPSDSEmerytalne.Content = "";
-                lblPSDSRentowe.Content = "";
-                lblPSDSWypadkowe.Content = "";
-                lblPSDSZdrowotne.Content = "";
-
-                btnUsunSwiadczenie.Visibility = Visibility.Collapsed;
-                btnModyfikujSwiadczenie.Visibility = Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
         /// Returns overtime for one calendar year, from 1 January to 31 December. It sums every
         /// day's minute counts and formats the total as a time.
         /// </summary>
@@ -374,47 +205,6 @@ namespace Midas
             return r;
         }
 
-        /// <summary>
-        /// Deletes any stored flat rates for the employee and then saves the form values. If the
-        /// save fails after the delete, none are left stored. Errors are shown in a message here,
-        /// while ZmienRyczalt lets them propagate.
-        /// </summary>
-        private void UtworzRyczalt(int id)
-        {
-            SqlCeCommand komenda = new SqlCeCommand();
-
-            try
-            {
-                Comms.UsunRyczalty(id, 0, Baza);
-
-                Ryczalty r = RyczaltZPol(id);
-                Comms.ZapiszRyczalt(0, id, r, 0, false, Baza);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
-        }
-
-        private void ZmienRyczalt(int id)
-        {
-            Comms.UsunRyczalty(id, 0, Baza);
-
-            Ryczalty r = RyczaltZPol(id);
-            Comms.ZapiszRyczalt(0, id, r, 0, false, Baza);
-        }
-
-        /// <summary>
-        /// The estimate only fills the text box. It is stored when the flat rates are next saved
-        /// from the fields.
-        /// </summary>
-        private void btnPROszacujRyczaltNadgodziny_Click(object sender, RoutedEventArgs e)
-        {
-            double ryczalt = modulPlacowy.WyliczRyczalt(modulPlacowy.kierowcaAktywny, 0);
-
-            txtPRNadgodziny.Text = Pomocnicze.ObjectToLDouble(ryczalt);
-        }
-
         private void btnPROszacujRyczaltDyzury_Click(object sender, RoutedEventArgs e)
         {
             double ryczalt = modulPlacowy.WyliczRyczalt(modulPlacowy.kierowcaAktywny, 3);
@@ -450,30 +240,6 @@ namespace Midas
             txtPRNiS.Text = Pomocnicze.ObjectToLDouble(ryczalt);
         }
         
-        /// <summary>
-        /// Index 0 is the fixed-term choice. Only that choice shows the term and end-date controls.
-        /// </summary>
-        private void cmbPCzasUmowy_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            if (cmbPCzasUmowy.SelectedIndex == 0)
-            {
-                lblPUOkres.Visibility = Visibility.Visible;
-                cmbPOkresUmowy.Visibility = Visibility.Visible;
-                dtpPUDataZakonczenia.Visibility = Visibility.Visible;
-
-                // Sets the end date to the start plus the selected term. For example, index 11
-                // gives start + 12 months. Setting it also runs
-                // dtpZakonczenieUmowy_SelectedDateChanged.
-                dtpPUDataZakonczenia.SelectedDate = dtpPUDataRozpoczecia.SelectedDate.Value.AddMonths(cmbPOkresUmowy.SelectedIndex + 1);
-            }
-            else
-            {
-                lblPUOkres.Visibility = Visibility.Hidden;
-                cmbPOkresUmowy.Visibility = Visibility.Hidden;
-                dtpPUDataZakonczenia.Visibility = Visibility.Hidden;
-            }
-        }
-
         /// <summary>
         /// Keeps the month combo in step with a hand-picked end date. The firstLoad check stops
         /// this running while the form is first filled. An end date before the start is refused and
@@ -597,21 +363,6 @@ namespace Midas
             int k = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
         }
 
-        private void chbPUDataZwolnienia_Checked(object sender, RoutedEventArgs e)
-        {
-            // Year 1 is the year of DateTime.MinValue, the no-date value. It is replaced with
-            // today when the box is ticked.
-            if (dtpPUDataZwolnienia.SelectedDate.Value.Year == 1)
-                dtpPUDataZwolnienia.SelectedDate = DateTime.Now;
-
-            dtpPUDataZwolnienia.Visibility = Visibility.Visible;
-        }
-
-        private void chbPUDataZwolnienia_Unchecked(object sender, RoutedEventArgs e)
-        {
-            dtpPUDataZwolnienia.Visibility = Visibility.Collapsed;
-        }
-
         /// <summary>
         /// Builds a contract from the form fields only. Nothing is saved here.
         /// </summary>
@@ -668,47 +419,6 @@ namespace Midas
             return umowa;
         }
 
-        private void UtworzUmowe(int id)
-        {
-            KierowcaUmowa umowaTmp = UtworzUmoweKierowcy(id);
-            Comms.ZapiszKierowcaUmowa(umowaTmp, false, Baza);
-        }
-
-        /// <summary>
-        /// Changes only the in-memory contract of the driver in listaKierowcow. It changes neither
-        /// pay fields nor conditions, and it writes nothing to the database.
-        /// </summary>
-        private void NaniesZmianyNaUmoweBezWarunkow()
-        {
-            int index = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
-
-            if (index != -1)
-            {
-                if (Pomocnicze.ObjectToString(cmbPCzasUmowy.SelectedItem) == "określony")
-                    modulPlacowy.listaKierowcow[index].umowa.czasOkreslony = true;
-                else
-                    modulPlacowy.listaKierowcow[index].umowa.czasOkreslony = false;
-
-                // The term is copied even for an open-ended contract.
-                modulPlacowy.listaKierowcow[index].umowa.czasUmowy = Pomocnicze.ObjectToInt(cmbPOkresUmowy.SelectedItem);
-                modulPlacowy.listaKierowcow[index].umowa.dataZawarcia = Pomocnicze.ObjectToDateTime(dtpPUDataZawarcia.SelectedDate);
-
-                DateTime okresProbny;
-
-                if (dtpPUDataZwolnienia.Text != "Brak" &&
-                    DateTime.TryParse(dtpPUDataZwolnienia.Text, out okresProbny) &&
-                    chbPUDataZwolnienia.IsChecked != false)
-                {
-                    modulPlacowy.listaKierowcow[index].umowa.dataZwolnienia = dtpPUDataZwolnienia.SelectedDate.Value;
-                }
-                else
-                    modulPlacowy.listaKierowcow[index].umowa.dataZwolnienia = DateTime.MinValue;
-
-                modulPlacowy.listaKierowcow[index].umowa.pierwszyDzienWPracy = dtpPUDataRozpoczecia.SelectedDate.Value;
-                modulPlacowy.listaKierowcow[index].umowa.stanowisko = txtStanowisko.Text;
-            }
-        }
-
         /// <summary>
         /// Deletes the stored contract first and then saves one built from the form. The new
         /// contract is set only on the active driver.
@@ -723,45 +433,5 @@ namespace Midas
             modulPlacowy.kierowcaAktywny.umowa = umowaTmp;
         }
 
-        private void dgKSecret_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            if (dgKSecret.SelectedIndex != -1)
-            {
-                btnKSZmienPlatnoscMikro.Visibility = Visibility.Visible;
-                btnKSUsunPlatnoscMikro.Visibility = Visibility.Visible;
-                btnKSZmienPlatnoscMikro.IsEnabled = true;
-                btnKSUsunPlatnoscMikro.IsEnabled = true;
-            }
-            else
-            {
-                btnKSZmienPlatnoscMikro.Visibility = Visibility.Collapsed;
-                btnKSUsunPlatnoscMikro.Visibility = Visibility.Collapsed;
-            }
-        }
-
-        private void WypelnijDgSekret()
-        {
-            // The table is cleared first so rows don't pile up across calls.
-            ewidencja.Tables["PlaceMikro"].Clear();
-
-            if (modulPlacowy.kierowcaAktywny != null)
-            {
-                for (int i = 0; i < modulPlacowy.kierowcaAktywny.danePlacowe.listaPlatnosciMikro.Count; i++)
-                {
-                    DataRow drPMikro = ewidencja.Tables["PlaceMikro"].NewRow();
-                    drPMikro["ID"] = modulPlacowy.kierowcaAktywny.danePlacowe.listaPlatnosciMikro[i].id;
-                    drPMikro["Data"] = modulPlacowy.kierowcaAktywny.danePlacowe.listaPlatnosciMikro[i].data.ToShortDateString();
-                    drPMikro["Wysokosc"] = Pomocnicze.LDouble(modulPlacowy.kierowcaAktywny.danePlacowe.listaPlatnosciMikro[i].wysokosc);
-                    drPMikro["Brutto"] = Pomocnicze.LDouble(modulPlacowy.kierowcaAktywny.danePlacowe.listaPlatnosciMikro[i].brutto);
-                    drPMikro["Dodatki"] = Pomocnicze.LDouble(modulPlacowy.kierowcaAktywny.danePlacowe.listaPlatnosciMikro[i].dodatki);
-                    ewidencja.Tables["PlaceMikro"].Rows.Add(drPMikro);
-                }
-            }
-
-            // ItemsSource is set to null before the same table is assigned again, so the grid
-            // rebinds.
-            dgKSecret.ItemsSource = null;
-            dgKSecret.ItemsSource = ewidencja.PlaceMikro;
-        }
     }
 }

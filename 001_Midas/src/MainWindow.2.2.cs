@@ -144,19 +144,6 @@ namespace Midas
                     RozliczRyczaltyPanel();
                 } 
         }
-        private void SelectZakladka(int ktora)
-        {
-            // The handlers are called with null sender and args, so they must not depend on
-            // either.
-            switch (ktora)
-            {
-                case (int)zakladkiPlaceChorobowego.Podstawa: OnRaportPodstawa(null, null); break;
-                case (int)zakladkiPlaceChorobowego.DoWyplaty: OnRaportDoWyplaty(null, null); break;
-                case (int)zakladkiPlaceChorobowego.SzczegolyObliczen: OnRaportSzczegoly(null, null); break;
-                case (int)zakladkiPlaceChorobowego.Skladki: OnRaportSkladki(null, null); break;
-                case (int)zakladkiPlaceChorobowego.KosztyPracodawcy: OnRaportKoszty(null, null); break;
-            }
-        }
         #region PLACOWY
         #region GUI
         private void UpdatePlatnosciNaSwieze()
@@ -188,32 +175,6 @@ namespace Midas
             txtPlatnoscZaUrlopy.Text = modulPlacowy.pasek.pensjaSzczegoly.zaUrlopy.ToString("0.00");
             // Overtime is shown in minutes converted to time, net of compensated overtime. For
             // example, 120 + 60 − 30 − 0 gives 150 minutes.
-            txtPlatnoscNadgodziny.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny100 + modulPlacowy.aktywne.nadgodziny50
-                                                    - modulPlacowy.aktywne.rekompensataNadgodziny100 - modulPlacowy.aktywne.rekompensataNadgodziny50);
-        }
-        private void UpdatePlatnosciNaSwiezeUZ()
-        {
-            // This variant fills the sick-day, day and allowance boxes with zeros instead of
-            // values from the pay slip. The amounts come from pensjaSzczegoly, not from
-            // pasek.pensjaSzczegoly.
-            txtPlatnoscChoroboweFP.Text = "0";
-            txtPlatnoscChoroboweZUS.Text = "0";
-            txtPlatnoscDFunkcyjny.Text = "0";
-            txtPlatnoscDniNominalne.Text = "0";
-            txtPlatnoscDStazowy.Text = "0";
-            dtpPlatnosciData.SelectedDate = DateTime.Now;
-            txtPlatnosciStartOkresu.Text = modulPlacowy.aktywne.start.ToShortDateString();
-            txtPlatnosciStopOkresu.Text = modulPlacowy.aktywne.stop.ToShortDateString();
-            double doplaty = 0;
-            doplaty += modulPlacowy.pasek.dodatki;
-            txtPlatnosciDodatki.Text = (Pomocnicze.Zaokraglij(doplaty)).ToString("0.00");
-            txtPlatnosciSkladkaZUS.Text = modulPlacowy.pensjaSzczegoly.skladkiZUS.ToString("0.00");
-            txtPlatnoscNorma.Text = Pomocnicze.Minuty2Time(modulPlacowy.pensjaSzczegoly.norma);
-            txtPlatnoscPremia.Text = modulPlacowy.pensjaSzczegoly.premia.ToString("0.00");
-            txtPlatnoscPZasadnicza.Text = (modulPlacowy.pensjaSzczegoly.placaZasadnicza + modulPlacowy.pensjaSzczegoly.przestoj).ToString("0.00");
-            txtPlatnoscZaChorobowe.Text = (modulPlacowy.pensjaSzczegoly.zaChorobowe + modulPlacowy.pensjaSzczegoly.zaChoroboweZUS).ToString("0.00");
-            txtPlatnoscZaNadgodziny.Text = modulPlacowy.pensjaSzczegoly.zaNadgodziny.ToString("0.00");
-            txtPlatnoscZaUrlopy.Text = modulPlacowy.pensjaSzczegoly.zaUrlopy.ToString("0.00");
             txtPlatnoscNadgodziny.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny100 + modulPlacowy.aktywne.nadgodziny50
                                                     - modulPlacowy.aktywne.rekompensataNadgodziny100 - modulPlacowy.aktywne.rekompensataNadgodziny50);
         }
@@ -514,28 +475,6 @@ namespace Midas
             {
                 MessageBox.Show("Płatność sprzed daty początku umowy lub po jej zakończeniu");
             }
-        }
-        /// <summary>
-        /// Same sequence as ExportPlatnoscDoBazyComplete, but without the contract-date check or
-        /// the CzyMoznaZapisacPlatnosc check. The date is also left as it is.
-        /// </summary>
-        private void ExportPlatnoscDoBazyCompleteBezKontroli(Platnosci ps, Kierowca k)
-        {
-            int platnoscID = Pomocnicze.ZapiszPlatnosc(ps, k, true, Baza);
-            ps.id = platnoscID;
-            k.danePlacowe.listaPlatnosci.Add(ps);
-
-            Pomocnicze.ZapiszWyrownaniaPlacy(ps.id, ps.listaWyrownan, false, Baza);
-            Pomocnicze.ZapiszDniDlaPlatnosci(this.modulPlacowy.listaDob, ps, Baza);
-            Pomocnicze.ZapiszUstawieniaPlacowe(k, ps, this.modulPlacowy.daneDoPrzeliczen, false, Baza);
-            Pomocnicze.ZapiszSkladkiDlaPlatnosci(ps, this.modulPlacowy.pasek, false, Baza);
-            Pomocnicze.ZapiszDodatkoweSwiadczenia(ps.id, k.ID, ps.listaDodatkowychSwiadczen, Baza);
-            Pomocnicze.ZapiszDetalePlacy(platnoscID, this.modulPlacowy.daneDoPrzeliczen, this.modulPlacowy.pensjaSzczegoly, false, Baza);
-            Pomocnicze.ZapiszRyczalt(platnoscID, k.danePlacowe.ryczalt, this.modulPlacowy.skalaRyczaltu, false, Baza);
-            Pomocnicze.ZapiszPasek(this.modulPlacowy.pasek, platnoscID, false, Baza);
-            Pomocnicze.ZapiszPodsumowanie(this.modulPlacowy.aktywne, platnoscID, false, Baza);
-
-            OnImportPlatnoscClicked(null, null);
         }
         private void ExportPlatnoscZUSPracodawcy(ModulPlacowy mp,Kierowca pracodawca)
         {

@@ -256,34 +256,6 @@ namespace Midas
             otwartaZakladka = 6;
         }
 
-        private void OnPracownicySelected(object sender, EventArgs e)
-        {
-            tabControl1.SelectedIndex = 1;
-
-            rcbWorkersWorkers.ItemsSource = modulPlacowy.listaNazwisk;
-            rcbWorkersWorkers.Items.Refresh();
-
-            if (modulPlacowy.kierowcaAktywny != null)
-            {
-                rcbWorkersWorkers.SelectedIndex = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
-            }
-            else
-            {
-                rcbWorkersWorkers.SelectedIndex = -1;
-            }
-            // If nothing ended up selected and the list has entries, the first worker is selected.
-            if (rcbWorkersWorkers.SelectedIndex == -1 && rcbWorkersWorkers.Items.Count > 0)
-                rcbWorkersWorkers.SelectedIndex = 0;
-
-            KontrolaDataSetaKierowcy();
-
-            dataGridPracownicy.ItemsSource = tabelaPracownicy;
-            dataGridPracownicy.Items.Refresh();
-            UpdatePanelKierowcyPoWyborze();
-
-            otwartaZakladka = 1;
-        }
-
         private void OnRaportySelected(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 4;
@@ -458,24 +430,6 @@ namespace Midas
             otwartaZakladka = 5;
         }
 
-        private void hdrGlowneSelected(object sender, EventArgs e)
-        {
-            // Text in the placa label containing "liczb" is replaced with "--" when this header is
-            // selected; any other text is kept.
-            if (lblPlaca.Content.ToString().Contains("liczb"))
-            {
-                lblPlaca.Content = "--";
-            }
-        }
-
-        private void GetZusAssistant()
-        {
-            // kodyZUS must be assigned before RozbijKody runs. Both the connection and the codes
-            // come from Baza.
-            zusAssistant = new ZUSAssistant {connection = Baza, kodyZUS = Pomocnicze.WczytajKodyZUS(Baza)};
-            zusAssistant.RozbijKody();
-        }
-
         private void GetData()
         {
             // PrzeslijUS writes the tax offices already held in listaUrzedowSkarbowych into Dane
@@ -520,18 +474,6 @@ namespace Midas
                 query.Parameters.AddWithValue("@rachunekWyd", listaUrzedowSkarbowych[i].rachunekWyd ?? "");
                 query.Parameters.AddWithValue("@rachunekDoch", listaUrzedowSkarbowych[i].rachunekDoch ?? "");
                 query.ExecuteNonQuery();
-            }
-        }
-
-        private void KodyPocztowe()
-        {
-            listaKodowPocztowych = Pomocnicze.WczytajKodyPocztowe(Dane);
-            // Postal codes come from the text file only when the database has none. They are then
-            // written to Dane so later starts read them from there.
-            if (listaKodowPocztowych.Count == 0)
-            {
-                KodyPocztoweZPliku();
-                KodyPocztoweDoBazy(listaKodowPocztowych);
             }
         }
 

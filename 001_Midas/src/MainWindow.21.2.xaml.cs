@@ -329,114 +329,6 @@ namespace Midas
             return lOut;
         }
         /// <summary>
-        /// Collapses the day list into runs of annual or occasional leave and writes them to the
-        /// Urlopy table.
-        /// </summary>
-        public void ListaUrlopowDoPodania(Kierowca k, DateTime start, DateTime stop)
-        {
-            List<Doba> ldni = GetListaDniFromDBase(start, stop, 0, k);
-            Urlop u = new Urlop();
-            List<Urlop> lU = new List<Urlop>();
-            bool sequence = false;
-            // Runs are built from consecutive entries of ldni, not calendar dates, so ileDni
-            // counts entries. A run ends at any non-leave entry, or where the leave type changes.
-            for (int i = 0; i < ldni.Count; i++)
-            {
-                if (ldni[i].typNieobecnosci == TypNieobecnosci.urlopWypoczynkowy || ldni[i].typNieobecnosci == TypNieobecnosci.urlopOkolicznosciowy)
-                {
-                    if (!sequence)
-                    {
-                        u = new Urlop();
-                        u.ileDni = 1;
-                        u.typ = ldni[i].typNieobecnosci;
-                        u.start = ldni[i].data;
-                        u.stop = ldni[i].data;
-                        sequence = true;
-                    }
-                    else
-                    {
-                        if (ldni[i].typNieobecnosci == u.typ)
-                        {
-                            u.stop = ldni[i].data;
-                            u.ileDni++;
-                        }
-                        else
-                        {
-                            // A type change closes the current run and immediately opens a new one
-                            // on the same day.
-                            lU.Add(u);
-                            u = new Urlop();
-                            u.typ = ldni[i].typNieobecnosci;
-                            u.start = ldni[i].data;
-                            u.stop = ldni[i].data;
-                            u.ileDni = 1;
-                            sequence = true;
-                        }
-                    }
-                }
-                else
-                {
-                    if (sequence)
-                    {
-                        sequence = false;
-                        lU.Add(u);
-                    }
-                }
-            }
-            // A run still open at the end of the list is added here, otherwise leave reaching the
-            // last day would be lost.
-            if (sequence)
-            {
-                lU.Add(u);
-            }
-
-            // The table is cleared first, so it only ever holds the current driver's periods,
-            // which the report below reads.
-            ewidencja.Tables["Urlopy"].Clear();
-
-            for (int i = 0; i < lU.Count; i++)
-            {
-                DataRow r = ewidencja.Tables["Urlopy"].NewRow();
-                r["Od"] = lU[i].start.ToShortDateString();
-                r["Do"] = lU[i].stop.ToShortDateString();
-                r["Typ"] = Pomocnicze.NapiszLadnieTypNieobecnosci(lU[i].typ.ToString());
-                r["IleDni"] = lU[i].ileDni;
-                ewidencja.Tables["Urlopy"].Rows.Add(r);
-            }
-        }
-        private void btnListaUrlopow_Click(object sender, RoutedEventArgs e)
-        {
-            int m1 = DateTime.Now.Month;
-            int d1 = DateTime.Now.Day;
-            // Moves back to 1 January of the current year, keeping the time of day. For example on
-            // 15 May, AddMonths(-4) gives 15 January and AddDays(-14) gives 1 January.
-            DateTime start = DateTime.Now.AddMonths(-m1 + 1);
-            start = start.AddDays(-(d1 - 1));
-
-            ListaUrlopowDoPodania(modulPlacowy.kierowcaAktywny, start, DateTime.Now);
-
-            ReportListaUrlopow report = new ReportListaUrlopow();
-            report.DataSource = ewidencja.Urlopy;
-            report.ReportParameters["Imie"].Value = modulPlacowy.kierowcaAktywny.imie;
-            report.ReportParameters["Nazwisko"].Value = modulPlacowy.kierowcaAktywny.nazwisko;
-
-            // An empty name replaces null before it is passed as a report parameter.
-            if (firma.nazwa == null)
-            {
-                firma.nazwa = "";
-            }
-            report.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
-            report.ReportParameters["NIPFirmy"].Value = firma.nIP;
-            report.ReportParameters["IsDemo"].Value = isDemo;
-            report.ReportParameters["Data"].Value = DateTime.Now.ToString("yyyy-MM-dd");
-            report.ReportParameters["Stanowisko"].Value = modulPlacowy.kierowcaAktywny.umowa.stanowisko;
-            WindowReportViewer win = new WindowReportViewer(report);
-            win.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
-            win.Owner = this;
-            win.ShowDialog();
-            this.Focus();
-        }
-        /// <summary>
         /// Same grouping as ListaUrlopowDoPodania, repeated for every driver into one table. Each
         /// driver's rows are followed by a RAZEM summary row.
         /// </summary>
@@ -658,17 +550,6 @@ namespace Midas
                 lista.Add(p);
             }
             return lista;
-        }
-        private void OnPIT11(object sender, EventArgs e)
-        {
-            WindowWybierzDetaleRaportowe w = new WindowWybierzDetaleRaportowe(0);
-            w.ShowDialog();
-            // -1 means no month was chosen, and nothing is produced.
-            if (w.output != -1)
-            {
-                int wybrmiesiac = w.output;
-                RaportPit11Pit40(modulPlacowy.kierowcaAktywny, wybrmiesiac, 11);
-            }
         }
         #endregion
         #endregion

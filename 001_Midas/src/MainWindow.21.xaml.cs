@@ -1,6 +1,6 @@
 namespace Midas
 {
-	public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+	public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
 	{
 		private void UstawPodstawy()
 		{
@@ -27,27 +27,6 @@ namespace Midas
 			chbUPST1.IsChecked = new System.Nullable<bool>(Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[0]));
 			chbUPST2.IsChecked = new System.Nullable<bool>(Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[1]));
 			chbUPST3.IsChecked = new System.Nullable<bool>(Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[2]));
-		}
-
-		private int KodPodstaw(System.Windows.Controls.CheckBox c1, System.Windows.Controls.CheckBox c2, System.Windows.Controls.CheckBox c3)
-		{
-			System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
-			list.Add(Pomocnicze.CheckBoxToInt(c1));
-			list.Add(Pomocnicze.CheckBoxToInt(c2));
-			list.Add(Pomocnicze.CheckBoxToInt(c3));
-			// Four entries: the three checkbox states followed by a fixed 0.
-			list.Add(0);
-			return Pomocnicze.Zadwojkoj(list);
-		}
-
-		private void btnUPPodstawyZatwierdz_Click(object sender, System.Windows.RoutedEventArgs e)
-		{
-			Podstawy podstawy = UwtorzPodstawy();
-			// The stored bases are removed before the new set is written, so only one set is kept.
-			// The in-memory copy is replaced only after both calls return.
-			Comms.UsunPodstawy(Baza);
-			Comms.ZapiszPodstawy(podstawy, false, Baza);
-			modulPlacowy.podstawy = podstawy;
 		}
 
 		private Podstawy UwtorzPodstawy()
@@ -143,44 +122,6 @@ namespace Midas
 			}
 		}
 
-		private void btnKopiujBaze_Click(object sender, System.Windows.RoutedEventArgs e)
-		{
-			string text = Midas.Properties.Settings.Default.BazaCustomConnect;
-			// Keeps the connection string from the character before the first colon, so "Data
-			// Source=C:\Dane\midas.sdf" becomes "C:\Dane\midas.sdf". The drive letter must come
-			// right before the colon.
-			text = text.Substring(text.IndexOf(':') - 1);
-			string text2 = text;
-			Microsoft.Win32.SaveFileDialog saveFileDialog = new Microsoft.Win32.SaveFileDialog();
-			saveFileDialog.Title = "Select XML file";
-			saveFileDialog.Filter = "Pliki bazy danych(*.sdf)|*.sdf";
-			saveFileDialog.ShowDialog();
-			// FileName stays empty when the dialog is cancelled. An existing target file is
-			// overwritten.
-			if (saveFileDialog.FileName != "")
-			{
-				System.IO.File.Copy(text2, saveFileDialog.FileName, true);
-			}
-		}
-
-		private void UpdateUstawienia()
-		{
-			// The active driver's pay data are saved as user-setting defaults; kierowcaAktywny
-			// must not be null.
-			Midas.Properties.Settings.Default.PZasadnicza = modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza;
-			Midas.Properties.Settings.Default.DFunkcyjny = modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny;
-			Midas.Properties.Settings.Default.DStazowy = modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy;
-			Midas.Properties.Settings.Default.Premia = modulPlacowy.kierowcaAktywny.danePlacowe.premia;
-			Midas.Properties.Settings.Default.Wymiar = modulPlacowy.kierowcaAktywny.danePlacowe.wymiar;
-			Midas.Properties.Settings.Default.Save();
-		}
-
-		private void btnUPPracodawcy_Click(object sender, System.Windows.RoutedEventArgs e)
-		{
-			WindowPracodawcy windowPracodawcy = new WindowPracodawcy();
-			windowPracodawcy.ShowDialog();
-		}
-
 		private void OnZapiszUstawienia(object sender, System.Windows.Input.ExecutedRoutedEventArgs args)
 		{
 			System.Nullable<bool> isChecked = ((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaSkladki).IsChecked;
@@ -220,115 +161,6 @@ namespace Midas
 				((System.Windows.Window)this).Title = text;
 				ribbon.Title = text;
 			}
-		}
-
-		private void btnPotwierdzUstawienia_Click(object sender, System.Windows.RoutedEventArgs e)
-		{
-			firma.kod = txtKodFirmy.Text;
-			firma.miasto = txtMiastoFirmy.Text;
-			firma.nazwa = txtNazwaFirmy.Text;
-			firma.nIP = txtNIPFirmy.Text;
-			firma.numer = txtNumerFirmy.Text;
-			firma.rEGON = txtREGONFirmy.Text;
-			firma.telefon = txtTelefonFirmy.Text;
-			firma.ulica = txtUlicaFirmy.Text;
-			firma.email = txtEmailFirmy.Text;
-			firma.konto = txtKontoFirmy.Text;
-			firma.bank = txtBankFirmy.Text;
-			firma.repImie = txtReprezentantFirmyImie.Text;
-			firma.repNazwisko = txtReprezentantFirmyNazwisko.Text;
-			firma.repStanowisko = txtReprezentantFirmyStanowisko.Text;
-			firma.nazwaSkrocona = txtUNazwaSkrotowaFirmy.Text;
-			firma.gmina = txtGminaFirmy.Text;
-			firma.numerLokalu = txtNumerLokaluFirmy.Text;
-			// The stored flag is the negation of the checkbox. IsChecked.Value throws
-			// InvalidOperationException if either checkbox is ever indeterminate (null).
-			firma.powyzej24Miesiecy = !chbUCzyFirmaMaDwaLata.IsChecked.Value;
-			firma.sporzadzaImie = txtSporzadzajacyFirmyImie.Text;
-			firma.sporzadzaNazwisko = txtSporzadzajacyFirmyNazwisko.Text;
-			firma.czyOsobaFizyczna = chbFirmaOsobaFizyczna.IsChecked.Value;
-			firma.osFizycznaNazwa = txtNazwaOsFiz.Text;
-			firma.osFizycznaREGON = txtREGONOsFiz.Text;
-			try
-			{
-				// The firm is deleted and written again, and the save returns a new ID, so
-				// firma.ID is replaced. If a call throws, the in-memory firma already holds the
-				// edited field values.
-				Comms.UsunFirme(firma.ID, Baza);
-				int id = Comms.ZapiszFirme(firma, true, Baza);
-				firma.ID = id;
-				GetFirmy();
-			}
-			catch (System.Exception ex)
-			{
-				System.Windows.MessageBox.Show(ex.ToString());
-			}
-		}
-
-		private void OnUstawieniaPracodawca(object sender, System.EventArgs e)
-		{
-			// Each tab handler checks its own ribbon button and unchecks the others, so the
-			// buttons behave as a radio group. Index 4 is not selected by any handler here.
-			tcUstawienia.SelectedIndex = 0;
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracodawca).IsChecked = new System.Nullable<bool>(true);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaSkladki).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaParametry).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPodstawy).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaZaawansowane).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaUrlopyChorobowe).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUGrupyPracownicze).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracaUE).IsChecked = new System.Nullable<bool>(false);
-			rbgPodatkiDBase.Visibility = System.Windows.Visibility.Hidden;
-			rgZapiszUstawienia.Visibility = System.Windows.Visibility.Visible;
-		}
-
-		private void OnUstawieniaSkladki(object sender, System.EventArgs e)
-		{
-			// Only the contributions tab hides the save group and shows the database tax group.
-			tcUstawienia.SelectedIndex = 1;
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracodawca).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaSkladki).IsChecked = new System.Nullable<bool>(true);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaParametry).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPodstawy).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPodstawyPracodawcy).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUGrupyPracownicze).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaZaawansowane).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaUrlopyChorobowe).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracaUE).IsChecked = new System.Nullable<bool>(false);
-			rgZapiszUstawienia.Visibility = System.Windows.Visibility.Hidden;
-			rbgPodatkiDBase.Visibility = System.Windows.Visibility.Visible;
-		}
-
-		private void OnUstawieniaParametry(object sender, System.EventArgs e)
-		{
-			tcUstawienia.SelectedIndex = 2;
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracodawca).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaSkladki).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaParametry).IsChecked = new System.Nullable<bool>(true);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPodstawy).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaZaawansowane).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPodstawyPracodawcy).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaUrlopyChorobowe).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracaUE).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUGrupyPracownicze).IsChecked = new System.Nullable<bool>(false);
-			rbgPodatkiDBase.Visibility = System.Windows.Visibility.Hidden;
-			rgZapiszUstawienia.Visibility = System.Windows.Visibility.Visible;
-		}
-
-		private void OnUstawieniaPodstawy(object sender, System.EventArgs e)
-		{
-			tcUstawienia.SelectedIndex = 3;
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracodawca).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaSkladki).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaParametry).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPodstawy).IsChecked = new System.Nullable<bool>(true);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPodstawyPracodawcy).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaZaawansowane).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaUrlopyChorobowe).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUstawieniaPracaUE).IsChecked = new System.Nullable<bool>(false);
-			((System.Windows.Controls.Primitives.ToggleButton)rbbUGrupyPracownicze).IsChecked = new System.Nullable<bool>(false);
-			rbgPodatkiDBase.Visibility = System.Windows.Visibility.Hidden;
-			rgZapiszUstawienia.Visibility = System.Windows.Visibility.Visible;
 		}
 
 		private void OnGrupyPracownicze(object sender, System.EventArgs e)

@@ -16,11 +16,6 @@ namespace Midas
     {
         #region Pola i właściwości
         List<UrzadSkarbowy> listaUrzedowSkarbowych;
-        public System.Globalization.CultureInfo ci;
-
-        public Firma firma;
-
-        public SqlCeConnection Baza;
 
         #endregion
 

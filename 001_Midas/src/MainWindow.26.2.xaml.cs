@@ -291,10 +291,6 @@ namespace Midas
         { 
         }
 
-        private void OnZmianaLicencji(object sender, ExecutedRoutedEventArgs args)
-        {
-            TestSeriala(true);
-        }
         #endregion
 
         #region Kontroler Kierowcow

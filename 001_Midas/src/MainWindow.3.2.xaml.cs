@@ -68,19 +68,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Deleting needs an active driver whose ID is not 0, and it is never allowed in demo mode.
-        /// </summary>
-        private void OnCanExecuteDeleteWorker(object target, CanExecuteRoutedEventArgs args)
-        {
-            if (modulPlacowy.kierowcaAktywny == null || modulPlacowy.kierowcaAktywny.ID == 0 || isDemo)
-            {
-                args.CanExecute = false;
-                return;
-            }
-            args.CanExecute = true;
-        }
-
-        /// <summary>
         /// Imports working-time data that the tachograph program sends over a named pipe whose name
         /// arrives in the ArgsFileName property.
         /// </summary>
@@ -122,19 +109,6 @@ namespace Midas
             }
         }
 
-        /// <summary>
-        /// This is always enabled, and it also serves as a polling hook: every WPF re-query after
-        /// the first load checks for pending pipe data.
-        /// </summary>
-        private void OnCanExecute(object target, CanExecuteRoutedEventArgs args)
-        {
-            args.CanExecute = true;
-            if (!firstLoad)
-            {
-                this.readDataFromPipe();
-            }
-        }
-
         #endregion
 
         #endregion
@@ -152,156 +126,6 @@ namespace Midas
                 return;
             }
             args.CanExecute = true;
-        }
-        /// <summary>
-        /// Validates the social-insurance declaration form and enables both the command and
-        /// btnPlikDoZUS. The blocks run in order and each can overwrite ok. DRA/RCA/RZA, RSA and
-        /// ZBA/ZAA only ever set it to true, while ZUA, ZWPA and ZWUA also set it to false, so a
-        /// later failing check cancels an earlier pass.
-        /// </summary>
-        private void OnCanExecute3(object target, CanExecuteRoutedEventArgs args)
-        {
-            bool ok = false;
-            bool b = false;
-            bool c = false;
-            bool d = false;
-            // These flags start true, so voluntary insurance types that are not ticked never block
-            // the ZUA check.
-            bool e = true;
-            bool f = true;
-            bool i = true;
-            bool k = true;
-            bool l = true;
-            { if (rtbZUSDRA.IsChecked == true || rtbZUSRCA.IsChecked == true || rtbZUSRZA.IsChecked == true) { if (lbxPracownicyZUS.SelectedItems.Count > 0 && dtpZUSZakresOd.SelectedDate != null) { ok = true; } }
-
-                if (rtbZUSRSA.IsChecked == true && lbxPracownicyZUS.SelectedItems.Count > 0 && dtpZUSZakresOd.SelectedDate != null && dtpZUSZakresDo.SelectedDate != null) { ok = true; }
-
-                { if (rtbZUSZBA.IsChecked == true || rtbZUSZAA.IsChecked == true) { if (lbxZUSRodzajZmiany.SelectedItems.Count > 0) { ok = true; } }
-
-                    if (rtbZUSZPA.IsChecked == true && dtpZUSZakresDo.SelectedDate != null && lbxZUSZgloszenie.SelectedIndex != -1)
-                    {
-                        // b and c start true and only fail when their optional section is ticked
-                        // and incomplete.
-                        b = true;
-                        c = true;
-                        if (chbZUSCzyJednostkaBudz.IsChecked == true || chbZUSCzyZakladBudz.IsChecked == true)
-                        {
-                            if (txtZUSOrganBudz.Text != "")
-                            {
-                                b = true;
-                            }
-                            else { b = false; }
-
-                        }
-
-                        if (chbZUSWpisEwidencja.IsChecked == true)
-                        {
-                            // When the register entry is ticked, the register number must be
-                            // exactly 3 characters long and the other two fields must be filled
-                            // in.
-                            if (dtpZUSDataEwidencja.SelectedDate != null && txtZUSNrWpisuEwidencja.Text.Length == 3 &&
-                                txtZUSOrganEwidencja.Text != "")
-                            { c = true; }
-                            else { c = false; }
-                        }
-
-                        if (c == true && b == true)
-                        {
-                            ok = true;
-                        }
-
-                    }
-
-                    if (rtbZUSZUA.IsChecked == true)   //zgłoszenie do ubezpieczeń
-                    {
-                        // b, c and d start true for the same reason. b is forced false when no
-                        // worker, no declaration type or no start date is selected.
-                        b = true;
-                        c = true;
-                        d = true;
-                        if (lbxPracownicyZUS.SelectedItems.Count > 0 && lbxZUSZgloszenie.SelectedIndex != -1 && dtpZUSZakresOd.SelectedDate != null)
-                        {
-                            if (chbZUSPracaWSzczegolnychWarunkach.IsChecked == true)
-                            {
-                                // Special working conditions need an occupation code of 6
-                                // characters and a work code of 3 characters, as extracted by
-                                // KodFromZrodlo, plus both dates.
-                                if (zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text).Length == 6 && zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text).Length == 3 &&
-                                    dtpZUSPracaWSzWOd.SelectedDate != null && dtpZUSPracaWSzWDo.SelectedDate != null)
-                                {
-                                    b = true;
-                                }
-                                else { b = false; }
-                            }
-                            if (chbZUSUSObowiazkoweZdrowotne.IsChecked == true)
-                            {
-                                if (dtpZUSObowiazkoweZdrowotne.SelectedDate != null
-                                    && txtZUSObowiazkoweOddzial.Text != "")
-                                {
-                                    c = true;
-                                }
-                                else { c = false; }
-                            }
-                            if (chbZUSUSDobrowolne.IsChecked == true)
-                            {
-                                if (chbZUSUSDobrowolneEmerytalne.IsChecked == true) { if (dtpZUSDobrowolneEmerytalne.SelectedDate != null) { e = true; } else { e = false; } }
-
-                                if (chbZUSUSDobrowolneRentowe.IsChecked == true) { if (dtpZUSDobrowolneRentowe.SelectedDate != null) { f = true; } else { f = false; } }
-
-                                if (chbZUSUSDobrowolneWypadkowe.IsChecked == true) { if (dtpZUSDobrowolneWypadkowe.SelectedDate != null) { i = true; } else { i = false; } }
-
-                                if (chbZUSUSDobrowolneChorobowe.IsChecked == true) { if (dtpZUSDobrowolneChorobowe.SelectedDate != null) { k = true; } else { k = false; } }
-
-                                if (chbZUSUSDobrowolneZdrowotne.IsChecked == true)
-                                {
-                                    // Voluntary health insurance also needs a branch code of
-                                    // exactly 3 characters.
-                                    if (dtpZUSDobrowolneZdrowotne.SelectedDate != null && txtZUSDobrowolneOddzial.Text.Length == 3)
-                                    {
-                                        l = true;
-                                    }
-                                    else { l = false; }
-                                }
-                                if (e == true && f == true && i == true && k == true && l == true) { d = true; } else { d = false; }
-                            }
-
-                        }
-                        else { b = false; }
-                        if (b == true && c == true && d == true)
-                        {
-                            ok = true;
-                        }
-                        else { ok = false; }
-                    }
-                    if (rtbZUSZWPA.IsChecked == true)
-                    {
-                        if (dtpZUSZakresDo.SelectedDate != null && lbxZUSWyrejestrowanie.SelectedIndex != -1 && cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex != -1)
-                        {
-                            ok = true;
-                        }
-                        else { ok = false; }
-                    }
-
-                    if (rtbZUSZWUA.IsChecked == true) //zgłoszenie wyrejestrowania ubezpieczonego
-                    {
-                        if (lbxPracownicyZUS.SelectedItems.Count > 0)
-                        {
-                            if (dtpZUSZakresOd.SelectedDate != null && lbxZUSWyrejestrowanie.SelectedIndex != -1 && cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex != -1)
-                            {
-                                ok = true;
-                            }
-                            else
-                            {
-                                ok = false;
-                            }
-                        }
-                        else { ok = false; }
-                    }
-                }
-                btnPlikDoZUS.IsEnabled = ok;
-                args.CanExecute = ok;
-                return;
-            }
         }
 
         #endregion
@@ -399,105 +223,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// This overload always returns 0.
-        /// </summary>
-        int TestSeriala()
-        {
-            return 0;
-        }
-
-        /// <summary>
-        /// With zmien set, a dialog prefilled with the stored serial is shown. On confirmation, the
-        /// driver and database limits are taken from it and the new code is stored. Access errors
-        /// end the application and return -1.
-        /// </summary>
-        int TestSeriala(bool zmien)
-        {
-            if (zmien)
-            {
-                string temp2 = Properties.Settings.Default.SerialCode;
-
-                    try
-                    {
-                    Microsoft.Win32.RegistryKey rkLocalMachKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Fennonor\\Midas", true);
-                        string em = (string)rkLocalMachKey.GetValue("SerialNumber");
-
-                        ConvertUTF f = new ConvertUTF();
-                        f.textBox1.Text = em;
-                        f.WindowStartupLocation = WindowStartupLocation.CenterScreen;
-                        f.ShowDialog();
-                        if (f.ok)
-                        {
-                            // The limits are taken before the registry write, so they are already
-                            // set even if that write then fails.
-                            this.iloscUserow = f.pracownicy;
-                            this.iloscBaz = f.bazyDanych;
-                            
-                                try
-                                {
-                                rkLocalMachKey.SetValue("SerialNumber", f.kodBaza, Microsoft.Win32.RegistryValueKind.String);
-                                }
-                                catch(System.UnauthorizedAccessException)
-                                {
-                                    MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                                    System.Windows.Application.Current.Shutdown();
-                                    return -1;
-                                    
-                                }
-                                catch (SecurityException)
-                                {
-                                    MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                                    System.Windows.Application.Current.Shutdown();
-                                    return -1;
-
-                                }
-
-                        }
-                    }
-                    catch (System.UnauthorizedAccessException)
-                    {
-                        MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                        System.Windows.Application.Current.Shutdown();
-                        return -1;
-                    }
-                    catch (SecurityException)
-                    {
-                        MessageBox.Show("Uruchom program z prawami administratora\n('Uruchom jako Administrator')", "Błąd", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                        System.Windows.Application.Current.Shutdown();
-                        return -1;
-                    }
-
-            }
-            else
-            {
-                TestSeriala();
-            }
-            return 0;
-        }
-
-        /// <summary>
-        /// Runs the database updater up to three times while it returns 1. A third result of 1
-        /// shuts the application down, and any other result ends the loop.
-        /// </summary>
-        void CzyBazaUpToDate(string connectionString)
-        {
-            int res = DBUpdater.UpdateDB(connectionString);
-            if (res == 1)
-            {
-                res = DBUpdater.UpdateDB(connectionString);
-                if (res == 1)
-                {
-                    res = DBUpdater.UpdateDB(connectionString);
-                    if (res == 1)
-                    {
-                        MessageBox.Show("Nastąpił problem z aktualizacją bazy danych, aplikacja zostanie zamknięta");
-                        System.Windows.Application.Current.Shutdown();
-                    }
-                }
-            }
-        }
-
-        /// <summary>
         /// The database choice dialog is shown when the licence allows more than one database, or
         /// when none is registered outside demo mode. Otherwise database 0 is used.
         /// </summary>
@@ -585,68 +310,7 @@ namespace Midas
         #endregion
 
 
-        /// <summary>
-        /// Order matters here. GetKierowcy must run first, because every later loader attaches its
-        /// records to drivers found in listaKierowcow.
-        /// </summary>
-        private void GetDanePracownicze()
-        {
-
-            GetKierowcy();
-            GetWskaznikiOgolne();
-            GetDanePlacowe();
-            GetRozkladWyplaty();
-            GetPlatnosci();
-            GetSwiadczeniaPlatnosci();
-            GetUmowy();
-            GetUmowyZlecenia();
-            GetRyczalty();
-            GetNieobecnosci();
-
-            var listaUmowODzieloTemp = Pomocnicze.WczytajUmowyODzielo(0, this.Baza, 2);
-            for (int i = 0; i < listaUmowODzieloTemp.Count; i++)
-            {
-                this.RozdzielUmowy(listaUmowODzieloTemp[i], 2);
-            }
-
-
-            //jeżeli miał być przywołany po wczytaniu danych
-            if (this.modulPlacowy.kierowcaAktywny != null && !this.firstLoad &&
-                this.modulPlacowy.kierowcaAktywny.ID != 0 && this.modulPlacowy.GetIndexKierowcyByID(this.modulPlacowy.kierowcaAktywny.ID) != -1)
-            {
-                this.modulPlacowy.kierowcaAktywny = this.modulPlacowy.listaKierowcow[this.modulPlacowy.GetIndexKierowcyByID(this.modulPlacowy.kierowcaAktywny.ID)];
-
-            }
-        }
-        
        
-
-        /// <summary>
-        /// typUmowy must match the runtime type of u, or the cast throws InvalidCastException. An
-        /// employment contract replaces the driver's single contract, while the other two kinds are
-        /// appended. A contract with no matching driver is ignored.
-        /// </summary>
-        private void RozdzielUmowy(Umowa u, int typUmowy)
-        {
-            int temp = Pomocnicze.ZnajdzIndeksPracownikaDlaUmowy(u, this.modulPlacowy.listaKierowcow);
-            if (temp > -1)
-            {
-                switch (typUmowy)
-                {
-                    case (int)TypUmowy.Trudowa:
-                        this.modulPlacowy.listaKierowcow[temp].umowa = (KierowcaUmowa)u;
-                        break;
-
-                    case (int)TypUmowy.Zlecenie:
-                        this.modulPlacowy.listaKierowcow[temp].umowyZlecenia.Add((UmowaZlecenie)u);
-                        break;
-
-                    case (int)TypUmowy.ODzielo:
-                        this.modulPlacowy.listaKierowcow[temp].umowyODzielo.Add((UmowaODzielo)u);
-                        break;
-                }
-            }
-        }
 
         private void GetUmowyZleceniaOld()
         {
@@ -724,22 +388,6 @@ namespace Midas
             {
                 MessageBox.Show(e.ToString());
             }
-        }
-        private void GetUmowyZlecenia()
-        {
-            int index;
-            var temp= Pomocnicze.WczytajUmoweZlecenie(0, this.Baza, 2);
-            for (int i = 0; i < temp.Count; i++)
-            {
-                
-                index = this.modulPlacowy.GetIndexKierowcyByID(temp[i].IDPracownika);
-                if (index > -1)
-                {
-                    this.modulPlacowy.listaKierowcow[index].umowyZlecenia.Add(temp[i]);
-                }
-            }
-            Pomocnicze.WczytajUmoweZlecenie(65, this.Baza, 1);
-            Pomocnicze.WczytajPlatnosci(886, 1, this.Baza, this.ci);
         }
 
         private void GetKierowcy()

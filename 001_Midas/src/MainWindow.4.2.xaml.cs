@@ -22,33 +22,6 @@ namespace Midas
     /// </summary>
     public partial class MainWindow : RibbonWindow
     {
-        /// <summary>
-        /// Nanosi wszystkich kierowców ustawionych w aplikacji na dataset zawierający dane pracowników
-        /// </summary>
-        void NaniesKierowcowNaDataSet()
-        {
-            // The table is rebuilt from listaKierowcow each time, so rows follow the list order
-            // and removed drivers disappear.
-            ewidencja.Tables["Kierowcy"].Clear();
-            for (int i = 0; i < modulPlacowy.listaKierowcow.Count; i++)
-            {
-                DataRow dr = ewidencja.Tables["Kierowcy"].NewRow();
-                dr["ID"] = modulPlacowy.listaKierowcow[i].ID;
-                dr["Imie"] = modulPlacowy.listaKierowcow[i].imie;
-                dr["Nazwisko"] = modulPlacowy.listaKierowcow[i].nazwisko;
-                dr["Miasto"] = modulPlacowy.listaKierowcow[i].miasto;
-                dr["Kod"] = modulPlacowy.listaKierowcow[i].kod;
-                dr["PESEL"] = modulPlacowy.listaKierowcow[i].pesel;
-                dr["NIP"] = modulPlacowy.listaKierowcow[i].nip;
-                dr["Numer"] = modulPlacowy.listaKierowcow[i].numer;
-                dr["NrKonta"] = modulPlacowy.listaKierowcow[i].nrKonta;
-                dr["Ulica"] = modulPlacowy.listaKierowcow[i].ulica;
-                dr["NrDomu"] = modulPlacowy.listaKierowcow[i].nrDomu;
-                dr["NrLokalu"] = modulPlacowy.listaKierowcow[i].nrLokalu;
-                dr["Telefon"] = modulPlacowy.listaKierowcow[i].telefon;
-                ewidencja.Tables["Kierowcy"].Rows.Add(dr);
-            }
-        }
 
 
          /// <summary>
@@ -401,68 +374,6 @@ namespace Midas
             // Pay data is placed on the drivers before GetRozkladWyplaty runs.
             NaniesDanePlacowe(danePlacowe);
             GetRozkladWyplaty();
-        }
-
-        /// <summary>
-        /// Rozstawia dane płacowe po pracownikach
-        /// </summary>
-        /// <param name="dane">lista danych płacowych uzupełnionych o id kierowcy</param>
-        void NaniesDanePlacowe(List<DanePlacoweKierowcy> dane)
-        {
-            int kierowzaIndex;
-            for (int i = 0; i < dane.Count; i++)
-            {
-                kierowzaIndex = modulPlacowy.GetIndexKierowcyByID(dane[i].IDKierowcy);
-                if (kierowzaIndex > -1)
-                {
-                    // Fields are copied one by one instead of replacing danePlacowe. This keeps
-                    // listaPlatnosci, listaPlatnosciMikro and dodatkoweSwiadczenia on the driver.
-                    // pZasadnicza, dFunkcyjny, dStazowy, wymiar and premia are also written by
-                    // GetWskaznikiOgolne, and whichever of the two runs later wins.
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.coIleWyplataIlosc = dane[i].coIleWyplataIlosc;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.coIleWyplataJednostka = dane[i].coIleWyplataJednostka;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyPodnosimyDoUmowy = dane[i].czyPodnosimyDoUmowy;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyPodwyzszoneKosztyUzyskania = dane[i].czyPodwyzszoneKosztyUzyskania;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyPrzestojJakPrace = dane[i].czyPrzestojJakPrace;
-                   
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyPrzyslugujeUlga = dane[i].czyPrzyslugujeUlga;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyUzywamyDefaultow = dane[i].czyUzywamyDefaultow;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.dFunkcyjny = dane[i].dFunkcyjny;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.domyslnyDzienWolny = dane[i].domyslnyDzienWolny;
-
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.dStazowy = dane[i].dStazowy;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.Gotowka = dane[i].Gotowka;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.IDKierowcy = dane[i].IDKierowcy;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.ileMaDniChorobowych = dane[i].ileMaDniChorobowych;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.ileMaDniUrlopu = dane[i].ileMaDniUrlopu;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.ileMaNieobecnosci = dane[i].ileMaNieobecnosci;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.kosztaUzyskania = dane[i].kosztaUzyskania;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.naROR = dane[i].naROR;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.okresRozliczeniowyIlosc = dane[i].okresRozliczeniowyIlosc;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.okresRozliczeniowyJednostka = dane[i].okresRozliczeniowyJednostka;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.podstawaChorobowe = dane[i].podstawaChorobowe;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.podstawaChoroboweHr = dane[i].podstawaChoroboweHr;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.podstawaPrzestoj = dane[i].podstawaPrzestoj;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.podstawaZmienneWskaznikiUrlopowe = dane[i].podstawaZmienneWskaznikiUrlopowe;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.premia = dane[i].premia;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.Przekazem = dane[i].Przekazem;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.pZasadnicza = dane[i].pZasadnicza;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.stawka = dane[i].stawka;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.trybPracy = dane[i].trybPracy;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.stawkaMinimalna = dane[i].stawkaMinimalna;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.systemPracy = dane[i].systemPracy;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.urlopPrzyslugujacy = dane[i].urlopPrzyslugujacy;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.wymiar = dane[i].wymiar;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyFEP = dane[i].czyFEP;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyPrzestojRecznie = dane[i].czyPrzestojRecznie;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyZSURecznie = dane[i].czyZSURecznie;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyChoroboweRecznie = dane[i].czyChoroboweRecznie;
-                    modulPlacowy.listaKierowcow[kierowzaIndex].danePlacowe.czyChorobweHrRecznie = dane[i].czyChorobweHrRecznie;
-
-                    
-                    
-                }
-            }
         }
 
 

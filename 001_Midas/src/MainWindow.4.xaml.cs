@@ -18,7 +18,6 @@ namespace Midas
     public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
     {
         private WindowImportKierowcy windowNewDriver;
-        public System.Globalization.CultureInfo ci;
         public int iloscUserow;
         public bool isDemo;
         /// <summary>
@@ -30,8 +29,6 @@ namespace Midas
         public SqlCeConnection Baza;
         public ModulPlacowy modulPlacowy;
         public XmlDocument raport;
-        public ListaDni ListaDob;
         public List<PensjaMinimalna> listaPensjiMinimalnych;
-        public ZUSAssistant zusAssistant;
     }
 }

@@ -633,13 +633,6 @@ namespace Midas
             return "30";
         }
 
-        private void cmbPOkresRozliczeniowyJednostka_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            if (cmbPOkresRozliczeniowyJednostka.SelectedIndex == 0)
-                lblPWyplataCoJednostka.Content = "tydzień";
-            else
-                lblPWyplataCoJednostka.Content = "miesiąc";
-        }
         /// <summary>
         /// Both selection handlers pick the label only from the unit combo, so changing the count
         /// still leaves "tydzień" for index 0 and "miesiąc" for any other index, including -1.

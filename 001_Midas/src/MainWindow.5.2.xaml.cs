@@ -112,90 +112,6 @@ namespace Midas
         }
         #endregion
         #region Nieobecnosci
-        /// <summary>
-        /// Appends every absence to its driver's list without clearing it first, so calling this
-        /// twice duplicates the entries. Rows for drivers not in listaKierowcow are dropped.
-        /// </summary>
-        private void GetNieobecnosci()
-        {
-            SqlCeCommand command = new SqlCeCommand();
-            try
-            {
-                command.Connection = Baza;
-                command.CommandText = @"select * from Nieobecnosci";
-                SqlCeDataReader dr = command.ExecuteReader();
-                while (dr.Read())
-                {
-                    int aktywnyIndex = modulPlacowy.GetIndexKierowcyByID(int.Parse(dr["DriverID"].ToString()));
-                    Nieobecnosc n = new Nieobecnosc();
-                    n.start = DateTime.Parse(dr["Start"].ToString(), ci);
-                    n.stop = DateTime.Parse(dr["Stop"].ToString(), ci);
-                    string typ = (string)dr["Typ"];
-                    // The stored text must equal the enum member name. Unknown text falls back to
-                    // brak.
-                    switch (typ)
-                    {
-                        case "brak":
-                            n.typ = TypNieobecnosci.brak;
-                            break;
-                        case "chorobowe100":
-                            n.typ = TypNieobecnosci.chorobowe100;
-                            break;
-                        case "chorobowe70":
-                            n.typ = TypNieobecnosci.chorobowe70;
-                            break;
-                        case "chorobowe80":
-                            n.typ = TypNieobecnosci.chorobowe80;
-                            break;
-                        case "nieobecnoscNieusprawiedliwiona":
-                            n.typ = TypNieobecnosci.nieobecnoscNieusprawiedliwiona;
-                            break;
-                        case "nieobecnoscUsprawiedliwiona":
-                            n.typ = TypNieobecnosci.nieobecnoscUsprawiedliwiona;
-                            break;
-                        case "urlopBezplatny":
-                            n.typ = TypNieobecnosci.urlopBezplatny;
-                            break;
-                        case "urlopNaZadanie":
-                            n.typ = TypNieobecnosci.urlopNaZadanie;
-                            break;
-                        case "urlopOkolicznosciowy":
-                            n.typ = TypNieobecnosci.urlopOkolicznosciowy;
-                            break;
-                        case "urlopWypoczynkowy":
-                            n.typ = TypNieobecnosci.urlopWypoczynkowy;
-                            break;
-                        case "urlopMacierzynski":
-                            n.typ = TypNieobecnosci.urlopMacierzynski;
-                            break;
-                        case "urlopWychowawczy":
-                            n.typ = TypNieobecnosci.urlopWychowawczy;
-                            break;
-                        case "urlopOjcowski":
-                            n.typ = TypNieobecnosci.urlopOjcowski;
-                            break;
-                        case "opiekaNadDzieckiem":
-                            n.typ = TypNieobecnosci.opiekaNadDzieckiem;
-                            break;
-                        case "brakDanych":
-                            n.typ = TypNieobecnosci.brakDanych;
-                            break;
-                        default:
-                            n.typ = TypNieobecnosci.brak;
-                            break;
-                    }
-
-                    if (aktywnyIndex != -1)
-                    {
-                        modulPlacowy.listaKierowcow[aktywnyIndex].listaNieobecnosci.Add(n);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
-        }
         #endregion
         #region Ustawienia
         /// <summary>
@@ -426,12 +342,6 @@ namespace Midas
                 insFirm.ExecuteNonQuery();
                 con.Close();
             }
-        }
-        private void GetConnectionString(int numer)
-        {
-            string returned;
-            returned = Pomocnicze.WczytajConnectionString(numer, applicationName, isDemo);
-            Midas.Properties.Settings.Default.BazaCustomConnect = returned;
         }
        
         /// <summary>

@@ -27,7 +27,7 @@ namespace Midas {
     using WinForms = System.Windows.Forms;
     using ICSharpCode.SharpZipLib.Zip;
 
-    public partial class MainWindow : RibbonWindow, System.Windows.Markup.IComponentConnector {
+    public partial class MainWindow : RibbonWindow {
 
         private static void UstawParametrySql(SqlCeCommand command, params object[] wartosci) {
             command.Parameters.Clear();
@@ -256,12 +256,6 @@ namespace Midas {
             GetPodatki();
         }
 
-        private void OnDeletePodatkiClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs args) {
-            UsunPodatek();
-            rbbDeletePodatkiDBase.Visibility = System.Windows.Visibility.Hidden;
-            rbbModifyPodatkiDBase.Visibility = System.Windows.Visibility.Hidden;
-        }
-
         /// <summary>
         /// Deletes the Ubezpieczenia row for the month selected in dgUbezpieczenia. Data may be
         /// stored either as "yyyy-MM" or with a "-01" day suffix, so both forms are tried in turn.
@@ -398,21 +392,6 @@ namespace Midas {
             s = s.Replace('.', ',');
             double d = Pomocnicze.ObjectToDouble(s);
             (sender as TextBox).Text = d.ToString();
-        }
-
-        /// <summary>
-        /// The manual is looked up next to the running assembly. If the file is absent, nothing
-        /// happens and no message is shown.
-        /// </summary>
-        private void OnHelp(object sender, EventArgs e) {
-            string plik = "instrukcja.pdf";
-            string pathtoDir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            plik = System.IO.Path.Combine(pathtoDir, plik);
-            if(File.Exists(plik)) {
-                Process.Start(plik);
-            }
-
-
         }
 
         /// <summary>

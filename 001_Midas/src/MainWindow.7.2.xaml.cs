@@ -433,58 +433,6 @@ namespace Midas
             // This runs whether the import succeeded, failed or was cancelled.
             OnEwidencjaSelected(null, null);
         }
-        private void DocumentFromZip(string fileName)
-        {
-            try
-            {
-                using (ZipInputStream s = new ZipInputStream(File.OpenRead(fileName)))
-                {
-                    ZipEntry theEntry;
-                    while ((theEntry = s.GetNextEntry()) != null)
-                    {
-                        // Directory entries give an empty file name and are skipped. The parameter
-                        // is reused as the entry name.
-                        fileName = Path.GetFileName(theEntry.Name);
-                        if (fileName != string.Empty)
-                        {
-                            // Each entry is fully buffered before loading, in 2048-byte reads
-                            // until Read returns 0.
-                            using (MemoryStream streamWriter = new MemoryStream())
-                            {
-                                int size;
-                                byte[] data = new byte[2048];
-                                while (true)
-                                {
-                                    size = s.Read(data, 0, data.Length);
-                                    if (size > 0)
-                                    {
-                                        streamWriter.Write(data, 0, size);
-                                    }
-                                    else
-                                    {
-                                        break;
-                                    }
-                                }
-                                // Writing leaves the position at the end, so the stream must be
-                                // rewound before Load or nothing would be read.
-                                streamWriter.Seek(0, SeekOrigin.Begin);
-                                // Every file entry in the archive is loaded in turn, in archive
-                                // order.
-                                raport.Load(streamWriter);
-                            }
-                        }
-                    }
-                }
-            }
-            catch (XmlException ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
-            catch (ICSharpCode.SharpZipLib.Zip.ZipException)
-            {
-                MessageBox.Show("Nieprawidłowy lub uszkodzony plik archiwum");
-            }
-        }
 
         private void OnKalkulatorClick(object target, ExecutedRoutedEventArgs args)
         {

@@ -117,37 +117,6 @@ namespace Midas
             txtZUSNrRaportu.Visibility = Visibility.Hidden;
          }
 
-        private void chbZUSPracaWSzczegolnychWarunkach_Checked(object sender, RoutedEventArgs e)
-        {
-            //czy okres i kod sa wprowadzone
-            if ( ( dtpZUSPracaWSzWDo.SelectedDate != null ) && ( -1 != lbxZUSZgloszenie.SelectedIndex ) && ( zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text).Length == 6 ) )
-            {
-                if ( (dtpZUSPracaWSzWOd.SelectedDate != null) && ( zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text).Length == 3 ) )
-                {
-                    btnZUSGenerujRaport.IsEnabled = true;
-                }
-                else
-                {
-                    btnZUSGenerujRaport.IsEnabled = false;
-                }
-            }
-            else
-            {
-                btnZUSGenerujRaport.IsEnabled = false;
-            }
-
-            // After the button state is set, the code and period controls are enabled so the user
-            // can fill in whichever ones are still missing.
-            lblZUSKodPracy.IsEnabled = true;
-            lblZUSKodZawodu.IsEnabled = true;
-            lblZUSOkresPracyWSzWDo.IsEnabled = true;
-            lblZUSOkresPracyWSzWOd.IsEnabled = true;
-            cmbZUSKodZawodu.IsEnabled = true;
-            cmbZUSKodPracy.IsEnabled = true;
-            dtpZUSPracaWSzWDo.IsEnabled = true;
-            dtpZUSPracaWSzWOd.IsEnabled = true;
-        }
-
         /// <summary>
         /// Unchecking only disables the special-conditions inputs. Their values and the button
         /// state are left as they were.
@@ -210,65 +179,6 @@ namespace Midas
             }
         }
 
-        private void dtpZUSPracaWSzWOd_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
-        {
-            // If the start is after the end, the start is moved to the day before the end.
-            // Assigning SelectedDate raises this handler again, and the second pass takes the else
-            // branch to recompute the button. If either date is null, the lifted comparison is
-            // false, so the else branch runs directly.
-            if( dtpZUSPracaWSzWOd.SelectedDate > dtpZUSPracaWSzWDo.SelectedDate )
-            {
-                dtpZUSPracaWSzWOd.SelectedDate = dtpZUSPracaWSzWDo.SelectedDate.Value.AddDays(-1);
-            }
-            else
-            {
-                if ((dtpZUSPracaWSzWDo.SelectedDate != null) && (-1 != lbxZUSZgloszenie.SelectedIndex) && (zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text).Length == 6))
-                {
-                    if ((dtpZUSPracaWSzWOd.SelectedDate != null) && (zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text).Length == 3))
-                    {
-                        btnZUSGenerujRaport.IsEnabled = true;
-                    }
-                    else
-                    {
-                        btnZUSGenerujRaport.IsEnabled = false;
-                    }
-                }
-                else
-                {
-                    btnZUSGenerujRaport.IsEnabled = false;
-                }
-            }
-        }
-
-        private void dtpZUSPracaWSzWDo_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
-        {
-            // This mirrors the start-date handler. An end date before the start is moved to the
-            // day after the start, and the re-raised event then recomputes the button. The range
-            // is always kept at least one day long, never zero.
-            if (dtpZUSPracaWSzWOd.SelectedDate > dtpZUSPracaWSzWDo.SelectedDate)
-            {
-                dtpZUSPracaWSzWDo.SelectedDate = dtpZUSPracaWSzWOd.SelectedDate.Value.AddDays(1);
-            }
-            else
-            {
-                if ((dtpZUSPracaWSzWDo.SelectedDate != null) && (-1 != lbxZUSZgloszenie.SelectedIndex) && (zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text).Length == 6))
-                {
-                    if ((dtpZUSPracaWSzWOd.SelectedDate != null) && (zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text).Length == 3))
-                    {
-                        btnZUSGenerujRaport.IsEnabled = true;
-                    }
-                    else
-                    {
-                        btnZUSGenerujRaport.IsEnabled = false;
-                    }
-                }
-                else
-                {
-                    btnZUSGenerujRaport.IsEnabled = false;
-                }
-            }
-        }
-
         /// <summary>
         /// Every form handler resets the ribbon toggles and the panel before applying its own
         /// settings. Doing this in the opposite order would wipe those settings. Here the list
@@ -284,47 +194,6 @@ namespace Midas
             dtpZUSZakresOd.IsEnabled = true;
             chbZUSAllWorkers.IsEnabled = true;
             btnZUSGenerujRaport.IsEnabled = true;
-        }
-
-        /// <summary>
-        /// List index 1. The end date is disabled, so it is derived from the start date as one
-        /// month minus a day. Generation is not enabled in this handler.
-        /// </summary>
-        private void OnZUSRSAClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
-        {
-            ResetRibbonToggliZusowskich();
-            ResetPaneluZusowskiego();
-            rtbZUSRSA.IsChecked = true;
-            lbxZUSSelectRaport.SelectedIndex = 1;
-            dtpZUSZakresOd.IsEnabled = true;
-            dtpZUSZakresDo.IsEnabled = false;
-            chbZUSAllWorkers.IsEnabled = true;
-        }
-
-        /// <summary>
-        /// List index 8. This shows the budget-unit and registry fields and defaults the registry
-        /// date to now. The generate button is not enabled here.
-        /// </summary>
-        private void OnZUSZPAClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
-        {
-            ResetRibbonToggliZusowskich();
-            ResetPaneluZusowskiego();
-            rtbZUSZPA.IsChecked = true;
-            lbxZUSSelectRaport.SelectedIndex = 8;
-            chbZUSCzyJednostkaBudz.Visibility = Visibility.Visible;
-            chbZUSCzyZakladBudz.Visibility = Visibility.Visible;
-            chbZUSWpisEwidencja.Visibility = Visibility.Visible;
-            lbxZUSZgloszenie.Visibility = Visibility.Visible;
-            txtZUSOrganBudz.Visibility = Visibility.Visible;
-            lblZUSOrganBudz.Visibility = Visibility.Visible;
-
-            txtZUSOrganEwidencja.Visibility = Visibility.Visible;
-            lblZUSOrganEwidencja.Visibility = Visibility.Visible;
-            txtZUSNrWpisuEwidencja.Visibility = Visibility.Visible;
-            lblZUSNrWpisuEwidencja.Visibility = Visibility.Visible;
-            dtpZUSDataEwidencja.Visibility = Visibility.Visible;
-            lblZUSDataEwidencja.Visibility = Visibility.Visible;
-            dtpZUSDataEwidencja.SelectedDate = DateTime.Now;
         }
 
         /// <summary>
@@ -356,108 +225,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// List index 5. The generate button is explicitly disabled and the deregistration list is
-        /// shown, together with the insured person's reason-code combo.
-        /// </summary>
-        private void OnZUSZWUAClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
-        {
-            ResetRibbonToggliZusowskich();
-            ResetPaneluZusowskiego();
-            lbxZUSSelectRaport.SelectedIndex = 5;
-            rtbZUSZWUA.IsChecked = true;
-            dtpZUSZakresOd.IsEnabled = true;
-            btnZUSGenerujRaport.IsEnabled = false;
-            lbxZUSWyrejestrowanie.Visibility = Visibility.Visible;
-            lblZUSKodPrzyczyny.Visibility = Visibility.Visible;
-            cmbZUSKodPrzyczynyUbezpieczony.Visibility = Visibility.Visible;
-            chbZUSAllWorkers.IsEnabled = true;
-        }
-
-        /// <summary>
-        /// List index 9. This is like the previous form but shows the payer's reason-code combo and
-        /// leaves the all-workers option disabled. Generation starts disabled.
-        /// </summary>
-        private void OnZUSZWPAClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
-        {
-            ResetRibbonToggliZusowskich();
-            ResetPaneluZusowskiego();
-            lbxZUSSelectRaport.SelectedIndex = 9;
-            rtbZUSZWPA.IsChecked = true;
-            dtpZUSZakresOd.IsEnabled = true;
-            btnZUSGenerujRaport.IsEnabled = false;
-            lbxZUSWyrejestrowanie.Visibility = Visibility.Visible;
-            lblZUSKodPrzyczyny.Visibility = Visibility.Visible;
-            cmbZUSKodPrzyczynyPlatnik.Visibility = Visibility.Visible;
-        }
-
-        /// <summary>
-        /// List index 4. This shows the registration list, the special-conditions block and the
-        /// insurance checkboxes. Setting the period dates after showing the controls raises the
-        /// date handlers. While no registration type is selected, those handlers leave generation
-        /// disabled.
-        /// </summary>
-        private void OnZUSZUAClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
-        {
-            ResetRibbonToggliZusowskich();
-            ResetPaneluZusowskiego();
-            lbxZUSSelectRaport.SelectedIndex = 4;
-            rtbZUSZUA.IsChecked = true;
-            dtpZUSZakresOd.IsEnabled = true;
-            chbZUSAllWorkers.IsEnabled = true;
-            lbxZUSZgloszenie.Visibility = Visibility.Visible;
-            chbZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Visible;
-            lblZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Visible;
-            lblZUSKodPracy.Visibility = Visibility.Visible;
-            lblZUSKodZawodu.Visibility = Visibility.Visible;
-            cmbZUSKodPracy.Visibility = Visibility.Visible;
-            cmbZUSKodZawodu.Visibility = Visibility.Visible;
-            lblZUSOkresPracyWSzWDo.Visibility = Visibility.Visible;
-            lblZUSOkresPracyWSzWOd.Visibility = Visibility.Visible;
-            dtpZUSPracaWSzWDo.Visibility = Visibility.Visible;
-            dtpZUSPracaWSzWOd.Visibility = Visibility.Visible;
-            // The end date is set before the start date. Each assignment triggers the range check
-            // against the other picker's current value.
-            dtpZUSPracaWSzWDo.SelectedDate = DateTime.Now;
-            dtpZUSPracaWSzWOd.SelectedDate = DateTime.Now.AddMonths(-1);
-
-            lblZUSUbezpieczenia.Visibility = Visibility.Visible;
-            lblZUSSpoleczne.Visibility = Visibility.Visible;
-            txtZUSUSObowiazkowe.Visibility = Visibility.Visible;
-            chbZUSUSObowiazkoweChorobowe.Visibility = Visibility.Visible;
-            chbZUSUSObowiazkoweEmerytalne.Visibility = Visibility.Visible;
-            chbZUSUSObowiazkoweRentowe.Visibility = Visibility.Visible;
-            chbZUSUSObowiazkoweWypadkowe.Visibility = Visibility.Visible;
-            chbZUSUSObowiazkoweZdrowotne.Visibility = Visibility.Visible;
-            dtpZUSObowiazkoweZdrowotne.Visibility = Visibility.Visible;
-            chbZUSUSDobrowolne.Visibility = Visibility.Visible;
-            chbZUSUSDobrowolneChorobowe.Visibility = Visibility.Visible;
-            chbZUSUSDobrowolneEmerytalne.Visibility = Visibility.Visible;
-            chbZUSUSDobrowolneRentowe.Visibility = Visibility.Visible;
-            chbZUSUSDobrowolneWypadkowe.Visibility = Visibility.Visible;
-            dtpZUSDobrowolneChorobowe.Visibility = Visibility.Visible;
-            dtpZUSDobrowolneEmerytalne.Visibility = Visibility.Visible;
-            dtpZUSDobrowolneWypadkowe.Visibility = Visibility.Visible;
-            dtpZUSDobrowolneRentowe.Visibility = Visibility.Visible;
-            txtZUSDobrowolneOddzial.Visibility = Visibility.Visible;
-            lblZUSDobrowolneOddzial.Visibility = Visibility.Visible;
-            txtZUSObowiazkoweOddzial.Visibility = Visibility.Visible;
-            lblZUSObowiazkoweOddzial.Visibility = Visibility.Visible;
-
-            chbZUSUSDobrowolneZdrowotne.Visibility = Visibility.Visible;
-            dtpZUSDobrowolneZdrowotne.Visibility = Visibility.Visible;
-
-            // Voluntary insurance dates default to now, so each picker has a value even before its
-            // checkbox is ticked.
-            dtpZUSDobrowolneChorobowe.SelectedDate = DateTime.Now;
-            dtpZUSDobrowolneEmerytalne.SelectedDate = DateTime.Now;
-            dtpZUSDobrowolneRentowe.SelectedDate = DateTime.Now;
-            dtpZUSDobrowolneWypadkowe.SelectedDate = DateTime.Now;
-
-            dtpZUSObowiazkoweZdrowotne.SelectedDate = DateTime.Now;
-            dtpZUSDobrowolneZdrowotne.SelectedDate = DateTime.Now;
-        }
-
-        /// <summary>
         /// List index 2. Generation is enabled immediately, as it is for the list-index-0 form.
         /// </summary>
         private void OnZUSRZAClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
@@ -468,21 +235,6 @@ namespace Midas
             lbxZUSSelectRaport.SelectedIndex = 2;
             dtpZUSZakresOd.IsEnabled = true;
             chbZUSAllWorkers.IsEnabled = true;
-            btnZUSGenerujRaport.IsEnabled = true;
-        }
-
-        /// <summary>
-        /// List index 3. Only the start date and the all-workers option are enabled, and generation
-        /// is allowed straight away.
-        /// </summary>
-        private void OnZUSDRAClicked(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
-        {
-            ResetRibbonToggliZusowskich();
-            ResetPaneluZusowskiego();
-            lbxZUSSelectRaport.SelectedIndex = 3;
-            rtbZUSDRA.IsChecked = true;
-            chbZUSAllWorkers.IsEnabled = true;
-            dtpZUSZakresOd.IsEnabled = true;
             btnZUSGenerujRaport.IsEnabled = true;
         }
 
@@ -500,40 +252,6 @@ namespace Midas
                 tmp = tmp.AddDays(-1);
                 dtpZUSZakresDo.SelectedDate = tmp;
             }
-        }
-
-        /// <summary>
-        /// Ticking voluntary insurance enables every voluntary type checkbox and its date picker
-        /// together. Unticking disables them all, even though their checked states are kept.
-        /// </summary>
-        private void chbZUSUSDobrowolne_Checked(object sender, RoutedEventArgs e)
-        {
-            chbZUSUSDobrowolneChorobowe.IsEnabled = true;
-            dtpZUSDobrowolneChorobowe.IsEnabled = true;
-            chbZUSUSDobrowolneEmerytalne.IsEnabled = true;
-            dtpZUSDobrowolneEmerytalne.IsEnabled = true;
-            chbZUSUSDobrowolneRentowe.IsEnabled = true;
-            dtpZUSDobrowolneRentowe.IsEnabled = true;
-            chbZUSUSDobrowolneWypadkowe.IsEnabled = true;
-            dtpZUSDobrowolneWypadkowe.IsEnabled = true;
-
-            chbZUSUSDobrowolneZdrowotne.IsEnabled = true;
-            dtpZUSDobrowolneZdrowotne.IsEnabled = true;
-        }
-
-        private void chbZUSUSDobrowolne_UnChecked(object sender, RoutedEventArgs e)
-        {
-            chbZUSUSDobrowolneChorobowe.IsEnabled = false;
-            dtpZUSDobrowolneChorobowe.IsEnabled = false;
-            chbZUSUSDobrowolneEmerytalne.IsEnabled = false;
-            dtpZUSDobrowolneEmerytalne.IsEnabled = false;
-            chbZUSUSDobrowolneRentowe.IsEnabled = false;
-            dtpZUSDobrowolneRentowe.IsEnabled = false;
-            chbZUSUSDobrowolneWypadkowe.IsEnabled = false;
-            dtpZUSDobrowolneWypadkowe.IsEnabled = false;
-
-            chbZUSUSDobrowolneZdrowotne.IsEnabled = false;
-            dtpZUSDobrowolneZdrowotne.IsEnabled = false;
         }
 
         /// <summary>
@@ -569,29 +287,7 @@ namespace Midas
             dtpZUSDobrowolneChorobowe.IsEnabled = false;
         }
 
-        private void chbZUSUSDobrowolneWypadkowe_Checked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneWypadkowe.IsEnabled = true;
-        }
 
-        private void chbZUSUSDobrowolneWypadkowe_UnChecked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneWypadkowe.IsEnabled = false;
-        }
-
-
-
-        private void chbZUSUSDobrowolneZdrowotne_Checked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneChorobowe.IsEnabled = true;
-            lblZUSDobrowolneOddzial.IsEnabled = true;
-            txtZUSDobrowolneOddzial.IsEnabled = true;
-        }
-
-        private void chbZUSUSDobrowolneZdrowotne_UnChecked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneChorobowe.IsEnabled = false;
-        }
 
         private void chbZUSUSObowiazkoweZdrowotne_Checked(object sender, RoutedEventArgs e)
         {
@@ -605,11 +301,5 @@ namespace Midas
             }
         }
 
-        private void chbZUSUSObowiazkoweZdrowotne_UnChecked(object sender, RoutedEventArgs e)
-        {
-            lblZUSObowiazkoweOddzial.IsEnabled = false;
-            txtZUSObowiazkoweOddzial.IsEnabled = false;
-            dtpZUSObowiazkoweZdrowotne.IsEnabled = false;
-        }
     }
 }

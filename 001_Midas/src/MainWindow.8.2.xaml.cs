@@ -251,81 +251,6 @@ namespace Midas
         }
 
 
-        private void rcbWorkers_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            
-            int indeks;
-            if (((RibbonComboBox)sender).SelectedIndex != -1)
-            {
-                indeks = ((RibbonComboBox)sender).SelectedIndex;
-                if (modulPlacowy.listaKierowcow[indeks].ID != modulPlacowy.kierowcaAktywny.ID)
-                {
-                    // Both the driver ID and the remembered index must differ. Setting the same
-                    // selection again therefore neither clears current benefits nor prompts for
-                    // saving.
-                    if (((RibbonComboBox)sender).SelectedIndex != numerAktywny)
-                    {
-                        zmianaParametrowEwidencji = true;
-                        // Current benefits are removed and the save prompt is shown while
-                        // kierowcaAktywny still points at the previous driver. Any export
-                        // therefore runs before the switch below.
-                        KasujBiezace();
-                        numerAktywny = ((RibbonComboBox)sender).SelectedIndex;
-                        if (tabControl1.SelectedIndex == 0)
-                        {
-                            if (otwartaZakladka == 0)
-                            {
-
-
-                                if (zmieniono == 1)
-                                {
-                                    if (!firstLoad)
-                                    {
-                                        if (MessageBox.Show("Czy chcesz zapisać dane ewidencyjne kierowcy do bazy?", "Zmiana kierowcy", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
-                                        {
-                                            OnDBaseExportDays(null, null);
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                        modulPlacowy.kierowcaAktywny = modulPlacowy.listaKierowcow[((RibbonComboBox)sender).SelectedIndex];
-
-                        modulPlacowy.kierowcaAktywny.danePlacowe.dodatkoweSwiadczenia = Pomocnicze.KontrolaListySwiadczen(modulPlacowy.kierowcaAktywny.danePlacowe.dodatkoweSwiadczenia);
-
-                        lblOkresRozliczeniowy.Content = OkresRozliczeniowy(modulPlacowy.kierowcaAktywny);
-                        tcTypEwidencji.SelectedIndex = modulPlacowy.kierowcaAktywny.typ;
-                        if (!firstLoad)
-                        {
-                            CzysciPrzygotujPlatnosciBiezace();
-                        }
-                        UpdatePanelKierowcyPoWyborze();
-
-                        UpdateUstawienia();
-                        if (!firstLoad)
-                        {
-                            OnDBaseImport(null, null);
-                            UpdatePlatnosciPoZmianieKierowcy();
-                            // When the reports tab is open, the payment view is rebuilt and the
-                            // same report sub-tab is selected again for the new driver.
-                            int index = KtoraZakladka();
-                            if (index != -1)
-                            {
-                                OnPlaceSelected(null, null);
-                                SelectZakladka(index);
-                            }
-
-                        }
-                        // Cleared last, so changes made while loading the new driver do not count
-                        // as unsaved edits.
-                        zmieniono = 0;
-                        
-                    }
-                }
-
-            }
-        }
-
         private void cmbFirms_SelectionChanged(object sender, System.Windows.Controls.SelectedCellsChangedEventArgs e)
         {
             
@@ -339,32 +264,6 @@ namespace Midas
                 return "--";
             }
             return s;
-        }
-
-        private void kontrolaKierowcow()
-        {
-            for (int i = 0; i < modulPlacowy.listaKierowcow.Count; i++)
-            {
-                // Drivers with no base pay get default pay values and a one-month period (1 × 30).
-                // The defaults are the settings that UpdateUstawienia overwrites with the active
-                // driver's pay, so once a driver has been chosen they hold that driver's values.
-                if (modulPlacowy.listaKierowcow[i].danePlacowe.pZasadnicza == 0)
-                {
-                    //dla pustych stanowisk
-                    modulPlacowy.listaKierowcow[i].danePlacowe.pZasadnicza = Properties.Settings.Default.PZasadnicza;
-                    modulPlacowy.listaKierowcow[i].danePlacowe.dFunkcyjny = Properties.Settings.Default.DFunkcyjny;
-                    modulPlacowy.listaKierowcow[i].danePlacowe.dStazowy = Properties.Settings.Default.DStazowy;
-                    modulPlacowy.listaKierowcow[i].danePlacowe.premia = Properties.Settings.Default.Premia;
-                    modulPlacowy.listaKierowcow[i].danePlacowe.wymiar = Properties.Settings.Default.Wymiar;
-                    modulPlacowy.listaKierowcow[i].danePlacowe.okresRozliczeniowyIlosc = 1;
-                    modulPlacowy.listaKierowcow[i].danePlacowe.okresRozliczeniowyJednostka = 30;
-                    rcbWorkersWorkers.SelectedIndex = i;
-                    UtworzPlace(modulPlacowy.listaKierowcow[i].ID);
-
-                }
-            }
-
-
         }
 
         /// <summary>
@@ -637,46 +536,6 @@ namespace Midas
                 }
             }
             return o;
-        }
-        private int KtoraZakladka()
-        {
-            // Only the reports tab, index 2, maps to a sub-tab; any other tab gives -1. The
-            // buttons are checked in a fixed order, the first checked one wins, and none checked
-            // gives 0.
-            if (tabControl1.SelectedIndex == 2)
-            {
-
-                if (rbbRaportyDoWyplaty.IsChecked == true)
-                {
-                    return 1;
-                }
-                if (rbbRaportySkladki.IsChecked == true)
-                {
-                    return 3;
-                }
-                if (rbbRaportySzczegoly.IsChecked == true)
-                {
-                    return 2;
-                }
-                if (rbbRaportyPodstawa.IsChecked == true)
-                {
-                    return 0;
-                }
-                if (rbbRaportyKsiegowy.IsChecked == true)
-                {
-                    return 4;
-                }
-                if (rbbRaportySzczegoly2.IsChecked == true)
-                {
-                    return 5;
-                }
-                if (rbbRaportyRozliczenieRyczaltow.IsChecked == true)
-                {
-                    return 6;
-                }
-                return 0;
-            }
-            return -1;
         }
         private string RaportFullRozliczenieRyczaltow(List<RozliczenieRyczaltu> lista)
         {

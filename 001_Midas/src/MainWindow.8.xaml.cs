@@ -72,74 +72,6 @@ namespace Midas
             }
         }
 
-        void lbxESDSwiadczenia_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            // With no selection the details are cleared and the modify and delete buttons are
-            // hidden.
-            if (lbxESDSwiadczenia.SelectedIndex != -1)
-            {
-                int index = lbxESDSwiadczenia.SelectedIndex;
-                DodatkoweSwiadczenie sw = listaDodatkowychSwiadczenBiezaca[index];
-                lblEPSDWysokosc.Content = Pomocnicze.ObjectToPLN(sw.wysokosc);
-                lblEPSDOpodatkowane.Content = (sw.podatek ? "Tak" : "Nie");
-                switch (sw.wliczaneDoNadgodzin)
-                {
-                    case TypNadgodzinyWliczajDo.NieWliczaj:
-                        lblEPSDCharakterStaly.Content = "Nie";
-                        break;
-                    case TypNadgodzinyWliczajDo.WliczajDoDodatku:
-                        lblEPSDCharakterStaly.Content = "Do dodatku";
-                        break;
-                    case TypNadgodzinyWliczajDo.WliczajDoDodatkuIPodstawy:
-                        lblEPSDCharakterStaly.Content = "Tak";
-                        break;
-                    case TypNadgodzinyWliczajDo.WliczajDoPodstawy:
-                        lblEPSDCharakterStaly.Content = "Do podstawy";
-                        break;
-                    // Values outside the listed cases show "?" rather than a stale label.
-                    default:
-                        lblEPSDCharakterStaly.Content = "?";
-                        break;
-                }
-                switch (sw.wliczaneDoUrlopu)
-                {
-                    case TypUrlopWyliczaneWg.NieWliczaj:
-                        lblEPSDWliczaneDoUrlopow.Content = "Nie";
-                        break;
-                    case TypUrlopWyliczaneWg.WliczajDoPodstawy:
-                        lblEPSDWliczaneDoUrlopow.Content = "Do podstawy";
-                        break;
-                    case TypUrlopWyliczaneWg.WliczajDoZSUW:
-                        lblEPSDWliczaneDoUrlopow.Content = "Do ZSUW";
-                        break;
-                    default:
-                        lblEPSDWliczaneDoUrlopow.Content = "N/A";
-                        break;
-                }
-                lblEPSDSChorobowe.Content = (sw.uChorobowePr ? "Tak" : "Nie");
-                lblEPSDSEmerytalne.Content = (sw.uEmerytalnePr ? "Tak" : "Nie");
-                lblEPSDSRentowe.Content = (sw.uRentowePr ? "Tak" : "Nie");
-                lblEPSDSWypadkowe.Content = (sw.uWypadkowePl ? "Tak" : "Nie");
-                lblEPSDSZdrowotne.Content = (sw.uZdrowotnePr ? "Tak" : "Nie");
-                btnEUsunSwDodatkowe.Visibility = Visibility.Visible;
-                btnEModyfikujSwDodatkowe.Visibility = Visibility.Visible;
-            }
-            else
-            {
-                lblEPSDWysokosc.Content = "---";
-                lblEPSDOpodatkowane.Content = "";
-                lblEPSDCharakterStaly.Content = "";
-                lblEPSDWliczaneDoUrlopow.Content = "";
-                lblEPSDSChorobowe.Content = "";
-                lblEPSDSEmerytalne.Content = "";
-                lblEPSDSRentowe.Content = "";
-                lblEPSDSWypadkowe.Content = "";
-                lblEPSDSZdrowotne.Content = "";
-                btnEUsunSwDodatkowe.Visibility = Visibility.Collapsed;
-                btnEModyfikujSwDodatkowe.Visibility = Visibility.Collapsed;
-            }
-        }
-
         void UpdatePanelPodsumowania(Podsumowanie podsumowanie)
         {
             txtNorma.Text = Pomocnicze.Minuty2Time(podsumowanie.norma);
@@ -201,56 +133,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Copies the summary panel text back into modulPlacowy.aktywne after the pay panel is
-        /// refreshed. Pay is recalculated only when a driver is active.
-        /// </summary>
-        public void UpdatePodsumowaniePoZmianiePaneluPlac()
-        {
-            UpdatePanelPlac();
-            modulPlacowy.aktywne.norma = Pomocnicze.Time2Minuty(txtNorma.Text);
-            modulPlacowy.aktywne.nocne = Pomocnicze.Time2Minuty(txtPracaNocna.Text);
-            modulPlacowy.aktywne.pracaRealna = Pomocnicze.Time2Minuty(txtPracaRealna.Text);
-            modulPlacowy.aktywne.godzinyNiS = Pomocnicze.Nis2Minuty(txtPracaNiS.Text,0);
-            modulPlacowy.aktywne.godzinyNiSWszystkie = Pomocnicze.Nis2Minuty(txtPracaNiS.Text,1);
-            modulPlacowy.aktywne.dodatekDyzurowy = Pomocnicze.Time2Minuty(txtDodatekDyzurowy.Text);
-            modulPlacowy.aktywne.pracaWTrudnychWarunkach = Pomocnicze.Time2Minuty(txtPracaWTrudnychWarunkach.Text);
-            modulPlacowy.aktywne.nadgodziny100 = Pomocnicze.Time2Minuty(txtNadgodziny100.Text);
-            modulPlacowy.aktywne.nadgodziny50 = Pomocnicze.Time2Minuty(txtNadgodziny50.Text);
-            modulPlacowy.aktywne.dyzur100 = Pomocnicze.Time2Minuty(txtDyzur100.Text);
-            modulPlacowy.aktywne.dyzur50 = Pomocnicze.Time2Minuty(txtDyzur50.Text);
-            modulPlacowy.aktywne.rekompensataNadgodziny100 = Pomocnicze.Time2Minuty(txtRekompensataN100.Text);
-            modulPlacowy.aktywne.rekompensataNadgodziny50 = Pomocnicze.Time2Minuty(txtRekompensataN50.Text);
-            modulPlacowy.aktywne.rekompensataDyzur100 = Pomocnicze.Time2Minuty(txtRekompensataD100.Text);
-            modulPlacowy.aktywne.rekompanesataDyzur50 = Pomocnicze.Time2Minuty(txtRekompensataD50.Text);
-            modulPlacowy.aktywne.godzinySrednioOkresowe = Pomocnicze.Time2Minuty(txtNadgodzinySredniokresowe.Text);
-            modulPlacowy.aktywne.Przestoj = Pomocnicze.Time2Minuty(txtPrzestoj.Text);
-            int a;
-            // TryParse guards each sick-day box, so non-numeric text leaves the previous value
-            // unchanged instead of throwing.
-            if (int.TryParse(txtChorobowe100.Text, out a))
-            {
-                modulPlacowy.aktywne.chorobowe100 = int.Parse(txtChorobowe100.Text);
-            }
-            if (int.TryParse(txtChorobowe80.Text, out a))
-            {
-                modulPlacowy.aktywne.chorobowe80 = int.Parse(txtChorobowe80.Text);
-            }
-            if (int.TryParse(txtChorobowe70.Text, out a))
-            {
-                modulPlacowy.aktywne.chorobowe70 = int.Parse(txtChorobowe70.Text);
-            }
-            modulPlacowy.aktywne.urlopWypoczynkowy = Pomocnicze.Time2Minuty(txtUrlopWypoczynkowy.Text);
-            modulPlacowy.aktywne.urlopOkolicznosciowy = Pomocnicze.Time2Minuty(txtUrlopOkolicznosciowy.Text);
-            modulPlacowy.aktywne.urlopBezplatny = Pomocnicze.Time2Minuty(txtUrlopBezplatny.Text);
-            modulPlacowy.aktywne.nieobecnoscNieusprawiedliwiona = Pomocnicze.Time2Minuty(txtNieobecnoscNieusprawiedliwiona.Text);
-            modulPlacowy.aktywne.nieobecnoscUsprawiedliwiona = Pomocnicze.Time2Minuty(txtNieobecnoscUsprawiedliwiona.Text);
-            if (modulPlacowy.kierowcaAktywny != null)
-            {
-                UpdatePanelPoZmianiePodsumowania(1);
-            }
-        }
-
-        /// <summary>
         /// Metoda wyznacza koniec okresu wypłaty aktywnego kierowcy 
         /// oraz aktualizuje panele w aplikacji.
         /// </summary>
@@ -276,28 +158,6 @@ namespace Midas
             if (!firstLoad)
             {
                 UpdatePodsumowaniePoZmianiePaneluPlac();
-            }
-        }
-
-        public void MoveToPayments()
-        {
-            double swDodatkoweLacznieD = modulPlacowy.pasek.dodatki;
-            // Without pay details nothing is filled and the payment boxes keep their previous
-            // values.
-            if (modulPlacowy.pasek.pensjaSzczegoly != null)
-            {
-                txtPlatnoscDFunkcyjny.Text = modulPlacowy.pasek.pensjaSzczegoly.dodatekFunkcyjny.ToString("0.00");
-                txtPlatnoscDStazowy.Text = modulPlacowy.pasek.pensjaSzczegoly.dodatekStazowy.ToString("0.00");
-                // The extra-benefit total is rounded with Zaokraglij before it is formatted.
-                txtPlatnosciDodatki.Text = Pomocnicze.Zaokraglij(swDodatkoweLacznieD).ToString("0.00");
-                txtPlatnosciSkladkaZUS.Text = modulPlacowy.pasek.pensjaSzczegoly.skladkiZUS.ToString("0.00");
-                txtPlatnoscNorma.Text = Pomocnicze.Minuty2Time(modulPlacowy.pasek.pensjaSzczegoly.norma).ToString();
-                txtPlatnoscPremia.Text = modulPlacowy.pasek.pensjaSzczegoly.premia.ToString("0.00");
-                txtPlatnoscPZasadnicza.Text = modulPlacowy.pasek.pensjaSzczegoly.placaZasadnicza.ToString("0.00");
-                txtPlatnoscZaChorobowe.Text = (modulPlacowy.pasek.pensjaSzczegoly.zaChorobowe + modulPlacowy.pensjaSzczegoly.zaChoroboweZUS).ToString("0.00");
-                txtPlatnoscZaNadgodziny.Text = modulPlacowy.pasek.pensjaSzczegoly.zaNadgodziny.ToString("0.00");
-                txtPlatnoscZaUrlopy.Text = modulPlacowy.pasek.pensjaSzczegoly.zaUrlopy.ToString("0.00");
-                dtpPlatnosciData.SelectedDate = modulPlacowy.pasek.pensjaSzczegoly.data;
             }
         }
 

@@ -172,45 +172,6 @@ namespace Midas
                 this.Focus();
             }
         }
-        private void btnWynagrodzeniaDoWyplaty_Click(object sender, RoutedEventArgs e)
-        {
-            if (modulPlacowy.kierowcaAktywny != null)
-            {
-                ReportDoWyplaty report = new ReportDoWyplaty();
-                report.DataSource = modulPlacowy.ewidencja;
-                report.ReportParameters["Imie"].Value = modulPlacowy.kierowcaAktywny.imie;
-                report.ReportParameters["Nazwisko"].Value = modulPlacowy.kierowcaAktywny.nazwisko;
-                if (firma.nazwa == null)
-                {
-                    firma.nazwa = "";
-                }
-                if (firma.nIP == null)
-                {
-                    firma.nIP = "";
-                }
-                report.ReportParameters["NazwaFirmy"].Value = firma.nazwa;
-                report.ReportParameters["NIPFirmy"].Value = firma.nIP;
-                report.ReportParameters["Start"].Value = DateTime.Parse(lblStart.Content.ToString(), ci).ToString("yyyy-MM-dd");
-                report.ReportParameters["Stop"].Value = DateTime.Parse(lblStop.Content.ToString(), ci).ToString("yyyy-MM-dd");
-                report.ReportParameters["NIP"].Value = modulPlacowy.kierowcaAktywny.nip;
-                report.ReportParameters["PESEL"].Value = modulPlacowy.kierowcaAktywny.pesel;
-                report.ReportParameters["NaROR"].Value = txtNaRoR.Text;
-                report.ReportParameters["Przekazem"].Value = txtPPocztowym.Text;
-                report.ReportParameters["WKasie"].Value = txtWKasie.Text;
-                report.ReportParameters["IsDemo"].Value = isDemo;
-                report.ReportParameters["NrKonta"].Value = modulPlacowy.kierowcaAktywny.nrKonta;                       
-                var wrvPasek = new WindowReportViewer(report);
-                wrvPasek.WindowStartupLocation = WindowStartupLocation.CenterScreen;
-                wrvPasek.Owner = this;
-
-                wrvPasek.ShowDialog();
-                this.Focus();
-            }
-        }
-        private void btnWynagrodzeniaSzczegoly_Click(object sender, RoutedEventArgs e)
-        {
-            OnRaportSzczegolyDodatkowExperimental(null, null);
-        }
         #endregion
 
         #region PŁATNOŚCI
@@ -290,20 +251,6 @@ namespace Midas
         #endregion
 
         /// <summary>
-        /// Every payment across all drivers with a matching id gets the new date; the loop does not
-        /// stop at the first match.
-        /// </summary>
-        private void UpdatePlatnoscAfterBookingDateChanged(int id, DateTime newDate)
-        {
-           for(int i=0;i<modulPlacowy.listaKierowcow.Count;i++)
-                for(int j=0;j<modulPlacowy.listaKierowcow[i].danePlacowe.listaPlatnosci.Count;j++)
-                {  
-                    if(modulPlacowy.listaKierowcow[i].danePlacowe.listaPlatnosci[j].id==id)
-                        modulPlacowy.listaKierowcow[i].danePlacowe.listaPlatnosci[j].data=newDate;
-                }
-        }
-
-        /// <summary>
         /// Moves the booking date of the payment selected in the grid, first in the database and
         /// then in the drivers held in memory, so both stay the same without a reload.
         /// </summary>
@@ -355,11 +302,6 @@ namespace Midas
                 OnDBaseWynagrodzeniaImport(dtpWyplatyOd.SelectedDate.Value, dtpWyplatyDo.SelectedDate.Value, KierowcyZListBoxa(lbxWorkersReports));
         }
 
-        private void cmbReportsPaymentType_SelectionChanged(object sender, SelectionChangedEventArgs e)
-        {
-            if (!firstLoad)
-                OnDBaseWynagrodzeniaImport(dtpWyplatyOd.SelectedDate.Value, dtpWyplatyDo.SelectedDate.Value, KierowcyZListBoxa(lbxWorkersReports));
-        }
         #endregion
 
         /// <summary>
@@ -380,173 +322,6 @@ namespace Midas
             }
         }
 
-        /// <summary>
-        /// Fills the payment details window with the booked days and all stored figures for payment
-        /// id, shows it modally, then makes a new window so the next opening starts empty.
-        /// </summary>
-        public void DBaseImportPlatnoscDataDoEdycji(int id)
-        {
-            SqlCeCommand cmd = new SqlCeCommand();
-            try
-            {
-                cmd.Connection = Baza;
-                cmd.CommandText = "select * from DniZaksiegowane where IDPlatnosci = @id order by Dzien;";
-                cmd.Parameters.AddWithValue("@id", id);
-                SqlCeDataReader sqlReader = cmd.ExecuteReader();
-                string typnb = "brak";
-                // The day list is cleared before reading, so days from an earlier payment are not
-                // kept.
-                oknoDetaliPlacowych.listaDob.Clear();
-                
-                while (sqlReader.Read())
-                {
-                    Doba temp = new Doba();
-                    temp.data = DateTime.Parse(sqlReader["Dzien"].ToString(), ci);
-                    temp.start = DateTime.Parse(sqlReader["Start"].ToString(), ci);
-                    temp.norma = int.Parse(sqlReader["Norma"].ToString());
-                    // Praca may be empty; then realna keeps the default that Doba gives it.
-                    if (sqlReader["Praca"].ToString() != "")
-                        temp.realna = int.Parse(sqlReader["Praca"].ToString());
-                    temp.nocne = int.Parse(sqlReader["PracaNoca"].ToString());
-                    temp.dyzur100 = int.Parse(sqlReader["Dyzur100"].ToString());
-                    temp.dyzur50 = int.Parse(sqlReader["Dyzur50"].ToString());
-                    temp.nadgodziny100 = int.Parse(sqlReader["Nadgodziny100"].ToString());
-                    temp.nadgodziny50 = int.Parse(sqlReader["Nadgodziny50"].ToString());
-                    temp.niedzielnoSwiateczne = int.Parse(sqlReader["PracaNiS"].ToString());
-                    temp.nieobecnosc = int.Parse(sqlReader["Nieobecnosc"].ToString());
-                    sqlReader["Postoj"].ToString();
-                    temp.przestoj = int.Parse(sqlReader["Postoj"].ToString());
-                    temp.przestojPoczatkowy = int.Parse(sqlReader["PrzestojPoczatkowy"].ToString());
-                    typnb = sqlReader["TypNieobecnosci"].ToString();
-                    // Unknown absence names fall back to brak, so a record from the database with
-                    // an unexpected value reads as no absence, not as an error.
-                    switch (typnb)
-                    {
-                        case "brak":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.brak;
-                                break;
-                            }
-                        case "chorobowe100":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.chorobowe100;
-                                break;
-                            }
-                        case "chorobowe70":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.chorobowe70;
-                                break;
-                            }
-                        case "chorobowe80":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.chorobowe80;
-                                break;
-                            }
-                        case "nieobecnoscNieusprawiedliwiona":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.nieobecnoscNieusprawiedliwiona;
-                                break;
-                            }
-                        case "nieobecnoscUsprawiedliwiona":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.nieobecnoscUsprawiedliwiona;
-                                break;
-                            }
-                        case "urlopBezplatny":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.urlopBezplatny;
-                                break;
-                            }
-                        case "urlopOkolicznosciowy":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.urlopOkolicznosciowy;
-                                break;
-                            }
-                        case "urlopWypoczynkowy":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.urlopWypoczynkowy;
-                                break;
-                            }
-                        case "urlopNaZadanie":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.urlopNaZadanie;
-                                break;
-                            }
-                        case "brakDanych":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.brakDanych;
-                                break;
-                            }
-                        case "urlopMacierzynski":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.urlopMacierzynski;
-                                break;
-                            }
-                        case "urlopWychowawczy":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.urlopWychowawczy;
-                                break;
-                            }
-                        case "urlopOjcowski":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.urlopOjcowski;
-                                break;
-                            }
-                        case "opiekaNadDzieckiem":
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.opiekaNadDzieckiem;
-                                break;
-                            }
-
-                        default:
-                            {
-                                temp.typNieobecnosci = TypNieobecnosci.brak;
-                                break;
-                            }
-                    }
-                    typnb = (string)sqlReader["Rodzaj"];
-                    temp.typDnia = typnb;
-                    temp.odebrany = bool.Parse(sqlReader["Odebrany"].ToString());
-                    temp.rnad100 = int.Parse(sqlReader["RekompensataNadgodziny100"].ToString());
-                    temp.rnad50 = int.Parse(sqlReader["RekompensataNadgodziny50"].ToString());
-                    temp.rdyz100 = int.Parse(sqlReader["RekompensataDyzur100"].ToString());
-                    temp.rdyz50 = int.Parse(sqlReader["RekompensataDyzur50"].ToString());
-                    oknoDetaliPlacowych.listaDob.Add(temp);
-
-
-                }
-            }
-            catch (Exception ee)
-            {
-                MessageBox.Show(ee.ToString());
-            }
-            PrzygotujPracownika(id);
-            oknoDetaliPlacowych.pasek = WczytajPasek(id);
-            oknoDetaliPlacowych.podsumowanie = Pomocnicze.WczytajPodsumowanie(id, Baza, ci);
-            oknoDetaliPlacowych.podatki = WczytajPodatki(id);
-            oknoDetaliPlacowych.ryczalt = WczytajRyczalt(id);
-            oknoDetaliPlacowych.daneDoPrzeliczen = WczytajDaneDoPrzeliczen(id);
-            // Takes the general payment record from the report list; if the id is not there, the
-            // record left from an earlier opening of the window is used.
-            for (int i = 0; i < listaPlatnosciRaportowe.Count; i++)
-            {
-                if(listaPlatnosciRaportowe[i].id==id)
-                { 
-                    oknoDetaliPlacowych.platnosc = listaPlatnosciRaportowe[i];
-                    break;
-                }
-            }
-            var szczegoly = Pomocnicze.WczytajSzczegolyPensji(id, Baza);
-            // General amounts come from the report record, while the sick pay, on-call, overtime,
-            // night, holiday and leave figures come from the stored salary details.
-            oknoDetaliPlacowych.platnosc = ScalPlatnosci(oknoDetaliPlacowych.platnosc, szczegoly);
-            oknoDetaliPlacowych.Begin();
-            oknoDetaliPlacowych.ShowDialog();
-            // The window was shown with ShowDialog and cannot be shown again, so a new one with
-            // the same owner takes its place.
-            oknoDetaliPlacowych = new WindowPaymentDetails();
-            oknoDetaliPlacowych.Owner = this;
-        }
         /// <summary>
         /// Reads the stored calculation bases for one payment; when no DetalePlatnosci row exists
         /// the defaults made by DaneDoPrzeliczen(false) are returned.
@@ -587,32 +362,6 @@ namespace Midas
                 dane.nieobecnoscZPrawemDoWynagrodzenia = Pomocnicze.ObjectToDouble(sqlReader["NieobecnoscUsprawiedliwiona"]);
             }
             return dane;
-        }
-        /// <summary>
-        /// Builds a copy of the general record so taOgolna is left as it was, and overwrites only
-        /// the detailed fields listed below with those from taZeSzczegolami.
-        /// </summary>
-        private Platnosci ScalPlatnosci(Platnosci taOgolna, Platnosci taZeSzczegolami)
-        {
-            var wynik = Pomocnicze.KopiujPlatnosci(taOgolna);
-            wynik.c100 = taZeSzczegolami.c100;
-            wynik.c80 = taZeSzczegolami.c80;
-            wynik.c70 = taZeSzczegolami.c70;
-            wynik.c100h = taZeSzczegolami.c100h;
-            wynik.c80h = taZeSzczegolami.c80h;
-            wynik.c70h = taZeSzczegolami.c70h;
-            wynik.d100 = taZeSzczegolami.d100;
-            wynik.d50 = taZeSzczegolami.d50;
-            wynik.n100 = taZeSzczegolami.n100;
-            wynik.n50 = taZeSzczegolami.n50;
-            wynik.trudneWarunki = taZeSzczegolami.trudneWarunki;
-            wynik.nocne = taZeSzczegolami.nocne;
-            wynik.nis = taZeSzczegolami.nis;
-            wynik.sredniotygodniowe = taZeSzczegolami.sredniotygodniowe;
-            wynik.urlopWyp = taZeSzczegolami.urlopWyp;
-            wynik.urlopOkol = taZeSzczegolami.urlopOkol;
-            wynik.nieobecnoscUsprawiedliwiona = taZeSzczegolami.nieobecnoscUsprawiedliwiona;
-            return wynik;
         }
         #endregion
     }

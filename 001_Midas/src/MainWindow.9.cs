@@ -230,39 +230,6 @@ namespace Midas
             this.txtPrzestoj.IsReadOnly = false;
         }
         /// <summary>
-        /// In demo mode the new-driver button is shown only while at most 2 drivers exist. Outside
-        /// demo it is shown only while the count is below iloscUserow.
-        /// </summary>
-        public void setDemoMode(bool demo)
-        {
-            if (demo == true)
-            {
-                if (modulPlacowy.listaKierowcow.Count > 2)
-                {
-                    this.rbbNowyPracownik.Visibility = Visibility.Collapsed;
-                }
-                else
-                {
-                    this.rbbNowyPracownik.Visibility = Visibility.Visible;
-                }
-                SqlCeCommand command = new SqlCeCommand("select * from Dni", Baza);
-                SqlCeDataReader reader = command.ExecuteReader();
-                this.btnZmienBaze.Visibility = Visibility.Collapsed;
-            }
-            else
-            {
-                if (totalKierowcy >= iloscUserow)
-                {
-                    this.rbbNowyPracownik.Visibility = Visibility.Collapsed;
-                }
-                else
-                {
-                    this.rbbNowyPracownik.Visibility = Visibility.Visible;
-                }
-            }
-            
-        }
-        /// <summary>
         /// Restores default pay settings and clears the stored database list.
         /// </summary>
         public void resetUstawienia()
@@ -279,21 +246,6 @@ namespace Midas
 
         }
         #region ObliczeniaDodatki
-        /// <summary>
-        /// Sums the amounts of items whose podatek flag is false. An empty list gives 0.
-        /// </summary>
-        public double IleZwolnionychdPodatku(List<DodatkoweSwiadczenie> lista)
-        {
-            double wynik = 0;
-            for (int i = 0; i < lista.Count; i++)
-            {
-                if (lista[i].podatek == false)
-                {
-                    wynik += lista[i].wysokosc;
-                }
-            }
-            return wynik;
-        }
         
         #endregion
         #region PLATNOSCI

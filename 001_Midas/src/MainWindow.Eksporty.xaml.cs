@@ -49,25 +49,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Rebuilds the deductible-cost choices in a fixed order: basic amount, raised amount,
-        /// "20%", "0". With the defaults, 111.25 and 111.25 × (1 + 0.25) = 139.0625 are passed to
-        /// LDouble for display.
-        /// </summary>
-        private void ZmienTabeleKosztowUzyskania()
-        {
-            listaKosztowUzyskania.Clear();
-            listaKosztowUzyskania.Add(Pomocnicze.LDouble(Properties.Settings.Default.KosztUzyskania));
-            listaKosztowUzyskania.Add(Pomocnicze.LDouble(Properties.Settings.Default.KosztUzyskania * (1 + Properties.Settings.Default.ZwiekszenieKosztuUzyskania)));
-            listaKosztowUzyskania.Add("20%");
-            listaKosztowUzyskania.Add("0");
-            // The same list instance is assigned again. Setting a dependency property to an
-            // unchanged reference raises no change, so the explicit Refresh is what makes the
-            // combo show the new items.
-            cmbPOKosztyUzyskania.ItemsSource = listaKosztowUzyskania;
-            cmbPOKosztyUzyskania.Items.Refresh();
-        }
-
-        /// <summary>
         /// Restores the general parameters in Properties.Settings.Default only. This method does
         /// not call Save, and the tab is refilled from the in-memory values afterwards.
         /// </summary>

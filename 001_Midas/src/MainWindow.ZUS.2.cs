@@ -47,12 +47,6 @@ namespace Midas {
             }
         }
 
-        private void ZUSRSAdaty_Changed(object sender, SelectionChangedEventArgs e) {
-            if (!daneRSA.firstLoad) {
-                daneRSA.zmiana = true;
-            }
-        }
-
         private void ZUSZmienDaneW_daneRSA(int i) {
             txtRSA_I_01.Text = daneRSA.nrRaportu;
             
@@ -74,12 +68,6 @@ namespace Midas {
             daneRSA.III_B[i].IIIB_4[daneRSA.wybrany_zakres] = dtpRSA_IIIB_04.SelectedDate.Value;
             daneRSA.III_B[i].IIIB_5[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToInt(txtRSA_IIIB_05.Text);
             daneRSA.III_B[i].IIIB_6[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToDouble(txtRSA_IIIB_06.Text);
-        }
-
-        private void cmbRSA_IIIA_03_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-            if (!daneRSA.firstLoad) {
-                daneRSA.zmiana = true;
-            }
         }
 
         /// <summary>
@@ -288,22 +276,6 @@ namespace Midas {
             txtRZA_IIIB_03.Text = daneRZA.III_B[i].IIIB_3.ToString();
         }
 
-        private void cmbRZAPracownicy_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-            if (daneRZA.zmiana) {
-                daneRZA.zmiana = false;
-                WindowZapiszZmiany a = new WindowZapiszZmiany();
-                a.ShowDialog();
-                if (a.zmiana) {
-                    ZUSZmienDaneW_daneRZA(daneRZA.wybrany_indeks);
-                }
-            }
-            daneRZA.firstLoad = true;
-            ZUSWpiszDoOknaDaneRZA(daneRZA, cmbRZAWybraniPracownicy.SelectedIndex);
-            // The index is updated only after any pending edits have been saved to the previous
-            // employee.
-            daneRZA.wybrany_indeks = cmbRZAWybraniPracownicy.SelectedIndex;
-        }
-
         private void ZUSRZAdane_Changed(object sender, TextChangedEventArgs e) {
             if (!daneRZA.firstLoad) {
                 daneRZA.zmiana = true;
@@ -330,12 +302,6 @@ namespace Midas {
             // Amounts are parsed from the text boxes through Pomocnicze.ObjectToDouble.
             daneRZA.III_B[i].IIIB_2 = Pomocnicze.ObjectToDouble(txtRZA_IIIB_02.Text);
             daneRZA.III_B[i].IIIB_3 = Pomocnicze.ObjectToDouble(txtRZA_IIIB_03.Text);
-        }
-
-        private void cmbRZA_IIIA_03_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-            if (!daneRZA.firstLoad) {
-                daneRZA.zmiana = true;
-            }
         }
 
         //End RZA---------------

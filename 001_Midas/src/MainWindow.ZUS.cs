@@ -137,57 +137,6 @@ namespace Midas
             }
         }
 
-        private void ZUSRSA_Click()
-        {
-            if (lbxPracownicyZUS.SelectedIndex == -1)
-            {
-                ObslugaBleduKDUExport(100);
-            }
-            else
-            {
-                List<Kierowca> kierowcy = KierowcyZListBoxa(lbxPracownicyZUS);
-                List<DaneZMiesiaca> daneList = new List<DaneZMiesiaca>();
-                List<DniChoroboweDoRSA> doRSA = new List<DniChoroboweDoRSA>();
-                KDUExport kdu = new KDUExport();
-                int blad;
-                DateTime dataDo = dtpZUSZakresDo.SelectedDate.Value;
-                DateTime dataOd = dtpZUSZakresOd.SelectedDate.Value;
-                string path = "ZUSRSA_" + firma.nazwaSkrocona + "_" + dataDo.ToString("yyyyMMdd") + ".xml";
-
-                path = ZUSShowSaveFileDialog(path);
-                if (path != "")
-                {
-                    for (int i = 0; i < kierowcy.Count; i++)
-                    {
-                        DaneZMiesiaca dataLine = GetDaneZMiesiaca(dataOd, kierowcy[i]);
-                        // Sick days are looked up only for the first payment of the month (index
-                        // 0). The RSA export does not use the merge dialog, so any further
-                        // payments never reach this lookup.
-                        DniChoroboweDoRSA doRSAzmienna = WyciaganieDobDoRSA(dataLine.listaPlatnosci[0].id, dataOd, dataDo);
-                        doRSA.Add(doRSAzmienna);
-                        daneList.Add(dataLine);
-                    }
-                    // ExportRSA takes both ends of the range, unlike RCA and RZA, which pass only
-                    // dataDo.
-                    blad = kdu.ExportRSA(path, firma, kierowcy, dataDo, dataOd, daneList, txtZUSNrRaportu.Text, doRSA);
-                    if (blad != 0)
-                    {
-                        File.Delete(path);
-                        ObslugaBleduKDUExport(blad);
-                    }
-                    else
-                    {
-                        MessageBox.Show("Raport został zapisany.");
-                    }
-
-                }
-                else
-                {
-                    MessageBox.Show("Brak pliku do zapisu.");
-                }
-            }
-        }
-
         private void ZUSRZA_Click()
         {
             if (lbxPracownicyZUS.SelectedIndex == -1)
@@ -329,54 +278,6 @@ namespace Midas
             }
         }
 
-        private void ZUSZWUA_Click()
-        {
-            if (lbxPracownicyZUS.SelectedIndex == -1)
-            {
-                ObslugaBleduKDUExport(100);
-            }
-            else
-            {
-                List<Kierowca> kierowcy = KierowcyZListBoxa(lbxPracownicyZUS);
-                KDUExport kdu = new KDUExport();
-                // The deregistration reason is taken from the list index. ZWPA reads the same list
-                // for the employer-level form.
-                int przyczyna = lbxZUSWyrejestrowanie.SelectedIndex;
-                int blad;
-                
-                for (int i = 0; i < kierowcy.Count; i++)
-                {
-                    DateTime dataDo = dtpZUSZakresDo.SelectedDate.Value;
-                    string path = "ZUSZWUA_" + firma.nazwaSkrocona + "_" + kierowcy[i].nazwisko + kierowcy[i].imie + "_" + dataDo.ToString("yyyyMMdd") + ".xml";
-                    path = ZUSShowSaveFileDialog(path);
-                    if (path != "")
-                    {
-                        blad = kdu.ExportZWUA(path, firma, kierowcy[i], dataDo, przyczyna, zusAssistant.KodFromZrodlo(cmbZUSKodPrzyczynyUbezpieczony.Text));
-                        if (blad != 0)
-                        {
-                            File.Delete(path);
-                            if (blad % 2 == 0)
-                            {
-                                ObslugaBleduKDUExport(blad, kierowcy[i]);
-                            }
-                            else
-                            {
-                                ObslugaBleduKDUExport(blad);
-                            }
-                        }
-                        else
-                        {
-                            MessageBox.Show("Raport został zapisany.", kierowcy[i].imie + " " + kierowcy[i].nazwisko);
-                        }
-                    }
-                    else
-                    {
-                        MessageBox.Show("Brak pliku do zapisu.", kierowcy[i].imie + " " + kierowcy[i].nazwisko);
-                    }
-                }
-            }
-        }
-
         private void ZUSZWPA_Click()
         {
             // ZWPA concerns the employer alone, so it needs no employee selection and skips the
@@ -471,49 +372,6 @@ namespace Midas
                         MessageBox.Show(blad1 + "(nazwa skócona)"+blad2, firma.nazwa);
                         break;
                     }                    
-            }
-        }
-
-        /// <summary>
-        /// Employee version of the message: the caption is the employee's name. Only code 100 and
-        /// the even codes are handled here, and odd codes show nothing.
-        /// </summary>
-        private void ObslugaBleduKDUExport(int blad, Kierowca K)
-        {
-            string blad1 = "Brak lub nieprawidłowe dane ubezpieczonego ";            
-            string blad2 = " konieczne do identyfikacji raportu przez Płatnika";
-            switch (blad)
-            {
-                case 100:
-                    {
-                        MessageBox.Show("Nie wybrano żadnego pracownika.", K.imie + " " + K.nazwisko);
-                        break;
-                    }
-                case 2:
-                    {
-                        MessageBox.Show(blad1 + "(nr ubezpieczenia)" + blad2, K.imie + " " + K.nazwisko);
-                        break;
-                    }
-                case 4:
-                    {
-                        MessageBox.Show(blad1 + "(nazwisko)" + blad2, K.imie + " " + K.nazwisko);
-                        break;
-                    }
-                case 6:
-                    {
-                        MessageBox.Show(blad1 + "(imie)" + blad2, K.imie + " " + K.nazwisko);
-                        break;
-                    }
-                case 8:
-                    {
-                        MessageBox.Show(blad1 + "(PESEL)" + blad2, K.imie + " " + K.nazwisko);
-                        break;
-                    }
-                case 10:
-                    {
-                        MessageBox.Show(blad1 + "(PESEL lub NIP)" + blad2, K.imie + " " + K.nazwisko);
-                        break;
-                    }                
             }
         }
 

@@ -17,46 +17,20 @@ namespace Midas
 {
     public partial class MainWindow : RibbonWindow
     {
-        public DataTable TabelaPlacowa
-        {
-            get
-            {
-                return _tabelaPlacowa;
-            }
-            set
-            {
-                _tabelaPlacowa = value;
-            }
-        }
-        public Firma firma = new Firma();
         public List<Firma> ListaFirm = new List<Firma>();
-        public SqlCeConnection Baza = new SqlCeConnection();
         public SqlCeConnection Dane = new SqlCeConnection();
 
-        /// <summary>
-        /// Index 0 holds a placeholder entry ahead of the real absence types. This list feeds the
-        /// absence-type combo.
-        /// </summary>
-        public List<string> listaTypowNieobecnosci = new List<string>() { "----", "Chorobowe 100", "Chorobowe 80", "Chorobowe 70", "Urlop wypoczynkowy",
-            "Urlop okolicznościowy", "Urlop bezpłatny", "Nieobecność usprawiedliwiona", "Nieobecność uspr. niepłatna", "Nieobecność nieusprawiedliwiona", "Niezatrudniony",
-            "Urlop macierzyński", "Urlop wychowawczy", "Urlop na żądanie", "Urlop ojcowski", "Opieka nad dzieckiem", "Zasiłek wypadkowy" };
         public List<string> listaRaportowZUS = new List<string>() { "ZUS RCA", "ZUS RSA", "ZUS RZA", "ZUS DRA", "ZUS ZUA", "ZUS ZWUA", "ZUS ZBA", "ZUS ZAA", "ZUS ZPA", "ZUS ZWPA" };
         public List<string> listaRodzajeZgloszenZUS = new List<string>() { "zgloszenie", "zmiana", "korekta" };
         public List<string> listaWyrejestrowanieZUS = new List<string>() { "wyrejestrowanie", "korekta" };
         public List<string> listaRodzajZmianyZUS = new List<string>() { "nowy", "zamkniecie" };
-        /// <summary>
-        /// The amounts use a comma as the decimal separator, next to a percentage and a zero.
-        /// </summary>
-        public List<string> listaKosztowUzyskania = new List<string>() { "111,25", "139,06", "20%", "0" };
         public List<string> listaUrzedowS = new List<string>();
         public List<KodPocztowy> listaKodowPocztowych = new List<KodPocztowy>();
 
         public DSEwidencja ewidencja = new DSEwidencja();
-        public ModulPlacowy modulPlacowy = new ModulPlacowy();
 
         public int iloscBaz = 1;
         public string serialNumber = "";
-        public bool firstLoad = true;
         public bool wskaznik2 = true;
 
         private bool panelEwidencyjnyChanged = true;
@@ -65,23 +39,13 @@ namespace Midas
 
         private List<Kierowca> wybraniKierowcy = new List<Kierowca>();
 
-        private List<Platnosci> listaPlatnosciRaportowe = new List<Platnosci>();
-        private WindowPaymentDetails oknoDetaliPlacowych = new WindowPaymentDetails();
 
         KDUExport.RCA daneRCA = new KDUExport.RCA();
         KDUExport.RSA daneRSA = new KDUExport.RSA();
         KDUExport.RZA daneRZA = new KDUExport.RZA();
         KDUExport.DRA daneDRA = new KDUExport.DRA();
-        KDUExport.ZAA daneZAA = new KDUExport.ZAA();
-        KDUExport.ZBA daneZBA = new KDUExport.ZBA();
-        KDUExport.ZPA daneZPA = new KDUExport.ZPA();
-        KDUExport.ZWPA daneZWPA = new KDUExport.ZWPA();
-        KDUExport.ZUA daneZUA = new KDUExport.ZUA();
         KDUExport.ZWUA daneZWUA = new KDUExport.ZWUA();
 
-        ///////////// MODUŁ plac /////////////////
-        public System.Xml.XmlDocument raport = new System.Xml.XmlDocument();
-        public ListaDni ListaDob = new ListaDni();
         public ListaDni PelnaListaDob = new ListaDni();
 
         //Poczatek - do DSListaPlac.cs
@@ -89,8 +53,6 @@ namespace Midas
         public List<string> listOfAbsences = new List<string>();
         //lista dodatkowych swiadczen
         public List<DodatkoweSwiadczenie> listaDodatkowychSwiadczenBiezaca = new List<DodatkoweSwiadczenie>();
-        public List<PensjaMinimalna> listaPensjiMinimalnych = new List<PensjaMinimalna>();
-        public ZUSAssistant zusAssistant = new ZUSAssistant();
 
         public int TrybUruchomienia = 1;
         ///////////// MODUŁ plac /////////////////
@@ -434,50 +396,9 @@ namespace Midas
                 totalKierowcy = modulPlacowy.listaKierowcow.Count;
         }
 
-        ~MainWindow()
-        {
-            Baza.Close();
-            Dane.Close();
-        }
-        private void Window_Closing(object sender, CancelEventArgs e)
-        {
-            Baza.Close();
-            Dane.Close();
-
-            // Stores -1 when no worker is selected.
-            Properties.Settings.Default.ActiveWorkerIndex = rcbWorkersEwidencja.SelectedIndex;
-
-            Properties.Settings.Default.Save();
-        }
-        /// <summary>
-        /// Closing every open window and then shutting down ends the app even while secondary
-        /// windows are open.
-        /// </summary>
-        private void OnWindowClosed(object sender, EventArgs e)
-        {
-            Baza.Close();
-            for (Int32 i = 0; i < Application.Current.Windows.Count; i++)
-            {
-                Application.Current.Windows[i].Close();
-            }
-
-            Application.Current.Shutdown();
-        }
         #region RibbonMenu handlers
         private void TestModule()
         {
-        }
-        private void TestBazyDanych()
-        {
-            // Any database error is shown as text and not rethrown.
-            try
-            {
-                Comms.CheckDniIlosc(0, Baza);
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.ToString());
-            }
         }
         #endregion
     }

@@ -197,72 +197,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Recounts sick days up to modulPlacowy.poczatek and stores them. The driver list and
-        /// kierowcaAktywny are updated separately so both hold the new count. An ID not in the list
-        /// changes nothing.
-        /// </summary>
-        private void PrzeliczChoroboweKierowcy(int ID, int rok)
-        {
-            if (modulPlacowy.GetIndexKierowcyByID(ID) != -1)
-            {
-                Kierowca k = modulPlacowy.listaKierowcow[modulPlacowy.GetIndexKierowcyByID(ID)];
-                int ilosc = Pomocnicze.IleDniChorobowychDo(k, modulPlacowy.poczatek);
-                Comms.ZmienChoroboweKierowcy(ID, ilosc, Baza);
-                modulPlacowy.listaKierowcow[modulPlacowy.GetIndexKierowcyByID(ID)].danePlacowe.ileMaDniChorobowych = ilosc;
-                if (modulPlacowy.kierowcaAktywny.ID == ID)
-                {
-                    modulPlacowy.kierowcaAktywny.danePlacowe.ileMaDniChorobowych = ilosc;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Saves a prepared payment for driver k after the contract check and the overwrite check
-        /// in CzyMoznaZapisacPlatnoscJuzObsadzona. Nothing is written when that check returns
-        /// false.
-        /// </summary>
-        private void ExportPlatnoscDoBazyComplete(Platnosci ps, Kierowca k)
-        {
-            if ((ps.start.Month >= k.umowa.pierwszyDzienWPracy.Month) || (ps.start.Year >= k.umowa.pierwszyDzienWPracy.Year) ||
-                ((k.umowa.dataZwolnienia > DateTime.MinValue) && (ps.start < k.umowa.dataZwolnienia)))
-            {
-                if (Pomocnicze.CzyMoznaZapisacPlatnoscJuzObsadzona(ps, k, modulPlacowy, Baza, ci))
-                {
-                    // Approval date by setting: 0 is today, 2 is ten days after the period ends
-                    // (stop 31 Jan gives 10 Feb), any other value is the stop date.
-                    if (Properties.Settings.Default.DefaultDataZatwierdzenia == 0)
-                        ps.data = DateTime.Now;
-                    else if (Properties.Settings.Default.DefaultDataZatwierdzenia == 2)
-                        ps.data = ps.stop.AddDays(10);
-                    else
-                        ps.data = ps.stop;
-                    // The payment row is written first, because every later save is keyed by the
-                    // id it returns.
-                    int idPlatnosci = Comms.ZapiszPlatnosc(ps, k, true, Baza);
-                    ps.id = idPlatnosci;
-                    k.danePlacowe.listaPlatnosci.Add(ps);
-                    Comms.ZapiszWyrownaniaPlacy(ps.id, ps.listaWyrownan, false, Baza);
-                    Comms.ZapiszDniDlaPlatnosci(modulPlacowy.listaDob.lista, ps, Baza);
-                    // The driver's days in the period are deleted and then rewritten from
-                    // listaDob, so saving twice leaves one set of days.
-                    Comms.UsunDni(ps.start, ps.stop, k.ID, 0, Baza);
-                    Comms.ZapiszDni(modulPlacowy.listaDob.lista, k.ID, Baza);
-                    Comms.ZapiszUstawieniaPlacowe(k, ps, modulPlacowy.daneDoPrzeliczen, false, Baza);
-                    Comms.ZapiszSkladkiDlaPlatnosci(ps, modulPlacowy.pasek, false, Baza);
-                    Comms.ZapiszDodatkoweSwiadczenia(ps.id, modulPlacowy.kierowcaAktywny.ID, 0, ps.listaDodatkowychSwiadczen, Baza);
-                    Comms.ZapiszDetalePlacy(idPlatnosci, modulPlacowy.daneDoPrzeliczen, modulPlacowy.pensjaSzczegoly, false, Baza);
-                    Comms.ZapiszRyczalt(1, idPlatnosci, k.danePlacowe.ryczalt, modulPlacowy.skalaRyczaltu, false, Baza);
-                    Comms.ZapiszPasek(modulPlacowy.pasek, idPlatnosci, false, Baza);
-                    Comms.ZapiszPodsumowanie(modulPlacowy.aktywne, idPlatnosci, false, Baza);
-                    // Reloads the payment list so the new entry shows.
-                    OnImportPlatnoscClicked(null, null);
-                }
-            }
-            else
-                MessageBox.Show("Płatność sprzed daty początku umowy lub po jej zakończeniu");
-        }
-
-        /// <summary>
         /// Same writes as ExportPlatnoscDoBazyComplete, with no contract or overlap check. ps.data
         /// is kept as passed. The driver's stored days are not deleted or rewritten, only the days
         /// tied to this payment.
@@ -281,33 +215,6 @@ namespace Midas
             Comms.ZapiszRyczalt(1, idPlatnosci, k.danePlacowe.ryczalt, modulPlacowy.skalaRyczaltu, false, Baza);
             Comms.ZapiszPasek(modulPlacowy.pasek, idPlatnosci, false, Baza);
             Comms.ZapiszPodsumowanie(modulPlacowy.aktywne, idPlatnosci, false, Baza);
-            OnImportPlatnoscClicked(null, null);
-        }
-
-        /// <summary>
-        /// Saves the employer's contribution payment under a temporary driver whose ID is the
-        /// negated employer ID, e.g. 7 becomes -7. Its rows are not keyed to the same ID as those
-        /// of a driver 7. The payment is not added to any listaPlatnosci, and the ryczałt scale is
-        /// fixed at 1.
-        /// </summary>
-        private void ExportPlatnoscZUSPracodawcy(ModulPlacowy mp, Kierowca pracodawca)
-        {
-            Kierowca tymczasowyKierowca = new Kierowca();
-            tymczasowyKierowca.ID = -pracodawca.ID;
-            tymczasowyKierowca.imie = pracodawca.imie;
-            tymczasowyKierowca.nazwisko = pracodawca.nazwisko;
-
-            int idPlatnosci = Comms.ZapiszPlatnosc(mp.pensjaSzczegoly, tymczasowyKierowca, true, Baza);
-            mp.pensjaSzczegoly.id = idPlatnosci;
-
-            Comms.ZapiszDniDlaPlatnosci(mp.listaDob.lista, mp.pensjaSzczegoly, Baza);
-            Comms.ZapiszUstawieniaPlacowe(tymczasowyKierowca, mp.pensjaSzczegoly, modulPlacowy.daneDoPrzeliczen, false, Baza);
-            Comms.ZapiszSkladkiDlaPlatnosci(mp.pensjaSzczegoly, mp.pasek, false, Baza);
-            Comms.ZapiszDodatkoweSwiadczenia(mp.pensjaSzczegoly.id, tymczasowyKierowca.ID, 0, mp.pensjaSzczegoly.listaDodatkowychSwiadczen, Baza);
-            Comms.ZapiszDetalePlacy(idPlatnosci, mp.daneDoPrzeliczen, mp.pensjaSzczegoly, false, Baza);
-            Comms.ZapiszRyczalt(1, idPlatnosci, tymczasowyKierowca.danePlacowe.ryczalt, 1, false, Baza);
-            Comms.ZapiszPasek(mp.pasek, idPlatnosci, false, Baza);
-            Comms.ZapiszPodsumowanie(mp.aktywne, idPlatnosci, false, Baza);
             OnImportPlatnoscClicked(null, null);
         }
 

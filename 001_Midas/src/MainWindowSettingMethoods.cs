@@ -16,99 +16,6 @@ namespace Midas
     {
         #region ZUS
             
-        /// <summary>
-        /// Each report-specific field is hidden and every selection is cleared, so the panel opens
-        /// with no report chosen and the generate button off. WPF can raise Loaded more than once
-        /// for the same element, and each time the panel returns to this state.
-        /// </summary>
-        private void TIZUSRaporty_Loaded(object sender, RoutedEventArgs e)
-        {
-            if (!shutItDown)
-            {
-                lbxZUSSelectRaport.SelectedIndex=-1;
-                lbxZUSWyrejestrowanie.Visibility=Visibility.Hidden;
-                lbxZUSZgloszenie.Visibility=Visibility.Hidden;
-                btnZUSGenerujRaport.IsEnabled = false;
-                cmbZUSKodPrzyczynyPlatnik.Visibility=Visibility.Hidden;
-                cmbZUSKodPrzyczynyUbezpieczony.Visibility=Visibility.Hidden;
-                lblZUSKodPrzyczyny.Visibility=Visibility.Hidden;
-                lbxZUSRodzajZmiany.Visibility = Visibility.Hidden;
-                lbxZUSRodzajZmiany.SelectedIndex = -1;
-                lbxZUSWyrejestrowanie.SelectedIndex = -1;
-                lbxZUSZgloszenie.SelectedIndex = -1;
-                cmbZUSKodPrzyczynyPlatnik.SelectedIndex = -1;
-                cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex = -1;
-                chbZUSAllWorkers.IsEnabled=false;
-                dtpZUSZakresOd.IsEnabled = false;
-                dtpZUSZakresDo.IsEnabled = false;
-                lblZUSOrganBudz.Visibility = Visibility.Hidden;
-                lblZUSOrganBudz.IsEnabled = false;
-                txtZUSOrganBudz.Visibility = Visibility.Hidden;
-                txtZUSOrganBudz.IsEnabled = false;
-                chbZUSCzyZakladBudz.Visibility = Visibility.Hidden;
-                chbZUSCzyJednostkaBudz.Visibility = Visibility.Hidden;
-                chbZUSWpisEwidencja.Visibility = Visibility.Hidden;
-                lblZUSNrWpisuEwidencja.Visibility = Visibility.Hidden;
-                lblZUSNrWpisuEwidencja.IsEnabled = false;
-                txtZUSNrWpisuEwidencja.Visibility = Visibility.Hidden;
-                txtZUSNrWpisuEwidencja.IsEnabled = false;
-                lblZUSOrganEwidencja.Visibility = Visibility.Hidden;
-                lblZUSOrganEwidencja.IsEnabled = false;
-                txtZUSOrganEwidencja.Visibility = Visibility.Hidden;
-                txtZUSOrganEwidencja.IsEnabled = false;
-                dtpZUSDataEwidencja.Visibility = Visibility.Hidden;
-                dtpZUSDataEwidencja.IsEnabled = false;
-                lblZUSDataEwidencja.Visibility = Visibility.Hidden;
-                lblZUSDataEwidencja.IsEnabled = false;
-                cmbZUSKodUbezpieczenia.Visibility = Visibility.Hidden;
-                lblZUSKodUbezpieczenia.Visibility = Visibility.Hidden;
-                chbZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Hidden;
-                lblZUSPracaWSzczegolnychWarunkach.Visibility = Visibility.Hidden;
-                lblZUSKodPracy.Visibility = Visibility.Hidden;
-                lblZUSKodZawodu.Visibility = Visibility.Hidden;
-                cmbZUSKodPracy.Visibility = Visibility.Hidden;
-                cmbZUSKodZawodu.Visibility = Visibility.Hidden;
-                cmbZUSKodPracy.SelectedIndex = -1;
-                lblZUSOkresPracyWSzWDo.Visibility = Visibility.Hidden;
-                lblZUSOkresPracyWSzWOd.Visibility = Visibility.Hidden;
-                dtpZUSPracaWSzWDo.Visibility = Visibility.Hidden;
-                dtpZUSPracaWSzWOd.Visibility = Visibility.Hidden;
-                // The start is set before the end, so the first assignment compares against the
-                // old end value.
-                dtpZUSPracaWSzWOd.SelectedDate = DateTime.Now.AddMonths(-1);
-                dtpZUSPracaWSzWDo.SelectedDate = DateTime.Now;
-                lblZUSUbezpieczenia.Visibility = Visibility.Hidden;
-                lblZUSSpoleczne.Visibility = Visibility.Hidden;
-                txtZUSUSObowiazkowe.Visibility = Visibility.Hidden;
-                chbZUSUSObowiazkoweChorobowe.Visibility = Visibility.Hidden;
-                chbZUSUSObowiazkoweEmerytalne.Visibility = Visibility.Hidden;
-                chbZUSUSObowiazkoweRentowe.Visibility = Visibility.Hidden;
-                chbZUSUSObowiazkoweWypadkowe.Visibility = Visibility.Hidden;
-                chbZUSUSDobrowolne.Visibility = Visibility.Hidden;
-                chbZUSUSDobrowolneChorobowe.Visibility = Visibility.Hidden;
-                chbZUSUSDobrowolneEmerytalne.Visibility = Visibility.Hidden;
-                chbZUSUSDobrowolneRentowe.Visibility = Visibility.Hidden;
-                chbZUSUSDobrowolneWypadkowe.Visibility = Visibility.Hidden;
-                dtpZUSDobrowolneChorobowe.Visibility = Visibility.Hidden;
-                dtpZUSDobrowolneEmerytalne.Visibility = Visibility.Hidden;
-                dtpZUSDobrowolneWypadkowe.Visibility = Visibility.Hidden;
-                dtpZUSDobrowolneRentowe.Visibility = Visibility.Hidden;
-                txtZUSDobrowolneOddzial.Visibility = Visibility.Hidden;
-                lblZUSDobrowolneOddzial.Visibility = Visibility.Hidden;
-                txtZUSObowiazkoweOddzial.Visibility = Visibility.Hidden;
-                lblZUSObowiazkoweOddzial.Visibility = Visibility.Hidden;
-                txtZUSObowiazkoweOddzial.Text = "";
-                txtZUSDobrowolneOddzial.Text = "";
-                chbZUSUSObowiazkoweZdrowotne.Visibility = Visibility.Hidden;
-                dtpZUSObowiazkoweZdrowotne.Visibility = Visibility.Hidden;
-                chbZUSUSDobrowolneZdrowotne.Visibility = Visibility.Hidden;
-                dtpZUSDobrowolneZdrowotne.Visibility = Visibility.Hidden;
-                lblZUSNrRaportu.Visibility = Visibility.Hidden;
-                txtZUSNrRaportu.Visibility = Visibility.Hidden;
-            }
-
-        }
-
         private void chbZUSPracaWSzczegolnychWarunkach_Checked(object sender, RoutedEventArgs e)
         {
             // Generation needs all of these: an end date, an item chosen in lbxZUSZgloszenie, a
@@ -141,66 +48,6 @@ namespace Midas
             cmbZUSKodPracy.IsEnabled = true;
             dtpZUSPracaWSzWDo.IsEnabled = true;
             dtpZUSPracaWSzWOd.IsEnabled = true;
-        }
-
-        /// <summary>
-        /// Only the inputs are disabled here, and their values are kept. Checking the box again
-        /// makes the same codes and dates active again.
-        /// </summary>
-        private void chbZUSPracaWSzczegolnychWarunkach_Unchecked(object sender, RoutedEventArgs e)
-        {
-            lblZUSKodPracy.IsEnabled = false;
-            lblZUSKodZawodu.IsEnabled = false;
-            lblZUSOkresPracyWSzWDo.IsEnabled = false;
-            lblZUSOkresPracyWSzWOd.IsEnabled = false;
-            cmbZUSKodZawodu.IsEnabled = false;
-            cmbZUSKodPracy.IsEnabled = false;
-            dtpZUSPracaWSzWDo.IsEnabled = false;
-            dtpZUSPracaWSzWOd.IsEnabled = false;
-        }
-
-        /// <summary>
-        /// This re-runs the shared generate-button condition after the occupation code changes.
-        /// </summary>
-        private void cmbZUSKodZawodu_SelectionChanged(object sender, EventArgs e)
-        {
-            if (dtpZUSPracaWSzWDo.SelectedDate != null && lbxZUSZgloszenie.SelectedIndex != -1 && zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text).Length == 6)
-            {
-                if (dtpZUSPracaWSzWOd.SelectedDate != null && zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text).Length == 3)
-                {
-                    btnZUSGenerujRaport.IsEnabled = true;
-                }
-                else
-                {
-                    btnZUSGenerujRaport.IsEnabled = false;
-                }
-            }
-            else
-            {
-                btnZUSGenerujRaport.IsEnabled = false;
-            }
-        }
-
-        /// <summary>
-        /// This re-runs the shared generate-button condition when the work-code text changes.
-        /// </summary>
-        private void txtZUSKodPracy_TextChanged(object sender, TextChangedEventArgs e)
-        {
-            if (dtpZUSPracaWSzWDo.SelectedDate != null && lbxZUSZgloszenie.SelectedIndex != -1 && zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text).Length == 6)
-            {
-                if (dtpZUSPracaWSzWOd.SelectedDate != null && zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text).Length == 3)
-                {
-                    btnZUSGenerujRaport.IsEnabled = true;
-                }
-                else
-                {
-                    btnZUSGenerujRaport.IsEnabled = false;
-                }
-            }
-            else
-            {
-                btnZUSGenerujRaport.IsEnabled = false;
-            }
         }
 
         private void dtpZUSPracaWSzWOd_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
@@ -265,39 +112,6 @@ namespace Midas
             }
         }
 
-        /// <summary>
-        /// Every ribbon report handler has the same two paths. When tcRaporty is on index 1, the
-        /// handler fills the ZUS panel. Otherwise it only switches tcNoweRaportZus to the matching
-        /// tab.
-        /// </summary>
-        private void OnZUSRCAClicked(object sender, ExecutedRoutedEventArgs e)
-        {
-            if (tcRaporty.SelectedIndex == 1)
-            {
-                // Both resets run first, so fields left over from the previously chosen report do
-                // not stay visible or enabled.
-                ResetRibbonToggliZusowskich();
-                ResetPaneluZusowskiego();
-                rtbZUSRCA.IsChecked = true;
-                // The list order is RCA 0, RSA 1, RZA 2, DRA 3, ZUA 4, ZWUA 5, ZBA 6, ZAA 7, ZPA
-                // 8, ZWPA 9. The tab order in tcNoweRaportZus is different: ZPA is 6, ZWPA 7, ZBA
-                // 8 and ZAA 9. Reordering either control means updating every handler.
-                lbxZUSSelectRaport.SelectedIndex = 0;
-                cmbZUSKodUbezpieczenia.Visibility=Visibility.Visible;
-                lblZUSKodUbezpieczenia.Visibility=Visibility.Visible;
-                cmbZUSKodUbezpieczenia.IsEnabled = true;
-                dtpZUSZakresOd.IsEnabled = true;
-                chbZUSAllWorkers.IsEnabled =  true;
-                // RCA, RZA and DRA have no required codes, so their generate button is enabled as
-                // soon as they are chosen.
-                btnZUSGenerujRaport.IsEnabled = true;
-            }
-            else
-            {
-                tcNoweRaportZus.SelectedIndex = 0;
-            }
-        }
-
         private void OnZUSRSAClicked(object sender, ExecutedRoutedEventArgs e)
         {
             if (tcRaporty.SelectedIndex == 1)
@@ -343,44 +157,6 @@ namespace Midas
             else
             {
                 tcNoweRaportZus.SelectedIndex = 6;
-            }
-        }
-
-        private void OnZUSZAAClicked(object sender, ExecutedRoutedEventArgs e)
-        {
-            if (tcRaporty.SelectedIndex == 1)
-            {
-                ResetRibbonToggliZusowskich();
-                ResetPaneluZusowskiego();
-                lbxZUSSelectRaport.SelectedIndex = 7;
-                rtbZUSZAA.IsChecked = true;
-                lbxZUSRodzajZmiany.Visibility = Visibility.Visible;
-                // The end date is disabled, so a start date picked here fills it with a one-month
-                // range.
-                dtpZUSZakresDo.IsEnabled = false;
-            }
-            else
-            {
-                tcNoweRaportZus.SelectedIndex = 9;
-            }
-        }
-
-        private void OnZUSZBAClicked(object sender, ExecutedRoutedEventArgs e)
-        {
-            if (tcRaporty.SelectedIndex == 1)
-            {
-                ResetRibbonToggliZusowskich();
-                ResetPaneluZusowskiego();
-                lbxZUSSelectRaport.SelectedIndex = 6;
-                rtbZUSZBA.IsChecked = true;
-                lbxZUSRodzajZmiany.Visibility = Visibility.Visible;
-                // The end date is disabled, so a start date picked here fills it with a one-month
-                // range.
-                dtpZUSZakresDo.IsEnabled = false;
-            }
-            else
-            {
-                tcNoweRaportZus.SelectedIndex = 8;
             }
         }
 
@@ -495,24 +271,6 @@ namespace Midas
             }
         }
 
-        private void OnZUSRZAClicked(object sender, ExecutedRoutedEventArgs e)
-        {
-            if (tcRaporty.SelectedIndex == 1)
-            {
-                ResetRibbonToggliZusowskich();
-                ResetPaneluZusowskiego();
-                rtbZUSRZA.IsChecked = true;
-                lbxZUSSelectRaport.SelectedIndex = 2;
-                dtpZUSZakresOd.IsEnabled = true;
-                chbZUSAllWorkers.IsEnabled = true;
-                btnZUSGenerujRaport.IsEnabled = true;
-            }
-            else
-            {
-                tcNoweRaportZus.SelectedIndex = 2;
-            }
-        }
-
         private void OnZUSDRAClicked(object sender, ExecutedRoutedEventArgs e)
         {
             if (tcRaporty.SelectedIndex == 1)
@@ -529,20 +287,6 @@ namespace Midas
             {
                 tcNoweRaportZus.SelectedIndex = 3;
             }
-        }
-
-        private void dtpZUSZakresOd_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
-        {
-            // When the end date is disabled, it follows the start date and covers one month less a
-            // day. A start on the 1st gives the last day of that month, and a start on the 15th
-            // gives the 14th of the next month. AddMonths clamps to the end of a shorter month, so
-            // a start on the 31st before a 30-day month ends on the 29th.
-            if (!dtpZUSZakresDo.IsEnabled && dtpZUSZakresOd.SelectedDate != null)
-            {
-                DateTime temp = (DateTime)dtpZUSZakresOd.SelectedDate;
-                dtpZUSZakresDo.SelectedDate = temp.AddMonths(1).AddDays(-1);
-            }
-            
         }
 
         /// <summary>
@@ -580,35 +324,6 @@ namespace Midas
             dtpZUSDobrowolneWypadkowe.IsEnabled = false;
             chbZUSUSDobrowolneZdrowotne.IsEnabled = false;
             dtpZUSDobrowolneZdrowotne.IsEnabled = false;
-        }
-        private void chbZUSUSDobrowolneEmerytalne_Checked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneEmerytalne.IsEnabled = true;
-        }
-
-        private void chbZUSUSDobrowolneEmerytalne_UnChecked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneEmerytalne.IsEnabled = false;
-        }
-
-        private void chbZUSUSDobrowolneRentowe_Checked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneRentowe.IsEnabled=true;
-        }
-
-        private void chbZUSUSDobrowolneRentowe_UnChecked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneRentowe.IsEnabled = false;
-        }
-
-        private void chbZUSUSDobrowolneChorobowe_Checked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneChorobowe.IsEnabled = true;
-        }
-
-        private void chbZUSUSDobrowolneChorobowe_UnChecked(object sender, RoutedEventArgs e)
-        {
-            dtpZUSDobrowolneChorobowe.IsEnabled = false;
         }
 
         #endregion ZUS

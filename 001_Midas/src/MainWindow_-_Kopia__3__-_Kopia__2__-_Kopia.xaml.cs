@@ -376,23 +376,6 @@ namespace Midas
         }
 
 
-        /// <summary>
-        /// Looks up an employer entry for a negative payment owner ID: the employer list stores
-        /// positive IDs, so the ID is negated before comparing. When nothing matches, an empty
-        /// Kierowca is returned rather than null, so the report still gets a row.
-        /// </summary>
-        private Kierowca KtoryPracodawca(int id)
-        {
-            List<Kierowca> listaPracodawcow = WczytajPracodawcow();
-            for (int i=0;i < listaPracodawcow.Count;i++ )
-            {
-                if (-id == listaPracodawcow[i].ID)
-                {
-                    return listaPracodawcow[i];               
-                }
-            }
-            return new Kierowca();
-        }
         #endregion
 
 

@@ -11,122 +11,6 @@ namespace Midas
     public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
     {
         #region GlowneMetody
-        private void GetZbiorczeDaneFromXML()
-        {
-            XmlNodeList lista = raport.GetElementsByTagName("Ewidencja");
-            XmlNode opcjeNode, kierowcaNode;
-            int driverID = -1;
-            int currentDriverID = -1;
-            int previousDriverID = -1;
-            List<Pobrano> driversStatuses = new List<Pobrano>();
-
-            DateTime start;
-            DateTime stop;
-            bool multipleFiles = false;
-            bool OdbiorNiConfigChange = false;
-
-            if (lista.Count > 1) //wiele kierowcow w pliku
-            {
-                multipleFiles = true;
-            }
-
-            if (modulPlacowy.listaKierowcow.Count > 0)
-            {
-                currentDriverID = modulPlacowy.kierowcaAktywny.ID;
-                previousDriverID = currentDriverID;
-            }
-
-            int dobCountFromBase = ListaDob.Count;
-
-            List<Doba> dobyDoImportu;
-            for (int i = 0; i < lista.Count; i++)
-            {
-                opcjeNode = lista[i]["Opcje"];
-                kierowcaNode = opcjeNode["Kierowca"];
-                Kierowca kierowca;
-                kierowca = UzupelnijKierowce(kierowcaNode);
-
-                start = Pomocnicze.ImportedObjectToDateTime(opcjeNode["OkresRozliczeniowy"].ChildNodes[0].InnerText);
-                stop = Pomocnicze.ImportedObjectToDateTime(opcjeNode["OkresRozliczeniowy"].ChildNodes[1].InnerText);
-
-                int xmlNSAverageSetting;
-                if (opcjeNode["OdbiorNSSredniookresowe"].InnerText == "true") xmlNSAverageSetting = 0;
-                else xmlNSAverageSetting = 1;
-
-                if (xmlNSAverageSetting != Properties.Settings.Default.SrednieNS)
-                {
-                    if (MessageBox.Show("Ustawienia importowane dotyczące odbioru godzin niedzielno-świątecznych różnią się od tych zapisanych w programie Midas. Czy chcesz zmienić? (Jeżeli tego nie zrobisz suma godzin średniotygodniowych może sę różnić od tej z programu Tachospeed)", "Inne ustawienia", System.Windows.MessageBoxButton.YesNo) == MessageBoxResult.Yes)
-                    {
-                        Properties.Settings.Default.SrednieNS = xmlNSAverageSetting;
-                        Properties.Settings.Default.Save();
-
-                        //Zapisz w bazie
-                        SqlCeCommand checkExistanceCommand = new SqlCeCommand("Select * from Ustawienia;", Baza);
-                        SqlCeDataReader checkExistanceReader = checkExistanceCommand.ExecuteReader();
-                        if (checkExistanceReader.Read())
-                        {
-                            checkExistanceCommand.CommandText = "Update Ustawienia set OdbiorNiSWplywaST = @odbiorNiSWplywaST;";
-                            checkExistanceCommand.Parameters.AddWithValue("@odbiorNiSWplywaST", Convert.ToString(Properties.Settings.Default.SrednieNS));
-                        }
-                        else
-                        {
-                            checkExistanceCommand.CommandText = "Insert into Ustawienia(PensjaMinimalna, Ulga, KosztyUzyskaniaLow, KosztyUzyskaniaHigh, ZaNocne, OdbiorNiSWplywaST, NiDDoPodstChorobowego, PodnosDoMinimum, NiSWyliczaneWg, SklPrWypadkowa, SklPrChorobowa) Values (@pensjaMinimalna, @ulga, @kosztyUzyskaniaLow, @kosztyUzyskaniaHigh, @zaNocne, @odbiorNiSWplywaST, @niDDoPodstChorobowego, @podnosDoMinimum, @niSWyliczaneWg, @sklPrWypadkowa, @sklPrChorobowa);";
-                            checkExistanceCommand.Parameters.AddWithValue("@pensjaMinimalna", Convert.ToString(Pomocnicze.ObjectToLDouble(txtUPensjaMinimalna.Text)));
-                            checkExistanceCommand.Parameters.AddWithValue("@ulga", Convert.ToString(Pomocnicze.ObjectToLDouble(txtUUlgaPodatkowa.Text)));
-                            checkExistanceCommand.Parameters.AddWithValue("@kosztyUzyskaniaLow", Convert.ToString(Pomocnicze.ObjectToLDouble(txtUKosztaUzyskania.Text)));
-                            checkExistanceCommand.Parameters.AddWithValue("@kosztyUzyskaniaHigh", Convert.ToString(Pomocnicze.ObjectToLDouble(txtUBonusKosztaUzyskania.Text)));
-                            checkExistanceCommand.Parameters.AddWithValue("@zaNocne", Convert.ToString(Properties.Settings.Default.DNocny));
-                            checkExistanceCommand.Parameters.AddWithValue("@odbiorNiSWplywaST", Convert.ToString(Properties.Settings.Default.SrednieNS));
-                            checkExistanceCommand.Parameters.AddWithValue("@niDDoPodstChorobowego", Convert.ToString(Properties.Settings.Default.PodstawaChorobowegoNadgodziny));
-                            checkExistanceCommand.Parameters.AddWithValue("@podnosDoMinimum", Convert.ToString(Properties.Settings.Default.PodwyzszajDoMin));
-                            checkExistanceCommand.Parameters.AddWithValue("@niSWyliczaneWg", Convert.ToString(Properties.Settings.Default.Dodatek200Procent));
-                            checkExistanceCommand.Parameters.AddWithValue("@sklPrWypadkowa", Convert.ToString(Properties.Settings.Default.SkladkiPracodawcyWypadkowa));
-                            checkExistanceCommand.Parameters.AddWithValue("@sklPrChorobowa", Convert.ToString(Pomocnicze.Bool2Int(Properties.Settings.Default.SkladkiPracodawcyCzyChorobowa)));
-                        }
-                        checkExistanceCommand.ExecuteNonQuery();
-                    }
-                }
-
-                driverID = SprawdzPracownika(kierowca, multipleFiles, start);
-                if (driverID < 0)
-                {
-                    if (driverID == -3) OdbiorNiConfigChange = true;
-                    if (driverID != -1) break;
-                }
-                else
-                {
-                    dobyDoImportu = ZbiorczeDobyZXMLa(lista[i], start, stop);
-                    dobyDoImportu = onDBaseExportDays(dobyDoImportu, driverID);
-                    XMLZatwierdzPlatnosciKierowcy(dobyDoImportu, driverID);
-
-                    currentDriverID = driverID;
-
-                    if (dobyDoImportu.Count > 0)
-                    {
-                        Pobrano pobrano = new Pobrano();
-                        pobrano.kierowca = modulPlacowy.listaKierowcow[modulPlacowy.GetIndexKierowcyByID(driverID)].imie + " " + modulPlacowy.listaKierowcow[modulPlacowy.GetIndexKierowcyByID(driverID)].nazwisko;
-                        pobrano.start = dobyDoImportu[0].data;
-                        pobrano.stop = dobyDoImportu[dobyDoImportu.Count - 1].data;
-                        driversStatuses.Add(pobrano);
-                    }
-                }
-            }
-
-            if (currentDriverID != -1)
-            {
-                int indeks;
-                if (modulPlacowy.GetIndexKierowcyByID(previousDriverID) != -1) modulPlacowy.kierowcaAktywny = modulPlacowy.listaKierowcow[modulPlacowy.GetIndexKierowcyByID(previousDriverID)];
-                else if (modulPlacowy.listaKierowcow.Count > 0) modulPlacowy.kierowcaAktywny = modulPlacowy.listaKierowcow[0];
-                indeks = modulPlacowy.GetIndexKierowcyByID(currentDriverID);
-                rcbWorkersEwidencja.SelectedIndex = indeks;
-                modulPlacowy.kierowcaAktywny = modulPlacowy.listaKierowcow[indeks];
-                UstawZakresNaKoniecDanych(modulPlacowy.kierowcaAktywny);
-                XMLUstawPanel();
-                WindowRaportZImportu okno = new WindowRaportZImportu(driversStatuses, driverID, OdbiorNiConfigChange);
-                okno.Owner = this;
-                okno.ShowDialog();
-            }
-        }
         private void XMLUstawPanel()
         {
 
@@ -146,42 +30,6 @@ namespace Midas
             }
         }
         
-        private void UstawZakresNaKoniecDanych(Kierowca k)
-        {
-            System.Data.SqlServerCe.SqlCeConnection baza = new SqlCeConnection(Midas.Properties.Settings.Default.BazaCustomConnect);
-            baza.Open();
-
-            DateTime koniecPoprzedni;
-
-            SqlCeCommand com = new SqlCeCommand("select Dzien from Dni where DriverID = @driverID ORDER BY Dzien DESC;", baza);
-            com.Parameters.AddWithValue("@driverID", k.ID.ToString());
-            SqlCeDataReader rd = null;
-            try
-            {
-                rd = com.ExecuteReader();
-            }
-            catch (Exception e)
-            {
-                e.ToString();
-            }
-
-            if (rd.Read())
-            {
-                koniecPoprzedni = DateTime.Parse(rd["Dzien"].ToString(), ci);
-            }
-            else
-            {
-                //Wyszykalismy uzytkownika ale nie ma danych wiec bierzemy poprzedni miesiac
-                koniecPoprzedni = DateTime.Now.AddMonths(-1).AddDays(-(DateTime.Now.AddMonths(-1).Day - 1)).AddMonths(1).AddDays(-1);
-
-            }
-
-            lblStart.Content = modulPlacowy.ObliczPoczatekOkresuWyplaty(koniecPoprzedni, k).ToShortDateString();
-            lblStop.Content = koniecPoprzedni.ToShortDateString();
-            rd.Close();
-            baza.Close();
-            OnDBaseImport(null, null);
-        }
         private List<Doba> DobyZXML(XmlNodeList Dni, DateTime start, DateTime stop)
         {
             List<Doba> listaDob = new List<Doba>();
@@ -493,14 +341,6 @@ namespace Midas
                 }
             }
             return listaDob;
-        }
-        private int IleOdbioru(XmlNodeList todbior)
-        {
-            for (int w = 0; w < todbior.Count; w++)
-            {
-                if (todbior[w].Name == "MinutyProporcja") return Pomocnicze.ObjectToInt(todbior[w].InnerText.Trim());
-            }
-            return 0;
         }
         private List<Doba> ZbiorczeDobyZXMLa(XmlNode e, DateTime start, DateTime stop)
         {

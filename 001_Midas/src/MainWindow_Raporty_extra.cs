@@ -399,30 +399,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Moves a column name such as "d07work" to "d08work" by raising the two digits after the
-        /// first character. The name must have the digits in positions 1 and 2. Replace changes
-        /// every copy of those two characters in the name, not only that position.
-        /// </summary>
-        private string NextDDlaEwidencji(string previous)
-        {
-            int intDzien = int.Parse(previous.Substring(1, 2));
-            intDzien++;
-            string dzienNext;
-
-            if (intDzien < 10)
-            {
-                dzienNext = previous.Replace(previous.Substring(1, 2), ("0" + intDzien));
-            }
-            else
-            {
-                dzienNext = previous.Replace(previous.Substring(1, 2), intDzien.ToString());
-            }
-
-            return dzienNext;
-
-        }
-
-        /// <summary>
         /// ktore 0 returns the day's real work time as text. Any other value returns the day-type
         /// code for the work card. The first entry whose date matches is used, and a day missing
         /// from the list gives "---".
@@ -749,10 +725,6 @@ namespace Midas
         }
 
        
-        private void OnSkladkiPracodawcy(object sender, RoutedEventArgs e)
-        {
-            this.btnSkladkiPracodawcy_Click(null, null);
-        }
         /// <summary>
         /// Checking and unchecking both reload salaries for the drivers selected in the list and
         /// the chosen date range.

@@ -50,6 +50,28 @@ namespace Midas
             cmbPodstawaNFZ.Items.Add("0");
             cmbPodstawaNFZ.SelectedIndex = 0;
         }
+
+        /// <summary>
+        /// The parameter names here must match both the Insert in btnDodaj_Click and the Update in
+        /// btnZmin_Click, because both commands share this method.
+        /// </summary>
+        private void DodajParametryPracodawcy(System.Data.SqlServerCe.SqlCeCommand sqlCeCommand)
+        {
+            sqlCeCommand.Parameters.AddWithValue("@Imie", this.txtImie.Text);
+            sqlCeCommand.Parameters.AddWithValue("@Nazwisko", this.txtNazwisko.Text);
+            sqlCeCommand.Parameters.AddWithValue("@Miasto", this.txtMiasto.Text);
+            sqlCeCommand.Parameters.AddWithValue("@Pesel", this.txtPesel.Text);
+            sqlCeCommand.Parameters.AddWithValue("@NIP", this.txtNIP.Text);
+            sqlCeCommand.Parameters.AddWithValue("@NumerKonta", this.txtNrKonta.Text);
+            sqlCeCommand.Parameters.AddWithValue("@Ulica", this.txtUlica.Text);
+            sqlCeCommand.Parameters.AddWithValue("@NrDomu", this.txtNrDomu.Text);
+            sqlCeCommand.Parameters.AddWithValue("@NrLokalu", this.txtNrLokalu.Text);
+            sqlCeCommand.Parameters.AddWithValue("@NrUbezpieczenia", this.txtNrUbezpieczenia.Text);
+            sqlCeCommand.Parameters.AddWithValue("@Gmina", this.txtGmina.Text);
+            sqlCeCommand.Parameters.AddWithValue("@NrDowodu", this.txtNrDowodu.Text);
+            sqlCeCommand.Parameters.AddWithValue("@DowodWystawionyPrzez", this.txtWystawionyPrzez.Text);
+            sqlCeCommand.Parameters.AddWithValue("@Kod", this.txtKod.Text);
+        }
         #endregion
 
         #region Project Methods
@@ -153,37 +175,33 @@ namespace Midas
         }
 
         /// <summary>
-        /// Rebuilds the list from listaPracodawcow and clears the personal fields, so reload the
-        /// list before calling this. The base text boxes and the checkbox keep their values, which
-        /// are then saved with the next added employer.
+        /// Rebinds the list box and clears the personal fields. Setting the selection to -1 raises
+        /// SelectionChanged, which ignores -1, so the fields stay empty. Delete and edit stay
+        /// disabled until something is selected.
         /// </summary>
         private void Wyczysc()
         {
-            // ItemsSource is reset to null first so the ListBox takes the new list even when the
-            // items are equal.
-            lbxPracodawcy.ItemsSource = null;
-            lbxPracodawcy.ItemsSource = listbox();
-            // Clearing the selection fires SelectionChanged with -1, which the handler ignores,
-            // and the edit and delete buttons stay off until a row is picked again.
-            lbxPracodawcy.SelectedIndex = -1;
-
-            txtGmina.Text = "";
-            txtImie.Text = "";
-            txtKod.Text = "";
-            txtMiasto.Text = "";
-            txtNazwisko.Text = "";
-            txtNIP.Text = "";
-            txtNrDomu.Text = "";
-            txtNrDowodu.Text = "";
-            txtNrKonta.Text = "";
-            txtNrLokalu.Text = "";
-            txtNrUbezpieczenia.Text = "";
-            txtPesel.Text = "";
-            txtUlica.Text = "";
-            txtWystawionyPrzez.Text = "";
-
-            btnUsun.IsEnabled = false;
-            btnZmin.IsEnabled = false;
+            this.lbxPracodawcy.ItemsSource = null;
+            this.lbxPracodawcy.ItemsSource = this.listbox();
+            this.lbxPracodawcy.SelectedIndex = -1;
+            // The ZUS, NFZ and accident fields and the sickness checkbox are not reset here. They
+            // keep their last values for the next add.
+            this.txtGmina.Text = "";
+            this.txtImie.Text = "";
+            this.txtKod.Text = "";
+            this.txtMiasto.Text = "";
+            this.txtNazwisko.Text = "";
+            this.txtNIP.Text = "";
+            this.txtNrDomu.Text = "";
+            this.txtNrDowodu.Text = "";
+            this.txtNrKonta.Text = "";
+            this.txtNrLokalu.Text = "";
+            this.txtNrUbezpieczenia.Text = "";
+            this.txtPesel.Text = "";
+            this.txtUlica.Text = "";
+            this.txtWystawionyPrzez.Text = "";
+            this.btnUsun.IsEnabled = false;
+            this.btnZmin.IsEnabled = false;
         }
 
         /// <summary>
@@ -226,47 +244,27 @@ namespace Midas
         #endregion
 
         #region Events
-        private void btnDodaj_Click(object sender, RoutedEventArgs e)
+        private void btnDodaj_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-
-            #region
-            SqlCeConnection myConnection = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
-            myConnection.Open();
-            SqlCeCommand insertCommand = new SqlCeCommand();
-            insertCommand.Connection = myConnection;
-            // Telefon is always written empty and IDUrzadSkarbowy always -1, because this window
-            // has no fields for them.
-            insertCommand.CommandText = "Insert into Pracodawcy(Imie, Nazwisko, Miasto, Pesel, NIP, NumerKonta, Ulica, NrDomu, NrLokalu, NrUbezpieczenia, Gmina, Telefon, NrDowodu, DowodWystawionyPrzez, IDUrzadSkarbowy, Kod) VALUES("
-                                    + "@Imie, @Nazwisko, @Miasto, @Pesel, @NIP, @NumerKonta, @Ulica, @NrDomu, @NrLokalu, @NrUbezpieczenia, @Gmina, '', @NrDowodu, @DowodWystawionyPrzez, '-1', @Kod);";
-            insertCommand.Parameters.AddWithValue("@Imie", txtImie.Text);
-            insertCommand.Parameters.AddWithValue("@Nazwisko", txtNazwisko.Text);
-            insertCommand.Parameters.AddWithValue("@Miasto", txtMiasto.Text);
-            insertCommand.Parameters.AddWithValue("@Pesel", txtPesel.Text);
-            insertCommand.Parameters.AddWithValue("@NIP", txtNIP.Text);
-            insertCommand.Parameters.AddWithValue("@NumerKonta", txtNrKonta.Text);
-            insertCommand.Parameters.AddWithValue("@Ulica", txtUlica.Text);
-            insertCommand.Parameters.AddWithValue("@NrDomu", txtNrDomu.Text);
-            insertCommand.Parameters.AddWithValue("@NrLokalu", txtNrLokalu.Text);
-            insertCommand.Parameters.AddWithValue("@NrUbezpieczenia", txtNrUbezpieczenia.Text);
-            insertCommand.Parameters.AddWithValue("@Gmina", txtGmina.Text);
-            insertCommand.Parameters.AddWithValue("@NrDowodu", txtNrDowodu.Text);
-            insertCommand.Parameters.AddWithValue("@DowodWystawionyPrzez", txtWystawionyPrzez.Text);
-            insertCommand.Parameters.AddWithValue("@Kod", txtKod.Text);
-            insertCommand.ExecuteNonQuery();
-
-            // @@IDENTITY is read on the same connection right after the insert, so it gives the ID
-            // just created for this employer; that ID then keys the new insurance bases row.
-            SqlCeCommand command = new SqlCeCommand("select @@IDENTITY;", myConnection);
-            int i = int.Parse(command.ExecuteScalar().ToString());
-
-            ZapiszPodstawyPracodawcy(i);
-
-            listaPracodawcow = WczytajPracodawcow();
-            Wyczysc();
-
-            myConnection.Close();
-
-            #endregion
+            System.Data.SqlServerCe.SqlCeConnection sqlCeConnection = new System.Data.SqlServerCe.SqlCeConnection(Midas.Properties.Settings.Default.BazaCustomConnect);
+            sqlCeConnection.Open();
+            System.Data.SqlServerCe.SqlCeCommand sqlCeCommand = new System.Data.SqlServerCe.SqlCeCommand();
+            sqlCeCommand.Connection = sqlCeConnection;
+            // Telefon and IDUrzadSkarbowy have no input fields in this window, so they are always
+            // written as fixed values. The same values are written on update.
+            sqlCeCommand.CommandText = "Insert into Pracodawcy(Imie, Nazwisko, Miasto, Pesel, NIP, NumerKonta, Ulica, NrDomu, NrLokalu, NrUbezpieczenia, Gmina, Telefon, NrDowodu, DowodWystawionyPrzez, IDUrzadSkarbowy, Kod) VALUES(@Imie, @Nazwisko, @Miasto, @Pesel, @NIP, @NumerKonta, @Ulica, @NrDomu, @NrLokalu, @NrUbezpieczenia, @Gmina, '', @NrDowodu, @DowodWystawionyPrzez, '-1', @Kod);";
+            this.DodajParametryPracodawcy(sqlCeCommand);
+            sqlCeCommand.ExecuteNonQuery();
+            // @@IDENTITY must be read on the same connection straight after the insert to get the
+            // new employer's ID. That ID then keys the PodstawyPracodawcy row.
+            sqlCeCommand = new System.Data.SqlServerCe.SqlCeCommand("select @@IDENTITY;", sqlCeConnection);
+            int id = int.Parse(sqlCeCommand.ExecuteScalar().ToString());
+            // This opens its own connection. The values come from the text fields and the
+            // checkbox, not from the combo boxes.
+            this.ZapiszPodstawyPracodawcy(id);
+            this.listaPracodawcow = this.WczytajPracodawcow();
+            this.Wyczysc();
+            sqlCeConnection.Close();
         }
 
         private void btnUsun_Click(object sender, RoutedEventArgs e)
@@ -299,59 +297,33 @@ namespace Midas
             #endregion
         }
 
-        private void btnZmin_Click(object sender, RoutedEventArgs e)
+        /// <summary>
+        /// Updates the selected employer's personal data and then its bases. The ID is taken from
+        /// listaPracodawcow before the list is reloaded.
+        /// </summary>
+        private void btnZmin_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            #region
-
-            if (lbxPracodawcy.SelectedIndex != -1)
+            if (this.lbxPracodawcy.SelectedIndex != -1)
             {
-                SqlCeConnection myConnection = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
-                myConnection.Open();
-                SqlCeCommand insertCommand = new SqlCeCommand();
-                insertCommand.Connection = myConnection;
-                insertCommand.CommandText = "Update Pracodawcy set Imie = @Imie"
-                                        + ", Nazwisko = @Nazwisko"
-                                        + ", Miasto=@Miasto"
-                                        + ", Pesel = @Pesel"
-                                        + ", NIP = @NIP"
-                                        + ", NumerKonta = @NumerKonta"
-                                        + ", Ulica = @Ulica"
-                                        + ", NrDomu=@NrDomu"
-                                        + ", NrLokalu =@NrLokalu"
-                                        + ", NrUbezpieczenia =@NrUbezpieczenia"
-                                        + ", Gmina=@Gmina"
-                                        + ", Telefon =''"
-                                        + ", NrDowodu = @NrDowodu"
-                                        + ", DowodWystawionyPrzez=@DowodWystawionyPrzez"
-                                        + ", IDUrzadSkarbowy='-1'"
-                                        + ", Kod =@Kod"
-                                        + " where ID = '" + listaPracodawcow[lbxPracodawcy.SelectedIndex].ID + "';";
-                insertCommand.Parameters.AddWithValue("@Imie", txtImie.Text);
-                insertCommand.Parameters.AddWithValue("@Nazwisko", txtNazwisko.Text);
-                insertCommand.Parameters.AddWithValue("@Miasto", txtMiasto.Text);
-                insertCommand.Parameters.AddWithValue("@Pesel", txtPesel.Text);
-                insertCommand.Parameters.AddWithValue("@NIP", txtNIP.Text);
-                insertCommand.Parameters.AddWithValue("@NumerKonta", txtNrKonta.Text);
-                insertCommand.Parameters.AddWithValue("@Ulica", txtUlica.Text);
-                insertCommand.Parameters.AddWithValue("@NrDomu", txtNrDomu.Text);
-                insertCommand.Parameters.AddWithValue("@NrLokalu", txtNrLokalu.Text);
-                insertCommand.Parameters.AddWithValue("@NrUbezpieczenia", txtNrUbezpieczenia.Text);
-                insertCommand.Parameters.AddWithValue("@Gmina", txtGmina.Text);
-                insertCommand.Parameters.AddWithValue("@NrDowodu", txtNrDowodu.Text);
-                insertCommand.Parameters.AddWithValue("@DowodWystawionyPrzez", txtWystawionyPrzez.Text);
-                insertCommand.Parameters.AddWithValue("@Kod", txtKod.Text);
-                insertCommand.ExecuteNonQuery();
-
-                // Updates the existing bases row, or inserts one if this employer has none yet, as
-                // for employers saved before bases were kept.
-                ZmienPodstawyPracodawcy(listaPracodawcow[lbxPracodawcy.SelectedIndex].ID);
-
-                listaPracodawcow = WczytajPracodawcow();
-                Wyczysc();
-
-                myConnection.Close();
+                System.Data.SqlServerCe.SqlCeConnection sqlCeConnection = new System.Data.SqlServerCe.SqlCeConnection(Midas.Properties.Settings.Default.BazaCustomConnect);
+                sqlCeConnection.Open();
+                System.Data.SqlServerCe.SqlCeCommand sqlCeCommand = new System.Data.SqlServerCe.SqlCeCommand();
+                sqlCeCommand.Connection = sqlCeConnection;
+                sqlCeCommand.CommandText = string.Concat(new object[]
+				{
+					"Update Pracodawcy set Imie = @Imie, Nazwisko = @Nazwisko, Miasto=@Miasto, Pesel = @Pesel, NIP = @NIP, NumerKonta = @NumerKonta, Ulica = @Ulica, NrDomu=@NrDomu, NrLokalu =@NrLokalu, NrUbezpieczenia =@NrUbezpieczenia, Gmina=@Gmina, Telefon ='', NrDowodu = @NrDowodu, DowodWystawionyPrzez=@DowodWystawionyPrzez, IDUrzadSkarbowy='-1', Kod =@Kod where ID = '",
+					this.listaPracodawcow[this.lbxPracodawcy.SelectedIndex].ID,
+					"';"
+				});
+                this.DodajParametryPracodawcy(sqlCeCommand);
+                sqlCeCommand.ExecuteNonQuery();
+                // This opens separate connections, so it does not share work with the update
+                // above.
+                this.ZmienPodstawyPracodawcy(this.listaPracodawcow[this.lbxPracodawcy.SelectedIndex].ID);
+                this.listaPracodawcow = this.WczytajPracodawcow();
+                this.Wyczysc();
+                sqlCeConnection.Close();
             }
-            #endregion
         }
 
         private void lbxPracodawcy_SelectionChanged(object sender, SelectionChangedEventArgs e)

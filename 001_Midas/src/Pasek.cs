@@ -1561,5 +1561,336 @@ namespace Midas
             }
             return podstawa - pitZUS + pensjaSzczegoly.macierzynski;
         }
+
+
+        public void GenerujPasek(Podatki podatki, double skala, bool u)
+        {
+            this.uzupelniamy = u;
+
+            this.skalowanie = skala;
+
+            int cCzySaDlugie = Pomocnicze.CzyNowySposobLiczeniaDlugichOkresow(this.kierowca, this.pensjaSzczegoly);
+
+            // Only a nonzero result switches to the newer settlement handling; -1 rebuilds from
+            // the last row and keeps the old bases, any other value adds next period's row and
+            // builds bases from flat-rate amounts.
+            if (cCzySaDlugie != 0)
+            {
+                if (cCzySaDlugie == -1)
+                {
+                    RozliczenieOkresoweNowe(cCzySaDlugie);
+                    WyliczPodstawy();
+                }
+                else
+                {
+                    RozliczenieOkresoweNowe(cCzySaDlugie);
+                    WyliczPodstawyNowe();
+                }
+            }
+            else
+            {
+                RozliczenieOkresowe();
+                WyliczPodstawy();
+            }
+
+            // Order matters: the health base is reduced by social contributions computed here, the
+            // tax advance needs both, and the health reduction needs the advance.
+            ObliczUbezpieczeniaSpoleczne(podatki);
+
+            SkorygujPodstaweZdrowotnaPoSpolecznych();
+
+            ObliczSkladkiZdrowotne(podatki);
+
+            UwzglednijZasilki();
+
+            ObliczZaliczkeDoPodatku(this.kierowca);
+
+            RedukcjaZdrowotnych();
+
+            ZaliczkaDoUS();
+
+            DodatkiPlatnika();
+
+            WyliczSumy();
+
+            netto = brutto - zaliczkaDoUS - zdrowotneZredukowane - chorobowePr - wypadkowePr - rentowePr - emerytalnePr;
+            netto = Pomocnicze.Zaokraglij(netto);
+        }
+
+
+        /// <summary>
+        /// Tops up drobiazgi to the minimum wage scaled by working time and pay interval. Example:
+        /// wymiar 8 and a 30-day interval give the full minimum times the sickness and general
+        /// scaling. Mid-period months are skipped when the average-period pay already covers the
+        /// gap.
+        /// </summary>
+        private void KorektaZeWzgleduNaMinimum()
+        {
+            double sumaNominalnegoWynagrodzenia = Pomocnicze.Zaokraglij(pensjaSzczegoly.drobiazgi
+                                                                         + pensjaSzczegoly.d100
+                                                                         + pensjaSzczegoly.d50
+                                                                         + pensjaSzczegoly.zaUrlopy
+                                                                         + pensjaSzczegoly.przestoj
+                                                                         + pensjaSzczegoly.wNormie
+                                                                         + pensjaSzczegoly.listaWyrownan.Sum()
+                                                                         + pensjaSzczegoly.nis);
+            sumaNominalnegoWynagrodzenia = Pomocnicze.Zaokraglij(sumaNominalnegoWynagrodzenia);
+            for (int i = 0; i < swiadczeniaDodatkoweZmodyfikowane.Count; i++)
+            {
+                if (!swiadczeniaDodatkoweZmodyfikowane[i].wyliczaneZGodzin)
+                    sumaNominalnegoWynagrodzenia += swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
+            }
+
+            // Example: wymiar 4 with the interval 1*30 gives half the minimum wage.
+            double minimalna = pensjaMinimalna * (kierowca.danePlacowe.wymiar / 8.0) * ((kierowca.danePlacowe.coIleWyplataJednostka * kierowca.danePlacowe.coIleWyplataIlosc) / 30.0) * skalowanieChorobowe;
+            minimalna = Pomocnicze.Zaokraglij(minimalna * skalowanie);
+
+            CzyLiczycSredniookresowki(kierowca, pensjaSzczegoly);
+            if (sumaNominalnegoWynagrodzenia < minimalna) // Zasadniczo
+            {
+                bool bUmowa = CzyLiczycSredniookresowki(kierowca, pensjaSzczegoly);
+                if (!bUmowa && (sumaNominalnegoWynagrodzenia + pensjaSzczegoly.zaSrTTeraz > minimalna))
+                {
+                    return;
+                }
+                pensjaSzczegoly.drobiazgi += Pomocnicze.Zaokraglij(minimalna - sumaNominalnegoWynagrodzenia);
+                pensjaSzczegoly.drobiazgi = Pomocnicze.Zaokraglij(pensjaSzczegoly.drobiazgi);
+                this.sztuczna = true;
+            }
+        }
+
+        
+        /// <summary>
+        /// Replaces any existing settlement row. With -1, the rows booked earlier in the current
+        /// settlement period are reversed. Any other value adds one month's base pay, allowances
+        /// and hour-derived items, minus holiday pay, scaled by sickness.
+        /// </summary>
+        public void RozliczenieOkresoweNowe(int ktory)
+        {
+            for (int i = 0; i < swiadczeniaDodatkowe.Count; i++)
+            {
+                if (swiadczeniaDodatkowe[i].opis == "Rozliczenie okresowe")
+                {
+                    swiadczeniaDodatkowe.RemoveAt(i);
+                    swiadczeniaDodatkoweZmodyfikowane.RemoveAt(i);
+                    i--;
+                }
+            }
+
+            DodatkoweSwiadczenie dsW3L = new DodatkoweSwiadczenie(true);
+
+            if (ktory == -1) //poprzedzajacy rozliczeniowy
+            {
+                DateTime tuVal2 = Pomocnicze.ObliczPoczatekOkresu(pensjaSzczegoly.stop, kierowca);
+                double sumaPensjiZDanegOk = 0;
+                for (int i = 0; i < kierowca.danePlacowe.listaPlatnosci.Count; i++)
+                {
+                    if (kierowca.danePlacowe.listaPlatnosci[i].typUmowy == 0)
+                    {
+                        if (kierowca.danePlacowe.listaPlatnosci[i].start >= tuVal2)
+                        {
+                            if (kierowca.danePlacowe.listaPlatnosci[i].start < pensjaSzczegoly.start)
+                            {
+                                for (int j = 0; j < kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen.Count; j++)
+                                {
+                                    if(kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].opis == "Rozliczenie okresowe")
+                                        sumaPensjiZDanegOk += kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wysokosc;
+                                }
+                            }
+                        }
+                    }
+
+                }
+                dsW3L.czyWliczaneDoNadgodzin = false;
+                dsW3L.czyWliczaneDoUrlopu = true;
+                dsW3L.wysokosc = -Pomocnicze.Zaokraglij(sumaPensjiZDanegOk);
+                dsW3L.wysokoscOrginalna = -Pomocnicze.Zaokraglij(sumaPensjiZDanegOk);
+                dsW3L.opis = "Rozliczenie okresowe";
+            }
+            else // NASTEPNY
+            {
+                double pensjaZaCosTam = 0;
+                pensjaZaCosTam += kierowca.danePlacowe.pZasadnicza + kierowca.danePlacowe.dFunkcyjny + kierowca.danePlacowe.dStazowy;
+                for(int i = 0; i < swiadczeniaDodatkoweZmodyfikowane.Count; i++)
+                {
+                    if (swiadczeniaDodatkoweZmodyfikowane[i].wyliczaneZGodzin)
+                    {
+                        pensjaZaCosTam += swiadczeniaDodatkoweZmodyfikowane[i].wysokoscOrginalna;
+                    }
+                }
+                pensjaZaCosTam -= pensjaSzczegoly.zaUrlopy;
+                // Example: 4000 base with skalowanieChorobowe 0.75 gives a 3000 row.
+                pensjaZaCosTam *= skalowanieChorobowe;
+                dsW3L.czyWliczaneDoNadgodzin = false;
+                dsW3L.czyWliczaneDoUrlopu = true;
+                dsW3L.wysokosc = Pomocnicze.Zaokraglij(pensjaZaCosTam);
+                dsW3L.wysokoscOrginalna = Pomocnicze.Zaokraglij(pensjaZaCosTam);
+                dsW3L.opis = "Rozliczenie okresowe";
+            }
+
+            // A zero row is never added, so the payslip does not show an empty settlement line.
+            if (dsW3L.wysokosc != 0)
+            {
+                swiadczeniaDodatkowe.Add(dsW3L);
+                swiadczeniaDodatkoweZmodyfikowane.Add(dsW3L);
+            }
+        }
+
+
+        /// <summary>
+        /// Same as WyliczPodstawy, but the starting base is the driver's enabled flat-rate amounts
+        /// plus holiday pay, instead of the recorded hours.
+        /// </summary>
+        private void WyliczPodstawyNowe()
+        {
+
+            sztuczna = false;
+            ZWyrownan();
+            this.swiadczeniaDodatkowe = Pomocnicze.KontrolaListySwiadczen(this.swiadczeniaDodatkowe);
+            this.swiadczeniaDodatkoweZmodyfikowane = Pomocnicze.KontrolaListySwiadczen(this.swiadczeniaDodatkoweZmodyfikowane);
+            if (this.pensjaSzczegoly != null && this.pensjaSzczegoly.typUmowy < 1) // Umowa o prace
+            {
+                if (Midas.Properties.Settings.Default.PodwyzszajDoMin == 1)
+                {
+                    KorektaZeWzgleduNaMinimum();
+                }
+                if (this.kierowca.danePlacowe.czyPodnosimyDoUmowy)
+                {
+                    this.KorektaZeWzgleduNaUmowe(this.kierowca);
+                }
+            }
+
+            if (kierowca.danePlacowe.stawkaMinimalna != 0)
+            {
+                if (pensjaSzczegoly.typUmowy < 1)
+                {
+                    PodniesDoMinimum(kierowca.danePlacowe.stawkaMinimalna);
+                }
+            }
+
+            dodatki = Pomocnicze.Zaokraglij(pensjaSzczegoly.dodatki + pensjaSzczegoly.drobiazgi);
+
+            podstawaChorobowe = SumaRyczaltowa() + pensjaSzczegoly.zaUrlopy;
+            podstawaChorobowe = Pomocnicze.Zaokraglij(podstawaChorobowe);
+
+            podstawaEmerytalne = podstawaChorobowe;
+            podstawaRentowe = podstawaChorobowe;
+            podstawaZdrowotne = podstawaChorobowe;
+            podstawaWypadkowe = podstawaChorobowe;
+            podstawaPodatek = podstawaChorobowe;
+
+            podstawaZdrowotne += pensjaSzczegoly.zaChorobowe; podstawaZdrowotne = Pomocnicze.Zaokraglij(podstawaZdrowotne);
+            podstawaPodatek += pensjaSzczegoly.zaChorobowe + pensjaSzczegoly.zaChoroboweZUS; podstawaPodatek = Pomocnicze.Zaokraglij(podstawaPodatek);
+
+            brutto = podstawaPodatek;
+
+            for (int i = 0; i < this.swiadczeniaDodatkoweZmodyfikowane.Count; i++)
+            {
+                if (!this.swiadczeniaDodatkoweZmodyfikowane[i].wyliczaneZGodzin)
+                {
+                    dodatki += this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
+
+                    if (this.swiadczeniaDodatkoweZmodyfikowane[i].podatek)
+                    {
+                        podstawaPodatek += this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
+                    }
+
+                    if (!this.swiadczeniaDodatkoweZmodyfikowane[i].skladkiPokrywaZUS)
+                    {
+                        if (this.swiadczeniaDodatkoweZmodyfikowane[i].uChorobowePr)
+                        {
+                            this.podstawaChorobowe += this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
+                        }
+
+                        if (this.swiadczeniaDodatkoweZmodyfikowane[i].uEmerytalnePr)
+                        {
+                            this.podstawaEmerytalne += this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
+                        }
+
+                        if (this.swiadczeniaDodatkoweZmodyfikowane[i].uRentowePr)
+                        {
+                            this.podstawaRentowe += this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
+                        }
+
+                        if (this.swiadczeniaDodatkoweZmodyfikowane[i].uZdrowotnePr)
+                        {
+                            this.podstawaZdrowotne += this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
+                        }
+
+                        if (this.swiadczeniaDodatkoweZmodyfikowane[i].uWypadkowePl)
+                        {
+                            this.podstawaWypadkowe += Pomocnicze.Zaokraglij(this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc);
+                        }
+                    }
+
+                    brutto += Pomocnicze.Zaokraglij(this.swiadczeniaDodatkoweZmodyfikowane[i].wysokosc);
+                }
+            }
+
+
+            brutto = Pomocnicze.Zaokraglij(brutto);
+            Odliczenia();
+        }
+
+
+        /// <summary>
+        /// Builds a negative "Rozliczenie okresowe" entry that takes back pay already settled in
+        /// earlier employment-contract payments within the last czas months. Each month counts as
+        /// 31 days, so czas of 3 allows entries up to 62 days back. Entries starting on or after
+        /// this payment are left out.
+        /// </summary>
+        public DodatkoweSwiadczenie WyrownajZOkrRozliczeniowego(int czas)
+        {
+            DateTime start = pensjaSzczegoly.start;
+            DodatkoweSwiadczenie ds = new DodatkoweSwiadczenie(true);
+            double sumaPensji = 0;
+            for (int i = 0; i < kierowca.danePlacowe.listaPlatnosci.Count; i++)
+            {
+                if (start > kierowca.danePlacowe.listaPlatnosci[i].start)
+                {
+                    if (((start - kierowca.danePlacowe.listaPlatnosci[i].start).TotalDays <= ((czas - 1) * 31)))
+                    {
+                        if (kierowca.danePlacowe.listaPlatnosci[i].typUmowy == 0)
+                        {
+                            if ((start - kierowca.danePlacowe.listaPlatnosci[i].start).TotalDays != 0)
+                            {
+                                if (kierowca.danePlacowe.ryczalt.czyNocne)
+                                {
+                                    // With a flat night rate, the flat amount is taken off instead
+                                    // of the recorded night pay, and every item not derived from
+                                    // hours is subtracted here as well as in the loop below.
+                                    sumaPensji += kierowca.danePlacowe.listaPlatnosci[i].drobiazgi - kierowca.danePlacowe.ryczalt.nocne;
+                                    for (int j = 0; j < kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen.Count; j++)
+                                    {
+                                        if(!kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin)
+                                            sumaPensji -= kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wysokosc;
+                                    }
+                                }
+                                else
+                                {
+                                    sumaPensji += kierowca.danePlacowe.listaPlatnosci[i].drobiazgi - kierowca.danePlacowe.listaPlatnosci[i].nocne;
+                                }
+                                for (int j = 0; j < kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen.Count; j++)
+                                {
+
+                                    if (Pomocnicze.SwiadczenieStale(kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j], kierowca) && !kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin)
+                                    {
+                                        sumaPensji -= kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wysokosc;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+                ds.czyWliczaneDoNadgodzin = false;
+                ds.czyWliczaneDoUrlopu = true;
+                // The sum is negated, so a positive total from past payments becomes a deduction
+                // on this payslip.
+                ds.wysokosc = -Pomocnicze.Zaokraglij(sumaPensji);
+                ds.wysokoscOrginalna = -Pomocnicze.Zaokraglij(sumaPensji);
+                ds.opis = "Rozliczenie okresowe";
+            return ds;
+        }
     }
 }

@@ -306,6 +306,7 @@ namespace Midas
         /// <summary>
         /// Lista dodatkowych świadczeń tego kierowcy
         /// </summary>
+        public List<Premia> listaPremii = new List<Premia>();
         public List<DodatkoweSwiadczenie> listaDodatkowychSwiadczen = new List<DodatkoweSwiadczenie>();
         /// <summary>
         /// Podsumowanie czasu pracy ze szczegółami - nie ma go w bazie

@@ -120,76 +120,6 @@ namespace Midas
             else
                 return "30";
         }
-        public static double PLNToDouble(string PLN)
-        {
-            // The text must contain 'z', as PLN output does. Otherwise IndexOf gives -1 and
-            // Remove(-1) throws.
-            int i = PLN.IndexOf("z");
-            string PLNdouble = PLN.Remove(i);
-            return ObjectToDouble(PLNdouble);
-        }
-        
-        public static string Wymiar2Etat(int wymiar, bool dopelniacz)
-        {
-            
-            // wymiar is in eighths of a full-time post, so 8 is full time and 16 is two posts.
-            // dopelniacz selects the genitive form. Values not listed give a single space.
-            if (!dopelniacz)
-            {
-                switch (wymiar)
-                {
-                    case 8: return "pełny etat";
-                    case 4: return "pół etatu";
-                    case 2: return "jedna czwarta etatu";
-                    case 1: return "jedna ósma etatu";
-                    case 12: return "półtora etatu";
-                    case 16: return "dwa etaty";
-                    case 3: return "trzy ósme etatu";
-                    case 5: return "pięć ósmych etatu";
-                    case 6: return "trzy czwarte etatu";
-                    case 7: return "siedem ósmych etatu";
-                    default: return " ";
-                }
-            }
-            else
-            {
-                switch (wymiar)
-                {
-                    case 8: return "pełnego etatu";
-                    case 4: return "pół etatu";
-                    case 2: return "jednej czwartej etatu";
-                    case 1: return "jednej ósmej etatu";
-                    case 12: return "półtora etatu";
-                    case 16: return "dwóch etatów";
-                    case 3: return "trzech ósmych etatu";
-                    case 5: return "pięciu ósmych etatu";
-                    case 6: return "trzech czwartych etatu";
-                    case 7: return "siedmiu ósmych etatu";
-                    default: return " ";
-                }
-            }
-        }
-               
-        public static string NapiszLadnieTypNieobecnosci(string typ)
-        {
-            string s = "";
-            switch (typ)
-            {
-                case "urlopOkolicznosciowy":
-                    return "urlop okolicznościowy";
-                case "urlopBezplatny":
-                    return "urlop bezpłatny";
-                case "urlopWypoczynkowy":
-                    return "urlop wypoczynkowy";
-                case "urlopNaZadanie":
-                    return "urlop na żądanie";
-                case "urlopMacierzynski":
-                    return "urlop macierzyński";
-                case "urlopWychowawczy":
-                    return "urlop wychowawczy";
-            }
-            return s;
-        }
         
         /// <summary>
         /// Zwraca czas w formie: 
@@ -241,18 +171,6 @@ namespace Midas
                 default: return "brak danych";
             }
         }
-
-        public static string DzienMiesiacRok(string dataRokMiesiacDzien)
-        {
-            // Expects yyyy-MM-dd of at least 10 characters and returns dd-MM-yyyy. Empty input
-            // gives empty output.
-            if (dataRokMiesiacDzien == "")
-                return "";
-            string data = dataRokMiesiacDzien.Substring(8, 2) + "-"
-                                   + dataRokMiesiacDzien.Substring(5, 2) + "-"
-                                   + dataRokMiesiacDzien.Substring(0, 4);
-            return data;
-        }
         public static string Miesiac(int m)
         {
             switch (m)
@@ -271,79 +189,6 @@ namespace Midas
                 case 12: return "XII";
                 default: return "";
             }
-        }
-
-        public static string Miesiac(string data)
-        {
-            string mS = data.Substring(5, 2);
-            switch (mS)
-            {
-                case "01": return "I";
-                case "02": return "II";
-                case "03": return "III";
-                case "04": return "IV";
-                case "05": return "V";
-                case "06": return "VI";
-                case "07": return "VII";
-                case "08": return "VIII";
-                case "09": return "IX";
-                case "10": return "X";
-                case "11": return "XI";
-                case "12": return "XII";
-                default: return "";
-            }
-        }
-
-        public static string MiesiacZInt(int data)
-        {
-
-
-            switch (data)
-            {
-                case 1: return "I";
-                case 2: return "II";
-                case 3: return "III";
-                case 4: return "IV";
-                case 5: return "V";
-                case 6: return "VI";
-                case 7: return "VII";
-                case 8: return "VIII";
-                case 9: return "IX";
-                case 10: return "X";
-                case 11: return "XI";
-                case 12: return "XII";
-                default: return "";
-            }
-        }
-        public static TypNieobecnosci jakiTyp(string s)
-        {
-            if (s == "Chorobowe 100")
-                return TypNieobecnosci.chorobowe100;
-            if (s == "Chorobowe 80")
-                return TypNieobecnosci.chorobowe80;
-            if (s == "Chorobowe 70")
-                return TypNieobecnosci.chorobowe70;
-            if (s == "Nieobecność nieusprawiedliwiona")
-                return TypNieobecnosci.nieobecnoscNieusprawiedliwiona;
-            if (s == "Nieobecność usprawiedliwiona")
-                return TypNieobecnosci.nieobecnoscUsprawiedliwiona;
-            if (s == "Urlop bezpłatny")
-                return TypNieobecnosci.urlopBezplatny;
-            if (s == "Urlop okolicznościowy")
-                return TypNieobecnosci.urlopOkolicznosciowy;
-            if (s == "Urlop wypoczynkowy")
-                return TypNieobecnosci.urlopWypoczynkowy;
-            if (s == "Nieobecność uspr. niepłatna")
-                return TypNieobecnosci.nieobecnoscUsprBezpl;
-
-            // Matching is exact and case-sensitive. Unknown text gives brak.
-            return TypNieobecnosci.brak;
-        }
-       
-        public static bool Object2Bool(Object o)
-        {
-            // Only "1" and "True" count as true.
-            return o.ToString() == "1" || o.ToString() == bool.TrueString ? true : false;
         }
         public static string LiczbaDo1002Napis(int liczba)
         {
@@ -456,20 +301,6 @@ namespace Midas
             wynik += LiczbaDo1002Napis(liczba % 100);
             return wynik;
         }
-
-        public static string Liczba2Grosze(double liczba)
-        {
-            // Only the fractional part is kept, rounded to two places, and Remove(0, 2) drops the
-            // leading zero and separator.
-            double nowa = Zaokraglij(liczba - (int)liczba);
-
-            string wynik = nowa.ToString().Remove(0, 2);
-            if (wynik == "")
-                return "0/100";
-            else
-                wynik += "/100";
-            return wynik;
-        }
         public static string Liczba2Grosze(string liczba)
         {
             liczba = Zaokraglij(ObjectToDouble(liczba)).ToString();
@@ -490,11 +321,6 @@ namespace Midas
             // Drops the century and keeps 8 characters, so yyyy-MM-dd becomes yy-MM-dd.
             string nowa = data.Substring(2, 8);
             return nowa;
-        }
-
-        public static double ToDouble(string s)
-        {
-            return Double.Parse(s);
         }
 
         public static double MakeDouble(string s)
@@ -532,30 +358,6 @@ namespace Midas
         }
 
 
-        public static List<int> Dwojkowo(int liczba, int rozmiar)
-        {
-            List<int> lista = new List<int>();
-            // Bits go least significant first and are padded with zeros up to rozmiar. 6 with size
-            // 4 gives [0,1,1,0]. A number needing more bits than rozmiar is not cut.
-            while (liczba > 0)
-            {
-                lista.Add(liczba % 2);
-                liczba = liczba / 2;
-            }
-            while (lista.Count < rozmiar)
-                lista.Add(0);
-            return lista;
-        }
-        public static int Zadwojkoj(List<int> lista)
-        {
-            int wynik = 0;
-            for (int i = 0; i < lista.Count; i++)
-            {
-                // Inverse of Dwojkowo: index i carries weight 2^i.
-                wynik += lista[i] * (int)Math.Pow(2, i);
-            }
-            return wynik;
-        }
 
 
         public static string Minuty2Time(int minuty)
@@ -573,71 +375,11 @@ namespace Midas
             return wynik;
         }
 
-        public static string Minuty2Time(Object s)
-        {
-            string nowy = s == null ? "" : s.ToString();
-            // Empty, null and "00:00" count as zero minutes. Any other text must be a whole number
-            // of minutes, because Int32.Parse throws otherwise.
-            if (nowy == "" || nowy == null || nowy == "00:00")
-                nowy = "0";
-            return Minuty2Time(Int32.Parse(nowy));
-
-        }
-
         public static string ObjectToPLN(Object o)
         {
             if (o == null)
                 return Pomocnicze.PLN(0);
             return Pomocnicze.PLN(Pomocnicze.ObjectToDouble(o));
-        }
-
-        public static int Time2Minuty(string time)
-        {
-            int wynik = 0;
-            int przecinek = -1;
-            int mnoznik = 1;
-
-            if (time == "00:00")
-                return 0;
-            if (time == "--:--")
-                return 0;
-
-            if (time != "")
-            {
-                if (time.Contains("_"))
-                {
-                    // Underscores, as left by unfilled input masks, are read as zeros.
-                    time = time.Replace('_', '0');
-                }
-                for (int i = 0; i < time.Length; i++)
-                {
-                    if (time[i] == ':')
-                    {
-                        przecinek = i;
-                        break;
-                    }
-                }
-                //godziny
-                for (int i = przecinek - 1; i >= 0; i--)
-                {
-                    // Digits left of the colon are read right to left as hours, each worth 60
-                    // minutes times its place value. "12:30" gives 2·60 + 1·60·10 + 0 + 3·10 =
-                    // 750. With no colon, przecinek stays -1, the hours loop does not run and
-                    // every digit is read as minutes.
-                    wynik += 60 * Pomocnicze.ObjectToInt(time[i].ToString()) * mnoznik;
-                    mnoznik *= 10;
-                }
-                //minuty
-                mnoznik = 1;
-                for (int i = time.Length - 1; i > przecinek; i--)
-                {
-                    wynik += Int32.Parse(time[i].ToString()) * mnoznik;
-                    mnoznik *= 10;
-                }
-
-            }
-
-            return wynik;
         }
 
         public static int Nis2Minuty(string time, int ktore)
@@ -755,35 +497,6 @@ namespace Midas
                 default: return 6;
             }
         }
-
-        public static string PLN(double liczba)
-        {
-            string stringDouble = liczba.ToString("0.00");
-            return stringDouble + " zł";
-        }
-
-        public static string LDouble(double liczba)
-        {
-            string stringDouble = liczba.ToString("0.00");
-            // The text check catches the NaN output of a Polish culture and returns "0.00"
-            // instead.
-            if (stringDouble.Contains("nie jest liczb") || stringDouble == "" || stringDouble == null)
-                return "0.00";
-            return stringDouble;
-        }
-
-        public static double ObjectToDouble(Object o)
-        {
-            if (o == null) return 0;
-            double liczba;
-            string s = o.ToString();
-            // The dot is turned into a comma so both separators parse under a comma-decimal
-            // culture. Unparsable text and null give 0.
-            s = s.Replace('.', ',');
-            if (Double.TryParse(s, out liczba))
-                return liczba;
-            else return 0;
-        }
         public static decimal ObjectToDecimal(Object o)
         {
             if (o == null) return new decimal(0);
@@ -793,66 +506,6 @@ namespace Midas
             if (Decimal.TryParse(s, out liczba))
                 return liczba;
             else return new decimal(0);
-        }
-
-        public static DateTime ImportedObjectToDateTime(Object o)
-        {
-            // en-GB reads ambiguous dates day first, and Parse throws on text it cannot read.
-            if (o == null || o.ToString() == "") return DateTime.MinValue;
-            var cInfo = new CultureInfo("en-GB", true);
-            cInfo.DateTimeFormat.FullDateTimePattern =
-                                    "yyyy-MM-dd hh:mm:ss";
-            DateTime czas = DateTime.Parse(o.ToString(), cInfo);
-            return czas;
-        }
-        public static DateTime ImportedObjectToDateTime2(Object o)
-        {
-            if (o == null || o.ToString() == "") return DateTime.MinValue;
-            var cInfo = new CultureInfo("en-GB", true);
-            cInfo.DateTimeFormat.FullDateTimePattern =
-                                    "yyyy-MM-dd hh:mm:ss";
-            string rok = "", miesiac = "", dzien = "";
-            string nowa;
-            string s = o.ToString();
-            // A single leading space is removed so the dash positions line up.
-            if (s[0] == ' ')
-            {
-                s = s.Substring(1);
-            }
-
-            int max1 = s.IndexOf('-');
-            int max2 = s.IndexOf('-', max1 + 1);
-
-            // The positions of the first two dashes tell the layout apart: 2 and 5 mean
-            // dd-MM-yyyy, 4 and 7 mean yyyy-MM-dd. Both are rebuilt as yyyy-MM-dd before parsing.
-            // Any other text falls back to a general parse, or to MinValue if the current culture
-            // cannot parse it.
-            if ((max1 == 2 && max2 == 5) || (max1 == 4 && max2 == 7))
-            {
-                if (max1 == 2)
-                {
-                    dzien = s.Substring(0, 2);
-                    miesiac = s.Substring(3, 2);
-                    rok = s.Substring(6);
-                }
-                else
-                {
-                    dzien = s.Substring(8, 2);
-                    miesiac = s.Substring(5, 2);
-                    rok = s.Substring(0, 4);
-                }
-
-                nowa = rok + "-" + miesiac + "-" + dzien;
-                return DateTime.Parse(nowa, cInfo);
-            }
-
-            if (Pomocnicze.ObjectToDateTime(o) != DateTime.MinValue)
-            {
-                DateTime czas = DateTime.Parse(o.ToString(), cInfo);
-                return czas;
-            }
-            else
-                return DateTime.MinValue;
         }
         public static DateTime ObjectToDateTime(Object o)
         {
@@ -946,32 +599,6 @@ namespace Midas
                 return "0";
         }
 
-        public static double przytnijDoubleNaDouble(double liczba)
-        {
-            string stringDouble = liczba.ToString("0.00");
-            return double.Parse(stringDouble);
-        }
-
-        public static List<Kierowca> SortujListeKierowcow(List<Kierowca> lista)
-        {
-            // Sorts in place; the returned list is the same instance that was passed in.
-            lista.Sort(CompareDrivers);
-            return lista;
-        }
-        public static List<Platnosci> SortujListePlatnosci(List<Platnosci> lista, bool poZaksiegowaniu)
-        {
-            if (poZaksiegowaniu)
-                lista.Sort(ComparePlatnosciData);
-            else lista.Sort(ComparePlatnosciOd);
-            return lista;
-        }
-
-        public static List<PlatnosciMikro> SortujListePlatnosciMikro(List<PlatnosciMikro> lista)
-        {
-            lista.Sort(ComparePlatnosciMikro);
-            return lista;
-        }
-
 
         private static int CompareDrivers(Kierowca x, Kierowca y)
         {
@@ -1005,12 +632,6 @@ namespace Midas
         {
             return x.data.ToShortDateString().CompareTo(y.data.ToShortDateString());
 
-        }
-
-        public static List<Nieobecnosc> SortujNieobecnosci(List<Nieobecnosc> lista)
-        {
-            lista.Sort(CompareNieobecnosci);
-            return lista;
         }
 
 
@@ -1048,58 +669,6 @@ namespace Midas
             else if (okres == "3 miesiące")
                 return data.AddMonths(3).ToString("yyyy-MM-dd");
             return data.ToString("yyyy-MM-dd");
-        }
-
-        public static string zPESELnaUR(string pesel)
-        {
-            pesel = kodbezkreski(pesel);
-            if (pesel == null)
-                return "";
-            if (pesel.Length < 6)
-                return "";
-            string rokS = pesel.Substring(0, 2);
-            string miesS = pesel.Substring(2, 2);
-            string dzienS = pesel.Substring(4, 2);
-
-            int rok = Pomocnicze.ObjectToInt(rokS);
-            int miesiac = Pomocnicze.ObjectToInt(miesS);
-            int dzien = Pomocnicze.ObjectToInt(dzienS);
-            if (dzien > 31)
-                return "";
-
-            // The month field carries the century. 1-12 means the 1900s, 21-32 the 2000s, 41-42
-            // the 2100s, 61-62 the 2200s, and any other value is taken as the 1800s by subtracting
-            // 80. Only the 1900s branch keeps the month as two-digit text; the others write it
-            // unpadded, so month field 25 gives month "5".
-            if (miesiac <= 12)
-            {
-                rok += 1900;
-                return rok + "-" + miesS + "-" + dzienS;
-            }
-            if (miesiac >= 21 && miesiac <= 32)
-            {
-                miesiac -= 20;
-                rok += 2000;
-                return rok + "-" + miesiac + "-" + dzienS;
-            }
-            if (miesiac >= 41 && miesiac <= 42)
-            {
-                miesiac -= 40;
-                rok += 2100;
-                return rok + "-" + miesiac + "-" + dzienS;
-            }
-            if (miesiac >= 61 && miesiac <= 62)
-            {
-                miesiac -= 60;
-                rok += 2200;
-                return rok + "-" + miesiac + "-" + dzienS;
-            }
-            else
-            {
-                miesiac -= 80;
-                rok += 1800;
-                return rok + "-" + miesiac + "-" + dzienS;
-            }
         }
         public static string zPESELnaplec(string pesel)
         {

@@ -85,63 +85,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Przypisanie wojewodztwa na podstawie kodu pocztowego
-        /// </summary>
-        /// <param name="kod"></param>
-        /// <returns>Wojewodztwo</returns>
-        public static string ZKoduPocztowegoNaWojewodztwo(string kod)
-        {
-            if (kod == "")
-                return "";
-            // Only the "NN-NNN" shape is accepted: digits at positions 0-1 and 3-5. The character
-            // at position 2 is not checked, and non-digits there make Int32.Parse throw.
-            if (kod.Length != 6)
-                return "";
-            int pierwsze = Int32.Parse(kod.Substring(0, 2));
-            int drugie = Int32.Parse(kod.Substring(3, 3));
-
-            #region wszystkie kody pocztowe
-            // Rules are checked top to bottom and the first match wins, so narrow prefix-and-range
-            // rules must stay above the broad prefix rules. Example: 89-620 hits pomorskie here
-            // before the 86-89 kujawsko-pomorskie rule.
-            if (pierwsze == 08 && drugie <= 550 && drugie >= 500) { return "lubelskie"; }
-            if (pierwsze == 26 && drugie >= 300 && drugie <= 341) { return "łódzkie"; }
-            if (pierwsze == 38 && drugie <= 350 && drugie >= 300 && drugie >= 245 && drugie <= 247) { return "małopolskie"; }
-            if (pierwsze == 80 && drugie == 297) { return "pomorskie"; }
-            if (pierwsze == 89 && drugie <= 652 && drugie >= 600) { return "pomorskie"; }
-            if (pierwsze == 34 && drugie <= 382 && drugie >= 300) { return "śląskie"; }
-            if (pierwsze == 47 && drugie <= 480 && drugie >= 420 && drugie == 285) { return "śląskie"; }
-            if (pierwsze == 27 && drugie <= 230 && drugie >= 200) { return "świętokrzyskie"; }
-            if (pierwsze == 82 && drugie <= 340 && drugie >= 316) { return "warmińsko-mazurskie"; }
-            if (pierwsze == 77 && drugie <= 430 && drugie >= 400) { return "wielkopolskie"; }
-            if (pierwsze == 89 && drugie <= 350 && drugie >= 300) { return "wielkopolskie"; }
-            if (pierwsze >= 62 && pierwsze <= 64) { return "wielkopolskie"; }
-            if (pierwsze >= 72 && pierwsze <= 74) { return "zachodniopomorskie"; }
-            if (pierwsze == 76 || pierwsze == 78) { return "zachodniopomorskie"; }
-            if (pierwsze >= 55 && pierwsze <= 59 || pierwsze == 67) { return "dolnośląskie"; }
-            if (pierwsze >= 86 && pierwsze <= 89) { return "kujawsko-pomorskie"; }
-            if (pierwsze >= 21 && pierwsze <= 24) { return "lubelskie"; }
-            if (pierwsze >= 46 && pierwsze <= 49) { return "opolskie"; }
-            if (pierwsze >= 36 && pierwsze <= 39) { return "podkarpackie"; }
-            if (pierwsze >= 16 && pierwsze <= 19) { return "podlaskie"; }
-            if (pierwsze >= 76 && pierwsze <= 77) { return "pomorskie"; }
-            if (pierwsze >= 82 && pierwsze <= 84) { return "pomorskie"; }
-            if (pierwsze == 19) { return "warmińsko-mazurskie"; }
-            if (pierwsze >= 28 && pierwsze <= 29) { return "świętokrzyskie"; }
-            if (pierwsze >= 11 && pierwsze <= 14) { return "warmińsko-mazurskie"; }
-            if (pierwsze >= 5 && pierwsze <= 9) { return "mazowieckie"; }
-            if (pierwsze >= 26 && pierwsze <= 27) { return "mazowieckie"; }
-            if (pierwsze == 96) { return "mazowieckie"; }
-            if (pierwsze == 26) { return "świętokrzyskie"; }
-            if (pierwsze >= 41 && pierwsze <= 44) { return "śląskie"; }
-            if (pierwsze >= 32 && pierwsze <= 34) { return "małopolskie"; }
-            if (pierwsze >= 95 && pierwsze <= 99) { return "łódzkie"; }
-            #endregion
-            // Empty when no rule matches the code.
-            return "";
-        }
-
-        /// <summary>
         /// Przypisanie miasta na podstawie kodu pocztowego
         /// </summary>
         /// <param name="code"></param>
@@ -591,28 +534,6 @@ namespace Midas
             if (urlopDoZarobienia - (int)urlopDoZarobienia > 0)
                 return (int)urlopDoZarobienia + 1;
             return (int)urlopDoZarobienia;
-        }
-
-        /// <summary>
-        /// Ilosc dni roboczych w roku dla kierowcy
-        /// </summary>
-        /// <param name="rok"></param>
-        /// <param name="k"></param>
-        /// <returns></returns>
-        public static int DniRoboczeWRoku(int rok, Kierowca k)
-        {
-            DateTime poczatek = DateTime.Parse(rok.ToString() + "-01-01");
-            DateTime koniec = poczatek.AddYears(1);
-            DateTime dzien = poczatek;
-            int ilosc = 0;
-            while (dzien < koniec)
-            {
-                // Holidays, the driver's default day off and Sundays are left out.
-                if (!CzyDzienJestSwiateczny(dzien) && DayOfWeek2Int(dzien.DayOfWeek) != k.danePlacowe.domyslnyDzienWolny && dzien.DayOfWeek != DayOfWeek.Sunday)
-                    ilosc++;
-                dzien = dzien.AddDays(1);
-            }
-            return ilosc;
         }
 
         /// <summary>

@@ -503,44 +503,6 @@ namespace Midas
                 Properties.Settings.Default.Save();
             }
         }
-        public static void WstawFirmeDoNowejBazy(string connectionString, Firma firma)
-        {
-            SqlCeConnection connection = new SqlCeConnection(connectionString);
-            connection.Open();
-            SqlCeCommand command = new SqlCeCommand();
-            command.Connection = connection;
-            command.CommandText = "insert into Firmy(Nazwa, NIP, REGON) VALUES(@nazwa, @nip, @regon)";
-            // Null company fields are stored as empty strings, not as DB nulls.
-            command.Parameters.AddWithValue("@nazwa", firma.nazwa ?? "");
-            command.Parameters.AddWithValue("@nip", firma.nIP ?? "");
-            command.Parameters.AddWithValue("@regon", firma.rEGON ?? "");
-            command.ExecuteNonQuery();
-            connection.Close();
-        }
-        public static void KontrolaIstnieniaBazaDanych(string connectionString, int aktywnaBazaDanych, string applicationName)
-        {
-            if (!File.Exists(connectionString.Replace("Data Source=", "")))
-                SkopiujPlikDataBase(aktywnaBazaDanych, applicationName, connectionString, 0);
-        }
-        public static void CzyBazaUpToDate(string connectionString)
-        {
-            // A result of 1 triggers another attempt, up to three in total. The application closes
-            // only if all three return 1. Any other result is accepted.
-            int ret = DBUpdater.UpdateDB(connectionString);
-            if (ret == 1)
-            {
-                ret = DBUpdater.UpdateDB(connectionString);
-                if (ret == 1)
-                {
-                    ret = DBUpdater.UpdateDB(connectionString);
-                    if (ret == 1)
-                    {
-                        MessageBox.Show("Nastąpił problem z aktualizacją bazy danych, aplikacja zostanie zamknięta");
-                        App.Current.Shutdown();
-                    }
-                }
-            }
-        }
         /// <summary>
         /// The order matters: the file must exist before its schema is updated, and the schema must
         /// be current before the Firmy row is inserted.
@@ -684,45 +646,6 @@ namespace Midas
             // o must not be null. Its ToString text has to match an enum member name exactly.
             return String2TypNieobecnosci(o.ToString());
         }
-        public static TypNieobecnosci String2TypNieobecnosci(string s)
-        {
-            switch (s)
-            {
-                case "brak":
-                    return TypNieobecnosci.brak;
-                case "chorobowe100":
-                    return TypNieobecnosci.chorobowe100;
-                case "chorobowe70":
-                    return TypNieobecnosci.chorobowe70;
-                case "chorobowe80":
-                    return TypNieobecnosci.chorobowe80;
-                case "nieobecnoscNieusprawiedliwiona":
-                    return TypNieobecnosci.nieobecnoscNieusprawiedliwiona;
-                case "nieobecnoscUsprawiedliwiona":
-                    return TypNieobecnosci.nieobecnoscUsprawiedliwiona;
-                case "urlopBezplatny":
-                    return TypNieobecnosci.urlopBezplatny;
-                case "urlopNaZadanie":
-                    return TypNieobecnosci.urlopNaZadanie;
-                case "urlopOkolicznosciowy":
-                    return TypNieobecnosci.urlopOkolicznosciowy;
-                case "urlopWypoczynkowy":
-                    return TypNieobecnosci.urlopWypoczynkowy;
-                case "urlopWychowawczy":
-                    return TypNieobecnosci.urlopWychowawczy;
-                case "urlopMacierzynski":
-                    return TypNieobecnosci.urlopMacierzynski;
-                case "urlopOjcowski":
-                    return TypNieobecnosci.urlopOjcowski;
-                case "opiekaNadDzieckiem":
-                    return TypNieobecnosci.opiekaNadDzieckiem;
-                case "brakDanych":
-                    return TypNieobecnosci.brakDanych;
-                // Any unmatched text, including types that have no case here, becomes brak.
-                default:
-                    return TypNieobecnosci.brak;
-            }
-        }
         public static List<DodatkoweSwiadczenie> KontrolaListySwiadczen(List<DodatkoweSwiadczenie> lista)
         {
             List<DodatkoweSwiadczenie> u = new List<DodatkoweSwiadczenie>();
@@ -805,48 +728,6 @@ namespace Midas
                     return true;
             }
             return false;
-        }
-        /// <summary>
-        /// Estimates net pay. Employee social contributions are taken off first, then health
-        /// contribution on the remainder (9%, of which 7.75% is deductible from tax), then advance
-        /// tax less relief. Rates and costs come from settings.
-        /// </summary>
-        public static double NettoFromBrutto(double brutto, Kierowca k)
-        {
-            double podatek = 0, kosztyUzyskania = Properties.Settings.Default.KosztUzyskania, podstawa = 0, ulga=0;
-            if (k.danePlacowe.czyPrzyslugujeUlga) ulga = Properties.Settings.Default.UlgaPodatkowa;
-            if (k.danePlacowe.czyPodwyzszoneKosztyUzyskania) kosztyUzyskania *= 1 + Properties.Settings.Default.ZwiekszenieKosztuUzyskania;
-            double podatekProcent = Properties.Settings.Default.ZalDoPodatkuPracownik / 100;
-            double s1 = Properties.Settings.Default.UChorobowePracownik * 0.01;
-            double s2 = Properties.Settings.Default.UEmerytalnePracownik * 0.01;
-            double s3 = Properties.Settings.Default.URentowePracownik * 0.01;
-            s1 = double.Parse(LDouble(s1 * brutto));
-            s2 = double.Parse(LDouble(s2 * brutto));
-            s3 = double.Parse(LDouble(s3 * brutto));
-            double brutto2 = brutto - (s1 + s2 + s3);
-            brutto2 = Zaokraglij(brutto2);
-            double skladkaZdrowotna = Zaokraglij(brutto2 * 0.09);
-            double skladkaZdrowotnaOdliczalna = Zaokraglij(brutto2 * 0.0775);
-            // The tax base is rounded half up to a whole unit. Example: 1234.56 becomes 1235, and
-            // deductible costs are then taken off, stopping at zero.
-            if (brutto2 - (int)(brutto2) >= 0.5) podstawa = (int)(brutto2) + 1; else podstawa = (int)(brutto2);
-            podstawa -= kosztyUzyskania;
-            if (podstawa < 0) podstawa = 0;
-            podatek = Zaokraglij(podatekProcent * podstawa)-ulga;
-            if (podatek < 0) podatek = 0;
-            // The health contribution may not exceed the tax. Example: a tax of 50 against a
-            // deductible part of 77.5 sets both to 50, and nothing further is withheld as tax.
-            if (podatek < skladkaZdrowotnaOdliczalna)
-            {
-                skladkaZdrowotnaOdliczalna = podatek;
-                skladkaZdrowotna = podatek;
-            }
-            else if (podatek < skladkaZdrowotna) skladkaZdrowotna = podatek;
-            double doodliczenia = podatek - skladkaZdrowotnaOdliczalna;
-            // The tax still due is rounded half up to a whole unit before it is withheld.
-            if (doodliczenia - (int)(doodliczenia) >= 0.5) doodliczenia = (int)(doodliczenia) + 1; else doodliczenia = (int)(doodliczenia);
-            double netto = brutto2 - skladkaZdrowotna - doodliczenia;
-            return netto;
         }
         public static double JakiProcent(double calosc, double czesc)
         {

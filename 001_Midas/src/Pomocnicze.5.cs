@@ -372,32 +372,6 @@ namespace Midas
         {
             return TypDnia.zasilekWypadkowy;
         }
-        public static DateTime DataSwiadczenia(string tekst, int ktora)
-        {
-            int zliczam = 1;
-            for (int i = 0; i < tekst.Length; i++)
-            {
-                for (int j = i + 4; j < tekst.Length; j++)
-                {
-                    string testedVal = tekst.Substring(i, j - i + 1);
-                    if (j == tekst.Length - 1 || tekst[j + 1] == ' ')
-                    {
-                        DateTime tmpDate = ImportedObjectToDateTime2(testedVal);
-                        if (tmpDate > DateTime.MinValue)
-                        {
-                            if (ktora == zliczam) return tmpDate;
-                            else
-                            {
-                                zliczam++;
-                                i = j;
-                                break;
-                            }
-                        }
-                    }
-                }
-            }
-            return DateTime.MinValue;
-        }
         public static string KodPrzerwy(PrzedzialyChorobowe pc)
         {
             string kod = "";
@@ -415,16 +389,6 @@ namespace Midas
                     break;
             }
             return kod;
-        }
-        public static string TypPrzedzialuChorobowego(TypNieobecnosci nieobecnosc, List<KodZUS> kodyZus)
-        {
-            string result = "";
-            if (nieobecnosc == TypNieobecnosci.chorobowe80 || nieobecnosc == TypNieobecnosci.chorobowe70 || nieobecnosc == TypNieobecnosci.chorobowe100) nieobecnosc = TypNieobecnosci.chorobowe80;
-            for (int i = 0; i < kodyZus.Count; i++)
-            {
-                if (kodyZus[i].typNieobecnosci == nieobecnosc) result = kodyZus[i].kod.ToString();
-            }
-            return result;
         }
         public static string ZwrocNrZamiastPeselDowod(string co)
         {

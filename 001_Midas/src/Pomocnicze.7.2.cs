@@ -40,83 +40,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Applies the same rule from start to kiedy with both ends included. A start later than
-        /// kiedy gives 0.
-        /// </summary>
-        public static int DniRoboczeWRokuOdDo(DateTime start, DateTime kiedy, Kierowca k)
-        {
-            DateTime c = start;
-            // The day after kiedy is the exclusive bound, so kiedy itself is counted.
-            DateTime stop = kiedy.AddDays(1);
-            int result = 0;
-            for (; c < stop; c = c.AddDays(1))
-            {
-                if (CzyDzienJestSwiateczny(c) == false)
-                {
-                    if (DayOfWeek2Int(c.DayOfWeek) != k.danePlacowe.domyslnyDzienWolny && c.DayOfWeek != DayOfWeek.Sunday) result++;
-                }
-            }
-            return result;
-        }
-
-        /// <summary>
-        /// Applies the same rule from 1 January of kiedy's year through kiedy, inclusive.
-        /// </summary>
-        public static int DniRoboczeWRokuDo(DateTime kiedy, Kierowca k)
-        {
-            DateTime c = DateTime.Parse(kiedy.Year + "-01-01");
-            DateTime stop = kiedy.AddDays(1);
-            int result = 0;
-            for (; c < stop; c = c.AddDays(1))
-            {
-                if (CzyDzienJestSwiateczny(c) == false)
-                {
-                    if (DayOfWeek2Int(c.DayOfWeek) != k.danePlacowe.domyslnyDzienWolny && c.DayOfWeek != DayOfWeek.Sunday) result++;
-                }
-            }
-            return result;
-        }
-
-        /// <summary>
-        /// Returns the Monday after Easter Sunday, not Easter Sunday. For 2024: h = 4, l = 5 and m
-        /// = 0, so n = 30 and the month term is 123 / 31 = 3. That gives 31 March, and the method
-        /// returns 1 April.
-        /// </summary>
-        public static DateTime ObliczWielkanoc(int rok)
-        {
-            int a = rok % 19;
-            int b = rok / 100;
-            int c = rok % 100;
-            int d = b / 4;
-            int e = b % 4;
-            int f = (b + 8) / 25;
-            int g = (b - f + 1) / 3;
-            int h = (19 * a + b - d - g + 15) % 30;
-            int i = c / 4;
-            int k = c % 4;
-            int l = (32 + 2 * e + 2 * i - h - k) % 7;
-            int m = (a + 11 * h + 22 * l) / 451;
-            int n = (h + l - 7 * m + 114) % 31;
-            int dzien = n + 1;
-            int miesiac = (h + l - 7 * m + 114) / 31;
-            DateTime Wielkanoc = new DateTime(rok, miesiac, dzien);
-            // CzyDzienJestSwiateczny relies on this extra day. Monday + 59 lands on the Thursday
-            // 60 days after Easter Sunday, which is 30 May for 2024.
-            return Wielkanoc.AddDays(1);
-        }
-
-        public static bool CzyDzienJestSwiateczny(DateTime dzien)
-        {
-            DateTime wielkanoc = ObliczWielkanoc(dzien.Year);
-            // Comparisons use dzien.Date, so any time of day on the input is ignored. Easter
-            // Sunday is not listed because it always falls on a Sunday, and the day counters above
-            // exclude Sundays separately.
-            if (dzien.Date == wielkanoc || dzien.Date == wielkanoc.Date.AddDays(59) || (dzien.Date.Day == 1 && dzien.Date.Month == 1) || (dzien.Date.Day == 6 && dzien.Date.Month == 1) || (dzien.Date.Day == 1 && dzien.Date.Month == 5) || (dzien.Date.Day == 3 && dzien.Date.Month == 5) || (dzien.Date.Day == 15 && dzien.Date.Month == 8) || (dzien.Date.Day == 1 && dzien.Date.Month == 11) || (dzien.Date.Day == 11 && dzien.Date.Month == 11) || (dzien.Date.Day == 25 && dzien.Date.Month == 12) || (dzien.Date.Day == 26 && dzien.Date.Month == 12))
-                return true;
-            return false;
-        }
-
-        /// <summary>
         /// The steps must run in this order: contributions, then the rounded income base, then the
         /// health amounts from that base, then the tax advance. The health deduction is capped by
         /// the tax only at the end.
@@ -332,23 +255,6 @@ namespace Midas
             }
         }
 
-        public static void PrzygotujBazeDanych(int aktywnaBazaDanych, string applicationName, bool isDemo, Firma firma)
-        {
-            #region zmiana bazy danych na sqlCe
-            // The file must exist before it is updated, and the company row goes in only after the
-            // update has run.
-            string srcPath = WczytajConnectionString(aktywnaBazaDanych, applicationName, isDemo);
-            KontrolaIstnieniaBazaDanych(srcPath, aktywnaBazaDanych, applicationName);
-            CzyBazaUpToDate(srcPath);
-            WstawFirmeDoNowejBazy(srcPath, firma);
-            #endregion
-        }
-
-        public static Midas.TypNieobecnosci Object2TypNieobecnosci(object o)
-        {
-            return String2TypNieobecnosci(o.ToString());
-        }
-
         /// <summary>
         /// Unknown text falls back to brak, the same as "brak" itself. Matching is case-sensitive.
         /// </summary>
@@ -375,13 +281,6 @@ namespace Midas
             }
         }
 
-        public static double JakiProcent(double calosc, double czesc)
-        {
-            // A zero whole returns 0 instead of dividing by zero. For example, 50 of 200 gives 25.
-            if (calosc == 0) return 0;
-            return (czesc) / (calosc) * 100;
-        }
-
         public static string PoprawkaTextBoxa(object o)
         {
             TextBox tx = o as TextBox;
@@ -396,19 +295,6 @@ namespace Midas
                 return "0,00";
         }
 
-        /// <summary>
-        /// Algebraically the result is minuty / 60 for any non-zero jednostka; for example, 90
-        /// minutes gives 1.5 before Zaokraglij. A jednostka of 0 gives NaN.
-        /// </summary>
-        public static double ZaokraglijCzas(double minuty, double jednostka)
-        {
-            double czas = minuty;
-            czas = minuty / jednostka;
-            czas *= (jednostka / 60);
-            if (jednostka == 60) czas = minuty / jednostka;
-            return Zaokraglij(czas);
-        }
-
         public static string ObliczPLNH(string s1, string s2, string s3, string s4)
         {
             double d1 = double.Parse(LDouble(s1));
@@ -419,41 +305,12 @@ namespace Midas
             return LDouble(d1);
         }
 
-        public static string PodajZlotowkiLubGrosze(double liczba, bool grosze)
-        {
-            // The "0.00" format follows the current culture, so both separators are searched. For
-            // 12.5 this returns "12" for the whole part and "50" for grosze.
-            string stringL = liczba.ToString("0.00");
-            int i = stringL.IndexOf(".");
-            if (i == -1)
-                i = stringL.IndexOf(",");
-            if (i >= 0)
-            {
-                if (grosze)
-                    return stringL.Substring(i + 1, 2);
-                else
-                    return stringL.Substring(0, i);
-            }
-            return "0";
-        }
-
         public static double przytnijDoubleNaDouble(double liczba)
         {
             // The format rounds to two decimals, and the parse uses the same culture, so 3.14159
             // becomes 3.14.
             string stringL = liczba.ToString("0.00");
             return double.Parse(stringL);
-        }
-
-        public static string czyRyczalt(bool czy)
-        {
-            if (czy) return "Ryczałt";
-            return "Godzinowo";
-        }
-
-        public static int KodSwiadczenia(Midas.DodatkoweSwiadczenie ds)
-        {
-            return ds.idKodSwiadczenia;
         }
 
         /// <summary>
@@ -495,26 +352,6 @@ namespace Midas
             return DateTime.MinValue;
         }
 
-        public static string KodPrzerwy(Midas.PrzedzialyChorobowe pc)
-        {
-            // Day types 0 and 1 map to fixed codes. Any other type is returned as its own number
-            // in text.
-            string s = "";
-            switch (pc.typDnia)
-            {
-                case 0:
-                    if (pc.CzyFP) s = "331"; else s = "313";
-                    break;
-                case 1:
-                    s = "311";
-                    break;
-                default:
-                    s = pc.typDnia.ToString();
-                    break;
-            }
-            return s;
-        }
-
         public static string TypPrzedzialuChorobowego(TypNieobecnosci nieobecnosc, List<Midas.KodZUS> kodyZus)
         {
             string s = "";
@@ -532,34 +369,6 @@ namespace Midas
             return s;
         }
 
-        public static List<Midas.DodatkoweSwiadczenie> KontrolaListySwiadczen(List<Midas.DodatkoweSwiadczenie> lista)
-        {
-            List<Midas.DodatkoweSwiadczenie> lista2 = new List<Midas.DodatkoweSwiadczenie>();
-            List<string> lista3 = new List<string>();
-            for (int j = 0; j < lista.Count; j++)
-            {
-                // Two entries are duplicates when both opis and wysokosc match. The first is kept
-                // and copied and later ones are dropped, so the original order is preserved.
-                string tmp = lista[j].opis + ":" + lista[j].wysokosc.ToString();
-                if (lista3.Contains(tmp) == false)
-                {
-                    lista3.Add(tmp);
-                    lista2.Add(Pomocnicze.KopiujSwiadczenieDodatkowe(lista[j]));
-                }
-            }
-            return lista2;
-        }
-
-        public static List<string> ListaNazwSwiadczen(List<Midas.DodatkoweSwiadczenie> lista)
-        {
-            List<string> wynik = new List<string>();
-            for (int i = 0; i < lista.Count; i++)
-            {
-                wynik.Add(lista[i].opis);
-            }
-            return wynik;
-        }
-
         /// <summary>
         /// Agreements with typUmowy above zero are always allowed. A dataZwolnienia of
         /// DateTime.MinValue means the driver has not been dismissed.
@@ -571,38 +380,6 @@ namespace Midas
                 if (k.umowa.dataZwolnienia == DateTime.MinValue || ps.start < k.umowa.dataZwolnienia) //kierowca pracuje lub data rozliczeniowa została przed datą zwolnienia
                     return true;
             return false;
-        }
-
-        /// <summary>
-        /// Splits on single spaces, so double spaces leave empty words. Words longer than dlugosc
-        /// are cut to dlugosc - 1 characters plus a dot: "Wynagrodzenie zasadnicze" with 6 gives
-        /// "Wynag. zasad. ". The result always ends with a trailing space. dlugosc must be at least
-        /// 1 whenever any word is longer than it.
-        /// </summary>
-        public static string SkrocString(string s, int dlugosc)
-        {
-            List<string> lista = new List<string>();
-            string l = s;
-            string s2 = "", result="";
-            while (l.IndexOf(' ') != -1)
-            {
-                s2 = l.Substring(0, l.IndexOf(' '));
-
-                l = l.Substring(l.IndexOf(' ') + 1);
-
-                lista.Add(s2);
-            }
-            lista.Add(l);
-            for (int i = 0; i < lista.Count; i++)
-            {
-                if (lista[i].Length > dlugosc)
-                {
-                    lista[i] = lista[i].Substring(0, dlugosc - 1);
-                    lista[i] += ".";
-                }
-                result += lista[i] + " ";
-            }
-            return result;
         }
 
         /// <summary>
@@ -636,20 +413,6 @@ namespace Midas
                 if (ilosc == 0) break;
             }
             return l;
-        }
-
-        public static bool SwiadczenieStale(DodatkoweSwiadczenie ds, Kierowca k)
-        {
-            for (int i = 0; i < k.danePlacowe.dodatkoweSwiadczenia.Count; i++)
-            {
-                // A benefit counts as fixed when the driver's list has one with the same opis,
-                // wysokoscOrginalna and czyWliczaneDoUrlopu. The current wysokosc is not compared.
-                if (k.danePlacowe.dodatkoweSwiadczenia[i].opis == ds.opis && k.danePlacowe.dodatkoweSwiadczenia[i].wysokoscOrginalna == ds.wysokoscOrginalna && k.danePlacowe.dodatkoweSwiadczenia[i].czyWliczaneDoUrlopu == ds.czyWliczaneDoUrlopu)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         /// <summary>

@@ -41,30 +41,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Kopiuje liste swiadczen dodatkowych
-        /// </summary>
-        public static List<DodatkoweSwiadczenie> KopiujListeSwiadczenDodatkowych(List<DodatkoweSwiadczenie> lista)
-        {
-            List<DodatkoweSwiadczenie> nowa = new List<DodatkoweSwiadczenie>();
-            for (int p = 0; p < lista.Count; p++)
-            {
-                nowa.Add(lista[p].KopiujSwiadczenieDodatkowe());
-            }
-            return nowa;
-        }
-
-        /// <summary>
-        /// Kopiuje liste Nieobecnosci
-        /// </summary>
-        public static List<Nieobecnosc> KopiujListeNieobecnosci(List<Nieobecnosc> lista)
-        {
-            List<Nieobecnosc> n = new List<Nieobecnosc>();
-            for (int k = 0; k < lista.Count; k++)
-                n.Add(lista[k].Kopiuj());
-            return n;
-        }
-
-        /// <summary>
         /// Tworzy liste nieobecnosci na podstawie listy dob
         /// </summary>
         public static List<Nieobecnosc> NaniesNieobecnosciZListyDni(List<Doba> listaDob)
@@ -726,35 +702,6 @@ namespace Midas
         }
 
         /// <summary>
-        /// Funkcja generuje wartosc str dla identyfikatora umowy zlecenia
-        /// </summary>
-        public static string DlugiIdZlecenia(int idd, DateTime dataZawarcia, int typ)
-        {
-            string id = idd.ToString();
-            // Pads to 6 digits. Example: 42, typ 1 gives "Umowa Zlecenie nr UZ" + yyMM + "000042".
-            // Numbers of 6 or more digits are left as they are.
-            switch (id.Length)
-            {
-                case 5: id = id.Insert(0, "0");
-                    break;
-                case 4: id = id.Insert(0, "00");
-                    break;
-                case 3: id = id.Insert(0, "000");
-                    break;
-                case 2: id = id.Insert(0, "0000");
-                    break;
-                case 1: id = id.Insert(0, "00000");
-                    break;
-            }
-            string result;
-            if (typ == 1)
-                result = "Umowa Zlecenie nr UZ" + dataZawarcia.ToString("yy") + dataZawarcia.ToString("MM") + id;
-            else
-                result = "Umowa o Dzieło nr UD" + dataZawarcia.ToString("yy") + dataZawarcia.ToString("MM") + id;
-            return result;
-        }
-
-        /// <summary>
         /// Funkcja generuje string ktory mozna wyswietlic dla elementu czytelnego dla czlowieka, wzgledem
         /// okresu rozliczeniowego dla kierowcy.
         /// </summary>
@@ -793,26 +740,6 @@ namespace Midas
                 }
             }
             return okres;
-        }
-
-        /// <summary>
-        /// Sprawdzenie, czy dla podanej platnosci jest na ten sam okres wyplata na liscie wyplat
-        /// </summary>
-        public static int CzyJestPlatnoscNaTenOkres(Platnosci platnosc, Kierowca kierowca)
-        {
-            for (int i = 0; i < kierowca.danePlacowe.listaPlatnosci.Count; i++)
-            {
-                Platnosci p = kierowca.danePlacowe.listaPlatnosci[i];
-                // Matches when either end of platnosc falls inside an existing payment. Only
-                // payments with typUmowy 0 count, and the first one's id is returned, or -1 if
-                // none.
-                if (platnosc.start >= p.start && platnosc.start <= p.stop || platnosc.stop >= p.start && platnosc.stop <= p.stop)
-                {
-                    if (p.typUmowy == 0)
-                        return p.id;
-                }
-            }
-            return -1;
         }
 
         
@@ -922,51 +849,6 @@ namespace Midas
                 // Weekly: 2 weeks from a start end 13 days later.
                 return start.AddDays(7 * kierowca.danePlacowe.okresRozliczeniowyIlosc).AddDays(-1);
             }
-        }
-
-        /// <summary>
-        /// Oblicz poczatek okresu dla wybranej daty 'stop. Wykorzystywana dla grafu rozliczen.
-        /// </summary>
-        public static DateTime ObliczPoczatekOkresu(DateTime stop, Kierowca kierowca)
-        {
-            DateTime start;
-            if (kierowca.danePlacowe.okresRozliczeniowyJednostka == 30)
-            {
-                DateTime dt = stop.AddMonths(-kierowca.danePlacowe.okresRozliczeniowyIlosc);
-                start = dt.AddDays(1);
-                DateTime dt2 = stop.AddDays(1);
-                // When stop is the last day of its month, the start is pushed to the 1st of the
-                // following month. Example: stop on 28 Feb in a non-leap year with 1 month gives
-                // 29 Jan. That moves ahead 31 - 29 + 1 = 3 days to 1 Feb.
-                if (dt2.Month != stop.Month)
-                {
-                    if(start.Day != 1)
-                    {
-                        start = start.AddDays(DateTime.DaysInMonth(start.Year,start.Month) - start.Day + 1);
-                    }
-                }
-            }
-            else
-            {
-                // Inclusive range: 2 weeks ending on a given day start 13 days earlier.
-                start = stop.AddDays(7 * -kierowca.danePlacowe.okresRozliczeniowyIlosc).AddDays(1);
-            }
-            return start;
-        }
-
-        /// <summary>
-        /// Funkcja zwraca start okresu rozliczeniowego wedlug podanych dat
-        /// </summary>
-        public static DateTime StartOkresuRozliczenowego(DateTime start, DateTime stop, Kierowca k)
-        {
-            // 0 means the given start already begins the period. -1 means it is found from stop.
-            int ktoryElementOkresu = KtoryElementOkresu(start, k);
-            if (ktoryElementOkresu == 0)
-                return start;
-            else if (ktoryElementOkresu == -1)
-                return ObliczPoczatekOkresu(stop, k);
-            else
-                return ObliczPoczatekOkresu(start, ktoryElementOkresu, k);
         }
 
         /// <summary>

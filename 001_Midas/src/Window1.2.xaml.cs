@@ -648,50 +648,6 @@ namespace Midas
             this.UpdatePanelPoZmianiePodsumowania();
         }
 
-        private void btnEModyfikujSwDodatkowe_Click(object sender, RoutedEventArgs e)
-        {
-            WindowDodatkoweSwiadczenia windSwiadczenie = new WindowDodatkoweSwiadczenia(this, zusAssistant, this.Baza);
-            windSwiadczenie.Owner = this;
-            windSwiadczenie.modify = true;
-            windSwiadczenie.idPracownika = 0;
-            windSwiadczenie.idPlatnosci = 0;
-            int tmp = this.lbxESDSwiadczenia.SelectedIndex;
-            DodatkoweSwiadczenie pop = this.listaDodatkowychSwiadczenBiezaca[tmp];
-            windSwiadczenie.id = pop.id;
-            windSwiadczenie.idPlatnosci = pop.idPlatnosci;
-            windSwiadczenie.idPracownika = pop.idPracownika;
-            windSwiadczenie.txtTytul.Text = pop.opis;
-            // A negative amount is a deduction. The dialog shows the absolute value with the
-            // deduction box checked.
-            windSwiadczenie.chbOdliczenie.IsChecked = pop.wysokosc < 0;
-            windSwiadczenie.txtWysokosc.Text = Math.Abs(pop.wysokosc).ToString();
-            windSwiadczenie.chbPodatek.IsChecked = pop.podatek;
-            windSwiadczenie.chbSkladkiChorobowe.IsChecked = pop.uChorobowePr;
-            windSwiadczenie.chbSkladkiEmerytalne.IsChecked = pop.uEmerytalnePr;
-            windSwiadczenie.chbSkladkiRentowe.IsChecked = pop.uRentowePr;
-            windSwiadczenie.chbSkladkiZdrowotne.IsChecked = pop.uZdrowotnePr;
-            windSwiadczenie.chbSkladkiWypadkowe.IsChecked = pop.uWypadkowePl;
-            windSwiadczenie.chbSkalowaneChorobowym.IsChecked = pop.czyPomniejszaneOChorobowe;
-            windSwiadczenie.chbSkalowaneNieobecnosciami.IsChecked = pop.czyPomniejszaneONieobecnosci;
-            windSwiadczenie.chbSkalowaneUrlopem.IsChecked = pop.czyPomniejszaneOUrlop;
-            windSwiadczenie.chbCharakterStaly.IsChecked = pop.czyWliczaneDoNadgodzin;
-            windSwiadczenie.chbWliczaneDoUrlopu.IsChecked = pop.czyWliczaneDoUrlopu;
-            windSwiadczenie.chbWyliczaneZGodzin.IsChecked = pop.wyliczaneZGodzin;
-            windSwiadczenie.chbSkladkiPokrywaZUS.IsChecked = pop.skladkiPokrywaZUS;
-            windSwiadczenie.chbZasilek.IsChecked = pop.zasilek;
-            windSwiadczenie.chbOdNetto.IsChecked = pop.odNetto;
-            // The code index is shifted by one, so a code that is not found (-1) selects the first
-            // combo entry.
-            windSwiadczenie.cmbOdpowiadajacyKod.SelectedIndex = zusAssistant.IndeksKoduSwiadczenia(pop.idKodSwiadczenia.ToString()) + 1;
-            windSwiadczenie.ShowDialog();
-            if (windSwiadczenie.save)
-            {
-                GetSwiadczeniaPlatnosci();
-                this.SwiadczeniaDodatkoweLbx();
-                this.UpdatePanelPoZmianiePodsumowania();
-            }
-        }
-
         private void lbxESDSwiadczenia_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // SelectedIndex -1 clears the detail labels and hides the buttons that need a selected

@@ -426,27 +426,36 @@ namespace Midas
             }
         }
 
-        void UtworzUmowe(int id)
+        //Metoda obsługująca tworzenie umowy dla nowego kierowcy
+        private void UtworzUmowe(int id)
         {
-            SqlCeCommand comm = new SqlCeCommand();
-            DateTime temp = DateTime.MinValue;
+            SqlCeCommand command = new SqlCeCommand();
+            // new DateTime() is 1 January 0001. It is passed as a culture-formatted short date
+            // string.
+            DateTime datazwolnienia = new DateTime();
             try
             {
-                comm.Connection = connection;
-                comm.CommandText = "insert into Umowa (IDPracownika, CzasUmowy, IloscMiesiecy, Stanowisko, DataZawarcia, DataRozpoczeciaPracy, DataZwolnienia) VALUES("
-                                    + DodajParametry(comm,
-                                    id, //IDPracownika
-                                    cmbCzasUmowy.SelectedItem.ToString(), //CzasUmowy
-                                    cmbOkresUmowy.SelectedItem.ToString(), //IloscMiesiecy
-                                    txtStanowisko.Text, //Stanowisko
-                                    dtpZatrudnienie.SelectedDate.Value, //DataZawarcia
-                                    dtpRozpoczecie.SelectedDate.Value, //DataRozpoczeciaPracy
-                                    temp.ToShortDateString()) + ");"; //DataZwolnienia
-                comm.ExecuteNonQuery();
+                //date ustalam na nieistniejaca
+                command.Connection = connection;
+
+                command.CommandText = "insert into Umowa (IDPracownika, CzasUmowy, IloscMiesiecy, Stanowisko, DataZawarcia, DataRozpoczeciaPracy, DataZwolnienia) VALUES(@id, @czasUmowy, @iloscMiesiecy, @stanowisko, @dataZawarcia, @dataRozpoczecia, @dataZwolnienia);";
+                command.Parameters.AddWithValue("@id", id);
+                // Stores the displayed text ("określony"/"nieokreślony") rather than an index. A
+                // missing selection throws here, and the catch below reports it, so no contract
+                // row is inserted.
+                command.Parameters.AddWithValue("@czasUmowy", cmbCzasUmowy.SelectedItem.ToString());
+                command.Parameters.AddWithValue("@iloscMiesiecy", cmbOkresUmowy.SelectedItem.ToString());
+                command.Parameters.AddWithValue("@stanowisko", txtStanowisko.Text ?? "");
+                // SelectedDate.Value throws when no date is picked, which likewise ends in the
+                // message box with no row inserted.
+                command.Parameters.AddWithValue("@dataZawarcia", dtpZatrudnienie.SelectedDate.Value);
+                command.Parameters.AddWithValue("@dataRozpoczecia", dtpRozpoczecie.SelectedDate.Value);
+                command.Parameters.AddWithValue("@dataZwolnienia", datazwolnienia.ToShortDateString());
+                command.ExecuteNonQuery();
             }
-            catch (Exception e)
+            catch (Exception exc)
             {
-                MessageBox.Show(e.ToString());
+                MessageBox.Show(exc.ToString());
             }
         }
 

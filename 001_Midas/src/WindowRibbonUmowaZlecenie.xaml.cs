@@ -877,40 +877,34 @@ namespace Midas
             Close();
         }
 
-        /// <summary>
-        /// Window_Loaded also calls this with null arguments to set the starting button state, and
-        /// the arguments are not used. The idUmowy set here is the contract that Edytuj and Usuń
-        /// act on.
-        /// </summary>
         private void lbxUmowyZlecenia_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (lbxUmowyZlecenia.SelectedIndex != -1)
+            // Edit, bill, settle, delete and print are usable only while a contract is selected.
+            if (this.lbxUmowyZlecenia.SelectedIndex != -1)
             {
-                btnUZEdytuj.IsEnabled = true;
-                btnUZRachunek.IsEnabled = true;
-                btnUZRozlicz.IsEnabled = true;
-                btnUZUsun.IsEnabled = true;
-                btnUZDruk.IsEnabled = true;
-
-                idUmowy = Pomocnicze.GetIdUmowyZlecZLbxUmowyZlecenia(lbxUmowyZlecenia.SelectedItem.ToString(), this.modulPlacowy.kierowcaAktywny.ID);
-
-                UmowaZlecenie uzSel = this.listaUmow[lbxUmowyZlecenia.SelectedIndex];
-                if (uzSel.idPlatnosci > 0) { zaznaczonaUmowaRozliczona = true; }
-                else { zaznaczonaUmowaRozliczona = false; }
-                
-
-                this.zaznaczonaUmowaStala = uzSel.stala;
-
-
-
+                this.btnUZEdytuj.IsEnabled = true;
+                this.btnUZRachunek.IsEnabled = true;
+                this.btnUZRozlicz.IsEnabled = true;
+                this.btnUZUsun.IsEnabled = true;
+                this.btnUZDruk.IsEnabled = true;
+                // The ID is resolved from the listed text, while the settled and recurring flags
+                // come from listaUmow at the same index.
+                this.idUmowy = Pomocnicze.GetIdUmowyZlecZLbxUmowyZlecenia(this.lbxUmowyZlecenia.SelectedItem.ToString(), this.modulPlacowy.kierowcaAktywny.ID);
+                UmowaZlecenie choosedUmowa = this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex];
+                if (choosedUmowa.idPlatnosci > 0)
+                    this.zaznaczonaUmowaRozliczona = true;
+                else
+                    this.zaznaczonaUmowaRozliczona = false;
+                this.zaznaczonaUmowaStala = choosedUmowa.stala;
             }
             else
             {
-                btnUZEdytuj.IsEnabled = false;
-                btnUZRachunek.IsEnabled = false;
-                btnUZRozlicz.IsEnabled = false;
-                btnUZUsun.IsEnabled = false;
-                btnUZDruk.IsEnabled = false;
+                this.btnUZEdytuj.IsEnabled = false;
+                this.btnUZRachunek.IsEnabled = false;
+                this.btnUZRozlicz.IsEnabled = false;
+                this.btnUZUsun.IsEnabled = false;
+                this.btnUZDruk.IsEnabled = false;
+
             }
         }
 

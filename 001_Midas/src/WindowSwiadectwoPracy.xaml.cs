@@ -281,5 +281,60 @@ namespace Midas
         {
             chbW3a.IsChecked = true;
         }
+
+        private void chbUrlopWychowawczy_Checked(object sender, RoutedEventArgs e)
+        {
+            lblUrlopWychowawczyDo.Visibility = Visibility.Visible;
+            lblUrlopWychowawczyOd.Visibility = Visibility.Visible;
+            dtpUWychowawczyDo.Visibility = Visibility.Visible;
+            dtpUWychowawczyOd.Visibility = Visibility.Visible;
+        }
+
+        private void chbUrlopWychowawczy_Unchecked(object sender, RoutedEventArgs e)
+        {
+            lblUrlopWychowawczyDo.Visibility = Visibility.Hidden;
+            lblUrlopWychowawczyOd.Visibility = Visibility.Hidden;
+            dtpUWychowawczyDo.Visibility = Visibility.Hidden;
+            dtpUWychowawczyOd.Visibility = Visibility.Hidden;
+        }
+
+        private void chbSluzbaWojskowa_Checked(object sender, RoutedEventArgs e)
+        {
+            lblSluzbaWojskowaDo.Visibility = Visibility.Visible;
+            lblSluzbaWojskowaOd.Visibility = Visibility.Visible;
+            dtpSluzbaWojskowaDo.Visibility = Visibility.Visible;
+            dtpSluzbaWojskowaOd.Visibility = Visibility.Visible;
+        }
+
+        private void chbSluzbaWojskowa_Unchecked(object sender, RoutedEventArgs e)
+        {
+            lblSluzbaWojskowaDo.Visibility = Visibility.Hidden;
+            lblSluzbaWojskowaOd.Visibility = Visibility.Hidden;
+            dtpSluzbaWojskowaDo.Visibility = Visibility.Hidden;
+            dtpSluzbaWojskowaOd.Visibility = Visibility.Hidden;
+        }
+
+        /// <summary>
+        /// Refills an emptied box with the hint "ilość dni" as real text; setting Text raises
+        /// TextChanged again, which stops because it is no longer empty.
+        /// </summary>
+        private void txtUrlopWypoczynkowy_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (txtUrlopWypoczynkowy.Text == "")
+            {
+                txtUrlopWypoczynkowy.Text = "ilość dni";
+            }
+        }
+
+        /// <summary>
+        /// Same placeholder rule as txtUrlopWypoczynkowy.
+        /// </summary>
+        private void txtUrlopWypoczynkowy167KP_TextChanged(Object sender, TextChangedEventArgs e)
+        {
+            if (txtUrlopWypoczynkowy167KP.Text == "")
+            {
+                txtUrlopWypoczynkowy167KP.Text = "ilość dni";
+            }
+        }
     }
 }

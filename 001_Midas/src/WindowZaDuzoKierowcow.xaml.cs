@@ -69,6 +69,21 @@ namespace Midas
             KontrolaAktualnosci();
         }
 
+        /// <summary>
+        /// The limit is compared with the driver total summed over all databases, not with the
+        /// count in one database.
+        /// </summary>
+        public WindowZaDuzoKierowcow(bool demo, string application, int aktywna, int limit)
+        {
+            InitializeComponent();
+            isDemo = demo;
+            applicationName = application;
+            aktywnaBazaDanych = aktywna;
+            limitKierowcow = limit;
+
+            KontrolaIlosci();
+        }
+
         public void KontrolaAktualnosci()
         {
             bool czytoDzisiejsza;

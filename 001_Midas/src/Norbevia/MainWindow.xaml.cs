@@ -13,7 +13,7 @@ using Microsoft.Win32;
 using System.Windows.Threading;
 using System.Data.SqlServerCe;
 
-namespace Norbevia
+namespace Midas
 {
     public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
     {
@@ -64,30 +64,6 @@ namespace Norbevia
                 }
             }
             WypelnijDgSekret();
-        }
-
-        private void ModyfikujMikroPlatnosc(int id, PlatnosciMikro pm)
-        {
-            SqlCeCommand updateCommand = new SqlCeCommand();
-            updateCommand.Connection = Baza;
-            try
-            {
-                updateCommand.CommandText = "Update PlaceMikro set IdPracownika = @idPracownika, Wysokosc = @wysokosc, Data = @data, Brutto = @brutto, Dodatki = @dodatki where ID = @id";
-                updateCommand.Parameters.AddWithValue("@idPracownika", pm.idPracownika.ToString());
-                // Wysokosc is passed through Zaokraglij before it is stored. The other amounts are
-                // written as they are.
-                updateCommand.Parameters.AddWithValue("@wysokosc", Pomocnicze.Zaokraglij(pm.wysokosc).ToString());
-                updateCommand.Parameters.AddWithValue("@data", pm.data.ToShortDateString());
-                updateCommand.Parameters.AddWithValue("@brutto", pm.brutto.ToString());
-                updateCommand.Parameters.AddWithValue("@dodatki", pm.dodatki.ToString());
-                // The row is chosen by the id argument, and pm.id is not consulted.
-                updateCommand.Parameters.AddWithValue("@id", id.ToString());
-                updateCommand.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
         }
 
         private void ZaliczkaDoPodatku(List<Kierowca> listaWybranych, int miesiac, int rok)
