@@ -266,9 +266,5 @@ namespace Midas
                 ZapiszDodatkoweSwiadczenia(-1, idKierowcy, idGrupy, listaDodatkowych, connection);
             }
         }
-        private static void DodajParametr(SqlCeCommand command, string nazwa, object wartosc)
-        {
-            command.Parameters.AddWithValue(nazwa, string.Concat(wartosc));
-        }
     }
 }

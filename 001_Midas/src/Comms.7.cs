@@ -9,7 +9,7 @@ namespace Midas
     /// Static data-access helpers. Each method runs its commands on the connection passed in and
     /// does not open or close it.
     /// </summary>
-    class Comms
+    partial class Comms
     {
         /// <summary>
         /// Copies payroll settings from the first row of Ustawienia into the application settings.

@@ -411,27 +411,31 @@ namespace Midas
 			}
 		}
 
-		void SetSwiadczeniaDodatkoweDoPodstaw(double skala)
+		private void SetSwiadczeniaDodatkoweDoPodstaw(double skala)
 		{
-			double suma = 0 ;
-			for( int i = 0; i < swiadczeniaDodatkowe.Count; i++ )
+			DodatkoweSwiadczenie ds;
+			double skl = 0;
+			for (int i = 0; i < this.swiadczeniaDodatkowe.Count; i++)
 			{
-				if( swiadczeniaDodatkowe[i].wyliczaneZGodzin == true )
+				if (swiadczeniaDodatkowe[i].wyliczaneZGodzin)
 				{
-					DodatkoweSwiadczenie ds = DostosujSwiadczenieDodatkowe( swiadczeniaDodatkowe[i], podsumowanie );
-					suma = suma + ds.wysokosc ;
+					ds = DostosujSwiadczenieDodatkowe(swiadczeniaDodatkowe[i], this.podsumowanie);
+					skl += ds.wysokosc;
 				}
 			}
-			if( norma > 0 )
+
+			if (this.norma > 0)
 			{
-				suma = suma / ( norma / 60 ) ;
+				// Same integer division as in the overtime path: whole hours only, and a positive
+				// norma below 60 minutes divides by zero.
+				skl /= (this.norma / 60);
 			}
 			else
 			{
-				suma = 0 ;
+				skl = 0;
 			}
-
-			swiadczeniaDodatkoweDoPodstaw = suma * skala ;
+			// skala is the days-with-data ratio passed in by UstawWynagrodzeniaNormalne.
+			this.swiadczeniaDodatkoweDoPodstaw = skl * skala;
 		}
 
 		DodatkoweSwiadczenie DostosujSwiadczenieDodatkowe(DodatkoweSwiadczenie ds, Podsumowanie p)
@@ -1074,32 +1078,41 @@ namespace Midas
 			}
 		}
 
+		/// <summary>
+		/// Kontrola, czy dana płatność nadaje się na podstawę najlepszych 12 miesięcy wg chorobowego,
+		/// Można założyć, że każdy pełny miesiąc zostanie uznany za nadający się, a sprawa dotyczy tylko niepełnych
+		/// Krótkie miesiące, z chorobowymi, odrzucone na podstawie nie przepracowania minimum połowy etatu
+		/// </summary>
 		private bool ZaliczMiesiac(Platnosci p, Kierowca k)
 		{
-			// Contract type 2 never counts. Other positive types count only when they paid basic
-			// pay or downtime.
-			if( p.typUmowy > 0 )
+			//Brak jakichkolwiek przychodów: brak uznania skutecznym
+			if (p.typUmowy > 0)
 			{
-				if( p.typUmowy == 2 )
+				// Contract type 2 never qualifies; other positive types qualify only with base pay
+				// or downtime pay.
+				if (p.typUmowy == 2)
 				{
 					return false;
 				}
-				if( p.placaZasadnicza + p.przestoj == 0 )
+				if (p.placaZasadnicza + p.przestoj == 0)
 				{
 					return false;
 				}
 			}
 
-
-			int ile = p.dniNominalne ;
-			int zw = p.choroboweFP + p.choroboweZUS ;
-			// Leave and absence totals are divided by daily hours, defaulting to 8, to get whole
-			// days with integer division.
-			int choroba = ( p.podsumowanie.urlopBezplatny + p.podsumowanie.urlopOkolicznosciowy + p.podsumowanie.urlopWypoczynkowy + p.podsumowanie.nieobecnoscUsprawiedliwiona ) / ( k.danePlacowe.wymiar != 0 ? k.danePlacowe.wymiar : 8 );
-			// A month counts only when the days left after sick leave, leave and excused absence
-			// exceed half its calendar span. Example: 22 nominal − 5 sick = 17, and 17 × 2 = 34 >
-			// 30, so it counts.
-			if( ( ile - zw - choroba ) * 2 > ( p.stop - p.start ).Days )
+			int normalnyMiesiac = p.dniNominalne;
+			int ileDniZDanymiPlatnosci = p.podsumowanie.ileDniZDanymi;
+			int ileDniChorobowego = p.choroboweFP + p.choroboweZUS;
+			// Leave and absence counts are divided by daily hours to get days, using integer
+			// division; the fallback is an 8-hour day.
+			int ileDniOtherPlatne = (p.podsumowanie.urlopBezplatny +
+									p.podsumowanie.urlopOkolicznosciowy +
+									p.podsumowanie.urlopWypoczynkowy +
+									p.podsumowanie.nieobecnoscUsprawiedliwiona) /
+									(k.danePlacowe.wymiar != 0 ? k.danePlacowe.wymiar : 8);
+			// The month counts when the days left after sickness and paid absences exceed half its
+			// span. Example: 30 nominal days, 10 sick and 2 other gives 18 * 2 = 36 > 30.
+			if ((normalnyMiesiac - ileDniChorobowego - ileDniOtherPlatne) * 2 > (p.stop - p.start).Days)
 			{
 				return true;
 			}
@@ -1142,12 +1155,16 @@ namespace Midas
 
 		public void UstawSrednieZPrzeszlosci(double wartosc)
 		{
-			srZOst12Miesiecy = wartosc;
-			srZOst12MiesiecyNaH = wartosc / ( wymiar * dzielnik ) ;
-			zmienneSkladnikiUrlopowe = ( wartosc * 1.23 - wynagrodzenieZasadnicze - dodatekFunkcyjny - dodatekStazowy ) / norma ;
-			sredniaZOst3Miesiecy = wartosc;
-			sredniaZOst3MiesiecyNaH = wartosc / ( wymiar * dzielnik ) ;
+			this.srZOst12Miesiecy = wartosc;
+			// Daily-hours times the divisor of 30 gives monthly hours. Example: 8 * 30 = 240, so
+			// 1200 gives 5.0 per hour.
+			this.srZOst12MiesiecyNaH = wartosc / (this.wymiar * this.dzielnik);
+			// norma is in minutes in production and in hours in the test constructor, so the unit
+			// of this rate depends on the caller.
+			this.zmienneSkladnikiUrlopowe = (srZOst12Miesiecy * 1.23 - this.wynagrodzenieZasadnicze - this.dodatekFunkcyjny - this.dodatekStazowy) / this.norma;
 
+			this.sredniaZOst3Miesiecy = wartosc;
+			this.sredniaZOst3MiesiecyNaH = wartosc / (this.wymiar * this.dzielnik);
 		}
 
 		public void ObnizWskazniki(int days)
@@ -1296,6 +1313,460 @@ namespace Midas
 			srZOst12Miesiecy = Pomocnicze.Zaokraglij( suma / ileZrobiono ) ;
 			// Hourly average = monthly average / (daily hours × 30).
 			srZOst12MiesiecyNaH = Pomocnicze.Zaokraglij( srZOst12Miesiecy / ( wymiar * dzielnik ) ) ;
+		}
+
+		public DaneDoPrzeliczen(Podsumowanie podsumowanie, Kierowca k, Podstawy p, List<DodatkoweSwiadczenie> lista, double minimum)
+		{
+			this.podstawy = p;
+			k.danePlacowe.dodatkoweSwiadczenia = Pomocnicze.KontrolaListySwiadczen(k.danePlacowe.dodatkoweSwiadczenia);
+			swiadczeniaDodatkowe = lista;
+			this.data = podsumowanie.start;
+			this.podsumowanie = podsumowanie;
+			this.listaPlatnosci = k.danePlacowe.listaPlatnosci;
+			this.wynagrodzenieMinimalne = minimum;
+			this.wynagrodzenieZasadnicze = k.danePlacowe.pZasadnicza;
+			this.dodatekFunkcyjny = k.danePlacowe.dFunkcyjny;
+			this.dodatekStazowy = k.danePlacowe.dStazowy;
+			double skala = 1;
+			this.dzielnik = 30;
+			// Scaling applies only when the setting is 0 or 1, some days lack data, and the driver
+			// is on a monthly wage (stawka == 0). An hourly rate is never scaled here.
+			if (Settings.Default.SkalowanieBrakuDanych < 2 &&
+				podsumowanie.ileDni != podsumowanie.ileDniZDanymi && k.danePlacowe.stawka == 0)
+			{
+				if (Settings.Default.SkalowanieBrakuDanych == 1)
+				{
+					// Setting 1 scales by calendar days, otherwise by working days. Example: 20 of
+					// 30 days with data gives a scale of 0.667, so a 3000 base becomes 2000.
+					skala = (double)podsumowanie.ileDniZDanymi / (double)podsumowanie.ileDni;
+				}
+				else
+				{
+					// If ileDniRoboczych is zero this divides by zero and yields NaN or infinity,
+					// unlike the guarded ratios elsewhere.
+					skala = (double)podsumowanie.ileDniRoboczychZDanymi / (double)podsumowanie.ileDniRoboczych;
+				}
+				this.wynagrodzenieMinimalne *= skala;
+				this.wynagrodzenieZasadnicze *= skala;
+				this.dodatekFunkcyjny *= skala;
+				this.dodatekStazowy *= skala;
+			}
+			if (k.danePlacowe.wymiar != 0)
+			{
+				this.wymiar = k.danePlacowe.wymiar;
+			}
+			else
+			{
+				// A zero working-time dimension falls back to an 8-hour day.
+				this.wymiar = 8;
+			}
+			this.okresRozliczeniowy = k.danePlacowe.okresRozliczeniowyJednostka * k.danePlacowe.okresRozliczeniowyIlosc;
+			this.premia = k.danePlacowe.premia;
+			
+			this.mnoznikGodzinNocnych = Properties.Settings.Default.DNocny;
+			this.norma = this.podsumowanie.norma;
+			// The payment list must be filtered to payments before the period start before
+			// UstawWskazniki reads it, since the 3-month average uses the tail of this list.
+			SkorygujListePlatnosci();
+			// Computed indicators come first so that the user's manual overrides in
+			// WskaznikiUzytkownika can replace them.
+			UstawWskazniki(k, podsumowanie);
+			WskaznikiUzytkownika(k);
+		}
+
+		public void NieobecnoscZPrawemDoWynagrodzenia(double premiaISzkodliweINadgodziny)
+		{
+			this.bazaDoNieobecnosciZPrawemDoWynagrodzenia = premiaISzkodliweINadgodziny;
+		}
+
+		public double PremiePodChorobowe(List<Platnosci> lista)
+		{
+			double suma = 0;
+			// Indexed by bonus period in months, so periods above 12 would be out of range.
+			double[] premieDluzsze = new double[13];
+			for (int i = 0; i < lista.Count; i++)
+			{
+				if (lista[i].listaPremii.Count > 0)
+				{
+					for (int j = 0; j < lista[i].listaPremii.Count; j++)
+					{
+						if (lista[i].listaPremii[j].zasilkowosc == TypPremii.niewyplacanaWOkresieZasilku)
+						{
+							if (lista[i].listaPremii[j].okres == 1)
+							{
+								if (lista[i].listaPremii[j].skalowanie == TypPremii.skalowanaWgCzasu)
+								{
+									suma += Przeskaluj(lista[i].listaPremii[j].kwota, lista[i].podsumowanie.pracaRealna + lista[i].podsumowanie.Przestoj, lista[i].podsumowanie.norma - lista[i].podsumowanie.nieobecnoscNieusprawiedliwiona);
+								}
+								else
+								{
+									suma += lista[i].listaPremii[j].kwota;
+								}
+							}
+							if (lista[i].listaPremii[j].okres > 1)
+							{
+								if (lista[i].listaPremii[j].skalowanie == TypPremii.skalowanaWgCzasu)
+								{
+									// Time-scaled multi-month bonuses are accumulated per period
+									// and averaged over the month count after the loop, not scaled
+									// per month.
+									premieDluzsze[lista[i].listaPremii[j].okres] += lista[i].listaPremii[j].kwota;
+								}
+								else
+								{
+									suma += lista[i].listaPremii[j].kwota / lista[i].listaPremii[j].okres;
+								}
+							}
+						}
+					}
+				}
+				else
+				{
+					// Payments without itemised bonuses fall back to their overall bonus amount.
+					suma += lista[i].premia;
+				}
+			}
+			if (lista.Count == 0)
+			{
+				suma = 0;
+			}
+			else
+			{
+				suma /= lista.Count;
+			}
+			if (lista.Count > 0)
+			{
+				for (int i = 0; i < 13; i++)
+				{
+					suma += premieDluzsze[i] / lista.Count;
+				}
+			}
+			return suma;
+		}
+
+		public double PremiePodUrlopy(Platnosci platnosc)
+		{
+			double suma = 0;
+			for (int i = 0; i < platnosc.listaPremii.Count; i++)
+			{
+				if (platnosc.listaPremii[i].okres == 1 && platnosc.listaPremii[i].rodzaj != TypPremii.uznaniowa)
+				{
+					if (platnosc.listaPremii[i].stawkaGodzinowa == TypPremii.zwiazanaZeStawkaGodzinowa)
+					{
+						// Bonuses tied to the hourly rate are valued at the current base plus
+						// function hourly rate, not at the historic rate.
+						suma += platnosc.listaPremii[i].iloscH * (wynagrodzenieZasadniczePerH + dodatekFunkcyjnyPerH);
+					}
+					else
+					{
+						suma += platnosc.listaPremii[i].kwota;
+					}
+				}
+			}
+			return suma;
+		}
+
+		private void SetBazyUrlopowe(bool dlugiOkres, Kierowca k, int ileGodzin)
+		{
+			if (!dlugiOkres)
+			{
+				this.bazaOkolicznosciowego = wynagrodzenieZasadniczePerH + dodatekFunkcyjnyPerH + dodatekStazowyPerH;
+				this.bazaWypoczynkowego = this.bazaOkolicznosciowego;
+			}
+			else
+			{
+				SetBazyUrlopoweDlaDlugichOkresow(ileGodzin, k);
+			}
+		}
+
+		private void SetBazyUrlopoweDlaDlugichOkresow(int ileGodzin, Kierowca k)
+		{
+			this.bazaOkolicznosciowego = this.wynagrodzenieZasadniczePerH + this.dodatekFunkcyjnyPerH + this.dodatekStazowyPerH;
+			this.bazaWypoczynkowego = this.bazaOkolicznosciowego;
+			double swiadczenia = 0;
+			double skalowane = 0;
+			if (ileGodzin > 0)
+			{
+				// swiadczenia is always zero at this point, so the long-period leave bases equal
+				// the plain sum of the three hourly rates.
+				swiadczenia /= (ileGodzin);
+			}
+			else
+			{
+				swiadczenia = 0;
+			}
+			skalowane = swiadczenia;
+			// Mixed int and double: the Math.Max cast forces floating division, so no integer
+			// truncation here.
+			skalowane *= this.podsumowanie.ileDniZDanymi / Math.Max((double)this.podsumowanie.ileDni, 1);
+			this.bazaOkolicznosciowego += skalowane;
+			this.bazaWypoczynkowego += skalowane;
+		}
+
+		/// <summary>
+		/// W liście wypłat tylko te mogą się liczyć, które poprzedzają wypłatę z okresu, za który trzeba przeliczyć zarobek normalny
+		/// </summary>
+		public void SkorygujListePlatnosci()
+		{
+			List<Platnosci> lp = new List<Platnosci>();
+			for (int i = 0; i < listaPlatnosci.Count; i++)
+			{
+				// This is a strict comparison, so a payment dated exactly at the period start is
+				// excluded.
+				if (listaPlatnosci[i].data < podsumowanie.start)
+				{
+					lp.Add(listaPlatnosci[i]);
+				}
+			}
+			this.listaPlatnosci = lp;
+		}
+
+		public double swiadczeniaDodatkoweDoNadgodzin;
+
+		public void UstawNadgodziny(bool dlugiOkres, Kierowca k, int ileGodzin)
+		{
+			if (!dlugiOkres)
+			{
+				SetSwiadczeniaDodatkoweDoNadgodzin();
+			}
+			else
+			{
+				SetSwiadczeniaDodatkoweDoNadgodzinDlaDlugichOkresow(ileGodzin, k);
+			}
+			// The allowance rate already folded into wynagrodzenieZasadniczePerH is subtracted so
+			// it is not counted twice; the 50% rates subtract half to match their halving.
+			double skala = this.swiadczeniaDodatkoweDoPodstaw;
+			double skala2 = ((this.swiadczeniaDodatkoweDoPodstaw) / 2);
+			this.nadgodziny100 = Pomocnicze.Zaokraglij(
+								(this.wynagrodzenieZasadniczePerH * podstawy.nadgodziny100[0]) +
+								(this.dodatekFunkcyjnyPerH * podstawy.nadgodziny100[1]) +
+								(this.dodatekStazowyPerH * podstawy.nadgodziny100[2]) +
+								this.swiadczeniaDodatkoweDoNadgodzin -
+								skala);
+			// The weighted sum and the overtime allowances are halved before subtracting half the
+			// base allowances.
+			this.nadgodziny50 = Pomocnicze.Zaokraglij((
+								(this.wynagrodzenieZasadniczePerH * podstawy.nadgodziny50[0]) +
+								(this.dodatekFunkcyjnyPerH * podstawy.nadgodziny50[1]) +
+								(this.dodatekStazowyPerH * podstawy.nadgodziny50[2]) +
+								this.swiadczeniaDodatkoweDoNadgodzin) /
+								2.0 -
+								skala2);
+			this.dyzur100 = Pomocnicze.Zaokraglij(
+								(this.wynagrodzenieZasadniczePerH * podstawy.dyzur100[0]) +
+								(this.dodatekFunkcyjnyPerH * podstawy.dyzur100[1]) +
+								(this.dodatekStazowyPerH * podstawy.dyzur100[2]) +
+								this.swiadczeniaDodatkoweDoNadgodzin -
+								skala);
+			this.dyzur50 = Pomocnicze.Zaokraglij((
+								(this.wynagrodzenieZasadniczePerH * podstawy.dyzur50[0]) +
+								(this.dodatekFunkcyjnyPerH * podstawy.dyzur50[1]) +
+								(this.dodatekStazowyPerH * podstawy.dyzur50[2]) +
+								this.swiadczeniaDodatkoweDoNadgodzin) /
+								2.0 -
+								skala2);
+			this.nis = Pomocnicze.Zaokraglij(
+								(this.wynagrodzenieZasadniczePerH * podstawy.ns[0]) +
+								(this.dodatekFunkcyjnyPerH * podstawy.ns[1]) +
+								(this.dodatekStazowyPerH * podstawy.ns[2]) +
+								this.swiadczeniaDodatkoweDoNadgodzin -
+								skala);
+			this.nadgodzinySrednioOkresoweNieodrobione = Pomocnicze.Zaokraglij(
+								(this.wynagrodzenieZasadniczePerH * podstawy.sredniotygodniowe[0]) +
+								(this.dodatekFunkcyjnyPerH * podstawy.sredniotygodniowe[1]) +
+								(this.dodatekStazowyPerH * podstawy.sredniotygodniowe[2]) +
+								this.swiadczeniaDodatkoweDoNadgodzin -
+								skala);
+			// Compensated averaged overtime is paid at the plain base hourly rate with no weights.
+			this.nadgodzinySrednioOkresoweOdrobione = this.wynagrodzenieZasadniczePerH;
+		}
+
+		public void UstawWskazniki(Kierowca k, Podsumowanie p)
+		{
+			UstawSredniaZOstatnich3Miesiecy(k);
+			UstawSredniaZOstatnich12Miesiecy(k);
+			bool dlugiOkres = false;
+			int ileDniRoboczych = Pomocnicze.DniRoboczeWRokuOdDo(p.startOkresu, p.stopOkresu, k);
+			int ileGodzin = ileDniRoboczych * k.danePlacowe.wymiar;
+			// Only a one-unit period of 30 is treated as monthly; any other setting takes the
+			// long-period path.
+			if (k.danePlacowe.okresRozliczeniowyIlosc == 1 && k.danePlacowe.okresRozliczeniowyJednostka == 30)
+			{
+				UstawWynagrodzeniaNormalne(k, p);
+			}
+			else
+			{
+				SetPodstawyDlaDlugichOkresow(p.startOkresu, p.stopOkresu, k);
+				dlugiOkres = true;
+			}
+			// The overtime rates read the hourly rates and swiadczeniaDodatkoweDoPodstaw, so they
+			// must follow the base computation.
+			this.UstawNadgodziny(dlugiOkres, k, ileGodzin);
+			SetBazyUrlopowe(dlugiOkres, k, ileGodzin);
+			UstawZmienneWskaznikiUrlopowe2(k);
+			// Sick indicators use srZOst12Miesiecy, so they must follow
+			// UstawSredniaZOstatnich12Miesiecy.
+			UstawWskaznikiChorobowe(k);
+			this.UstawPrzestoj(k);
+		}
+
+		public void UstawZmienneWskaznikiUrlopowe(Kierowca k)
+		{
+			int ile = 3, ileDosc = 3;
+			double kasa = 0, norma = 0;
+			if (k.danePlacowe.listaPlatnosci.Count < 3)
+				ile = k.danePlacowe.listaPlatnosci.Count;
+
+			List<Platnosci> lp = new List<Platnosci>();
+			for (int i = (k.danePlacowe.listaPlatnosci.Count - 1); i >= 0; i--)
+			{
+				// Only payments ending in an earlier calendar month than this.data are used,
+				// walking from the newest and stopping once three are found.
+				if (k.danePlacowe.listaPlatnosci[i].stop.Year < this.data.Year || (k.danePlacowe.listaPlatnosci[i].stop.Month < this.data.Month && k.danePlacowe.listaPlatnosci[i].stop.Year == this.data.Year))
+				{
+					// Months with no real work are skipped and do not use up a slot.
+					if (k.danePlacowe.listaPlatnosci[i].podsumowanie.pracaRealna > 0)
+					{
+						lp.Add(k.danePlacowe.listaPlatnosci[i]);
+						ile--;
+					}
+				}
+				if (ile == 0)
+					break;
+			}
+
+			if (lp.Count > 0)
+			{
+				for (int i = 0; i < lp.Count; i++)
+				{
+					kasa += this.dodatekStazowy;
+					kasa += this.PremiePodUrlopy(lp[i]);
+					if (Settings.Default.SkladnikiUrlopoweActual == 0)
+					{
+						kasa += lp[i].n50;
+						kasa += lp[i].nocne;
+						kasa += lp[i].sredniotygodniowe;
+						kasa += lp[i].n100;
+						kasa += lp[i].nis;
+					}
+					else
+					{
+						kasa += lp[i].zaSrTTeraz;
+						kasa += lp[i].zaNiS;
+						kasa += lp[i].zaSameNadgodziny;
+						kasa += lp[i].drobiazgi - lp[i].wyrownanie;
+					}
+					norma += lp[i].norma / 60;
+				}
+			}
+			ile = (ileDosc - lp.Count);
+			kasa += DopelnijZMikro(ile, k, 2);
+			norma += 168 * Math.Min(ile, k.danePlacowe.listaPlatnosciMikro.Count);
+			if (norma == 0)
+			{
+				norma = 1;
+			}
+
+			for (int i = 0; i < lp.Count; i++)
+			{
+				for (int j = 0; j < lp[i].listaDodatkowychSwiadczen.Count; j++)
+				{
+					if (lp[i].listaDodatkowychSwiadczen[j].czyWliczaneDoUrlopu && !lp[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin)
+					{
+						kasa += lp[i].listaDodatkowychSwiadczen[j].wysokosc;
+					}
+				}
+			}
+
+			this.zmienneSkladnikiUrlopowe = (kasa / norma);
+		}
+
+		public void UstawZmienneWskaznikiUrlopowe2(Kierowca k)
+		{
+			// The last three non-zero payments before this date; any shortfall is filled from the
+			// micro list below.
+			List<Platnosci> lp = Pomocnicze.WyznaczListePlatnosciNiezerowych(k.danePlacowe.listaPlatnosci, this.data, 3);
+			int ile = 3, ileDosc = 3;
+			double kasa = 0, norma = 0;
+			if (lp.Count > 0)
+			{
+				for (int i = 0; i < lp.Count; i++)
+				{
+					kasa += lp[i].dodatekStazowy;
+					// Setting 0 sums current components and removes period-settlement allowances
+					// for the new long-period method; any other value uses the stored original
+					// amounts.
+					if (Settings.Default.SkladnikiUrlopoweActual == 0)
+					{
+					kasa += lp[i].n50;
+					kasa += lp[i].drobiazgi - lp[i].wyrownanie;
+					if (Pomocnicze.CzyNowySposobLiczeniaDlugichOkresow(k, lp[i]) > 0)
+					{
+						for (int j = 0; j < lp[i].listaDodatkowychSwiadczen.Count; j++)
+						{
+							// The string must match the allowance description exactly.
+							if (lp[i].listaDodatkowychSwiadczen[j].opis == "Rozliczenie okresowe")
+							{
+								kasa -= lp[i].listaDodatkowychSwiadczen[j].wysokosc;
+							}
+						}
+					}
+					kasa += lp[i].sredniotygodniowe;
+					kasa += lp[i].n100;
+					kasa += lp[i].nis;
+				}
+				else
+				{
+					kasa += lp[i].sredniotygodnioweOriginal;
+					kasa += lp[i].nisOriginal;
+					kasa += lp[i].nadgodzinyOriginal;
+					kasa += lp[i].dyzuryOriginal;
+					kasa += lp[i].nocneOriginal;
+					kasa += lp[i].trudneWarunkiOriginal;
+				}
+
+					for (int j = 0; j < lp[i].listaDodatkowychSwiadczen.Count; j++)
+						{
+							if (!lp[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin && Pomocnicze.SwiadczenieStale(lp[i].listaDodatkowychSwiadczen[j], k))
+							{
+								kasa -= lp[i].listaDodatkowychSwiadczen[j].wysokosc;
+							}
+						}
+					// Payment norma is in minutes; integer division gives whole hours if the field
+					// is an int.
+					norma += lp[i].norma / 60;
+				}
+			}
+
+			for (int i = 0; i < lp.Count; i++)
+			{
+				for (int j = 0; j < lp[i].listaDodatkowychSwiadczen.Count; j++)
+				{
+					if (lp[i].listaDodatkowychSwiadczen[j].czyWliczaneDoUrlopu && !lp[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin)
+					{
+						kasa += lp[i].listaDodatkowychSwiadczen[j].wysokosc;
+					}
+				}
+			}
+
+			ile = (ileDosc - lp.Count);
+			kasa += DopelnijZMikro(ile, k, 2);
+			// Each micro month filling a gap counts as 168 hours.
+			norma += 168 * Math.Min(ile, k.danePlacowe.listaPlatnosciMikro.Count);
+			if (norma == 0)
+			{
+				// Prevents division by zero when there is no history at all, which leaves only the
+				// micro amounts.
+				norma = 1;
+			}
+			double skala = 1;
+			if (Settings.Default.SkalowanieBrakuDanych < 2)
+			{
+				skala = (double)podsumowanie.ileDniZDanymi / Math.Max((double)podsumowanie.ileDni, 1);
+			}
+
+			this.zmienneSkladnikiUrlopowe = ((kasa / norma) * skala);
+			this.zmienneSkladnikiUrlopowe = Pomocnicze.Zaokraglij(this.zmienneSkladnikiUrlopowe);
 		}
 	}
 }

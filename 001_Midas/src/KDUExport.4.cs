@@ -14,7 +14,7 @@ namespace Midas
         #region DRA
         /// <summary>
         /// Writes the company-wide ZUSDRA declaration to the file at nazwa. It returns 0 on success
-        /// or an ErrorExportKDU code when company data is missing. The amounts come from the first
+        /// or a BladExportKDU code when company data is missing. The amounts come from the first
         /// entries of daneZbiorcze.listaPaskow and listaPlatnosci. ileLudzi and ileLudziEP are
         /// written as given.
         /// </summary>
@@ -66,7 +66,7 @@ namespace Midas
                 {
                     // Returning here hands back the error code. The using block then disposes the
                     // writer, so the file holds only what was written before this point.
-                    zwrot = (int)ErrorExportKDU.BrakNIPaniREGON;
+                    zwrot = (int)BladExportKDU.blad_nip_regon;
                     return zwrot;
                 }
                 if (Pomocnicze.kodbezkreski(F.nIP).Length == 10)
@@ -85,7 +85,7 @@ namespace Midas
                 // REGON have already been written.
                 if (F.nazwaSkrocona == "")
                 {
-                    zwrot = (int)ErrorExportKDU.BrakNazwySkroconej;
+                    zwrot = (int)BladExportKDU.blad_nazwa_skr;
                     return zwrot;
                 }
                 plik.WriteStartElement("p6");
@@ -346,7 +346,7 @@ namespace Midas
         /// <summary>
         /// Writes one III block per driver in ListaKierowcow. listaDane is read at the same index,
         /// so it must be in the same order and at least as long, or the first missing entry throws.
-        /// It returns 0, or the ErrorExportKDU code of the first missing field found.
+        /// It returns 0, or the BladExportKDU code of the first missing field found.
         /// </summary>
         public int ExportRCA(string nazwa, Firma F, List<Kierowca> ListaKierowcow, DateTime DataZKtorejRaport, List<DaneZMiesiaca> listaDane,
             string nrRaportu, string kodUbezpieczenia, bool przekroczono)
@@ -380,7 +380,7 @@ namespace Midas
                 plik.WriteStartElement("II");
                 if ((Pomocnicze.kodbezkreski(F.rEGON).Length != 9) && (Pomocnicze.kodbezkreski(F.rEGON).Length != 14) && (Pomocnicze.kodbezkreski(F.nIP).Length != 10))
                 {
-                    zwrot = (int)ErrorExportKDU.BrakNIPaniREGON;
+                    zwrot = (int)BladExportKDU.blad_nip_regon;
                     return zwrot;
                 }
                 if (Pomocnicze.kodbezkreski(F.nIP).Length == 10)
@@ -397,7 +397,7 @@ namespace Midas
                 }
                 if (F.nazwaSkrocona == "")
                 {
-                    zwrot = (int)ErrorExportKDU.BrakNazwySkroconej;
+                    zwrot = (int)BladExportKDU.blad_nazwa_skr;
                     plik.Close();
                     return zwrot;
                 }
@@ -417,7 +417,7 @@ namespace Midas
                     // Only an exact "" counts as missing; a null surname passes this check.
                     if (kierowca.nazwisko == "")
                     {
-                        zwrot = (int)ErrorExportKDU.BrakNazwyKierowcy;
+                        zwrot = (int)BladExportKDU.blad_nazwisko;
                         plik.Close();
                         return zwrot;
                     }
@@ -426,7 +426,7 @@ namespace Midas
                     plik.WriteEndElement();
                     if (kierowca.imie == "")
                     {
-                        zwrot = (int)ErrorExportKDU.BrakImieniaKierowcy;
+                        zwrot = (int)BladExportKDU.blad_imie;
                         return zwrot;
                     }
                     plik.WriteStartElement("p2");
@@ -441,7 +441,7 @@ namespace Midas
                     {
                         if (Pomocnicze.kodbezkreski(kierowca.nip).Length != 10 && Midas.Properties.Settings.Default.ZUSDopuszczajBzNIP == 0)
                         {
-                            zwrot = (int)ErrorExportKDU.BrakPeseluiNipuKierowcy;
+                            zwrot = (int)BladExportKDU.blad_nip_pesel;
                             return zwrot;
                         }
                         else
@@ -469,7 +469,7 @@ namespace Midas
                     // parameter. A null kodUbezpieczenia throws on Length.
                     if (kodUbezpieczenia.Length == 0)
                     {
-                        zwrot = (int)ErrorExportKDU.BrakKoduUbezpieczen;
+                        zwrot = (int)BladExportKDU.blad_nr_ub;
                         return zwrot;
                     }
                     plik.WriteStartElement("p1");
@@ -595,7 +595,7 @@ namespace Midas
         /// <summary>
         /// The output file name is nazwa with ".xml" appended. listaDane and listaDniChorobowe are
         /// read at each driver's index, so both must match listaKierowcow in order and length. It
-        /// returns 0, or the ErrorExportKDU code of the first missing field found.
+        /// returns 0, or the BladExportKDU code of the first missing field found.
         /// </summary>
         public int ExportRSA(string nazwa, Firma F, List<Kierowca> listaKierowcow, DateTime DataZKtorejRaport, DateTime DataOdRaport, List<DaneZMiesiaca> listaDane,
                      string nrRaportu, List<DniChoroboweDoRSA> listaDniChorobowe)
@@ -629,7 +629,7 @@ namespace Midas
                 plik.WriteStartElement("II");
                 if ((Pomocnicze.kodbezkreski(F.rEGON).Length != 9) && (Pomocnicze.kodbezkreski(F.rEGON).Length != 14) && (Pomocnicze.kodbezkreski(F.nIP).Length != 10))
                 {
-                    zwrot = (int)ErrorExportKDU.BrakNIPaniREGON;
+                    zwrot = (int)BladExportKDU.blad_nip_regon;
                     return zwrot;
                 }
                 if (Pomocnicze.kodbezkreski(F.nIP).Length == 10)
@@ -646,7 +646,7 @@ namespace Midas
                 }
                 if (F.nazwaSkrocona == "")
                 {
-                    zwrot = (int)ErrorExportKDU.BrakNazwySkroconej;
+                    zwrot = (int)BladExportKDU.blad_nazwa_skr;
                     return zwrot;
                 }
                 plik.WriteStartElement("p6");
@@ -672,7 +672,7 @@ namespace Midas
                         plik.WriteStartElement("A");
                         if (kierowca.nazwisko == "")
                         {
-                            zwrot = (int)ErrorExportKDU.BrakNazwyKierowcy;
+                            zwrot = (int)BladExportKDU.blad_nazwisko;
                             return zwrot;
                         }
                         plik.WriteStartElement("p1");
@@ -680,7 +680,7 @@ namespace Midas
                         plik.WriteEndElement();
                         if (kierowca.imie == "")
                         {
-                            zwrot = (int)ErrorExportKDU.BrakImieniaKierowcy;
+                            zwrot = (int)BladExportKDU.blad_imie;
                             return zwrot;
                         }
                         plik.WriteStartElement("p2");
@@ -691,7 +691,7 @@ namespace Midas
                         {
                             if (Pomocnicze.kodbezkreski(kierowca.nip).Length != 10 && Midas.Properties.Settings.Default.ZUSDopuszczajBzNIP == 0)
                             {
-                                zwrot = (int)ErrorExportKDU.BrakPeseluiNipuKierowcy;
+                                zwrot = (int)BladExportKDU.blad_nip_pesel;
                                 return zwrot;
                             }
                             else
@@ -720,7 +720,7 @@ namespace Midas
                         // stops the export.
                         if ((kierowca.nrUbezpieczenia.Length != 6))
                         {
-                            zwrot = (int)ErrorExportKDU.BrakKoduUbezpieczen;
+                            zwrot = (int)BladExportKDU.blad_nr_ub;
                             return zwrot;
                         }
                         plik.WriteStartElement("p1");

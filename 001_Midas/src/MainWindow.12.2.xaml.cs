@@ -264,7 +264,7 @@ namespace Midas
 
         /// <summary>
         /// Sets a one-entry absence for the active driver, matched on its exact start. A matching
-        /// entry is retyped, or removed when the new type is Typ.Obecnosc. Otherwise the entry is
+        /// entry is retyped, or removed when the new type is TypNieobecnosci.brak. Otherwise the entry is
         /// inserted before the first later start or appended. A presence with no matching entry
         /// changes nothing.
         /// </summary>
@@ -274,7 +274,7 @@ namespace Midas
             {
                 if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start == n.start)
                 {
-                    if (n.typ != Typ.Obecnosc)
+                    if (n.typ != TypNieobecnosci.brak)
                         modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].typ = n.typ;
                     else
                         modulPlacowy.kierowcaAktywny.listaNieobecnosci.RemoveAt(i);
@@ -282,18 +282,18 @@ namespace Midas
                 }
                 else if (modulPlacowy.kierowcaAktywny.listaNieobecnosci[i].start > n.start)
                 {
-                    if (n.typ != Typ.Obecnosc)
+                    if (n.typ != TypNieobecnosci.brak)
                         modulPlacowy.kierowcaAktywny.listaNieobecnosci.Insert(i, n);
                     return;
                 }
-                else if (i == modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count - 1 && n.typ != Typ.Obecnosc)
+                else if (i == modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count - 1 && n.typ != TypNieobecnosci.brak)
                 {
                     modulPlacowy.kierowcaAktywny.listaNieobecnosci.Add(n);
                     return;
                 }
             }
             // An empty list never enters the loop, so the first absence is added here.
-            if (modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count == 0 && n.typ != Typ.Obecnosc)
+            if (modulPlacowy.kierowcaAktywny.listaNieobecnosci.Count == 0 && n.typ != TypNieobecnosci.brak)
                 modulPlacowy.kierowcaAktywny.listaNieobecnosci.Add(n);
         }
 
@@ -307,7 +307,7 @@ namespace Midas
             {
                 if (k.listaNieobecnosci[i].start == n.start)
                 {
-                    if (n.typ != Typ.Obecnosc)
+                    if (n.typ != TypNieobecnosci.brak)
                         k.listaNieobecnosci[i].typ = n.typ;
                     else
                         k.listaNieobecnosci.RemoveAt(i);
@@ -315,17 +315,17 @@ namespace Midas
                 }
                 else if (k.listaNieobecnosci[i].start > n.start)
                 {
-                    if (n.typ != Typ.Obecnosc)
+                    if (n.typ != TypNieobecnosci.brak)
                         k.listaNieobecnosci.Insert(i, n);
                     return k.listaNieobecnosci;
                 }
-                else if (i == k.listaNieobecnosci.Count - 1 && n.typ != Typ.Obecnosc)
+                else if (i == k.listaNieobecnosci.Count - 1 && n.typ != TypNieobecnosci.brak)
                 {
                     k.listaNieobecnosci.Add(n);
                     return k.listaNieobecnosci;
                 }
             }
-            if (k.listaNieobecnosci.Count == 0 && n.typ != Typ.Obecnosc)
+            if (k.listaNieobecnosci.Count == 0 && n.typ != TypNieobecnosci.brak)
                 k.listaNieobecnosci.Add(n);
             return k.listaNieobecnosci;
 
@@ -348,9 +348,9 @@ namespace Midas
                 }
                 else
                 {
-                    if (lDni[i].typNieobecnosci == Typ.Obecnosc || lKierowcy[i].typNieobecnosci == Typ.Obecnosc)
+                    if (lDni[i].typNieobecnosci == TypNieobecnosci.brak || lKierowcy[i].typNieobecnosci == TypNieobecnosci.brak)
                     {
-                        if (lDni[i].typNieobecnosci == Typ.Obecnosc)
+                        if (lDni[i].typNieobecnosci == TypNieobecnosci.brak)
                             lWynikowa.Add(kopiujDobe(lKierowcy[i]));
                         else
                             lWynikowa.Add(kopiujDobe(lDni[i]));

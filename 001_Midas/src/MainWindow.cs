@@ -126,7 +126,7 @@ namespace Midas
 
             shutItDown = !SelectBazaDanych(true, 0, iloscUserow, wersjaPrg, serialNumber, dataWersji);
 
-            SecretDownload secretDownload = new SecretDownload("http://updates.example/aktualizacje/midas.dat", exeFolder + "\\midas2.dat");
+            SecretDownload secretDownload = new SecretDownload(Properties.Settings.Default.AdresAktualizacji + "midas.dat", exeFolder + "\\midas2.dat");
             Thread thr = new Thread(new ThreadStart(secretDownload.DownloadFile));
             thr.Start();
             // The download thread is already running when this check happens. A new Thread is a

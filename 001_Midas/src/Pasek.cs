@@ -1562,7 +1562,6 @@ namespace Midas
             return podstawa - pitZUS + pensjaSzczegoly.macierzynski;
         }
 
-
         public void GenerujPasek(Podatki podatki, double skala, bool u)
         {
             this.uzupelniamy = u;
@@ -1617,7 +1616,6 @@ namespace Midas
             netto = Pomocnicze.Zaokraglij(netto);
         }
 
-
         /// <summary>
         /// Tops up drobiazgi to the minimum wage scaled by working time and pay interval. Example:
         /// wymiar 8 and a 30-day interval give the full minimum times the sickness and general
@@ -1659,7 +1657,6 @@ namespace Midas
             }
         }
 
-        
         /// <summary>
         /// Replaces any existing settlement row. With -1, the rows booked earlier in the current
         /// settlement period are reversed. Any other value adds one month's base pay, allowances
@@ -1735,7 +1732,6 @@ namespace Midas
                 swiadczeniaDodatkoweZmodyfikowane.Add(dsW3L);
             }
         }
-
 
         /// <summary>
         /// Same as WyliczPodstawy, but the starting base is the driver's enabled flat-rate amounts
@@ -1827,11 +1823,9 @@ namespace Midas
                 }
             }
 
-
             brutto = Pomocnicze.Zaokraglij(brutto);
             Odliczenia();
         }
-
 
         /// <summary>
         /// Builds a negative "Rozliczenie okresowe" entry that takes back pay already settled in

@@ -486,7 +486,7 @@ namespace Midas
 
             if (blad || md5.Length == 0 || !CzyWolnoOdpalic(md5, dataWersji))
             {
-                pobraloZMidasa = DownloadFile("http://www.updates.example/aktualizacje/midas.dat", commonApdata + "\\Fennonor\\Midas\\midas2.dat");
+                pobraloZMidasa = DownloadFile(Properties.Settings.Default.AdresAktualizacji + "midas.dat", commonApdata + "\\Fennonor\\Midas\\midas2.dat");
                 if (!pobraloZMidasa) return false;
                 md5 = PrawaZPliku(commonApdata + "\\Fennonor\\Midas\\midas2.dat", md5AktualnegoNumeru);
                 if (md5.Length == 0 || !CzyWolnoOdpalic(md5, dataWersji)) return false;

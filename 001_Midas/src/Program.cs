@@ -18,7 +18,7 @@ namespace Midas
 	/// Each key passed to ReportParameters must match a parameter name defined in that report
 	/// class.
 	/// </summary>
-	class Reports
+	partial class Reports
 	{
 		/// <summary>
 		/// Fills the earliest layout, where the period dates print as Parameter4/Parameter5 and the

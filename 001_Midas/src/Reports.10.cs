@@ -18,7 +18,7 @@ namespace Midas
     /// adds the residency block. A field added to one form usually has to be added to the others
     /// too.
     /// </summary>
-    class Reports
+    partial class Reports
     {
         /// <summary>
         /// Builds the v19 form from the window's current values. Nothing is checked or computed

@@ -11,7 +11,7 @@ namespace Midas
     /// the few dates, years and checkbox states noted below. A parameter that is not assigned keeps
     /// the default defined in the report, because each call starts from a new report instance.
     /// </summary>
-    class Reports 
+    partial class Reports 
     {
          /// <summary>
          /// Fills the income statement from a PIT-11 window, taking the year from the rok argument.

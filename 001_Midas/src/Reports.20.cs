@@ -10,9 +10,8 @@ namespace Midas
     /// Static helpers that fill Telerik report parameters and the shared bank-export tables. Every
     /// method reads its input as passed and keeps no state of its own.
     /// </summary>
-    class Reports
+    partial class Reports
     {   
-        private static string wersja = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Substring(0, 4);
 
         /// <summary>
         /// Builds the bill for a commission contract. Personal tax identifiers and the bank account

@@ -10,7 +10,7 @@ namespace Midas
         /// <summary>
         /// One static value is shared by both reports and printed as WersjaMIDAS.
         /// </summary>
-        static string wersja;
+        static string wersja = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Substring(0, 4);
 
         #region ReportEwidencja
         /// <summary>

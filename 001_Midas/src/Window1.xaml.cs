@@ -70,6 +70,205 @@ namespace Midas
             }
         }
 
+        private void StartUp(int aktywna)
+        {
+            // While this is true, GetDanePracownicze does not re-select the active employee.
+            firstLoad = true;
+            System.Version wersja = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+            this.Title = "MIDAS " + wersja.ToString();
+            ribbon.Title = this.Title;
+            applicationName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+
+            //formatowanie daty i czasu
+            ci.DateTimeFormat.FullDateTimePattern = "yyyy-MM-dd hh:mm:ss";
+
+            //wyświetlenie przed czestkowym wyslaniem maila
+            string folderName = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            string pathString = System.IO.Path.Combine(folderName, "Fennonor");
+            pathString = System.IO.Path.Combine(pathString, "Midas");
+            string fileNameX = System.IO.Path.Combine(pathString, "logfile.txt");
+
+            // An existing log file triggers the send-log dialog before the licence check.
+            if (System.IO.File.Exists(fileNameX))
+            {
+                SendLogWindow sendLW = new SendLogWindow();
+                sendLW.ShowDialog();
+
+            }
+
+            // The licence check sets iloscUserow and iloscBaz, which the database selection and
+            // the worker limit below depend on.
+            if (TestSeriala() < 0)
+            {
+                return;
+            }
+               
+            
+
+            // SelectBazaDanych may reset aktywnaBazaDanych back to aktywna when the dialog is
+            // cancelled. That is why the equality test below stops startup in the same way as a
+            // negative index.
+            SelectBazaDanych(false, aktywna, this.iloscUserow, wersja.ToString(), this.serialNumber, this.dataWersji);
+            if (this.aktywnaBazaDanych == aktywna || this.aktywnaBazaDanych < 0)
+            {
+                return;
+            }
+
+
+            
+
+            modulPlacowy = new ModulPlacowy();
+            modulPlacowy.ci = this.ci;
+            modulPlacowy.connection = this.Baza;
+
+            //ewidencja przejazdów - import z tachografów
+            ewidencja = new DSEwidencja();
+            TabelaPlacowa = ewidencja.Tables["Ewidencja"];
+
+            // This must run before IluJestKierowcow. It points BazaCustomConnect at the chosen
+            // database and upgrades its schema, and IluJestKierowcow restores exactly that string
+            // when it finishes.
+            PrzygotujBazeDanych();
+
+            //sprawdz limity pracowników
+            totalKierowcy = IluJestKierowcow();
+
+            // The count is summed over every registered database, so the licence limit applies to
+            // all companies together, not to each one.
+            if (totalKierowcy > iloscUserow)
+            {
+                MessageBox.Show("Zbyt dużo użytkowników.");
+                Application.Current.Shutdown();
+                return;
+            }
+
+
+            //otwarcie polaczenia z baza
+            Baza = new SqlCeConnection(Midas.Properties.Settings.Default.BazaCustomConnect);
+
+            Baza.Open();
+            Comms.WczytajFirmy(Baza);
+
+            Comms.WczytajUstawienia(Baza);
+            Comms.WczytajUstawienia(Baza);
+
+
+
+            //wczytanie persky
+            listaGrupyPracownicze = Comms.WczytajGrupyPracownicze(Baza);
+
+            //sprawdzenie stawki Euro
+            bool zmienEuro = (Midas.Properties.Settings.Default.PytajOStawkeEuro == 1);
+            double kursEuro = Midas.Properties.Settings.Default.KursEuro;
+            // The stored rate is compared with a fixed rate for the current quarter of 2015 or
+            // 2016. A mismatch prompts for a new rate. In any other year the prompt is never
+            // shown.
+            if (zmienEuro)
+            {
+                DateTime dzis = DateTime.Now;
+                if (dzis.Year == 2015)
+                {
+                    if (dzis.Month <= 3 && kursEuro != 4.20664)
+                    {
+                        zmienEuro = true;
+                    }
+                    else if (dzis.Month > 3 && dzis.Month <= 6 && kursEuro != 4.27833)
+                    {
+                        zmienEuro = true;
+                    }
+                    else if (dzis.Month > 6 && dzis.Month <= 9 && kursEuro != 4.01801)
+                    {
+                        zmienEuro = true;
+                    }
+                    else if (dzis.Month > 9 && kursEuro != 4.15237)
+                    {
+                        zmienEuro = true;
+                    }
+                    else
+                    {
+                        zmienEuro = false;
+                    }
+                }
+                else if (dzis.Year == 2016)
+                {
+                    if (dzis.Month <= 3 && kursEuro != 4.25078)
+                    {
+                        zmienEuro = true;
+                    }
+                    else if (dzis.Month <= 6 && kursEuro != 4.40738)
+                    {
+                        zmienEuro = true;
+                    }
+                    else if (kursEuro != 4.31057)
+                    {
+                        zmienEuro = true;
+                    }
+                    else
+                    {
+                        zmienEuro = false;
+                    }
+                }
+                else
+                {
+                    zmienEuro = false;
+                }
+            }
+
+            if (zmienEuro)
+            {
+                WindowPytanieStawkaEuro pytanieok = new WindowPytanieStawkaEuro();
+                pytanieok.ShowDialog();
+
+                // The saved settings are deleted and written again only if the dialog reports a
+                // change.
+                if (pytanieok.zmiany)
+                {
+                    Comms.UsunUstawienia(Baza);
+                    Comms.ZapiszUstawienia(false, Baza, false);
+                }
+            }
+
+
+            //wczytanie danych pracowniczych i platnosci
+
+            this.GetDanePracownicze();
+            this.GetFirmy();
+            this.GetPodatki();
+            this.GetPodstawy();
+
+
+
+            kontrolaKierowcow();
+
+            tabelaPracownicy = ewidencja.Tables["Kierowcy"];
+            dataGridPracownicy.ItemsSource = (System.Collections.IEnumerable)tabelaPracownicy;
+
+            //wczytaj pracownikow
+            dataGridPracownicy.ItemsSource = (System.Collections.IEnumerable)tabelaPracownicy;
+
+            // The grid only displays employees. Edits go through the employee forms.
+            dataGridPracownicy.IsReadOnly = true;
+
+            //wczytanie typow nieobecnosci
+            _TypNieobecnosciCombo.ItemsSource = listaTypowNieobecnosci;
+
+            //listy rozwijane - ZUS
+            this.lbxZUSSelectRaport.ItemsSource = listaRaportowZUS;
+            this.lbxZUSZgloszenie.ItemsSource = listaRodzajeZgloszenZUS;
+            this.lbxZUSWyrejestrowanie.ItemsSource = listaWyrejestrowanieZUS;
+            this.lbxZUSRodzajZmiany.ItemsSource = listaRodzajZmianyZUS;
+
+           
+
+            SetupUstawien();
+            WskaznikiStart();
+
+            lblVersion.Content = wersja;
+            lblSerialNo.Content = Midas.Properties.Settings.Default.SerialCode;
+            lblWorkersNo.Content = this.iloscUserow.ToString();
+            firstLoad = false;
+        }
+
         private int TestSeriala() //test seriala
         {
             // Any exception in this block is handled by the catch below, which asks for a

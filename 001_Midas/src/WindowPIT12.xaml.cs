@@ -19,21 +19,21 @@ namespace Midas
         {
             InitializeComponent();
         }
-        /// <summary>
-        /// Pre-fills the form from the driver, the employer and the tax office. Powiat stays empty
-        /// and the cost and deduction fields start at zero.
-        /// </summary>
+
         public WindowPIT12(Kierowca k, Firma f, UrzadSkarbowy us)
         {
             InitializeComponent();
-
             txtNIPPlatnika.Text = f.nIP;
             txtNazwisko.Text = k.nazwisko;
             txtImie.Text = k.imie;
-            // The birth date is set only when a date can be derived from the PESEL. Otherwise the
-            // picker keeps no selection.
+
+            // An empty result means no birth date could be derived from the PESEL, so the date
+            // picker is left blank.
             if (Pomocnicze.zPESELnaUR(k.pesel) != "")
+            {
                 dtpDataUrodzenia.SelectedDate = DateTime.Parse(Pomocnicze.zPESELnaUR(k.pesel));
+            }
+            
             txtPesel.Text = k.pesel;
             txtKraj.Text = "Polska";
             txtGmina.Text = k.gmina;
@@ -42,20 +42,45 @@ namespace Midas
             txtNrLokalu.Text = k.nrLokalu;
             txtMiejscowosc.Text = k.miasto;
             txtKodPocztowy.Text = k.kod;
-            // The post office field reuses the driver's city.
-            txtPoczta.Text = k.miasto;
             dtpDataWypełnienia.SelectedDate = DateTime.Now;
             txtNazwaPelnaPlatnika.Text = f.nazwa;
-            // The tax year defaults to the year of filling.
             txtRokPodatkowy.Text = DateTime.Now.Year.ToString();
             txtKosztyUzyskaniaZl.Text = "0";
             txtKosztyUzyskaniaGr.Text = "0";
             txtOdliczeniaOdPodatkuGr.Text = "0";
             txtOdliczeniaOdPOdatkuZl.Text = "0";
+            // Stays empty when no tax office is passed.
             txtUrzadSkarbowy.Text = "";
-            txtPowiat.Text = "";
-            txtWojewodztwo.Text = Pomocnicze.ZKoduPocztowegoNaWojewodztwo(k.kod);
-            txtUrzadSkarbowy.Text = us.kod + " " + us.miasto + ", " + us.ulica;
+            txtPowiat.Text = k.powiat;
+            if (k.poczta.Length > 0)
+            {
+                txtPoczta.Text = k.poczta;
+            }
+            else
+            {
+                txtPoczta.Text = k.miasto;
+            }
+
+            if (k.wojewodztwo.Length > 0)
+            {
+                txtWojewodztwo.Text = k.wojewodztwo;
+            }
+            else
+            {
+                // Used only when the driver has no stored voivodeship.
+                txtWojewodztwo.Text = Pomocnicze.ZKoduPocztowegoNaWojewodztwo(k.kod);
+            } // if - else
+            if (us != null)
+            {
+                string tmpS = us.nazwa;
+                // The comma follows the name only when there is one; an empty name gives "ulica,
+                // kod miasto".
+                if (us.nazwa.Length != 0)
+                    tmpS += ", ";
+
+                tmpS += us.ulica + ", " + us.kod + " " + us.miasto;
+                txtUrzadSkarbowy.Text = tmpS;
+            }
         }
 
         private void btnConfirm_Click(object sender, RoutedEventArgs e)

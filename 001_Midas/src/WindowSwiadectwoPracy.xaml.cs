@@ -336,5 +336,37 @@ namespace Midas
                 txtUrlopWypoczynkowy167KP.Text = "ilość dni";
             }
         }
+
+        private void txtZwolnienie188KP_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (txtZwolnienie188KP.Text == "")
+            {
+                txtZwolnienie188KP.Text = "ilość dni";
+            }
+        }
+
+        private void txtChoroboweFP_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (txtChoroboweFP.Text == "")
+            {
+                txtChoroboweFP.Text = "ilość dni";
+            }
+        }
+
+        private void txtUrlopBezpłatny_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (txtUrlopBezpłatny.Text == "")
+            {
+                txtUrlopBezpłatny.Text = "ilość dni";
+            }
+        }
+
+        private void txtNieobecnoscNieuspr_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (txtNieobecnoscNieuspr.Text == "")
+            {
+                txtNieobecnoscNieuspr.Text = "ilość dni";
+            }
+        }
     }
 }

@@ -66,6 +66,28 @@ namespace Midas
 
         }
 
+        /// <summary>
+        /// New contract for a driver and firm. The dates come from the UmowaODzielo(k, f) defaults.
+        /// The pay uses a comma decimal separator.
+        /// </summary>
+        public WindowUmowaODzielo(Firma f, Kierowca k, SqlCeConnection con, bool czyEdycja, String id)
+        {
+            InitializeComponent();
+            K = k;
+            F = f;
+            umowa = new UmowaODzielo(k, f);
+            connection = con;
+            edycja = czyEdycja;
+            txtIdentyfikator.Text = id;
+            dtpZlecenieOd.SelectedDate = umowa.dataZawarcia;
+            dtpZlecenieDo.SelectedDate = umowa.dataRealizacji;
+            txtZaZlecenie.Text = "0,00";
+            txtDni.Text = "7";
+           
+            cmbKosztyUzyskania.ItemsSource = koszty;
+            cmbKosztyUzyskania.SelectedIndex = 0;
+        }
+
         //UPDATE
         public WindowUmowaODzielo(UmowaODzielo uod, SqlCeConnection con, ZUSAssistant zus)
         {
@@ -99,6 +121,35 @@ namespace Midas
             }
 
             cmbKosztyUzyskania.ItemsSource = koszty;
+            cmbKosztyUzyskania.SelectedIndex = uod.kosztyUzyskania == 4 ? 1 : 0;
+        }
+
+        public WindowUmowaODzielo(UmowaODzielo uod, SqlCeConnection con)
+        {
+            InitializeComponent();
+            connection = con;
+            txtCzynnosc.Text = uod.dzielo;
+            idDziela = uod.ID;
+            txtIdentyfikator.Text = uod.identyfikator;
+            txtZaZlecenie.Text = uod.wynagrodzenie.ToString();
+            txtDni.Text = uod.dni.ToString();
+            dtpZlecenieOd.SelectedDate = uod.dataZawarcia;
+            dtpZlecenieDo.SelectedDate = uod.dataRealizacji;
+            umowa = uod;
+            WindowWarunkiUmowy w = new WindowWarunkiUmowy(1);
+            w.UmowaID = uod.ID;
+            if (uod.warunkiDodatkowe.Count() > 0){
+                List<String> result = new List<string>();
+                for (int i = 0; i < uod.warunkiDodatkowe.Count(); i++)
+                {
+                    result.Add(uod.warunkiDodatkowe[i].opis);
+                }
+                lbxDodatkoweWarunki.ItemsSource = result;
+            }
+
+            cmbKosztyUzyskania.ItemsSource = koszty;
+            // The stored value 4 shows as "50%". Any other value shows as "20%", matching the
+            // mapping in Zatwierdz.
             cmbKosztyUzyskania.SelectedIndex = uod.kosztyUzyskania == 4 ? 1 : 0;
         }
 

@@ -14,6 +14,11 @@ namespace Midas
         /// as well.
         /// </summary>
         public int outcome = 0;
+
+        public WindowWyborStyluRaportu()
+        {
+            InitializeComponent();
+        }
         public WindowWyborStyluRaportu(bool czyZagranica)
         {
             InitializeComponent();

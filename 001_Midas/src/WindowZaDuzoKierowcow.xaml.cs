@@ -474,6 +474,16 @@ namespace Midas
 
         }
 
+        /// <summary>
+        /// Unlike Zatwierdź, this button does not compare the driver total with the limit.
+        /// </summary>
+        private void btnWybierz_Click(object sender, RoutedEventArgs e)
+        {
+            aktywnaBazaDanych = cmbFirmy.SelectedIndex;
+            if (cmbFirmy.SelectedIndex != -1) { dalej = true; this.Close(); }
+            else { System.Windows.MessageBox.Show("Musisz wybrać bazę", "Uwaga", MessageBoxButton.OK); }
+        }
+
         private void btnKopiuj_Click(object sender, RoutedEventArgs e)
         {
             string path, selectedPath;

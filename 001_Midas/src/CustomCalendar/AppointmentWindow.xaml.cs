@@ -10,13 +10,6 @@ using System.Windows.Media;
 
 namespace CustomCalendar
 {
-    public class Appointment
-    {
-        public String Subject { get; set; }
-        public String Color { get; set; }
-        public DateTime Date { get; set; }
-    }
-
     /// <summary>
     /// Value converter for displaying appointments in day cell
     /// when month view is being displayed.

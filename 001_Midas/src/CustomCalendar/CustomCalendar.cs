@@ -25,12 +25,21 @@ namespace CustomCalendar
 		public bool toolTipVisible;
 		public DateTime start;
 		public DateTime stop;
-        public List<string> listOfTypes = new List<string>() { "Brak", "Chorobowe 100", "Chorobowe 80", "Chorobowe 70", "Urlop wypoczynkowy", "Urlop okolicznościowy", "Urlop bezpłatny", "Nieobecność usprawiedliwiona", "Nieobecność nieusprawiedliwiona", "Urlop macierzyński", "Urlop wychowawczy" };
+       
         /// <summary>
-        /// Indexed by position in both AddColor overloads (0 to 12), so reordering entries changes
-        /// the colour of existing absence types.
+        /// Entries here must match the string cases in the AddColor and MakeCode overloads that
+        /// take an AppointmentWindow, or a chosen type gets no colour or code. "Brak" means no
+        /// absence.
         /// </summary>
-        public List<string> listOfColors = new List<string>() { "#FFFF3300", "#BFFF3300", "#9FFF3300", "#fF0000ff", "#9f0000ff", "#2F0000ff", "#5FFF00ff", "#FFFF00FF", "#FF800517", "#FF6C2DC7", "#FF8DB600", "#FF6E7F80", "#FFFDEE00" };
+        public List<string> listOfTypes = new List<string>() { "Brak", "Chorobowe 100", "Chorobowe 80", "Chorobowe 70", "Urlop wypoczynkowy",
+            "Urlop okolicznościowy", "Urlop bezpłatny", "Nieobecność usprawiedliwiona", "Nieobecność nieusprawiedliwiona", "Urlop macierzyński",
+            "Urlop wychowawczy", "Zasiłek wypadkowy", "Nieobecność uspr. niepłatna"};
+        /// <summary>
+        /// ARGB hex strings, indexed 0 to 14 by both AddColor overloads. Reordering entries changes
+        /// the colour of every type.
+        /// </summary>
+        public List<string> listOfColors = new List<string>() { "#FFFF3300", "#BFFF3300", "#9FFF3300", "#fF0000ff", "#9f0000ff", "#2F0000ff", "#5FFF00ff",
+        "#FFFF00FF", "#FF800517", "#FF6C2DC7", "#FF8DB600", "#FF6E7F80", "#FFFDEE00", "#FFFDCC00", "#AFFF00FF"};
 
 		private PropertyChangedEventHandler PropertyChangedEventHandler;
 
@@ -193,35 +202,43 @@ namespace CustomCalendar
 			return false;
 		}
 
-		/// <summary>
-		/// Turns every appointment with a known code into a one-day absence; neighbouring days are
-		/// not merged back into ranges. It appends to listOfAbsences, so callers clear that list
-		/// first.
-		/// </summary>
-		public void Appointments2List()
-		{
-			TypNieobecnosci temp;
-			Midas.Nieobecnosc nb = new Nieobecnosc();
-			nb.typ = TypNieobecnosci.brak;
-			for (int i = 0; i < Appointments.Count; ++i)
-			{
-				temp = MakeType(Appointments[i].Subject);
-				if (temp != TypNieobecnosci.brak)
-				{
-					nb = new Nieobecnosc();
-					nb.start = Appointments[i].Date;
-					nb.typ = temp;
+        /// <summary>
+        /// Turns every appointment whose code MakeType recognises into a one-day absence (start ==
+        /// stop) and appends it. The list is not cleared here, so the caller must clear it first to
+        /// avoid duplicates.
+        /// </summary>
+        public void Appointments2List()
+        {
+            Midas.TypNieobecnosci type;
+            Midas.Nieobecnosc nb = new Midas.Nieobecnosc();
+            nb.typ = Midas.TypNieobecnosci.brak;
+            for (int i = 0; i < Appointments.Count; i++)
+            {
+
+
+                type = MakeType(Appointments[i].Subject);
+                if (type != Midas.TypNieobecnosci.brak)
+                {
+
+                    nb = new Midas.Nieobecnosc();
+                    nb.start = Appointments[i].Date;
+                    nb.typ = type;
                     nb.stop = Appointments[i].Date;
                     listOfAbsences.Add(nb);
-				}
-			}
-			// The last absence built in the loop is already in the list, and WeHaveThatOne stops
-			// it being added twice. When no appointment had a code, nb keeps typ brak and nothing
-			// is added.
-			if ((nb.typ != TypNieobecnosci.brak) && !WeHaveThatOne(nb))
-				listOfAbsences.Add(nb);
-			SortAbsences();
-		}
+
+                }
+
+            }
+
+            // nb is the last entry already appended in the loop, so the date check finds it and no
+            // second copy is added.
+            if (nb.typ != Midas.TypNieobecnosci.brak && !WeHaveThatOne(nb))
+            {
+                listOfAbsences.Add(nb);
+            }
+
+            SortAbsences();
+        }
 
 		private Nieobecnosc CopyAbsence(Nieobecnosc nb)
 		{
@@ -259,111 +276,155 @@ namespace CustomCalendar
 			}
 		}
 
-		/// <summary>
-		/// Matches the dialog's full type name, so it must run before MakeCode rewrites Subject.
-		/// Names with no case here, including "Brak", leave Color unchanged.
-		/// </summary>
-		protected void AddColor(int i, AppointmentWindow aW)
-		{
-			string type = aW.listOfAppointments[i].Subject;
-            switch (type)
-            {
-                case "Chorobowe 100":
-                    aW.listOfAppointments[i].Color = listOfColors[0];
-                    break;
-                case "Chorobowe 80":
-                    aW.listOfAppointments[i].Color = listOfColors[1];
-                    break;
-                case "Chorobowe 70":
-                    aW.listOfAppointments[i].Color = listOfColors[2];
-                    break;
-                case "Urlop wypoczynkowy":
-                    aW.listOfAppointments[i].Color = listOfColors[3];
-                    break;
-                case "Urlop okolicznościowy":
-                    aW.listOfAppointments[i].Color = listOfColors[4];
-                    break;
-                case "Urlop bezpłatny":
-                    aW.listOfAppointments[i].Color = listOfColors[5];
-                    break;
-                case "Nieobecność usprawiedliwiona":
-                    aW.listOfAppointments[i].Color = listOfColors[6];
-                    break;
-                case "Nieobecność nieusprawiedliwiona":
-                    aW.listOfAppointments[i].Color = listOfColors[7];
-                    break;
-                case "Urlop macierzyński":
-                    aW.listOfAppointments[i].Color = listOfColors[8];
-                    break;
-                case "Urlop wychowawczy":
-                    aW.listOfAppointments[i].Color = listOfColors[9];
-                    break;
-                default:
-                    break;
-            }			
-		}
-
         /// <summary>
-        /// Returns an empty string for brak or any type without a case.
+        /// Sets the colour from the display name still held in Subject. It must run before
+        /// MakeCode, which overwrites Subject. "Brak" and unknown names leave Color as it was.
         /// </summary>
-        protected string AddColor(TypNieobecnosci typ)
+        protected void AddColor(int i, AppointmentWindow aW)
         {
-            string color="";
-            switch (typ)
+            string type = aW.listOfAppointments[i].Subject;
+
+           
             {
-                case TypNieobecnosci.chorobowe100:
-                    color = listOfColors[0];
-                    break;
-                case TypNieobecnosci.chorobowe80:
-                    color = listOfColors[1];
-                    break;
-                case TypNieobecnosci.chorobowe70:
-                    color = listOfColors[2];
-                    break;
-                case TypNieobecnosci.urlopWypoczynkowy:
-                    color = listOfColors[3];
-                    break;
-                case TypNieobecnosci.urlopOkolicznosciowy:
-                    color = listOfColors[4];
-                    break;
-                case TypNieobecnosci.urlopBezplatny:
-                    color = listOfColors[5];
-                    break;
-                case TypNieobecnosci.nieobecnoscUsprawiedliwiona:
-                    color = listOfColors[6];
-                    break;
-                case TypNieobecnosci.nieobecnoscNieusprawiedliwiona:
-                    color = listOfColors[7];
-                    break;
-                case TypNieobecnosci.urlopMacierzynski:
-                    color = listOfColors[8];
-                    break;
-                case TypNieobecnosci.urlopWychowawczy:
-                    color = listOfColors[9];
-                    break;
-                case TypNieobecnosci.urlopNaZadanie:
-                    color = listOfColors[10];
-                    break;
-                case TypNieobecnosci.urlopOjcowski:
-                    color = listOfColors[11];
-                    break;
-                case TypNieobecnosci.opiekaNadDzieckiem:
-                    color = listOfColors[12];
-                    break;
-                default:
-                    break;
-            }            
-            return color;
+            switch (type)
+                { 
+                    case "Chorobowe 100":
+                        aW.listOfAppointments[i].Color = listOfColors[0];
+                        break;
+
+                    case "Chorobowe 80":
+                        aW.listOfAppointments[i].Color = listOfColors[1];
+                        break;
+
+                    case "Chorobowe 70":
+                        aW.listOfAppointments[i].Color = listOfColors[2];
+                        break;
+
+                    case "Urlop wypoczynkowy":
+                        aW.listOfAppointments[i].Color = listOfColors[3];
+                        break;
+
+                    case "Urlop okolicznościowy":
+                        aW.listOfAppointments[i].Color = listOfColors[4];
+                        break;
+
+                    case "Urlop bezpłatny":
+                        aW.listOfAppointments[i].Color = listOfColors[5];
+                        break;
+
+                    case "Nieobecność usprawiedliwiona":
+                        aW.listOfAppointments[i].Color = listOfColors[6];
+                        break;
+
+                    case "Nieobecność nieusprawiedliwiona":
+                        aW.listOfAppointments[i].Color = listOfColors[7];
+                        break;
+
+                    case "Urlop macierzyński":
+                        aW.listOfAppointments[i].Color = listOfColors[8];
+                        break;
+
+                    case "Urlop wychowawczy":
+                        aW.listOfAppointments[i].Color = listOfColors[9];
+                        break;
+
+                    case "Zasiłek wypadkowy":
+                        aW.listOfAppointments[i].Color = listOfColors[13];
+                        break;
+
+                    case "Nieobecność uspr. niepłatna":
+                        aW.listOfAppointments[i].Color = listOfColors[14];
+                        break;
+                }
+            }
         }
 
-		protected void MakeCode(int i, AppointmentWindow aW)
-		{
-			string type = aW.listOfAppointments[i].Subject;
+        /// <summary>
+        /// Same palette indices as the string overload. Returns "" for brak or any type without a
+        /// case.
+        /// </summary>
+        protected string AddColor(Midas.TypNieobecnosci typ)
+        {
+            string strRet = "";
+            switch (typ)
+            {
+                case Midas.TypNieobecnosci.chorobowe100:
+                    strRet = listOfColors[0];
+                    break;
+
+                case Midas.TypNieobecnosci.chorobowe80:
+                    strRet = listOfColors[1];
+                    break;
+
+                case Midas.TypNieobecnosci.chorobowe70:
+                    strRet = listOfColors[2];
+                    break;
+
+                case Midas.TypNieobecnosci.urlopWypoczynkowy:
+                    strRet = listOfColors[3];
+                    break;
+
+                case Midas.TypNieobecnosci.urlopOkolicznosciowy:
+                    strRet = listOfColors[4];
+                    break;
+
+                case Midas.TypNieobecnosci.urlopBezplatny:
+                    strRet = listOfColors[5];
+                    break;
+
+                case Midas.TypNieobecnosci.nieobecnoscUsprawiedliwiona:
+                    strRet = listOfColors[6];
+                    break;
+
+                case Midas.TypNieobecnosci.nieobecnoscNieusprawiedliwiona:
+                    strRet = listOfColors[7];
+                    break;
+
+                case Midas.TypNieobecnosci.urlopMacierzynski:
+                    strRet = listOfColors[8];
+                    break;
+
+                case Midas.TypNieobecnosci.urlopWychowawczy:
+                    strRet = listOfColors[9];
+                    break;
+
+                case Midas.TypNieobecnosci.urlopNaZadanie:
+                    strRet = listOfColors[10];
+                    break;
+
+                case Midas.TypNieobecnosci.urlopOjcowski:
+                    strRet = listOfColors[11];
+                    break;
+
+                case Midas.TypNieobecnosci.opiekaNadDzieckiem:
+                    strRet = listOfColors[12];
+                    break;
+
+                case Midas.TypNieobecnosci.zasilekWypadkowy:
+                    strRet = listOfColors[13];
+                    break;
+
+                case Midas.TypNieobecnosci.nieobecnoscUsprBezpl:
+                    strRet = listOfColors[14];
+                    break;
+            }
+            return strRet;
+        }
+
+        /// <summary>
+        /// Replaces Subject with the day number, padding and a short code. Day 5 with "Chorobowe
+        /// 100" becomes "5    C100", and day 15 becomes "15  C100". A name with no case keeps only
+        /// the day and spaces, which MakeType later reads as brak.
+        /// </summary>
+        protected void MakeCode(int i, AppointmentWindow aW)
+        {
+            string type = aW.listOfAppointments[i].Subject;
             aW.listOfAppointments[i].Subject = aW.listOfAppointments[i].Date.Day.ToString() + "  ";
-            // A one-digit day gets two more spaces so the codes line up. Day 5 gives "5    C100",
-            // day 15 gives "15  C100". Codes shorter than four letters carry a leading space.
-            if (aW.listOfAppointments[i].Date.Day / 10 == 0)
+            // Single-digit days get two extra spaces so the codes line up with two-digit days.
+            if (aW.listOfAppointments[i].Date.Day/10 == 0)
+            {
                 aW.listOfAppointments[i].Subject += "  ";
+            }
             switch (type)
             {
                 case "Chorobowe 100":
@@ -418,97 +479,175 @@ namespace CustomCalendar
                     aW.listOfAppointments[i].Subject += " NN";
                     break;
 
-                default:
+                case "Zasiłek wypadkowy":
+                    aW.listOfAppointments[i].Subject += " ZW";
                     break;
-            }            
-		}
 
-        protected string MakeCode(DateTime date, TypNieobecnosci typ)
-        {
-            string code = date.Day.ToString() + "  ";
-            if (date.Day / 10 == 0)
-                code += "  ";
-            switch(typ)
-            {
-                case TypNieobecnosci.chorobowe100:
-                    code += "C100";
-                    break;
-                case TypNieobecnosci.chorobowe80:
-                    code += " C80";
-                    break;
-                case TypNieobecnosci.chorobowe70:
-                    code += " C70";
-                    break;
-                case TypNieobecnosci.urlopWypoczynkowy:
-                    code += " UW";
-                    break;
-                case TypNieobecnosci.urlopOkolicznosciowy:
-                    code += " UO";
-                    break;
-                case TypNieobecnosci.urlopBezplatny:
-                    code += " UB";
-                    break;
-                case TypNieobecnosci.urlopMacierzynski:
-                    code += " UM";
-                    break;
-                case TypNieobecnosci.urlopWychowawczy:
-                    code += " UWC";
-                    break;
-                case TypNieobecnosci.urlopOjcowski:
-                    code += " UOJ";
-                    break;
-                case TypNieobecnosci.urlopNaZadanie:
-                    code += " UNZ";
-                    break;
-                case TypNieobecnosci.opiekaNadDzieckiem:
-                    code += " OND";
-                    break;
-                case TypNieobecnosci.nieobecnoscUsprawiedliwiona:
-                    code += " NU";
-                    break;
-                case TypNieobecnosci.nieobecnoscNieusprawiedliwiona:
-                    code += " NN";
-                    break;
-                default:
+                case "Nieobecność uspr. niepłatna":
+                    aW.listOfAppointments[i].Subject += " NUN";
                     break;
             }
-            return code;
         }
 
-		/// <summary>
-		/// Matches by substring, so the order and exclusions matter. "UW" is inside "UWC" and "UO"
-		/// is inside "UOJ". The day digits at the start of a code never match any letter test.
-		/// </summary>
-		public TypNieobecnosci MakeType(string code)
-		{
-			if (code.Contains("C100"))
-				return TypNieobecnosci.chorobowe100;
-			else if (code.Contains("C80"))
-				return TypNieobecnosci.chorobowe80;
-			else if (code.Contains("C70"))
-				return TypNieobecnosci.chorobowe70;
-			else if (code.Contains("UW") && !code.Contains("UWC"))
-				return TypNieobecnosci.urlopWypoczynkowy;
-			else if (code.Contains("UO") && !code.Contains("UOJ"))
-				return TypNieobecnosci.urlopOkolicznosciowy;
-			else if (code.Contains("UB"))
-				return TypNieobecnosci.urlopBezplatny;
-			else if (code.Contains("NU"))
-				return TypNieobecnosci.nieobecnoscUsprawiedliwiona;
-			else if (code.Contains("NN"))
-				return TypNieobecnosci.nieobecnoscNieusprawiedliwiona;
-            else if (code.Contains("UWC"))
-                return TypNieobecnosci.urlopWychowawczy;
-            else if (code.Contains("UM"))
-                return TypNieobecnosci.urlopMacierzynski;
-            else if (code.Contains("UNZ"))
-                return TypNieobecnosci.urlopNaZadanie;
-            else if (code.Contains("UOJ"))
-                return TypNieobecnosci.urlopOjcowski;
-            else if (code.Contains("OND"))
-                return TypNieobecnosci.opiekaNadDzieckiem;
-			else return TypNieobecnosci.brak;
-		}
+        /// <summary>
+        /// Builds the same day-plus-code text as the AppointmentWindow overload, but from the enum.
+        /// The two overloads must produce identical codes, because MakeType parses either.
+        /// </summary>
+        protected string MakeCode(DateTime date, Midas.TypNieobecnosci typ)
+        {
+            string strRet = date.Day.ToString() + "  ";
+            if (date.Day / 10 == 0)
+            {
+                strRet += "  ";
+            }
+            switch (typ)
+            {
+                case Midas.TypNieobecnosci.chorobowe100:
+                    strRet += "C100";
+                    break;
+
+                case Midas.TypNieobecnosci.chorobowe80:
+                    strRet += " C80";
+                    break;
+
+                case Midas.TypNieobecnosci.chorobowe70:
+                    strRet += " C70";
+                    break;
+
+                case Midas.TypNieobecnosci.urlopWypoczynkowy:
+                    strRet += " UW";
+                    break;
+
+                case Midas.TypNieobecnosci.urlopOkolicznosciowy:
+                    strRet += " UO";
+                    break;
+
+                case Midas.TypNieobecnosci.urlopBezplatny:
+                    strRet += " UB";
+                    break;
+                case Midas.TypNieobecnosci.urlopMacierzynski:
+                    strRet += " UM";
+                    break;
+
+                case Midas.TypNieobecnosci.urlopWychowawczy:
+                    strRet += " UWC";
+                    break;
+
+                case Midas.TypNieobecnosci.urlopOjcowski:
+                    strRet += " UOJ";
+                    break;
+
+                case Midas.TypNieobecnosci.urlopNaZadanie:
+                    strRet += " UNZ";
+                    break;
+
+                case Midas.TypNieobecnosci.opiekaNadDzieckiem:
+                    strRet += " OND";
+                    break;
+
+                case Midas.TypNieobecnosci.nieobecnoscUsprawiedliwiona:
+                    strRet += " NU";
+                    break;
+
+                case Midas.TypNieobecnosci.nieobecnoscNieusprawiedliwiona:
+                    strRet += " NN";
+                    break;
+
+                case Midas.TypNieobecnosci.zasilekWypadkowy:
+                    strRet += " ZW";
+                    break;
+
+                case Midas.TypNieobecnosci.nieobecnoscUsprBezpl:
+                    strRet += " NUN";
+                    break;
+            }
+            return strRet;
+        }
+
+        /// <summary>
+        /// Reads the type back from a display code by substring. A longer code must be tested
+        /// before any code it contains: UWC before UW, UOJ before UO, NUN before NU. So "12   UWC"
+        /// gives urlopWychowawczy, not urlopWypoczynkowy. Text with no known code gives brak.
+        /// </summary>
+        public Midas.TypNieobecnosci MakeType(string code)
+        {
+            if (code.Contains("C100"))
+            {
+                return Midas.TypNieobecnosci.chorobowe100;
+            }
+
+            if (code.Contains("C80"))
+            {
+                return Midas.TypNieobecnosci.chorobowe80;
+            }
+
+            if (code.Contains("C70"))
+            {
+                return Midas.TypNieobecnosci.chorobowe70;
+            }
+
+            if (code.Contains("UWC"))
+            {
+                return Midas.TypNieobecnosci.urlopWychowawczy;
+            }
+
+            if (code.Contains("UW"))
+            {
+                return Midas.TypNieobecnosci.urlopWypoczynkowy;
+            }
+
+            if (code.Contains("UOJ"))
+            {
+                return Midas.TypNieobecnosci.urlopOjcowski;
+            }
+
+            if(code.Contains("UO"))
+            {
+                return Midas.TypNieobecnosci.urlopOkolicznosciowy;
+            }
+
+            if(code.Contains("UB"))
+            {
+                return Midas.TypNieobecnosci.urlopBezplatny;
+            }
+
+            if (code.Contains("NUN"))
+            {
+                return Midas.TypNieobecnosci.nieobecnoscUsprBezpl;
+            }
+
+            if (code.Contains("NU"))
+            {
+                return Midas.TypNieobecnosci.nieobecnoscUsprawiedliwiona;
+            }
+
+            if (code.Contains("NN"))
+            {
+                return Midas.TypNieobecnosci.nieobecnoscNieusprawiedliwiona;
+            }
+
+            if (code.Contains("UM"))
+            {
+                return Midas.TypNieobecnosci.urlopMacierzynski;
+            }
+
+            if (code.Contains("UNZ"))
+            {
+                return Midas.TypNieobecnosci.urlopNaZadanie;
+            }
+
+            if (code.Contains("OND"))
+            {
+                return Midas.TypNieobecnosci.opiekaNadDzieckiem;
+            }
+
+            if (code.Contains("ZW"))
+            {
+                return Midas.TypNieobecnosci.zasilekWypadkowy;
+            }
+
+            return Midas.TypNieobecnosci.brak;
+        }
 		
 		/// <summary>
 		/// Removes appointments dated inside start..stop inclusive. --i revisits the index that
@@ -606,55 +745,6 @@ namespace CustomCalendar
 			add { PropertyChangedEventHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove { PropertyChangedEventHandler -= value; }
-		}
-	}
-
-	[ValueConversion(typeof(ObservableCollection<Appointment>), typeof(ObservableCollection<Appointment>))]
-	public class AppointmentsConverter : IMultiValueConverter
-	{
-		/// <summary>
-		/// values[0] is the appointment collection and values[1] is the cell's date. The date must
-		/// have no time part, since it is compared with one.Date.Date. Each call returns a new
-		/// filtered collection, and edits to it never reach Appointments.
-		/// </summary>
-		public Object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
-		{
-			DateTime date = (DateTime)values[1];
-			ObservableCollection<Appointment> list = new ObservableCollection<Appointment>();
-			foreach (Appointment one in (ObservableCollection<Appointment>)values[0])
-			{
-				if (one.Date.Date == date)
-					list.Add(one);
-			}
-			return list;
-		}
-
-		public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
-		{
-			throw new NotSupportedException();
-		}
-	}
-
-	[ValueConversion(typeof(ObservableCollection<Appointment>), typeof(ObservableCollection<Appointment>))]
-	public class DayDataConverter : IValueConverter
-	{
-		public Object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-		{
-			string s = value.ToString();
-			string temp = s.Substring(0, 10);
-			DateTime date = DateTime.Parse(temp);
-			ObservableCollection<Appointment> list = new ObservableCollection<Appointment>();
-			foreach (Appointment one in (ObservableCollection<Appointment>)value)
-			{
-				if (one.Date.Date == date)
-					list.Add(one);
-			}
-			return list;
-		}
-
-		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-		{
-			throw new NotSupportedException();
 		}
 	}
 }

@@ -1,4 +1,4 @@
-namespace Norbevia {
+namespace Midas {
   
   
   /// <summary>

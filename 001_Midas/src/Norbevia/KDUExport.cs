@@ -1,6 +1,6 @@
 using System ;
 
-namespace Norbevia
+namespace Midas
 {
     //ZUS ZUA - Zgłoszenie ubezpieczonego na ubezpieczenie społeczne ze wskazaniem 
     //          kodu tytułu ubezpieczenia    

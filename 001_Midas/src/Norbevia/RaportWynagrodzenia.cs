@@ -1,4 +1,4 @@
-namespace Norbevia
+namespace Midas
 {
     /// <summary>
     /// Holds one employee's monthly figures for the salary report. Call PrzygotujDSDoRaporu first;

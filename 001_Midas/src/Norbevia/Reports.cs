@@ -2,7 +2,7 @@ using System.Data;
 using ICSharpCode.SharpZipLib.Zip;
 using Telerik.Reporting.Processing;
 
-namespace Norbevia
+namespace Midas
 {
     partial class Reports
     {

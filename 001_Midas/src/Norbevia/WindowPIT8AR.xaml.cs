@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace Norbevia
+namespace Midas
 {
     public partial class WindowPIT8AR : Window
     {
@@ -660,22 +660,22 @@ namespace Norbevia
         /// </summary>
         private void chbZapiszNaDysk_Checked(object sender, RoutedEventArgs e)
         {
-            Norbevia.Properties.Settings.Default.ZapiszXMLPitNaDysk = 1;
+            Midas.Properties.Settings.Default.ZapiszXMLPitNaDysk = 1;
         }
 
         private void chbZapiszNaDysk_Unchecked(object sender, RoutedEventArgs e)
         {
-            Norbevia.Properties.Settings.Default.ZapiszXMLPitNaDysk = 0;
+            Midas.Properties.Settings.Default.ZapiszXMLPitNaDysk = 0;
         }
 
         private void chbCzekajNaPotwierdzenie_Checked(object sender, RoutedEventArgs e)
         {
-            Norbevia.Properties.Settings.Default.CzekajNaPotwierdzenie = 1;
+            Midas.Properties.Settings.Default.CzekajNaPotwierdzenie = 1;
         }
 
         private void chbCzekajNaPotwierdzenie_Unchecked(object sender, RoutedEventArgs e)
         {
-            Norbevia.Properties.Settings.Default.CzekajNaPotwierdzenie = 0;
+            Midas.Properties.Settings.Default.CzekajNaPotwierdzenie = 0;
         }
     }
 }

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Windows.Controls;
 
 
-namespace Norbevia
+namespace Midas
 {
     public partial class WindowPodstawyUrlopu : System.Windows.Window
     {
@@ -68,7 +68,7 @@ namespace Norbevia
             dgPlatnosci.ItemsSource = zestawienie;
             dgPlatnosci.Items.Refresh();
 
-            if (Norbevia.Properties.Settings.Default.SredniookrWPodstawieZSUW == 1)
+            if (Midas.Properties.Settings.Default.SredniookrWPodstawieZSUW == 1)
             {
                 // Index 2 is the "Średniookresowe" column in the XAML, so reordering the columns
                 // changes which one this hides.

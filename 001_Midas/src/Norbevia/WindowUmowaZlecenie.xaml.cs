@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace Norbevia
+namespace Midas
 {
 	/// <summary>
 	/// Logika interakcji dla klasy WindowUmowaZlecenie.xaml

@@ -26,6 +26,18 @@ namespace Midas.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/aktualizacje/")]
+        public string AdresAktualizacji {
+            get {
+                return ((string)(this["AdresAktualizacji"]));
+            }
+            set {
+                this["AdresAktualizacji"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int ActiveWorkerIndex {
             get {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Norbevia;
+using Midas;
 
 namespace TestTlumaczen
 {
