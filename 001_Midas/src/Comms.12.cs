@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Data.SqlClient;
 using System.Windows;
-using Telerik.Reporting.XmlSerialization;
 
 namespace Midas
 {

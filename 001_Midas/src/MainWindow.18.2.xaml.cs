@@ -18,7 +18,6 @@ using System.Xml.XPath;
 using Telerik.Reporting;
 using Telerik.ReportViewer.WinForms;
 using System.Windows.Forms.Integration;
-using Telerik.Reporting.XmlSerialization;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;

@@ -13,7 +13,6 @@ using System.Data;
 using System.Windows.Controls;
 using Telerik.ReportViewer.WinForms;
 using Telerik.Reporting;
-using Telerik.Reporting.XmlSerialization;
 
 namespace Midas
 {

@@ -15,7 +15,6 @@ using System.Security.Cryptography.Xml;
 using System.Security.Cryptography;
 using System.Diagnostics;
 using Microsoft.Win32;
-using Telerik.Reporting.XmlSerialization;
 using System.ServiceModel;
 using System.IO.Ports;
 namespace Midas

@@ -14,7 +14,6 @@ using Telerik.Reporting.Processing;
 using System.IO;
 using Telerik.ReportViewer.WinForms;
 using Telerik.Reporting.Drawing;
-using Telerik.Reporting.Expressions;
 
 using System.Security.Cryptography;
 using System.IO.Compression;

@@ -1,5 +1,4 @@
 using Microsoft.Xades;
-using Telerik.Reporting.XmlSerialization;
 
 namespace Midas
 {

@@ -1,4 +1,3 @@
-using Telerik.Reporting.XmlSerialization;
 using System.Windows;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;

@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using Telerik.Reporting.Drawing;
 using System.Data.SqlServerCe;
 using System.ServiceModel;
+using TestTlumaczen;
 
 namespace Midas
 {

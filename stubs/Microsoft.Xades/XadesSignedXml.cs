@@ -18,9 +18,23 @@ namespace Microsoft.Xades
         public const string XadesNamespaceUri = "http://uri.etsi.org/01903/v1.3.2#";
         public const string SignedPropertiesType = "http://uri.etsi.org/01903#SignedProperties";
 
+        /// <summary>
+        /// A signature over data of the given document (references to its Ids resolve there).
+        /// The signature's own namespace context is the signature element alone, not the
+        /// document's root: the signature is kept on its own, enveloping its data in ds:Object,
+        /// and the namespaces declared on the document's root would otherwise be canonicalized
+        /// into SignedInfo and make the signature fail its check once written out.
+        /// </summary>
         public XadesSignedXml(XmlDocument signatureDocument)
-            : base(signatureDocument)
+            : base(SignatureContext(signatureDocument))
         {
+        }
+
+        private static XmlElement SignatureContext(XmlDocument signatureDocument)
+        {
+            if (signatureDocument == null)
+                throw new ArgumentNullException("signatureDocument");
+            return signatureDocument.CreateElement("Signature", XmlDsigNamespaceUrl);
         }
 
         /// <summary>

@@ -1,0 +1,82 @@
+namespace Midas
+{
+    partial class ReportKartotekaDochodowaPracownikaExtended
+    {
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for telerik Reporting designer support.
+        /// Declares the report parameters, each with the type of the value its caller sets.
+        /// </summary>
+        void InitializeComponent()
+        {
+            Telerik.Reporting.ReportParameter reportParameter1 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter2 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter3 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter4 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter5 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter6 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter7 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter8 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter9 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter10 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter11 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter12 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter13 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter14 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter15 = new Telerik.Reporting.ReportParameter();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // ReportKartotekaDochodowaPracownikaExtended
+            // 
+            reportParameter1.Name = "NIPFirmy";
+            reportParameter1.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter2.Name = "NazwaFirmy";
+            reportParameter2.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter3.Name = "Pracownik";
+            reportParameter3.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter4.Name = "Nip";
+            reportParameter4.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter5.Name = "Pesel";
+            reportParameter5.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter6.Name = "NrDowodu";
+            reportParameter6.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter7.Name = "Rok";
+            reportParameter7.Type = Telerik.Reporting.ReportParameterType.Integer;
+            reportParameter8.Name = "Miasto";
+            reportParameter8.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter9.Name = "Ulica";
+            reportParameter9.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter10.Name = "Numer";
+            reportParameter10.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter11.Name = "KodPocztowy";
+            reportParameter11.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter12.Name = "Stanowisko";
+            reportParameter12.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter13.Name = "DataPrzyjecia";
+            reportParameter13.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter14.Name = "DataZwolnienia";
+            reportParameter14.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter15.Name = "WersjaMIDAS";
+            reportParameter15.Type = Telerik.Reporting.ReportParameterType.String;
+            this.ReportParameters.Add(reportParameter1);
+            this.ReportParameters.Add(reportParameter2);
+            this.ReportParameters.Add(reportParameter3);
+            this.ReportParameters.Add(reportParameter4);
+            this.ReportParameters.Add(reportParameter5);
+            this.ReportParameters.Add(reportParameter6);
+            this.ReportParameters.Add(reportParameter7);
+            this.ReportParameters.Add(reportParameter8);
+            this.ReportParameters.Add(reportParameter9);
+            this.ReportParameters.Add(reportParameter10);
+            this.ReportParameters.Add(reportParameter11);
+            this.ReportParameters.Add(reportParameter12);
+            this.ReportParameters.Add(reportParameter13);
+            this.ReportParameters.Add(reportParameter14);
+            this.ReportParameters.Add(reportParameter15);
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+namespace Midas
+{
+    /// <summary>
+    /// Report whose parameters are the ones its callers set (Reports.GenerujjRaportKosztyIndywidualne).
+    /// </summary>
+    public partial class ReportKsiegowy : Telerik.Reporting.Report
+    {
+        public ReportKsiegowy()
+        {
+            //
+            // Required for telerik Reporting designer support
+            //
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace Midas
+{
+    partial class ReportListaPracownikowPelna
+    {
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for telerik Reporting designer support.
+        /// Declares the report parameters, each with the type of the value its caller sets.
+        /// </summary>
+        void InitializeComponent()
+        {
+            Telerik.Reporting.ReportParameter reportParameter1 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter2 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter3 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter4 = new Telerik.Reporting.ReportParameter();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // ReportListaPracownikowPelna
+            // 
+            reportParameter1.Name = "NazwaFirmy";
+            reportParameter1.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter2.Name = "NIPFirmy";
+            reportParameter2.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter3.Name = "WersjaMIDAS";
+            reportParameter3.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter4.Name = "IsDemo";
+            reportParameter4.Type = Telerik.Reporting.ReportParameterType.Boolean;
+            this.ReportParameters.Add(reportParameter1);
+            this.ReportParameters.Add(reportParameter2);
+            this.ReportParameters.Add(reportParameter3);
+            this.ReportParameters.Add(reportParameter4);
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,194 @@
+namespace Midas
+{
+    partial class ReportSwiadectwoPracy2017
+    {
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for telerik Reporting designer support.
+        /// Declares the report parameters, each with the type of the value its caller sets.
+        /// </summary>
+        void InitializeComponent()
+        {
+            Telerik.Reporting.ReportParameter reportParameter1 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter2 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter3 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter4 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter5 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter6 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter7 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter8 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter9 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter10 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter11 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter12 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter13 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter14 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter15 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter16 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter17 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter18 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter19 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter20 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter21 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter22 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter23 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter24 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter25 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter26 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter27 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter28 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter29 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter30 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter31 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter32 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter33 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter34 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter35 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter36 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter37 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter38 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter39 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter40 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter41 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter42 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter43 = new Telerik.Reporting.ReportParameter();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // ReportSwiadectwoPracy2017
+            // 
+            reportParameter1.Name = "NazwaFirmy";
+            reportParameter1.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter2.Name = "FirmaRegon";
+            reportParameter2.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter3.Name = "NipFirmy";
+            reportParameter3.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter4.Name = "DataUrodzenia";
+            reportParameter4.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter5.Name = "Data";
+            reportParameter5.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter6.Name = "Imie";
+            reportParameter6.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter7.Name = "Nazwisko";
+            reportParameter7.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter8.Name = "ImieOjca";
+            reportParameter8.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter9.Name = "ImieMatki";
+            reportParameter9.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter10.Name = "NIP";
+            reportParameter10.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter11.Name = "PESEL";
+            reportParameter11.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter12.Name = "FirmaAdres";
+            reportParameter12.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter13.Name = "ZatrudnienieOd";
+            reportParameter13.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter14.Name = "ZatrudnienieDo";
+            reportParameter14.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter15.Name = "Wymiar";
+            reportParameter15.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter16.Name = "Stanowisko";
+            reportParameter16.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter17.Name = "SadPracy";
+            reportParameter17.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter18.Name = "RozwUmowy";
+            reportParameter18.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter19.Name = "W4";
+            reportParameter19.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter20.Name = "W5x1";
+            reportParameter20.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter21.Name = "W5x1x167";
+            reportParameter21.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter22.Name = "W5x2";
+            reportParameter22.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter23.Name = "W5x3x1";
+            reportParameter23.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter24.Name = "W5x3x2";
+            reportParameter24.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter25.Name = "W5x4x1";
+            reportParameter25.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter26.Name = "W5x4x2";
+            reportParameter26.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter27.Name = "W5x4x3";
+            reportParameter27.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter28.Name = "W5x4x4";
+            reportParameter28.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter29.Name = "W5x5x1";
+            reportParameter29.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter30.Name = "W5x5x2";
+            reportParameter30.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter31.Name = "W5x5x3";
+            reportParameter31.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter32.Name = "W5x5x4";
+            reportParameter32.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter33.Name = "W5x6";
+            reportParameter33.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter34.Name = "W5x7";
+            reportParameter34.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter35.Name = "W5x8";
+            reportParameter35.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter36.Name = "W5x9";
+            reportParameter36.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter37.Name = "W5x10";
+            reportParameter37.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter38.Name = "W5x11";
+            reportParameter38.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter39.Name = "W5x12";
+            reportParameter39.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter40.Name = "W5x13";
+            reportParameter40.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter41.Name = "W6x1";
+            reportParameter41.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter42.Name = "W6x2";
+            reportParameter42.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter43.Name = "W7";
+            reportParameter43.Type = Telerik.Reporting.ReportParameterType.String;
+            this.ReportParameters.Add(reportParameter1);
+            this.ReportParameters.Add(reportParameter2);
+            this.ReportParameters.Add(reportParameter3);
+            this.ReportParameters.Add(reportParameter4);
+            this.ReportParameters.Add(reportParameter5);
+            this.ReportParameters.Add(reportParameter6);
+            this.ReportParameters.Add(reportParameter7);
+            this.ReportParameters.Add(reportParameter8);
+            this.ReportParameters.Add(reportParameter9);
+            this.ReportParameters.Add(reportParameter10);
+            this.ReportParameters.Add(reportParameter11);
+            this.ReportParameters.Add(reportParameter12);
+            this.ReportParameters.Add(reportParameter13);
+            this.ReportParameters.Add(reportParameter14);
+            this.ReportParameters.Add(reportParameter15);
+            this.ReportParameters.Add(reportParameter16);
+            this.ReportParameters.Add(reportParameter17);
+            this.ReportParameters.Add(reportParameter18);
+            this.ReportParameters.Add(reportParameter19);
+            this.ReportParameters.Add(reportParameter20);
+            this.ReportParameters.Add(reportParameter21);
+            this.ReportParameters.Add(reportParameter22);
+            this.ReportParameters.Add(reportParameter23);
+            this.ReportParameters.Add(reportParameter24);
+            this.ReportParameters.Add(reportParameter25);
+            this.ReportParameters.Add(reportParameter26);
+            this.ReportParameters.Add(reportParameter27);
+            this.ReportParameters.Add(reportParameter28);
+            this.ReportParameters.Add(reportParameter29);
+            this.ReportParameters.Add(reportParameter30);
+            this.ReportParameters.Add(reportParameter31);
+            this.ReportParameters.Add(reportParameter32);
+            this.ReportParameters.Add(reportParameter33);
+            this.ReportParameters.Add(reportParameter34);
+            this.ReportParameters.Add(reportParameter35);
+            this.ReportParameters.Add(reportParameter36);
+            this.ReportParameters.Add(reportParameter37);
+            this.ReportParameters.Add(reportParameter38);
+            this.ReportParameters.Add(reportParameter39);
+            this.ReportParameters.Add(reportParameter40);
+            this.ReportParameters.Add(reportParameter41);
+            this.ReportParameters.Add(reportParameter42);
+            this.ReportParameters.Add(reportParameter43);
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+        }
+
+        #endregion
+    }
+}
