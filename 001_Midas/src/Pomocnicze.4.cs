@@ -481,13 +481,18 @@ namespace Midas
             if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
             // The copy overwrites any existing file at the destination.
             File.Copy(sourceFileName, destinationdFileName, true);
-            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-            // The world SID is turned into an account name so that the rule names the group
-            // whatever the Windows language.
-            NTAccount ntAccount = (NTAccount)everyone.Translate(typeof(NTAccount));
-            FileSecurity security = File.GetAccessControl(destinationdFileName);
-            security.AddAccessRule(new FileSystemAccessRule(ntAccount, FileSystemRights.Write, AccessControlType.Allow));
-            File.SetAccessControl(destinationdFileName, security);
+            // File ACLs exist only on Windows; elsewhere the copy keeps the file system's own
+            // permissions.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                // The world SID is turned into an account name so that the rule names the group
+                // whatever the Windows language.
+                NTAccount ntAccount = (NTAccount)everyone.Translate(typeof(NTAccount));
+                FileSecurity security = File.GetAccessControl(destinationdFileName);
+                security.AddAccessRule(new FileSystemAccessRule(ntAccount, FileSystemRights.Write, AccessControlType.Allow));
+                File.SetAccessControl(destinationdFileName, security);
+            }
             if (ktora == 0)
             {
                 SqlCeConnection connection = new SqlCeConnection(connectionString);

@@ -183,13 +183,18 @@ namespace Midas
             if (!Directory.Exists(catalog))
                 Directory.CreateDirectory(catalog);
             File.Copy(tmp_src, tmp_dst, true);
-            // The world SID is translated to an account rather than named directly, so the rule
-            // works whatever language the system uses for account names.
-            var securityIdentifier = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-            NTAccount account = (NTAccount)securityIdentifier.Translate(typeof(NTAccount));
-            var fileSecurity = File.GetAccessControl(tmp_dst);
-            fileSecurity.AddAccessRule(new FileSystemAccessRule(account, FileSystemRights.Write, AccessControlType.Allow));
-            File.SetAccessControl(tmp_dst, fileSecurity);
+            // File ACLs exist only on Windows; elsewhere the copy keeps the file system's own
+            // permissions.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                // The world SID is translated to an account rather than named directly, so the rule
+                // works whatever language the system uses for account names.
+                var securityIdentifier = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                NTAccount account = (NTAccount)securityIdentifier.Translate(typeof(NTAccount));
+                var fileSecurity = File.GetAccessControl(tmp_dst);
+                fileSecurity.AddAccessRule(new FileSystemAccessRule(account, FileSystemRights.Write, AccessControlType.Allow));
+                File.SetAccessControl(tmp_dst, fileSecurity);
+            }
             SqlCeConnection conn = new SqlCeConnection(connectionString);
             conn.Open();
             SqlCeCommand cmd = new SqlCeCommand("select Wersja from Wersja;", conn);

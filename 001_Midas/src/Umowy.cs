@@ -13,6 +13,53 @@ namespace Midas
         public DateTime pierwszyDzienWPracy;
         public DateTime dataZwolnienia;
         public List<WarunkiUmowy> warunkiDodatkowe = new List<WarunkiUmowy>();
+        public string miejsceWykonywania;
+        /// <summary>
+        /// 1 marks a contract replaced by a later one; 0 is the current contract.
+        /// </summary>
+        public int archiwalna;
+        public int rozliczenie;
+        public int oRozliczeniowy;
+        public double pZasadnicza;
+        public double dStazowy;
+        public double dFunkcyjny;
+        public int wymiar;
+
+        /// <summary>
+        /// Copies the contract. The additional conditions are copied one by one into a new list,
+        /// so changing them on the copy leaves this contract as it is.
+        /// </summary>
+        public KierowcaUmowa KopiujUmowe()
+        {
+            KierowcaUmowa kopia = new KierowcaUmowa();
+            kopia.ID = ID;
+            kopia.IDPracownika = IDPracownika;
+            kopia.czasUmowy = czasUmowy;
+            kopia.czasOkreslony = czasOkreslony;
+            kopia.stanowisko = stanowisko;
+            kopia.dataZawarcia = dataZawarcia;
+            kopia.pierwszyDzienWPracy = pierwszyDzienWPracy;
+            kopia.dataZwolnienia = dataZwolnienia;
+            kopia.miejsceWykonywania = miejsceWykonywania;
+            kopia.archiwalna = archiwalna;
+            kopia.rozliczenie = rozliczenie;
+            kopia.oRozliczeniowy = oRozliczeniowy;
+            kopia.pZasadnicza = pZasadnicza;
+            kopia.dStazowy = dStazowy;
+            kopia.dFunkcyjny = dFunkcyjny;
+            kopia.wymiar = wymiar;
+            for (int i = 0; i < warunkiDodatkowe.Count; i++)
+            {
+                WarunkiUmowy warunek = new WarunkiUmowy();
+                warunek.iD = warunkiDodatkowe[i].iD;
+                warunek.iDUmowy = warunkiDodatkowe[i].iDUmowy;
+                warunek.typUmowy = warunkiDodatkowe[i].typUmowy;
+                warunek.opis = warunkiDodatkowe[i].opis;
+                warunek.tresc = warunkiDodatkowe[i].tresc;
+                kopia.warunkiDodatkowe.Add(warunek);
+            }
+            return kopia;
+        }
     }
 
 

@@ -102,6 +102,14 @@ namespace System.Data.SqlServerCe
                 if (number >= int.MinValue && number <= int.MaxValue)
                     return (int)number;
             }
+            // An expression over a datetime column (MAX(Dzien)) has no declared type; its value is
+            // in the form the stand-in stores datetime values in.
+            if (type.Length == 0 && value is string)
+            {
+                DateTime date;
+                if (SqlTranslator.TryParseStoredDate((string)value, out date))
+                    return date;
+            }
             return value;
         }
     }

@@ -49,6 +49,8 @@ namespace System.Data.SqlServerCe
             "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM"
         };
 
+        private static readonly string[] StoredFormats = { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss.fff" };
+
         internal static Statement Translate(string sql, SqlCeConnection connection)
         {
             Statement statement = new Statement();
@@ -221,6 +223,14 @@ namespace System.Data.SqlServerCe
             text = text.Trim();
             return DateTime.TryParseExact(text, IsoFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
                 || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out date);
+        }
+
+        /// <summary>
+        /// Reads a date in exactly the form IsoText writes.
+        /// </summary>
+        internal static bool TryParseStoredDate(string text, out DateTime date)
+        {
+            return DateTime.TryParseExact(text, StoredFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
         }
 
         internal static bool IsAlterColumn(string sql, out string table, out string column, out string definition)
