@@ -1,0 +1,28 @@
+#pragma warning disable 1591
+
+namespace Midas.ServiceDeklaracje {
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://bramka.e-deklaracje.mf.gov.pl/xsd")]
+    public partial class requestUPO {
+        
+        private string refIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string refId {
+            get {
+                return this.refIdField;
+            }
+            set {
+                this.refIdField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,16 @@
+#pragma warning disable 1591
+
+namespace Midas.ServiceDeklaracje {
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class sendDocumentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://bramka.e-deklaracje.mf.gov.pl/xsd", Order=0)]
+        public Midas.ServiceDeklaracje.sendDocument sendDocument;
+    }
+}
+
+#pragma warning restore 1591
