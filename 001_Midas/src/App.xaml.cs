@@ -87,20 +87,21 @@ namespace Midas
 
             if (secondInstance)
             {
-                // Exit code 1 marks a launch that deferred to the running instance; StartupUri
-                // stays unset, so no window opens.
+                // Exit code 1 marks a launch that deferred to the running instance; it returns
+                // before the main window is made, so no window opens.
                 Shutdown(1);
                 return;
             }
-
-            // Set here rather than in App.xaml so a second instance never creates the main window.
-            StartupUri = new Uri("MainWindow.xaml", UriKind.Relative);
 
             if (e.Args != null)
                 if (e.Args.Length > 0)
                 {
                     Properties["ArgsFileName"] = e.Args[0];
                 }
+
+            // The main window is built in code (it has no XAML) and made here, after the
+            // single-instance check, so a second instance never creates it.
+            new MainWindow().Show();
         }
 
 

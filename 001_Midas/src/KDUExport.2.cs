@@ -55,9 +55,9 @@ namespace Midas
                 }
                 writer.WriteEndElement();
                 writer.WriteStartElement("II");
-                // The length is tested before kodbezkreski is applied, so only a stored value of
-                // exactly 10 characters is written.
-                if (daneZPA.f.nIP.Length == 10)
+                // The length is tested on the kodbezkreski form, the value written, so a NIP
+                // stored with dashes is written too.
+                if (Pomocnicze.kodbezkreski(daneZPA.f.nIP).Length == 10)
                 {
                     writer.WriteStartElement("p1");
                     writer.WriteString(Pomocnicze.kodbezkreski(daneZPA.f.nIP));
@@ -394,7 +394,7 @@ namespace Midas
                 writer.WriteEndElement();
                 // This section repeats ExportZPA's II rules. Keep both copies in step.
                 writer.WriteStartElement("II");
-                if (daneZWPA.f.nIP.Length == 10)
+                if (Pomocnicze.kodbezkreski(daneZWPA.f.nIP).Length == 10)
                 {
                     writer.WriteStartElement("p1");
                     writer.WriteString(Pomocnicze.kodbezkreski(daneZWPA.f.nIP));
@@ -476,6 +476,203 @@ namespace Midas
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 // Raw close, matching the raw root opened above.
+                writer.WriteRaw("</KEDU>");
+                writer.Close();
+            }
+            return wynik;
+        }
+
+        /// <summary>
+        /// The ZPA of the ribbon panel, given as a parameter list: the form is filled from the
+        /// company (WypelnijZPA) and the panel's choices, then written by ExportZPA(ZPA).
+        /// rodzajZmiany is the position in the registration list: 0 a registration, 1 a change,
+        /// 2 a correction (written as I p2); no choice counts as a registration.
+        /// </summary>
+        public int ExportZPA(string nazwa, Firma F, int rodzajZmiany, bool czyJednostkaBudzetowa, bool czyZakladBudzetowy,
+            bool czyWpisDoEwidencji, string organZalozycielski, string organEwidencyjny, System.DateTime dataWpisu, string nrWpisu)
+        {
+            ZPA daneZPA = new ZPA();
+            daneZPA.Clear();
+            daneZPA.nazwa = nazwa;
+            daneZPA.f = F;
+            daneZPA.WypelnijZPA();
+            if (rodzajZmiany > 0)
+            {
+                daneZPA.zgloszenie = false;
+                daneZPA.korektaZmiana = rodzajZmiany.ToString();
+            }
+            daneZPA.III_02 = czyJednostkaBudzetowa;
+            daneZPA.III_03 = czyZakladBudzetowy;
+            daneZPA.III_04 = organZalozycielski;
+            daneZPA.III_05 = czyWpisDoEwidencji;
+            daneZPA.III_06 = dataWpisu;
+            daneZPA.III_07 = organEwidencyjny;
+            daneZPA.III_08 = nrWpisu;
+            return ExportZPA(daneZPA);
+        }
+
+        /// <summary>
+        /// The ZWPA of the ribbon panel, given as a parameter list and written by ExportZWPA(ZWPA).
+        /// przyczyna is the position in the deregistration list: 1 is a correction, anything else
+        /// a deregistration. data is the deregistration date and the report date.
+        /// </summary>
+        public int ExportZWPA(string nazwa, Firma F, System.DateTime data, int przyczyna, string kodPrzyczyny)
+        {
+            ZWPA daneZWPA = new ZWPA();
+            daneZWPA.Clear();
+            daneZWPA.nazwa = nazwa;
+            daneZWPA.f = F;
+            daneZWPA.wyrejestrowanie = (przyczyna != 1);
+            daneZWPA.III_01 = kodPrzyczyny;
+            daneZWPA.DataZKtorejRaport = data;
+            daneZWPA.WypelnijZWPA();
+            return ExportZWPA(daneZWPA);
+        }
+
+        /// <summary>
+        /// Writes the ZAA form (the payer's address) from daneZAA.III, in the element layout of the
+        /// parameter-list ExportZAA: II, III with the kind of change and the address, and IX with
+        /// the report date. Returns 0, or 1 / 3 from part II.
+        /// </summary>
+        private int ExportZAA(ZAA daneZAA)
+        {
+            int wynik = 0;
+            System.Xml.XmlWriterSettings xset = new System.Xml.XmlWriterSettings();
+            xset.Indent = true;
+            xset.NewLineOnAttributes = false;
+            using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(daneZAA.nazwa, xset))
+            {
+                string naglowek1 = "<KEDU wersja_schematu=\"1\" xmlns=\"http://www.zus.pl/2009/KEDU_3\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.zus.pl/2009/KEDU_3 kedu_3.xsd\">";
+                writer.WriteRaw(naglowek1);
+                string naglowek2 = "<naglowek.KEDU><program><producent>Fennonor</producent><symbol>Midas</symbol><wersja>";
+                string naglowek3 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                string naglowek4 = "</wersja></program><data_utworzenia_KEDU>";
+                string naglowek5 = System.DateTime.Now.ToString("yyyy-MM-dd");
+                string naglowek6 = "</data_utworzenia_KEDU></naglowek.KEDU>";
+                writer.WriteRaw(naglowek2);
+                writer.WriteRaw(naglowek3);
+                writer.WriteRaw(naglowek4);
+                writer.WriteRaw(naglowek5);
+                writer.WriteRaw(naglowek6);
+                writer.WriteStartElement("ZUSZAA");
+                wynik = ZapiszCzescII(writer, daneZAA.f);
+                if (wynik != 0)
+                {
+                    return wynik;
+                }
+                writer.WriteStartElement("III");
+                writer.WriteStartElement("p1");
+                writer.WriteValue(daneZAA.III.III_1);
+                writer.WriteEndElement();
+                // As in the parameter-list ExportZAA: the postal code only with five characters,
+                // the other parts only when filled.
+                if (Pomocnicze.kodbezkreski(daneZAA.III.III_2).Length == 5)
+                {
+                    writer.WriteStartElement("p2");
+                    writer.WriteString(Pomocnicze.kodbezkreski(daneZAA.III.III_2));
+                    writer.WriteEndElement();
+                }
+                if (daneZAA.III.III_3 != "")
+                {
+                    writer.WriteStartElement("p3");
+                    writer.WriteString(daneZAA.III.III_3);
+                    writer.WriteEndElement();
+                }
+                if (daneZAA.III.III_4 != "")
+                {
+                    writer.WriteStartElement("p4");
+                    writer.WriteString(daneZAA.III.III_4);
+                    writer.WriteEndElement();
+                }
+                if (daneZAA.III.III_5 != "")
+                {
+                    writer.WriteStartElement("p5");
+                    writer.WriteString(daneZAA.III.III_5);
+                    writer.WriteEndElement();
+                }
+                if (daneZAA.III.III_6 != "")
+                {
+                    writer.WriteStartElement("p6");
+                    writer.WriteString(daneZAA.III.III_6);
+                    writer.WriteEndElement();
+                }
+                if (daneZAA.III.III_7 != "")
+                {
+                    writer.WriteStartElement("p7");
+                    writer.WriteString(daneZAA.III.III_7);
+                    writer.WriteEndElement();
+                }
+                if (daneZAA.III.III_8 != "")
+                {
+                    writer.WriteStartElement("p8");
+                    writer.WriteString(daneZAA.III.III_8);
+                    writer.WriteEndElement();
+                }
+                if (daneZAA.III.III_9 != "")
+                {
+                    writer.WriteStartElement("p9");
+                    writer.WriteString(daneZAA.III.III_9);
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+                // IX p1 is the date of the form's date field, DataZKtorejRaport.
+                writer.WriteStartElement("IX");
+                writer.WriteStartElement("p1");
+                writer.WriteString(daneZAA.DataZKtorejRaport.ToString("yyyy-MM-dd"));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteRaw("</KEDU>");
+                writer.Close();
+            }
+            return wynik;
+        }
+
+        /// <summary>
+        /// Writes the ZBA form (the payer's bank account) from daneZBA, in the element layout of
+        /// the parameter-list ExportZBA: II, III with the kind of change and the account, and IX
+        /// with the report date. Returns 0, or 1 / 3 from part II.
+        /// </summary>
+        private int ExportZBA(ZBA daneZBA)
+        {
+            int wynik = 0;
+            System.Xml.XmlWriterSettings xset = new System.Xml.XmlWriterSettings();
+            xset.Indent = true;
+            xset.NewLineOnAttributes = false;
+            using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(daneZBA.nazwa, xset))
+            {
+                string naglowek1 = "<KEDU wersja_schematu=\"1\" xmlns=\"http://www.zus.pl/2009/KEDU_3\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.zus.pl/2009/KEDU_3 kedu_3.xsd\">";
+                writer.WriteRaw(naglowek1);
+                string naglowek2 = "<naglowek.KEDU><program><producent>Fennonor</producent><symbol>Midas</symbol><wersja>";
+                string naglowek3 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                string naglowek4 = "</wersja></program><data_utworzenia_KEDU>";
+                string naglowek5 = System.DateTime.Now.ToString("yyyy-MM-dd");
+                string naglowek6 = "</data_utworzenia_KEDU></naglowek.KEDU>";
+                writer.WriteRaw(naglowek2);
+                writer.WriteRaw(naglowek3);
+                writer.WriteRaw(naglowek4);
+                writer.WriteRaw(naglowek5);
+                writer.WriteRaw(naglowek6);
+                writer.WriteStartElement("ZUSZBA");
+                wynik = ZapiszCzescII(writer, daneZBA.f);
+                if (wynik != 0)
+                {
+                    return wynik;
+                }
+                writer.WriteStartElement("III");
+                writer.WriteStartElement("p1");
+                writer.WriteString(daneZBA.III_1);
+                writer.WriteEndElement();
+                writer.WriteStartElement("p2");
+                writer.WriteString(Pomocnicze.kodbezkreski(daneZBA.III_2));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteStartElement("IX");
+                writer.WriteStartElement("p1");
+                writer.WriteString(daneZBA.DataZKtorejRaport.ToString("yyyy-MM-dd"));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteEndElement();
                 writer.WriteRaw("</KEDU>");
                 writer.Close();
             }

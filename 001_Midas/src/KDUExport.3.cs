@@ -82,9 +82,8 @@ namespace Midas
                 plik.WriteEndElement();
 
                 plik.WriteStartElement("II");
-                // The length test uses nIP as stored, while the value written goes through
-                // kodbezkreski.
-                if (daneZUA.f.nIP.Length == 10)
+                // The length test uses the kodbezkreski form, the value written.
+                if (Pomocnicze.kodbezkreski(daneZUA.f.nIP).Length == 10)
                 {
                     plik.WriteStartElement("p1");
                     plik.WriteString(Pomocnicze.kodbezkreski(daneZUA.f.nIP));
@@ -631,7 +630,7 @@ namespace Midas
 
                 //drugi blok
                 plik.WriteStartElement("II");
-                if (daneZWUA.f.nIP.Length != 10)
+                if (Pomocnicze.kodbezkreski(daneZWUA.f.nIP).Length == 10)
                 {
                     plik.WriteStartElement("p1");
                     plik.WriteString(Pomocnicze.kodbezkreski(daneZWUA.f.nIP));
@@ -798,6 +797,27 @@ namespace Midas
                 plik.Close();
             }
             return error;
+        }
+
+        /// <summary>
+        /// The ZWUA of the ribbon panel, given as a parameter list: the form is filled from the
+        /// employee (WypelnijZWUA) and written by ExportZWUA(ZWUA). data is the deregistration date
+        /// and the report date; przyczyna is the position in the deregistration list, 1 being a
+        /// correction and anything else a deregistration; kodPrzyczyny goes to IV p3.
+        /// </summary>
+        public int ExportZWUA(string nazwa, Firma F, Kierowca K, DateTime data, int przyczyna, string kodPrzyczyny)
+        {
+            ZWUA daneZWUA = new ZWUA();
+            daneZWUA.Clear();
+            daneZWUA.nazwa = nazwa;
+            daneZWUA.f = F;
+            daneZWUA.k = K;
+            daneZWUA.I_1 = (przyczyna != 1);
+            daneZWUA.I_2 = (przyczyna == 1);
+            daneZWUA.DataZKtorejRaport = data;
+            daneZWUA.WypelnijZWUA();
+            daneZWUA.IV_3 = kodPrzyczyny;
+            return ExportZWUA(daneZWUA);
         }
 
         /// <summary>

@@ -42,9 +42,9 @@ namespace Midas
                 plik.WriteStartElement("ZUSDRA");
                 plik.WriteStartElement("I");
                 plik.WriteStartElement("p1");
-                // p1 is filled by podaj_dzien_do_DRA. The nested p2 holds the report number and
-                // the reporting month formatted as yyyy-MM.
-                plik.WriteString(podaj_dzien_do_DRA());
+                // p1 is the deadline code from podajDzienDoDRA. The nested p2 holds the report
+                // number and the reporting month formatted as yyyy-MM.
+                plik.WriteString(podajDzienDoDRA(DataZKtorejRaport));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p2");
                 plik.WriteStartElement("p1");
@@ -123,11 +123,11 @@ namespace Midas
                 // Each amount passes through przytnijDoubleNaDouble before the two are added, so
                 // the sum is built from the per-item values rather than the raw doubles. The same
                 // pattern is used for every total below.
-                double sumaEmerPlIPr = przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePl) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePr);
+                double sumaEmerPlIPr = Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePl) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePr);
                 plik.WriteString(przytnijDouble(sumaEmerPlIPr));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p2");
-                double sumaRentPlIPr = przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePl) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePr);
+                double sumaRentPlIPr = Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePl) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePr);
                 plik.WriteString(przytnijDouble(sumaRentPlIPr));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p3");
@@ -141,7 +141,7 @@ namespace Midas
                 plik.WriteString(przytnijDouble(daneZbiorcze.listaPaskow[0].rentowePr));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p6");
-                plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePr) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePr)));
+                plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePr) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePr)));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p7");
                 plik.WriteString(przytnijDouble(daneZbiorcze.listaPaskow[0].emerytalnePl));
@@ -150,7 +150,7 @@ namespace Midas
                 plik.WriteString(przytnijDouble(daneZbiorcze.listaPaskow[0].rentowePl));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p9");
-                plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePl) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePl)));
+                plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePl) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePl)));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p10");
                 plik.WriteString("0.00");
@@ -180,11 +180,11 @@ namespace Midas
                 plik.WriteString("0.00");
                 plik.WriteEndElement();
                 plik.WriteStartElement("p19");
-                double plusZeWsztaektemp = przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePr) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePl);
+                double plusZeWsztaektemp = Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePr) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePl);
                 plik.WriteString(przytnijDouble(plusZeWsztaektemp));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p20");
-                double tempa = przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePr) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePl);
+                double tempa = Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePr) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePl);
                 plik.WriteString(przytnijDouble(tempa));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p21");
@@ -198,13 +198,13 @@ namespace Midas
                 plik.WriteString(przytnijDouble(daneZbiorcze.listaPaskow[0].wypadkowePr));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p24");
-                plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePr) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePr)));
+                plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePr) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePr)));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p25");
                 plik.WriteString(przytnijDouble(daneZbiorcze.listaPaskow[0].wypadkowePl));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p26");
-                plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePl) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePl)));
+                plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePl) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePl)));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p27");
                 plik.WriteString("0.00");
@@ -224,10 +224,10 @@ namespace Midas
                 plik.WriteStartElement("p32");
                 // p32 totals all eight Pr and Pl amounts for pension, disability, sickness and
                 // accident from the first pay entry. Section VI reuses this value.
-                double sumaSkladekDoUbat = przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePr) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePr) +
-                    przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePl) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePl) +
-                    przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePr) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePr)
-                    + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePl) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePl);
+                double sumaSkladekDoUbat = Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePr) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePr) +
+                    Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].emerytalnePl) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].rentowePl) +
+                    Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePr) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePr)
+                    + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].wypadkowePl) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].chorobowePl);
                 plik.WriteString(przytnijDouble(sumaSkladekDoUbat));
                 plik.WriteEndElement();
                 plik.WriteEndElement();
@@ -269,15 +269,24 @@ namespace Midas
                 }
                 plik.WriteEndElement();
                 plik.WriteStartElement("p2");
-                // This difference is written without clamping, so it can be negative.
-                plik.WriteString(przytnijDouble(sumaSkladekDoUbat - daneZbiorcze.listaPlatnosci[0].choroboweZUS - daneZbiorcze.listaPlatnosci[0].zaChorobowe));
+                // The amount to pay is the same difference the other way round: contributions less
+                // the benefits of p1 (amounts, not choroboweZUS, which counts days), and "0.00"
+                // when the benefits are larger, so at most one of p1 and p2 is above zero.
+                if (doWyplaty < 0)
+                {
+                    plik.WriteString(przytnijDouble(-doWyplaty));
+                }
+                else
+                {
+                    plik.WriteString("0.00");
+                }
                 plik.WriteEndElement();
                 plik.WriteEndElement();
                 #endregion
                 #region VII
                 plik.WriteStartElement("VII");
                 plik.WriteStartElement("p1");
-                plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].zdrowotnePl) + przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].zdrowotnePr)));
+                plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].zdrowotnePl) + Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].zdrowotnePr)));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p2");
                 plik.WriteString("0.00");
@@ -300,12 +309,12 @@ namespace Midas
                 // sumaFP starts from FPPl and gets FGSPPl added only after p2 is written, so p3
                 // holds the sum of both. Moving the addition below p3 would drop FGSPPl from the
                 // total.
-                sumaFP = przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].FPPl);
+                sumaFP = Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].FPPl);
                 plik.WriteValue(przytnijDouble(sumaFP));
                 plik.WriteEndElement();
                 plik.WriteStartElement("p2");
                 plik.WriteValue(przytnijDouble(daneZbiorcze.listaPaskow[0].FGSPPl));
-                sumaFP += przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].FGSPPl);
+                sumaFP += Pomocnicze.przytnijDoubleNaDouble(daneZbiorcze.listaPaskow[0].FGSPPl);
                 plik.WriteEndElement();
                 plik.WriteStartElement("p3");
                 plik.WriteString(przytnijDouble(sumaFP));
@@ -349,7 +358,7 @@ namespace Midas
         /// It returns 0, or the BladExportKDU code of the first missing field found.
         /// </summary>
         public int ExportRCA(string nazwa, Firma F, List<Kierowca> ListaKierowcow, DateTime DataZKtorejRaport, List<DaneZMiesiaca> listaDane,
-            string nrRaportu, string kodUbezpieczenia, bool przekroczono)
+            string nrRaportu, bool przekroczono)
         {
             int zwrot = 0;
             XmlWriterSettings ustawieniaPliku = new XmlWriterSettings();
@@ -464,10 +473,9 @@ namespace Midas
                     plik.WriteEndElement();
                     plik.WriteEndElement();
                     plik.WriteStartElement("B");
-                    // Only an empty kodUbezpieczenia stops the export here. The three code parts
-                    // written below come from the driver's nrUbezpieczenia, not from this
-                    // parameter. A null kodUbezpieczenia throws on Length.
-                    if (kodUbezpieczenia.Length == 0)
+                    // The three code parts written below come from the driver's nrUbezpieczenia,
+                    // so that is the code that must be there: six characters, as in RSA and RZA.
+                    if (kierowca.nrUbezpieczenia.Length != 6)
                     {
                         zwrot = (int)BladExportKDU.blad_nr_ub;
                         return zwrot;
@@ -521,31 +529,31 @@ namespace Midas
                     plik.WriteStartElement("p7");
                     plik.WriteString(przytnijDouble(listaDane[i].listaPaskow[0].emerytalnePr));
                     plik.WriteEndElement();
-                    sumaWpart1 += przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].emerytalnePr);
+                    sumaWpart1 += Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].emerytalnePr);
                     plik.WriteStartElement("p8");
                     plik.WriteString(przytnijDouble(listaDane[i].listaPaskow[0].rentowePr));
                     plik.WriteEndElement();
-                    sumaWpart1 += przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].rentowePr);
+                    sumaWpart1 += Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].rentowePr);
                     plik.WriteStartElement("p9");
-                    plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePl) + przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePr)));
+                    plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePl) + Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePr)));
                     plik.WriteEndElement();
-                    sumaWpart1 += przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePl) + przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePr);
+                    sumaWpart1 += Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePl) + Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].chorobowePr);
                     plik.WriteStartElement("p10");
-                    plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePl) + przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePr)));
+                    plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePl) + Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePr)));
                     plik.WriteEndElement();
-                    sumaWpart1 += przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePl) + przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePr);
+                    sumaWpart1 += Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePl) + Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].zdrowotnePr);
                     plik.WriteStartElement("p11");
                     plik.WriteString(przytnijDouble(listaDane[i].listaPaskow[0].emerytalnePl));
                     plik.WriteEndElement();
-                    sumaWpart1 += przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].emerytalnePl);
+                    sumaWpart1 += Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].emerytalnePl);
                     plik.WriteStartElement("p12");
                     plik.WriteString(przytnijDouble(listaDane[i].listaPaskow[0].rentowePl));
                     plik.WriteEndElement();
-                    sumaWpart1 += przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].rentowePl);
+                    sumaWpart1 += Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].rentowePl);
                     plik.WriteStartElement("p13");
-                    plik.WriteString(przytnijDouble(przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePl) + przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePr)));
+                    plik.WriteString(przytnijDouble(Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePl) + Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePr)));
                     plik.WriteEndElement();
-                    sumaWpart1 += przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePl) + przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePr);
+                    sumaWpart1 += Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePl) + Pomocnicze.przytnijDoubleNaDouble(listaDane[i].listaPaskow[0].wypadkowePr);
                     plik.WriteStartElement("p14");
                     plik.WriteString(przytnijDouble(0));
                     plik.WriteEndElement();

@@ -616,7 +616,7 @@ namespace Midas
 
                     
                         xmlTextWriter.WriteStartElement("p7");
-                        xmlTextWriter.WriteString(zPESELnaUR(Pomocnicze.kodbezkreski(K.pesel)));
+                        xmlTextWriter.WriteString(Pomocnicze.zPESELnaUR(Pomocnicze.kodbezkreski(K.pesel)));
                         xmlTextWriter.WriteEndElement();
                     
 
@@ -690,7 +690,7 @@ namespace Midas
         /// <summary>
         /// Writes the employee registration form (ZUSZUA). Return codes in order of checking: 1 for
         /// company identifiers, 3 for an empty short name, 10 for a missing PESEL or NIP, 4 for the
-        /// surname, 6 for the first name, 8 when zPESELnaUR returns "blad", and 2 when the
+        /// surname, 6 for the first name, 8 when zPESELnaUR returns nothing, and 2 when the
         /// insurance code is not six characters. SzczegolneWarOd and SzczegolneWarDo are read only
         /// when praca_w_szczeg_war is true.
         /// </summary>
@@ -842,11 +842,11 @@ namespace Midas
 
                     var PESELnaUR = "";
 
-                    PESELnaUR = zPESELnaUR(Pomocnicze.kodbezkreski(K.pesel));
-                    // zPESELnaUR signals failure by returning the text "blad", which is checked
-                    // before p7 is written. The value written below is computed again from the
-                    // same PESEL.
-                    if (PESELnaUR == "blad")
+                    PESELnaUR = Pomocnicze.zPESELnaUR(Pomocnicze.kodbezkreski(K.pesel));
+                    // Pomocnicze.zPESELnaUR signals a PESEL it cannot read by returning an empty
+                    // text, which is checked before p7 is written. The value written below is
+                    // computed again from the same PESEL.
+                    if (PESELnaUR == "")
                     {
                        
                         ile_bledow = 8;
@@ -854,7 +854,7 @@ namespace Midas
                     }
 
                         xmlTextWriter.WriteStartElement("p7");
-                        xmlTextWriter.WriteString(zPESELnaUR(Pomocnicze.kodbezkreski(K.pesel)));
+                        xmlTextWriter.WriteString(Pomocnicze.zPESELnaUR(Pomocnicze.kodbezkreski(K.pesel)));
                         xmlTextWriter.WriteEndElement();
 
                     
@@ -870,7 +870,7 @@ namespace Midas
                     xmlTextWriter.WriteEndElement();
 
                     xmlTextWriter.WriteStartElement("p4");
-                    xmlTextWriter.WriteString(zPESELnaplec(Pomocnicze.kodbezkreski(K.pesel)));
+                    xmlTextWriter.WriteString(Pomocnicze.zPESELnaplec(Pomocnicze.kodbezkreski(K.pesel)));
                     xmlTextWriter.WriteEndElement();
 
                     xmlTextWriter.WriteEndElement();

@@ -927,5 +927,133 @@ namespace Midas
             }
             return nowy;
         }
+
+        /// <summary>
+        /// An amount as the KEDU file takes it: rounded to grosze the same way as
+        /// Pomocnicze.przytnijDoubleNaDouble, and written with a decimal point whatever the
+        /// culture, so 1234.5 gives "1234.50" and -900 gives "-900.00".
+        /// </summary>
+        private string przytnijDouble(double liczba)
+        {
+            return liczba.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Splits an insurance title code into the three parts of the KEDU element: the four-digit
+        /// title, the digit for the right to a pension and the digit for the degree of
+        /// disability. "011000" gives "0110", "0" and "0"; spaces and dashes between the parts
+        /// are skipped. A part the code is too short for comes back empty.
+        /// </summary>
+        private kod_ubezpieczen rozwin_kod_ubezpieczen(string kod)
+        {
+            string znaki = "";
+            foreach (char c in kod)
+            {
+                if (char.IsLetterOrDigit(c))
+                {
+                    znaki += c;
+                }
+            }
+            kod_ubezpieczen wynik = new kod_ubezpieczen();
+            wynik.kod1 = znaki.Length >= 4 ? znaki.Substring(0, 4) : znaki;
+            wynik.kod2 = znaki.Length >= 5 ? znaki.Substring(4, 1) : "";
+            wynik.kod3 = znaki.Length >= 6 ? znaki.Substring(5, 1) : "";
+            return wynik;
+        }
+
+        /// <summary>
+        /// Field I.01 of the DRA, the code of the deadline for sending the declaration, for a payer
+        /// who pays for employees (neither a budget unit nor a person paying only for himself):
+        /// the 15th day of the next month. The DRA form in force from 2009 marks that deadline
+        /// with "6"; for reporting months before 2009 the earlier form's code "3" is given, the
+        /// same year that decides DRA part III p2.
+        /// </summary>
+        public static string podajDzienDoDRA(DateTime DataZKtorejRaport)
+        {
+            if (DataZKtorejRaport.Year < 2009)
+            {
+                return "3";
+            }
+            return "6";
+        }
+
+        /// <summary>
+        /// Part II, the payer, as the exports built on the form classes write it: NIP, REGON and
+        /// the names, with the natural-person branch of ExportRCA. Returns 0, 1 when there is
+        /// neither a 9- or 14-character REGON nor a 10-character NIP, or 3 when a payer who is not
+        /// a natural person has an empty nazwaSkrocona; the caller stops on a non-zero result.
+        /// </summary>
+        private int ZapiszCzescII(System.Xml.XmlWriter writer, Firma f)
+        {
+            writer.WriteStartElement("II");
+            if (Pomocnicze.kodbezkreski(f.rEGON).Length != 9 && Pomocnicze.kodbezkreski(f.rEGON).Length != 14
+                && Pomocnicze.kodbezkreski(f.nIP).Length != 10)
+            {
+                return 1;
+            }
+            if (Pomocnicze.kodbezkreski(f.nIP).Length == 10)
+            {
+                writer.WriteStartElement("p1");
+                writer.WriteString(Pomocnicze.kodbezkreski(f.nIP));
+                writer.WriteEndElement();
+            }
+            if (f.czyOsobaFizyczna)
+            {
+                if (Pomocnicze.kodbezkreski(f.osFizycznaREGON).Length == 9 || Pomocnicze.kodbezkreski(f.osFizycznaREGON).Length == 14)
+                {
+                    writer.WriteStartElement("p2");
+                    writer.WriteString(Pomocnicze.kodbezkreski(f.osFizycznaREGON));
+                    writer.WriteEndElement();
+                }
+                if (Pomocnicze.kodbezkreski(f.rEGON).Length == 11)
+                {
+                    writer.WriteStartElement("p3");
+                    writer.WriteString(Pomocnicze.kodbezkreski(f.rEGON));
+                    writer.WriteEndElement();
+                }
+                if (f.osFizycznaNazwa.Length > 0)
+                {
+                    writer.WriteStartElement("p6");
+                    writer.WriteString(Pomocnicze.kodbezkreski(f.osFizycznaNazwa));
+                    writer.WriteEndElement();
+                }
+                if (f.nazwaSkrocona.Length > 0)
+                {
+                    writer.WriteStartElement("p7");
+                    writer.WriteString(Pomocnicze.kodbezkreski(f.nazwaSkrocona));
+                    writer.WriteEndElement();
+                }
+                if (f.nazwa.Length > 0)
+                {
+                    writer.WriteStartElement("p8");
+                    writer.WriteString(Pomocnicze.kodbezkreski(f.nazwa));
+                    writer.WriteEndElement();
+                }
+                if (Pomocnicze.kodbezkreski(f.rEGON).Length == 11)
+                {
+                    writer.WriteStartElement("p9");
+                    writer.WriteString(Pomocnicze.zPESELnaUR(f.rEGON));
+                    writer.WriteEndElement();
+                }
+            }
+            else
+            {
+                if (Pomocnicze.kodbezkreski(f.rEGON).Length == 9 || Pomocnicze.kodbezkreski(f.rEGON).Length == 14)
+                {
+                    writer.WriteStartElement("p2");
+                    writer.WriteString(Pomocnicze.kodbezkreski(f.rEGON));
+                    writer.WriteEndElement();
+                }
+                if (f.nazwaSkrocona == "")
+                {
+                    return 3;
+                }
+                writer.WriteStartElement("p6");
+                writer.WriteString(f.nazwaSkrocona);
+                writer.WriteEndElement();
+            }
+            writer.WriteEndElement();
+            return 0;
+        }
     }
 }

@@ -144,9 +144,9 @@ namespace Midas
                     return status;
                 }
 
-                // The length is tested on the stored NIP, not on the kodbezkreski result written
-                // below, so p1 appears only when the stored value is already 10 characters long.
-                if (daneRCA.f.nIP.Length == 10)
+                // The length is tested on the kodbezkreski result written below, as in the test
+                // above, so a NIP stored with dashes is written too.
+                if (Pomocnicze.kodbezkreski(daneRCA.f.nIP).Length == 10)
                 {
                     writer.WriteStartElement("p1");
                     writer.WriteString(Pomocnicze.kodbezkreski(daneRCA.f.nIP));
@@ -321,27 +321,27 @@ namespace Midas
                     writer.WriteStartElement("p7");
                     writer.WriteString(przytnijDouble(daneRCA.III_B[licz].IIIB_7));
                     writer.WriteEndElement();
-                    IIIB_SumaBrutto += przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_7);
+                    IIIB_SumaBrutto += Pomocnicze.przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_7);
 
                     writer.WriteStartElement("p8");
                     writer.WriteString(przytnijDouble(daneRCA.III_B[licz].IIIB_8));
                     writer.WriteEndElement();
-                    IIIB_SumaBrutto += przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_8);
+                    IIIB_SumaBrutto += Pomocnicze.przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_8);
 
                     writer.WriteStartElement("p9");
                     writer.WriteString(przytnijDouble(daneRCA.III_B[licz].IIIB_9));
                     writer.WriteEndElement();
-                    IIIB_SumaBrutto += przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_9);
+                    IIIB_SumaBrutto += Pomocnicze.przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_9);
 
                     writer.WriteStartElement("p10");
                     writer.WriteString(przytnijDouble(daneRCA.III_B[licz].IIIB_10));
                     writer.WriteEndElement();
-                    IIIB_SumaBrutto += przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_10);
+                    IIIB_SumaBrutto += Pomocnicze.przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_10);
 
                     writer.WriteStartElement("p11");
                     writer.WriteString(przytnijDouble(daneRCA.III_B[licz].IIIB_11));
                     writer.WriteEndElement();
-                    IIIB_SumaBrutto += przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_11);
+                    IIIB_SumaBrutto += Pomocnicze.przytnijDoubleNaDouble(daneRCA.III_B[licz].IIIB_11);
 
                     writer.WriteStartElement("p12");
                     writer.WriteString(przytnijDouble(daneRCA.III_B[licz].IIIB_12));
@@ -482,7 +482,7 @@ namespace Midas
                     status = 1;
                     return status;
                 }
-                if (daneRSA.f.nIP.Length == 10)
+                if (Pomocnicze.kodbezkreski(daneRSA.f.nIP).Length == 10)
                 {
                     writer.WriteStartElement("p1");
                     writer.WriteString(Pomocnicze.kodbezkreski(daneRSA.f.nIP));
@@ -744,7 +744,7 @@ namespace Midas
                     status = 1;
                     return status;
                 }
-                if (daneRZA.f.nIP.Length == 10)
+                if (Pomocnicze.kodbezkreski(daneRZA.f.nIP).Length == 10)
                 {
                     writer.WriteStartElement("p1");
                     writer.WriteString(Pomocnicze.kodbezkreski(daneRZA.f.nIP));
@@ -895,6 +895,170 @@ namespace Midas
 
                 // Zamknięcie dokumentu
                 writer.WriteEndElement(); // zamknięcie ZUSRZA
+
+                writer.WriteRaw("</KEDU>");
+                writer.Close();
+
+                return status;
+            }
+        }
+
+        /// <summary>
+        /// Writes the DRA declaration from the values WypelnijDRA (or the form) put in daneDRA, in
+        /// the element layout of the parameter-list ExportDRA: part I with the deadline code and
+        /// the report number and month, part II as in RCA, III to IX from the DRA_III to DRA_IX
+        /// fields and XI with the report date. Returns 0, or 1 / 3 from part II.
+        /// </summary>
+        private int ExportDRA(DRA daneDRA)
+        {
+            int status = 0;
+            //Piszemy do XML-a
+
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            settings.NewLineOnAttributes = false;
+
+            using (XmlWriter writer = XmlWriter.Create(daneDRA.nazwa, settings))
+            {
+                string s1 = "<KEDU wersja_schematu=\"1\""
+                + " xmlns=\"http://www.zus.pl/2009/KEDU_3\""
+                + " xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.zus.pl/2009/KEDU_3 kedu_3.xsd\">";
+
+                writer.WriteRaw(s1);
+
+                string s1_1 = "<naglowek.KEDU><program><producent>Fennonor</producent>"
+                                    + "<symbol>Midas</symbol><wersja>";
+                string wersja = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                string s1_2 = "</wersja></program><data_utworzenia_KEDU>";
+                DateTime dataUtworz = DateTime.Now;
+                string dataUtworzenia = dataUtworz.ToString("yyyy-MM-dd");
+                string s1_3 = "</data_utworzenia_KEDU></naglowek.KEDU>";
+
+                writer.WriteRaw(s1_1);
+                writer.WriteRaw(wersja);
+                writer.WriteRaw(s1_2);
+                writer.WriteRaw(dataUtworzenia);
+                writer.WriteRaw(s1_3);
+
+                // Korzeń dokumentu
+                writer.WriteStartElement("ZUSDRA");
+
+                // część I
+                writer.WriteStartElement("I");
+
+                writer.WriteStartElement("p1");
+                writer.WriteString(podajDzienDoDRA(daneDRA.DataZKtorejRaport));
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("p2");
+                writer.WriteStartElement("p1");
+                writer.WriteString(daneDRA.nrRaportu);
+                writer.WriteEndElement();
+                writer.WriteStartElement("p2");
+                writer.WriteString(daneDRA.DataZKtorejRaport.ToString("yyyy-MM"));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+
+                writer.WriteEndElement(); // zamknięcie I
+
+                // Część II
+                status = ZapiszCzescII(writer, daneDRA.f);
+                if (status != 0)
+                {
+                    return status;
+                }
+
+                // część III
+                writer.WriteStartElement("III");
+                writer.WriteStartElement("p1");
+                writer.WriteString(daneDRA.III.III_1.ToString());
+                writer.WriteEndElement();
+                if (daneDRA.DataZKtorejRaport.Year < 2009)
+                {
+                    writer.WriteStartElement("p2");
+                    writer.WriteString("0");
+                    writer.WriteEndElement();
+                }
+                writer.WriteStartElement("p3");
+                writer.WriteString(przytnijDouble(daneDRA.III.III_3));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+
+                // część IV: IV[0] to IV[31] become p1 to p32
+                writer.WriteStartElement("IV");
+                for (int i = 0; i < daneDRA.IV.IV.Length; i++)
+                {
+                    writer.WriteStartElement("p" + (i + 1).ToString());
+                    writer.WriteString(przytnijDouble(daneDRA.IV.IV[i]));
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+
+                // część V
+                writer.WriteStartElement("V");
+                for (int i = 0; i < daneDRA.V.V.Length; i++)
+                {
+                    writer.WriteStartElement("p" + (i + 1).ToString());
+                    writer.WriteString(przytnijDouble(daneDRA.V.V[i]));
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+
+                // część VI
+                writer.WriteStartElement("VI");
+                writer.WriteStartElement("p1");
+                writer.WriteString(przytnijDouble(daneDRA.VI.VI_1));
+                writer.WriteEndElement();
+                writer.WriteStartElement("p2");
+                writer.WriteString(przytnijDouble(daneDRA.VI.VI_2));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+
+                // część VII
+                writer.WriteStartElement("VII");
+                for (int i = 0; i < daneDRA.VII.VII.Length; i++)
+                {
+                    writer.WriteStartElement("p" + (i + 1).ToString());
+                    writer.WriteString(przytnijDouble(daneDRA.VII.VII[i]));
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+
+                // część VIII
+                writer.WriteStartElement("VIII");
+                writer.WriteStartElement("p1");
+                writer.WriteString(przytnijDouble(daneDRA.VIII.VIII_1));
+                writer.WriteEndElement();
+                writer.WriteStartElement("p2");
+                writer.WriteString(przytnijDouble(daneDRA.VIII.VIII_2));
+                writer.WriteEndElement();
+                writer.WriteStartElement("p3");
+                writer.WriteString(przytnijDouble(daneDRA.VIII.VIII_3));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+
+                // część IX
+                writer.WriteStartElement("IX");
+                writer.WriteStartElement("p1");
+                writer.WriteString(daneDRA.IX.IX_1.ToString());
+                writer.WriteEndElement();
+                writer.WriteStartElement("p2");
+                writer.WriteString(daneDRA.IX.IX_2.ToString());
+                writer.WriteEndElement();
+                writer.WriteStartElement("p3");
+                writer.WriteString(przytnijDouble(daneDRA.IX.IX_3));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+
+                // część XI: the form's date field XI_01 edits DataZKtorejRaport
+                writer.WriteStartElement("XI");
+                writer.WriteStartElement("p1");
+                writer.WriteString(daneDRA.DataZKtorejRaport.ToString("yyyy-MM-dd"));
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+
+                // Zamknięcie dokumentu
+                writer.WriteEndElement(); // zamknięcie ZUSDRA
 
                 writer.WriteRaw("</KEDU>");
                 writer.Close();

@@ -21,7 +21,7 @@ namespace Midas
         private List<PrzedzialyChorobowe> ObliczPrzedzialyChorobowe(DateTime start, DateTime stop, Kierowca k, int typ, int ileWczesniej)
         {
             List<PrzedzialyChorobowe> lista = new List<PrzedzialyChorobowe>();
-            ListaDni dnie = GetListaDniFromDBase(start, stop, 0, k);
+            ListaDni dnie = new ListaDni(GetListaDniFromDBase(start, stop, 0, k));
 
             PrzedzialyChorobowe przedzial = new PrzedzialyChorobowe();
 
@@ -63,7 +63,7 @@ namespace Midas
         }
         public void ListaUrlopowDoPodania(Kierowca k, DateTime start, DateTime stop)
         {
-            ListaDni dnie = GetListaDniFromDBase(start, stop, 0, k);
+            ListaDni dnie = new ListaDni(GetListaDniFromDBase(start, stop, 0, k));
             TestTlumaczen.Urlop w = new TestTlumaczen.Urlop();
             List<TestTlumaczen.Urlop> lista = new List<TestTlumaczen.Urlop>();
             
@@ -159,7 +159,7 @@ namespace Midas
                 // summary.
                 if (Pomocnicze.CzyPracujeWOkresie(k, start, stop))
                 {
-                    ListaDni dnie = GetListaDniFromDBase(start, stop, 0, k);
+                    ListaDni dnie = new ListaDni(GetListaDniFromDBase(start, stop, 0, k));
                     TestTlumaczen.Urlop w = new TestTlumaczen.Urlop();
                     List<TestTlumaczen.Urlop> lista = new List<TestTlumaczen.Urlop>();
 
@@ -250,7 +250,7 @@ namespace Midas
             {
                 DateTime start = DateTime.Parse(win.output.ToString() + "-" + win.output2.ToString() + "-01", ci);
                 // The range covers the whole chosen month, from its 1st to its last day.
-                ListaDni dnie = GetListaDniFromDBase(start, start.AddMonths(1).AddDays(-1), 0, modulPlacowy.kierowcaAktywny);
+                ListaDni dnie = new ListaDni(GetListaDniFromDBase(start, start.AddMonths(1).AddDays(-1), 0, modulPlacowy.kierowcaAktywny));
                 dnie.Dopelnij(start, start.AddMonths(1).AddDays(-1), modulPlacowy.kierowcaAktywny, 0,0);
                 ds = Pomocnicze.ListaDobNaEwidencje(dnie.lista, modulPlacowy.kierowcaAktywny);
                 Podsumowanie p = new Podsumowanie();

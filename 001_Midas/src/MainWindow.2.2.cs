@@ -132,7 +132,7 @@ namespace Midas
             // Clearing ItemsSource first forces the grid to rebind even when the same table
             // instance is assigned again.
             dgPRRozliczenie.ItemsSource = null;
-            dgPRRozliczenie.ItemsSource = ewidencja.Tables["RozliczenieRyczaltow"];
+            dgPRRozliczenie.ItemsSource = ewidencja.Tables["RozliczenieRyczaltow"].DefaultView;
         }
         private void chbPRsumarycznie_Checked(object sender, RoutedEventArgs e)
         {

@@ -289,7 +289,7 @@ namespace Midas
                 tempContent.Add(temp);
             }
 
-            dgPlatnosci.ItemsSource = modulPlacowy.ewidencja.Tables["Platnosci"];
+            dgPlatnosci.ItemsSource = modulPlacowy.ewidencja.Tables["Platnosci"].DefaultView;
             // The payment actions group is hidden while no payment row is selected.
             if (dgPlatnosci.SelectedIndex == -1)
             {
@@ -316,7 +316,7 @@ namespace Midas
         private void OnUstawieniaSelected(object sender, EventArgs e)
         {
             // The rates grid is only for display here.
-            dgUbezpieczenia.ItemsSource = ewidencja.Tables["Podatki"];
+            dgUbezpieczenia.ItemsSource = ewidencja.Tables["Podatki"].DefaultView;
             dgUbezpieczenia.IsReadOnly = true;
 
             tabControl1.SelectedIndex = 5;

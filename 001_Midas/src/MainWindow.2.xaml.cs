@@ -284,7 +284,7 @@ namespace Midas
             // KontrolaDataSetaKierowcy runs before the grid is rebound to tabelaPracownicy.
             KontrolaDataSetaKierowcy();
 
-            dataGridPracownicy.ItemsSource = tabelaPracownicy;
+            dataGridPracownicy.ItemsSource = tabelaPracownicy.DefaultView;
             dataGridPracownicy.Items.Refresh();
 
             UpdatePanelKierowcyPoWyborze();

@@ -224,7 +224,7 @@ namespace Midas
             if (daneRCA.nazwa != "")
             {
                 KDUExport eksporter = new KDUExport();
-                int kod = eksporter.ExportRCA(daneRCA);
+                int kod = eksporter.Export(daneRCA, "RCA");
                 // A nonzero code means the export failed. The partly written file is deleted
                 // before the error is reported.
                 if (kod != 0)

@@ -140,7 +140,7 @@ namespace Midas
                 dialog_PIT11.ShowDialog();
                 // The report is built only when the dialog reports save. Closing it any other way
                 // shows nothing.
-                if (dialog_PIT11.save)
+                if (dialog_PIT11.save == 1)
                 {
 
 
@@ -260,7 +260,7 @@ namespace Midas
                 // it.
                 dialog_PIT40.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
                 dialog_PIT40.ShowDialog();
-                if (dialog_PIT40.save)
+                if (dialog_PIT40.save == 1)
                 {
                     // Parameter names must match the ones defined in ReportPIT40.
                     Telerik.Reporting.Report raport = new ReportPIT40();

@@ -147,12 +147,12 @@ namespace Midas
 
             // Costs, deductions and the other zeroed columns are only starting values. The dialog
             // lets the user fill in the final figures.
-            WindowPIT4R raport = new WindowPIT4R(firma, rok, ilosc, przychody, koszty, naleznaZaliczka, odliczenia, razem, zaplata, zzdRazem, zzdP, zzdK, p6, nale, zap, roznicaDoZaplaty);
+            WindowPIT4R raport = new WindowPIT4R(firma, listaUrzedowSkarbowych[UrzadSkarbowyByID(Properties.Settings.Default.DefaultUrzadSkarbowy)], rok, ilosc, przychody, koszty, naleznaZaliczka, odliczenia, razem, zaplata, zzdRazem, zzdP, zzdK, p6, nale, zap, roznicaDoZaplaty, Comms.WczytajListeKrajowPIT(Dane));
             raport.Begin();
             raport.ShowDialog();
             // Nothing is printed unless the dialog set save. Closing it any other way ends the
             // method here.
-            if (raport.save)
+            if (raport.save == 1)
             {
                 ReportPIT4 report = new ReportPIT4();
                 // The report reads values by parameter name. The number in each name must match

@@ -138,7 +138,7 @@ namespace Midas
             {
                 System.Windows.MessageBox.Show(e.ToString());
             }
-            dgPlatnosci.ItemsSource = ewidencja.Tables["Platnosci"];
+            dgPlatnosci.ItemsSource = ewidencja.Tables["Platnosci"].DefaultView;
             dgPlatnosci.Items.Refresh();
         }
         private void Oldbutton1_Click(object sender, RoutedEventArgs e)
@@ -208,12 +208,12 @@ namespace Midas
             return !identyczne;
         }
 
-        private void OldOnNaniesDniSpecjalneClick(object sender, EventArgs e)
+        private void OnNaniesDniSpecjalneClick(object sender, EventArgs e)
         {
-            windowSpecialDays2 = new WindowSpecialDays2(DateTime.Parse(lblStart.Content.ToString(), ci), DateTime.Parse(lblStop.Content.ToString(), ci), modulPlacowy.listaDob.lista);
+            windowSpecialDays2 = new WindowSpecialDays2(DateTime.Parse(lblStart.Content.ToString(), ci), DateTime.Parse(lblStop.Content.ToString(), ci), modulPlacowy.listaDob);
             windowSpecialDays2.Owner = this;
             windowSpecialDays2.cldrSpecialDays.listOfAbsences = modulPlacowy.kierowcaAktywny.listaNieobecnosci;
-            windowSpecialDays2.cldrSpecialDays.listofAbsencesFromDays = Pomocnicze.NaniesNieobecnosciZListyDni(modulPlacowy.listaDob.lista);
+            windowSpecialDays2.cldrSpecialDays.listofAbsencesFromDays = Pomocnicze.NaniesNieobecnosciZListyDni(modulPlacowy.listaDob);
             if (OldCzyListySieRoznia(windowSpecialDays2.cldrSpecialDays.listofAbsencesFromDays, windowSpecialDays2.cldrSpecialDays.listOfAbsences))
             {
                 if (System.Windows.MessageBox.Show("Nieobecności na liście ewidencyjnej różnią się od tych w liście nieobecności kierowcy. Czy nadpisać?", "Nieobecności", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
@@ -234,7 +234,11 @@ namespace Midas
             if (windowSpecialDays2.save)
             {
 
-                ListaDob.NaniesNieobecnosci(windowSpecialDays2.cldrSpecialDays.listOfAbsences, DateTime.Parse(lblStart.Content.ToString(), ci), DateTime.Parse(lblStop.Content.ToString(), ci));
+                ListaDob = NaniesNieobecnosci(windowSpecialDays2.cldrSpecialDays.listOfAbsences, DateTime.Parse(lblStart.Content.ToString(), ci), DateTime.Parse(lblStop.Content.ToString(), ci), ListaDob);
+                // The grid is refilled from the marked days, so a later cell edit does not read
+                // the old absences back into ListaDob.
+                WypelnijDataSet2(ListaDob);
+                zmieniono = 1;
                 modulPlacowy.kierowcaAktywny.listaNieobecnosci = windowSpecialDays2.cldrSpecialDays.listOfAbsences;
                 if (System.Windows.MessageBox.Show("Czy chcesz zaktualizować nieobecności kierowcy: " + modulPlacowy.kierowcaAktywny.imie + " " + modulPlacowy.kierowcaAktywny.nazwisko, "Uaktualnij nieobecności", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
                 {

@@ -42,7 +42,7 @@ namespace Midas
                     // wPRR.tak picks the offsetting mode and is passed through unchanged. The loop
                     // reads 0 as no offset, and any positive value as subtracting overpayments.
                     // Only 1 also floors each month's result at zero.
-                    List<RozliczenieRyczaltu> Rs = ZbiorczyRaportDoplat2(kierowca: modulPlacowy.kierowcaAktywny, start: wT.start, stop: wT.stop, rozliczone: wT.rozliczone, zOdliczaniem: wPRR.tak);
+                    List<RozliczenieRyczaltu> Rs = ZbiorczyRaportDoplat2(k: modulPlacowy.kierowcaAktywny, start: wT.start, stop: wT.stop, r: wT.rozliczone, miesiecznie: wPRR.tak);
                     // The shared table is cleared before it is refilled, because rows from an
                     // earlier run would otherwise show up in this report.
                     ewidencja.Tables["RozliczenieRyczaltow"].Clear();
@@ -256,12 +256,12 @@ namespace Midas
         }
         /// <summary>
         /// Builds an extra benefit from the net surcharge over the period. The rozliczone and tak
-        /// parameters are not used. The call always passes rozliczone 1 and zOdliczaniem 1.
+        /// parameters are not used. The call always passes r 1 and miesiecznie 1.
         /// </summary>
         private DodatkoweSwiadczenie SkladnikiDodatkoweWstecz(DateTime start, DateTime stop, bool rozliczone, bool tak)
         {
             DodatkoweSwiadczenie ds = new DodatkoweSwiadczenie(true);
-            List<RozliczenieRyczaltu> Rs = ZbiorczyRaportDoplat2(kierowca: modulPlacowy.kierowcaAktywny, start: start, stop: stop, rozliczone: 1, zOdliczaniem: 1);
+            List<RozliczenieRyczaltu> Rs = ZbiorczyRaportDoplat2(k: modulPlacowy.kierowcaAktywny, start: start, stop: stop, r: 1, miesiecznie: 1);
             double ostatecznie = 0;
             for (int i = 0; i < Rs.Count; i++)
             {

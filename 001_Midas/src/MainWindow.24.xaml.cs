@@ -374,14 +374,14 @@ namespace Midas
         /// <param name="stop"></param>
         /// <param name="k">karta kierowcy</param>
         /// <returns>zwraca liste dob pracownika</returns>
-        private ListaDni OldKonstruujListePelnaZBDanych(DateTime start, DateTime stop, Kierowca k)
+        private List<Doba> KonstruujListePelnaZBDanych(DateTime start, DateTime stop, Kierowca k)
         {
             SqlCeCommand cmd = new SqlCeCommand();
             SqlCeDataReader rdr;
             ListaDni dni = new ListaDni();
             // Side effect: the shared modulPlacowy.listaDob is replaced with an empty list, while
             // the days built here are only returned.
-            modulPlacowy.listaDob = new ListaDni();
+            modulPlacowy.listaDob = new List<Doba>();
             Doba dobra;
             string nieobecnoscDB;
             string SelectCommand = "select * from Dni where DriverID = @driverId" +
@@ -503,7 +503,7 @@ namespace Midas
                 dni = new ListaDni(start, stop, k, 0, false);
             }
 
-            return dni;
+            return dni.lista;
         }
     }
 

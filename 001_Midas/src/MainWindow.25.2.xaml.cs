@@ -76,7 +76,7 @@ namespace Midas
 
                     //WYROWNANIE
 
-                    double wyrownanie = WyliczWyrownanie();
+                    double wyrownanie = WyliczWyrownanie(modulPlacowy);
 
                     raportVar.ReportParameters["Wyrownanie"].Value = wyrownanie + (" zł");
 

@@ -19,7 +19,7 @@ namespace Midas
     {
         #region zmienione
 
-        private List<Doba> OldGetListaDniFromDBase(DateTime start, DateTime stop, int ktoraTabela, Kierowca k)
+        private List<Doba> GetListaDniFromDBase(DateTime start, DateTime stop, int ktoraTabela, Kierowca k)
         {
             List<Doba> zwrot = new List<Doba>();
             // A null driver or an ID of 0 or less gives an empty list without querying.

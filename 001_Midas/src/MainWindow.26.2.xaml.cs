@@ -379,7 +379,7 @@ namespace Midas
             rcbWorkersWorkers.Items.Refresh();
 
             tabelaPracownicy = ewidencja.Tables["Kierowcy"];
-            dataGridPracownicy.ItemsSource = tabelaPracownicy;
+            dataGridPracownicy.ItemsSource = tabelaPracownicy.DefaultView;
 
             // After an insert or update, the index is looked up again after sorting, and the
             // active driver is set to the reloaded record.

@@ -28,7 +28,7 @@ namespace Midas
         /// Saves the payment typed into the form for the active driver, one row per driver and
         /// month.
         /// </summary>
-        private void OldbtnDodajPlatnosci_Click(object sender, RoutedEventArgs e)
+        private void btnDodajPlatnosci_Click(object sender, RoutedEventArgs e)
         {
             if (MessageBox.Show("Czy chcesz zapisać w bazie danych płatności przypisane do kierowcy: " + modulPlacowy.kierowcaAktywny.imie + " " + modulPlacowy.kierowcaAktywny.nazwisko, "Wyeksportuj do bazy danych", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
@@ -102,7 +102,7 @@ namespace Midas
 
                 // The grid is reloaded whether the insert ran, was skipped or failed.
                 GetPlatnosci();
-                dgPlatnosci.ItemsSource = ewidencja.Tables["Platnosci"];
+                dgPlatnosci.ItemsSource = ewidencja.Tables["Platnosci"].DefaultView;
                 dgPlatnosci.Items.Refresh();
                 // This sets the range pickers to one month either side of the payment date.
                 // Example: 2024-03-15 gives 2024-02-15 to 2024-04-15.
@@ -116,7 +116,7 @@ namespace Midas
         /// true, only the active driver's payments are kept. Rows whose driver is not in
         /// listaKierowcow are skipped.
         /// </summary>
-        private void OldSetPlatnosciDataGrid(DateTime start, DateTime stop, bool kierowcaIstotny)
+        private void SetPlatnosciDataGrid(DateTime start, DateTime stop, bool kierowcaIstotny)
         {
             SqlCeCommand volvo = new SqlCeCommand();
             try
@@ -176,7 +176,7 @@ namespace Midas
                 MessageBox.Show(ex.ToString());
             }
             // The grid is rebound even after an error, showing whatever the table holds.
-            dgPlatnosci.ItemsSource = ewidencja.Tables["Platnosci"];
+            dgPlatnosci.ItemsSource = ewidencja.Tables["Platnosci"].DefaultView;
             dgPlatnosci.Items.Refresh();
         }
 

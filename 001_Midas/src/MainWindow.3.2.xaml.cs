@@ -415,7 +415,7 @@ namespace Midas
             this.rcbWorkersWorkers.Items.Refresh();
 
             this.tabelaPracownicy = this.ewidencja.Tables["Kierowcy"];
-            this.dataGridPracownicy.ItemsSource = this.tabelaPracownicy;
+            this.dataGridPracownicy.ItemsSource = this.tabelaPracownicy.DefaultView;
             this.LbxWorkers();
 
         }

@@ -458,7 +458,7 @@ namespace Midas
                 while (read.Read())
                 {
                     Firma nowaFirma = new Firma();
-                    nowaFirma.ID = long.Parse(read["ID"].ToString());
+                    nowaFirma.ID = int.Parse(read["ID"].ToString());
                     nowaFirma.nazwa = Pomocnicze.ObjectToString(read["Nazwa"]);
                     nowaFirma.kod = Pomocnicze.ObjectToString(read["Kod"]);
                     nowaFirma.miasto = Pomocnicze.ObjectToString(read["Miasto"]);

@@ -137,7 +137,7 @@ namespace Midas {
     /// </summary>
     private void ZUSNowyZUAPobierz() {
       if (daneZUA == null)
-        daneZUA = new ZUA();
+        daneZUA = new KDUExport.ZUA();
 
       // The form is cleared before the selection check, so with no employee selected no data from
       // an earlier employee remains.
@@ -333,7 +333,7 @@ namespace Midas {
       daneZWUA.nazwa = ZUSShowSaveFileDialog(daneZWUA.nazwa);
       // An empty name is treated as no file chosen.
       if (daneZWUA.nazwa != "") {
-        var kduExport = new KDUExport.KDUExport();
+        var kduExport = new KDUExport();
         var error = kduExport.Export(daneZWUA, @"ZWUA");
         // A non-zero result deletes the file that was written before reporting the error.
         // File.Delete does not throw when the file is absent.
@@ -381,7 +381,7 @@ namespace Midas {
 
     private void ZUSNowyZWUAPobierz() {
       if (daneZWUA == null)
-        daneZWUA = new ZWUA();
+        daneZWUA = new KDUExport.ZWUA();
 
       daneZWUA.Clear();
 

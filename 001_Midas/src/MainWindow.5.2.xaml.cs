@@ -301,7 +301,7 @@ namespace Midas
         private void Wskazniki()
         {
             TabelaPlacowa = ewidencja.Tables["Ewidencja"];
-            dataGrid1.ItemsSource = TabelaPlacowa;
+            dataGrid1.ItemsSource = TabelaPlacowa.DefaultView;
             TabelaPlacowa = ewidencja.Tables["Ewidencja"];
             dataGrid1.InvalidateVisual();
             // A pay label containing "nie" is reset to the placeholder.

@@ -136,8 +136,8 @@ namespace Midas
         /// Metoda wyznacza koniec okresu wypłaty aktywnego kierowcy 
         /// oraz aktualizuje panele w aplikacji.
         /// </summary>
-        /// <param name="przelicz">1 - przeliczenie podsumowania i ryczałtu.</param>        
-        void UpdateEwidencjaPoZmianieKierowcy(int przelicz)
+        /// <param name="przelicz">1 - przeliczenie podsumowania i ryczałtu (domyślnie).</param>        
+        void UpdateEwidencjaPoZmianieKierowcy(int przelicz = 1)
         {
 
             // The start label is parsed with culture ci, the same culture that formats dates

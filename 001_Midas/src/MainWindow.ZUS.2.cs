@@ -101,7 +101,7 @@ namespace Midas {
             daneRZA.nazwa = ZUSShowSaveFileDialog(daneRZA.nazwa);
             if (daneRZA.nazwa != "") {
                 KDUExport e = new KDUExport();
-                int retval = e.ExportRZA(daneRZA);
+                int retval = e.Export(daneRZA, "RZA");
                 // A non-zero result from the export is treated as failure. The partly written file
                 // is deleted before the error is reported.
                 if (retval != 0) {
@@ -316,7 +316,7 @@ namespace Midas {
             daneDRA.nazwa = ZUSShowSaveFileDialog(daneDRA.nazwa);
             if (daneDRA.nazwa != "") {
                 KDUExport e = new KDUExport();
-                int retval = e.ExportDRA(daneDRA);
+                int retval = e.Export(daneDRA, "DRA");
                 if (retval != 0) {
                     File.Delete(daneDRA.nazwa);
                     ObslugaBleduKDUExport(retval);

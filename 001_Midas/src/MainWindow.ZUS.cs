@@ -247,7 +247,7 @@ namespace Midas
                     if (path != "")
                     {                        
                         ZUSUbezpieczeniaDoZUA zua = GetZUSUbezpieczeniaDoZUA();                        
-                        blad = kdu.ExportZUA(path, firma, kierowcy[i], data,rodzajZmiany, chbZUSPracaWSzczegolnychWarunkach.IsChecked.Value,zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text),zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text),dtpZUSPracaWSzWOd.SelectedDate.Value, dtpZUSPracaWSzWDo.SelectedDate.Value, zua);
+                        blad = kdu.ExportZUA(path, firma, kierowcy[i], data,rodzajZmiany, chbZUSPracaWSzczegolnychWarunkach.IsChecked.Value,zusAssistant.KodFromZrodlo(cmbZUSKodPracy.Text),zusAssistant.KodFromZrodlo(cmbZUSKodZawodu.Text), kierowcy[i].nrUbezpieczenia, dtpZUSPracaWSzWOd.SelectedDate.Value, dtpZUSPracaWSzWDo.SelectedDate.Value, zua);
                         if (blad != 0)
                         {
                             File.Delete(path);

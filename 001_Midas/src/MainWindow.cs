@@ -302,7 +302,7 @@ namespace Midas
             tabelaPracownicy = ewidencja.Tables["Kierowcy"];
             // The grid is bound straight to the Kierowcy table of the same ewidencja and stays
             // read-only.
-            dataGridPracownicy.ItemsSource = tabelaPracownicy;
+            dataGridPracownicy.ItemsSource = tabelaPracownicy.DefaultView;
             dataGridPracownicy.IsReadOnly = true;
 
             //Combobox definition

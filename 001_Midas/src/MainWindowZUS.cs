@@ -257,9 +257,9 @@ namespace Midas
                 cmbRSAPrzedzialChorobowy.SelectedIndex = 0;
 
                 txtRSA_IIIB_01.Text = daneRSA.III_B[i].IIIB_1[0];                
-                // The reason is stored as a source string. KodFromZrodlo and IndeksKoduPrzyczyny
-                // turn it into the combo's index.
-                cmbRSA_IIIB_02.SelectedIndex = zusAssistant.IndeksKoduPrzyczyny(zusAssistant.KodFromZrodlo(daneRSA.III_B[i].IIIB_2[0]));
+                // The reason is stored as a source string from zkSwiadczenia, the combo's list.
+                // KodFromZrodlo and IndeksKoduSwiadczenia turn it into the combo's index.
+                cmbRSA_IIIB_02.SelectedIndex = zusAssistant.IndeksKoduSwiadczenia(zusAssistant.KodFromZrodlo(daneRSA.III_B[i].IIIB_2[0]));
                 dtpRSA_IIIB_03.SelectedDate = daneRSA.III_B[i].IIIB_3[0];
                 dtpRSA_IIIB_04.SelectedDate = daneRSA.III_B[i].IIIB_4[0];
                 txtRSA_IIIB_05.Text = Pomocnicze.ObjectToLDouble(daneRSA.III_B[i].IIIB_5[0]);

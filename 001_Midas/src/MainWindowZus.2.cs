@@ -353,7 +353,7 @@ namespace Midas
             if (!(daneRSA.nazwa == ""))
             {
                 KDUExport kdue = new KDUExport();
-                int error = kdue.ExportRSA(daneRSA);
+                int error = kdue.Export(daneRSA, "RSA");
                 if (error != 0)
                 {
                     // A failed export deletes the partly written file, so no incomplete report is

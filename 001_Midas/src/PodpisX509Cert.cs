@@ -337,7 +337,9 @@ namespace Midas
                 // point: references, KeyInfo, the XAdES object and the document object. SignedInfo
                 // and its digests are fixed when this call runs.
                 sxml.ComputeSignature();
-                System.IO.File.WriteAllText("X:/outputNewNew.xml.xades", sxml.GetXml().OuterXml);
+                // The signed file goes beside the declaration with ".xades" added ("pit.xml" gives
+                // "pit.xml.xades"), where the window's send dialog looks for it.
+                System.IO.File.WriteAllText(plikDoPodpisu + ".xades", sxml.GetXml().OuterXml);
 
                 bool res = false;
                 bool res2 = false;

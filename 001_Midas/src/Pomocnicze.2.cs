@@ -343,7 +343,7 @@ namespace Midas
             }
             else return -1; //w przypadku _
         }
-        public static int Bool2Int(bool a)
+        public static int Bool2Int(this bool a)
         {
             return a ? 1 : 0;
         }

@@ -127,7 +127,7 @@ namespace Midas
             return napis + " zł";
         }
 
-        public static string LDouble(double liczba)
+        public static string LDouble(this double liczba)
         {
             string napis = liczba.ToString("0.00");
             // These strings match the Polish-culture text for NaN and infinity, which are replaced
@@ -270,8 +270,7 @@ namespace Midas
         string str2 = "-";
         strArray[index2] = str2;
         int index3 = 2;
-        // In the 20xx and later branches the month is not zero-padded: "052315" gives "2005-3-15".
-        string str3 = num4.ToString();
+        string str3 = num4.ToString("00");
         strArray[index3] = str3;
         int index4 = 3;
         string str4 = "-";
@@ -293,7 +292,7 @@ namespace Midas
         string str2 = "-";
         strArray[index2] = str2;
         int index3 = 2;
-        string str3 = num4.ToString();
+        string str3 = num4.ToString("00");
         strArray[index3] = str3;
         int index4 = 3;
         string str4 = "-";
@@ -315,7 +314,7 @@ namespace Midas
         string str2 = "-";
         strArray[index2] = str2;
         int index3 = 2;
-        string str3 = num4.ToString();
+        string str3 = num4.ToString("00");
         strArray[index3] = str3;
         int index4 = 3;
         string str4 = "-";

@@ -237,6 +237,17 @@ namespace Midas
             // never replaced here.
             if (!File.Exists(connectionString.Replace("Data Source=", "")))
                 Pomocnicze.SkopiujPlikDataBase(aktywnaBazaDanych, applicationName, connectionString);
+            // The PIT templates and schemas shipped in Schemas beside the exe are copied, when
+            // missing, into the Schemas folder of the data folder, where ClassesPIT reads them.
+            string schematy = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Schemas");
+            string folderSchematow = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Fennonor", "Midas", "Schemas");
+            if (Directory.Exists(schematy))
+            {
+                Directory.CreateDirectory(folderSchematow);
+                foreach (string plik in Directory.GetFiles(schematy))
+                    if (!File.Exists(Path.Combine(folderSchematow, Path.GetFileName(plik))))
+                        File.Copy(plik, Path.Combine(folderSchematow, Path.GetFileName(plik)));
+            }
         }
 
         public static void CzyBazaUpToDate(string connectionString)

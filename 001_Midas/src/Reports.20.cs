@@ -119,7 +119,7 @@ namespace Midas
 
             int ilosc = 0;
 
-            string id_platnika = umowa.IDPracownika;
+            string id_platnika = umowa.IDPracownika.ToString();
 
             // The caller's table is cleared and refilled only when saveWarunkiUmowy is true.
             // Otherwise it is used as passed, and IloscWarDod stays 0 even if the table already

@@ -122,7 +122,7 @@ namespace Midas
             report.ReportParameters["Wymiar"].Value = Pomocnicze.Wymiar2Etat((k.niepelnosprawnosc == 0) ? k.danePlacowe.wymiar : k.danePlacowe.wymiar + 1, true);
             report.ReportParameters["Stanowisko"].Value = k.umowa.stanowisko;
             report.ReportParameters["SadPracy"].Value = win.txtSadPracy.Text;
-            Boolean wojtas = Pomocnicze.zPESELnaplec(k.pesel);
+            Boolean wojtas = Pomocnicze.zPESELnaplec(k.pesel) == "M";
             if ((win.chbW3a.IsChecked == true) && (win.chbW3a.IsChecked != null))
                 report.ReportParameters["RozwUmowy"].Value = "rozwiązania umowy (" + win.txtW3a.Text + ")";
             else

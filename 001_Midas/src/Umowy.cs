@@ -75,7 +75,11 @@ namespace Midas
     public class ZUSAssistant
     {
         public System.Data.SqlServerCe.SqlCeConnection connection;
-        public List<KodZUS> kodyZUS = new List<KodZUS>();
+        /// <summary>
+        /// Every code read from the KodyZUS table (Comms.WczytajKodyZUS); Start and RozbijKody
+        /// split it into the lists below.
+        /// </summary>
+        public List<KodZUS> kodyzBD = new List<KodZUS>();
         public List<KodZUS> kodyPrzyczyny = new List<KodZUS>();
         public List<KodZUS> kodySwiadczenia = new List<KodZUS>();
         public List<KodZUS> kodyZawodu = new List<KodZUS>();
@@ -110,6 +114,15 @@ namespace Midas
             }
         }
 
+        /// <summary>
+        /// Prepares the assistant once connection and kodyzBD are set: the codes are split by
+        /// category and the combo box sources are built (RozbijKody).
+        /// </summary>
+        public void Start()
+        {
+            RozbijKody();
+        }
+
         public void RozbijKody()
         {
             kodyZawodu = new List<KodZUS>();
@@ -117,10 +130,10 @@ namespace Midas
             kodyPracy = new List<KodZUS>();
             kodyPrzyczyny = new List<KodZUS>();
             KodZUS tmp;
-            for (int i = 0; i < kodyZUS.Count; i++)
+            for (int i = 0; i < kodyzBD.Count; i++)
             {
-                tmp = Pomocnicze.KopiujKodZUS(kodyZUS[i]);
-                switch (kodyZUS[i].raport)
+                tmp = Pomocnicze.KopiujKodZUS(kodyzBD[i]);
+                switch (kodyzBD[i].raport)
                 {
                     case 1:
                         kodyPrzyczyny.Add(tmp);
@@ -204,6 +217,49 @@ namespace Midas
                 string Nazwa = nazwa.Substring(0, nazwa.IndexOf('-') - 1);
                 return Nazwa;
             }
+        }
+
+        /// <summary>
+        /// Position of the reason code kod (ZWUA, ZWPA) in kodyPrzyczyny, which is also its
+        /// position in zkPrzyczyny; -1 when kod is not a number or not in the list.
+        /// </summary>
+        public int IndeksKoduPrzyczyny(string kod)
+        {
+            return IndeksKodu(kodyPrzyczyny, kod);
+        }
+
+        /// <summary>
+        /// Position of the occupation code kod (ZUA part X) in kodyZawodu and zkZawodu, or -1.
+        /// </summary>
+        public int IndeksKoduZawodu(string kod)
+        {
+            return IndeksKodu(kodyZawodu, kod);
+        }
+
+        /// <summary>
+        /// Position of the work code kod (ZUA part X) in kodyPracy and zkPracy, or -1.
+        /// </summary>
+        public int IndeksKoduPracy(string kod)
+        {
+            return IndeksKodu(kodyPracy, kod);
+        }
+
+        int IndeksKodu(List<KodZUS> kody, string kod)
+        {
+            int numer;
+            // A cleared form holds "", which is no code, so nothing is selected.
+            if (!Int32.TryParse(kod, out numer))
+            {
+                return -1;
+            }
+            for (int i = 0; i < kody.Count; i++)
+            {
+                if (kody[i].kod == numer)
+                {
+                    return i;
+                }
+            }
+            return -1;
         }
 
         public int IndeksKoduSwiadczenia(string kod)

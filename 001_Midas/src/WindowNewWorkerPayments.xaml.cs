@@ -151,7 +151,7 @@ namespace Midas
                 r["Dodatki"] = listaPlatnosciMikro[i].dodatki;
                 ewidencja.Tables["PlaceMikro"].Rows.Add(r);
             }
-            dataGrid1.ItemsSource = ewidencja.Tables["PlaceMikro"];
+            dataGrid1.ItemsSource = ewidencja.Tables["PlaceMikro"].DefaultView;
             dataGrid1.Items.Refresh();
         }
         private void ZapiszListe()

@@ -217,10 +217,10 @@ namespace Midas
                    // earlier values. After Clear that means male, and III_7 is never set by Clear.
                    if (k.pesel.Length == 11)
                    {
-                       III_7 = Pomocnicze.ObjectToDateTime( zPESELnaUR(Pomocnicze.kodbezkreski(this.k.pesel) ));
+                       III_7 = Pomocnicze.ObjectToDateTime( Pomocnicze.zPESELnaUR(Pomocnicze.kodbezkreski(this.k.pesel) ));
                        // Any result other than "M", including an empty one, marks the person as
                        // not male.
-                       if (zPESELnaplec(Pomocnicze.kodbezkreski(this.k.pesel)) == "M")
+                       if (Pomocnicze.zPESELnaplec(Pomocnicze.kodbezkreski(this.k.pesel)) == "M")
                        {
                            this.IV_4_mezczyzna = true;
                        }
@@ -303,7 +303,7 @@ namespace Midas
                    // example the placeholder set by Clear.
                    if (k.pesel.Length == 11)
                    {
-                       III_7 = Pomocnicze.ObjectToDateTime( zPESELnaUR(Pomocnicze.kodbezkreski(this.k.pesel)));
+                       III_7 = Pomocnicze.ObjectToDateTime( Pomocnicze.zPESELnaUR(Pomocnicze.kodbezkreski(this.k.pesel)));
                    }
 
                    //ZUS

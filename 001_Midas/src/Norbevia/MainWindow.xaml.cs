@@ -134,7 +134,7 @@ namespace Midas
         {
             // The contract ID for the dialog comes from the currently active driver, so
             // kierowcaAktywny must be set before this command runs.
-            WindowUmowyODzielo win = new WindowUmowyODzielo(modulPlacowy.kierowcaAktywny.ID,Baza,ci);
+            WindowUmowyODzielo win = new WindowUmowyODzielo(modulPlacowy.kierowcaAktywny.ID,Baza,ci,zusAssistant);
             win.Owner = this;
             win.ewidencja = ewidencja.Tables["WarunkiUmowy"];
             win.modulPlacowy = modulPlacowy;

@@ -9,6 +9,8 @@ namespace Midas.ServiceDeklaracje {
     public partial class sendDocumentResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://bramka.e-deklaracje.mf.gov.pl/xsd", Order=0)]
+        // Mono's formatter takes the part's namespace from this attribute only (.NET from either).
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="https://bramka.e-deklaracje.mf.gov.pl/xsd")]
         public Midas.ServiceDeklaracje.sendDocumentResponse sendDocumentResponse;
     }
 }
