@@ -221,7 +221,7 @@ namespace Midas
         private void btnETest_Click(object sender, RoutedEventArgs e)
         {
             ListaDni ld;
-            ld = modulPlacowy.listaDob.Kopiuj();
+            ld = new ListaDni(modulPlacowy.listaDob).Kopiuj();
 
 
             Pomocnicze.Porownanie(ld, modulPlacowy.kierowcaAktywny, Baza, ci);

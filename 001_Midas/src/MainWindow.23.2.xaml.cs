@@ -166,7 +166,7 @@ namespace Midas
                 report.ReportParameters["Parameter6"].Value = raport.chbKorekta.IsChecked.Value;
                 report.ReportParameters["Parameter7"].Value = raport.chbFizyczny.IsChecked.Value;
                 report.ReportParameters["Parameter8"].Value = raport.txtIDPlatnika.Text;
-                report.ReportParameters["Parameter9"].Value = raport.txtKraj.Text;
+                report.ReportParameters["Parameter9"].Value = raport.cmbKraj.Text;
                 report.ReportParameters["Parameter10"].Value = raport.txtWojewodztwo.Text;
                 report.ReportParameters["Parameter11"].Value = raport.txtPowiat.Text;
                 report.ReportParameters["Parameter12"].Value = raport.txtGmina.Text;

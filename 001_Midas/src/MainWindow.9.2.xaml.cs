@@ -214,10 +214,10 @@ namespace Midas
                 PodstawyPracodawcy podstawy = WczytajPodstawyPracodawcy(content.wybor.ID);
                 // The accident-insurance setting depends on whether the firm has existed for more
                 // than 24 months; the other three settings are read here alongside it.
-                int podstawaWypadkowe = (firma.powyzej24Miesiecy ? Properties.Settings.Default.SkladkiPracodawcyZUS : Properties.Settings.Default.SkladkiPracodawcyZUSPref);
-                int podstawaFP = Properties.Settings.Default.SkladkiPracodawcyZdrowotne;
+                double podstawaWypadkowe = (firma.powyzej24Miesiecy ? Properties.Settings.Default.SkladkiPracodawcyZUS : Properties.Settings.Default.SkladkiPracodawcyZUSPref);
+                double podstawaFP = Properties.Settings.Default.SkladkiPracodawcyZdrowotne;
                 bool czyChorobowa = Properties.Settings.Default.SkladkiPracodawcyCzyChorobowa;
-                bool czyWypadkowa = Properties.Settings.Default.SkladkiPracodawcyWypadkowa;
+                double czyWypadkowa = Properties.Settings.Default.SkladkiPracodawcyWypadkowa;
                 ModulPlacowy temp;
                 // Bills whole calendar-month slices first: each pass covers start through the day
                 // before start plus one month, and the loop runs only while a full month still

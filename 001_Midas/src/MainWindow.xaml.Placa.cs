@@ -207,7 +207,7 @@ namespace Midas
             ps.id = idPlatnosci;
             k.danePlacowe.listaPlatnosci.Add(ps);
             Comms.ZapiszWyrownaniaPlacy(ps.id, ps.listaWyrownan, false, Baza);
-            Comms.ZapiszDniDlaPlatnosci(modulPlacowy.listaDob.lista, ps, Baza);
+            Comms.ZapiszDniDlaPlatnosci(modulPlacowy.listaDob, ps, Baza);
             Comms.ZapiszUstawieniaPlacowe(k, ps, modulPlacowy.daneDoPrzeliczen, false, Baza);
             Comms.ZapiszSkladkiDlaPlatnosci(ps, modulPlacowy.pasek, false, Baza);
             Comms.ZapiszDodatkoweSwiadczenia(ps.id, k.ID, 0, ps.listaDodatkowychSwiadczen, Baza);
@@ -341,7 +341,7 @@ namespace Midas
 
                     p.id = idPlatnosci;
                     Comms.ZapiszWyrownaniaPlacy(p.id, p.listaWyrownan, false, Baza);
-                    Comms.ZapiszDniDlaPlatnosci(ListaDob.lista, p, Baza);
+                    Comms.ZapiszDniDlaPlatnosci(ListaDob, p, Baza);
                     Comms.ZapiszUstawieniaPlacowe(modulPlacowy.kierowcaAktywny, p, modulPlacowy.daneDoPrzeliczen, false, Baza);
                     Comms.ZapiszSkladkiDlaPlatnosci(p, modulPlacowy.pasek, false, Baza);
                     Comms.ZapiszDetalePlacy(idPlatnosci, modulPlacowy.daneDoPrzeliczen, modulPlacowy.pensjaSzczegoly, false, Baza);
