@@ -185,7 +185,7 @@ namespace Midas
                 zapytanie.Parameters.Add("@nocne", lista[i].nocne);
                 zapytanie.Parameters.Add("@niedzielnoSwiateczne", lista[i].niedzielnoSwiateczne);
                 zapytanie.Parameters.Add("@nieobecnosc", lista[i].nieobecnosc);
-                zapytanie.Parameters.Add("@typNieobecnosci", lista[i].typNieobecnosci);
+                zapytanie.Parameters.Add("@typNieobecnosci", lista[i].typNieobecnosci.ToString());
                 zapytanie.Parameters.Add("@typDnia", lista[i].typDnia);
                 zapytanie.Parameters.Add("@odebrany", lista[i].odebrany);
                 zapytanie.Parameters.Add("@przestoj", lista[i].przestoj);

@@ -71,7 +71,7 @@ namespace Midas
                     // date while the saves below see ps.stop.
                     ps.data = ps.stop;
                     ZapiszWyrownaniaPlacy(ps.id, ps.listaWyrownan, false, connection);
-                    ZapiszDniDlaPlatnosci(modulPlacowy.listaDob.lista, ps, connection);
+                    ZapiszDniDlaPlatnosci(modulPlacowy.listaDob, ps, connection);
                     ZapiszUstawieniaPlacowe(k, ps, modulPlacowy.daneDoPrzeliczen, false, connection);
                     ZapiszSkladkiDlaPlatnosci(ps, modulPlacowy.pasek, false, connection);
                     // The group id is always 0 for extras saved with a full payment.

@@ -71,7 +71,7 @@ namespace Midas
                 try
                 { portTypeClient1 = new Midas.ServiceDeklaracje.GateServicePortTypeClient("GateServiceSOAP12port"); }
                 catch (Exception ex)
-                { System.Windows.MessageBox.Show("Nie można ustanowić połączenia z serwisem e-deklaracje"); return null; }
+                { PokazKomunikat("Nie można ustanowić połączenia z serwisem e-deklaracje"); return null; }
 
                 Midas.ServiceDeklaracje.requestUPO reqUPO = new Midas.ServiceDeklaracje.requestUPO();
                 Midas.ServiceDeklaracje.requestUPOResponse respUPO = new Midas.ServiceDeklaracje.requestUPOResponse();
@@ -109,7 +109,7 @@ namespace Midas
             try
             { portTypeClient1 = new Midas.ServiceDeklaracje.GateServicePortTypeClient("GateServiceSOAP12port"); }
             catch (Exception e)
-            { System.Windows.MessageBox.Show("Nie można ustanowić połączenia z serwisem e-deklaracje");return null; }
+            { PokazKomunikat("Nie można ustanowić połączenia z serwisem e-deklaracje");return null; }
             Midas.ServiceDeklaracje.sendDocument sendDocument1 = new Midas.ServiceDeklaracje.sendDocument();
             Midas.ServiceDeklaracje.sendDocumentWithAttachment sendDocumentWithAttachment1 = new Midas.ServiceDeklaracje.sendDocumentWithAttachment();
             Midas.ServiceDeklaracje.sendDocumentResponse sendDocumentResponse1 = new Midas.ServiceDeklaracje.sendDocumentResponse();
@@ -150,7 +150,7 @@ namespace Midas
             {
                 // A parse failure only warns; the file is still sent with pitID or
                 // OsobaZainteresowana possibly unset.
-                System.Windows.MessageBox.Show("Nie udało się pobrać wszystkich informacji o picie z pliku "+sciezka);
+                PokazKomunikat("Nie udało się pobrać wszystkich informacji o picie z pliku "+sciezka);
             }
             // ReadAllText drops a byte order mark; the Base64 round trip returns the same bytes,
             // so document holds the text's UTF-8 bytes.
@@ -186,10 +186,19 @@ namespace Midas
             }
             catch (Exception e)
             {
-                System.Windows.MessageBox.Show("Wystąpił błąd podczas próby wysyłki pliku" + sciezka + " do serwisu e-deklaracje: "+e.Message);
+                PokazKomunikat("Wystąpił błąd podczas próby wysyłki pliku" + sciezka + " do serwisu e-deklaracje: "+e.Message);
                 return null;
             }
             return wyslanePIT;
+        }
+
+        /// <summary>
+        /// Shows the user a message box. Kept apart so that sending and checking the status name
+        /// no window type themselves.
+        /// </summary>
+        private static void PokazKomunikat(string tekst)
+        {
+            System.Windows.MessageBox.Show(tekst);
         }
     }
 }

@@ -1394,6 +1394,7 @@ namespace Midas
 		internal Button btnZmienGrupe = new Button();
 		internal Button btnUsunGrupe = new Button();
 		internal System.Windows.Controls.DataGrid DataGridPracownicyGrupy = new System.Windows.Controls.DataGrid();
+		internal ComboBox ComboBoxxxx = new ComboBox();
 		internal Label lblWybranaGrupaEdycja = new Label();
 		internal Label lblWybranaGrupa = new Label();
 		internal CheckBox chbGrupaPracaHarmonogram = new CheckBox();
@@ -3315,6 +3316,7 @@ namespace Midas
 			btnUsunGrupe.Content = "Usuń grupę";
 			AddToPanel(ustawieniaGrupyPracowniczePagePanel, null, btnUsunGrupe);
 			AddToPanel(ustawieniaGrupyPracowniczePagePanel, "Pracownicy w grupach", DataGridPracownicyGrupy);
+			AddToPanel(ustawieniaGrupyPracowniczePagePanel, "Grupy", ComboBoxxxx);
 			lblWybranaGrupaEdycja.Content = "Edycja grupy:";
 			AddToPanel(ustawieniaGrupyPracowniczePagePanel, null, lblWybranaGrupaEdycja);
 			AddToPanel(ustawieniaGrupyPracowniczePagePanel, "Wybrana grupa", lblWybranaGrupa);

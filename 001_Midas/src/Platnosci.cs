@@ -344,7 +344,7 @@ namespace Midas
             skladkiZUS = Properties.Settings.Default.UChorobowePracownik + Properties.Settings.Default.UEmerytalnePracownik + Properties.Settings.Default.URentowePracownik + Properties.Settings.Default.UWypadkowePracownik;
             // Integer division by the daily hours in minutes: 10080 / (8 × 60) gives 21, and any
             // remainder is dropped. A wymiar of 0 throws DivideByZeroException.
-            dniNominalne = podsumowanie.norma / (wymiar * 60);
+            dniNominalne = p.norma / (wymiar * 60);
             choroboweZUS = (p.chorobowe100ZUS + p.chorobowe70ZUS + p.chorobowe80ZUS);
             choroboweFP = (p.chorobowe100 + p.chorobowe70 + p.chorobowe80);
             nadgodziny = (p.nadgodziny100 + p.nadgodziny50 + p.godzinySrednioOkresowe);
@@ -359,7 +359,7 @@ namespace Midas
         /// Wyrównuje płacę podstawową do minimum czyli pensja zasadnicza + dodatek funkcyjny + dodatek stażowy
         /// </summary>
         /// <param name="przygotujDSRaport">Podczas wypełniania raportu DS chcemy uwzględniać obniżenia ryczałtów nocnych, TW itp. co w kwocie wyrównania jest niewskazane i przeważnie generuje się bez obniżenia.</param>
-        public List<double> WyrownajPensjeSzczegoly(DaneDoPrzeliczen ddp, ModulPlacowy mp, Podsumowanie podsumowanie, Kierowca kierowca, bool przygotujDSRaport)
+        public List<double> WyrownajPensjeSzczegoly(DaneDoPrzeliczen ddp, ModulPlacowy mp, Podsumowanie podsumowanie, Kierowca kierowca, bool przygotujDSRaport = false)
         {
             // The result always has exactly seven entries, in the order placaZasadnicza,
             // dodatekFunkcyjny, dodatekStazowy, przestoj, urlopWyp, urlopOkol,
@@ -469,7 +469,7 @@ namespace Midas
         /// <param name="r">Ryczał dla kierowcy</param>
         /// <param name="mp">Moduł płacowy - tabela z dodatkowymi wartościami dla modułu (skojincydujmy więc nazwa)</param>
         /// <returns>Obiekt platnosci - w celu stworzenia i przypisania zmiennej DS Raport</returns>
-        public Platnosci NaniesRyczalty(Ryczalty r, ModulPlacowy mp, Podsumowanie podsumowanie, DaneDoPrzeliczen daneDoPrzeliczen, bool zUdzielonymCzasemWolnym)
+        public Platnosci NaniesRyczalty(Ryczalty r, ModulPlacowy mp, Podsumowanie podsumowanie, DaneDoPrzeliczen daneDoPrzeliczen, bool zUdzielonymCzasemWolnym = false)
         {
             // Works on a copy and returns it; this object is never changed.
             Platnosci p = KopiujPlatnosci();

@@ -609,28 +609,27 @@ namespace Midas
         }
         private static int CompareNieobecnosci(Nieobecnosc x, Nieobecnosc y)
         {
-            // Dates are compared as short-date text, so the order is that of the culture's date
-            // string. It is chronological only if that format starts with the year.
-            return x.start.ToShortDateString().CompareTo(y.start.ToShortDateString());
+            // Dates are compared as year-first text, so the order is chronological in any culture.
+            return x.start.ToString("yyyy-MM-dd").CompareTo(y.start.ToString("yyyy-MM-dd"));
         }
 
         private static int ComparePlatnosciData(Platnosci x, Platnosci y)
         {
             // Surname, first name and date are joined into one string and compared as a whole, so
             // entries group by person first.
-            return (x.nazwisko + x.imie + x.data.ToShortDateString()).CompareTo(y.nazwisko + y.imie + y.data.ToShortDateString());
+            return (x.nazwisko + x.imie + x.data.ToString("yyyy-MM-dd")).CompareTo(y.nazwisko + y.imie + y.data.ToString("yyyy-MM-dd"));
 
         }
         private static int ComparePlatnosciOd(Platnosci x, Platnosci y)
         {
-            return (x.nazwisko + x.imie + x.start.ToShortDateString()).CompareTo(y.nazwisko + y.imie + y.start.ToShortDateString());
+            return (x.nazwisko + x.imie + x.start.ToString("yyyy-MM-dd")).CompareTo(y.nazwisko + y.imie + y.start.ToString("yyyy-MM-dd"));
 
         }
 
 
         private static int ComparePlatnosciMikro(PlatnosciMikro x, PlatnosciMikro y)
         {
-            return x.data.ToShortDateString().CompareTo(y.data.ToShortDateString());
+            return x.data.ToString("yyyy-MM-dd").CompareTo(y.data.ToString("yyyy-MM-dd"));
 
         }
 

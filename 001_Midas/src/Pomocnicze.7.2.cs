@@ -264,11 +264,18 @@ namespace Midas
                     tmp = DBUpdater.UpdateDB(connectionString);
                     if (tmp == 1)
                     {
-                        MessageBox.Show("Nastąpił problem z aktualizacją bazy danych, aplikacja zostanie zamknięta");
-                        Application.Current.Shutdown();
+                        ZamknijPoBledzieAktualizacji();
                     }
                 }
             }
+        }
+
+        // The window lines are kept apart from CzyBazaUpToDate, so that its logic runs where there
+        // is no WPF.
+        private static void ZamknijPoBledzieAktualizacji()
+        {
+            MessageBox.Show("Nastąpił problem z aktualizacją bazy danych, aplikacja zostanie zamknięta");
+            Application.Current.Shutdown();
         }
 
         /// <summary>

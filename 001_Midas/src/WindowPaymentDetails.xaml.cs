@@ -327,7 +327,7 @@ namespace Midas
             modulPlacowy.ci = ci;
             // listaDob is recreated on each call, but listaDobPelna is only appended to, so every
             // call adds the days to it again.
-            modulPlacowy.listaDob = new ListaDni();
+            modulPlacowy.listaDob = new List<Doba>();
             for (int i = 0; i < lista.Count; i++)
             {
                 modulPlacowy.listaDob.Add(lista[i]);
