@@ -9,9 +9,9 @@ namespace Midas.Tests
         [Fact]
         public void ZwrocNowszyNrWersji_PorownujeBuildRewizjeIRowne()
         {
-            Assert.Equal(2, Pomocnicze.ZwrocNowszyNrWersji("1.05.0123", "1.05.0200"));
-            Assert.Equal(1, Pomocnicze.ZwrocNowszyNrWersji("1.06.0001", "1.05.0200"));
-            Assert.Equal(0, Pomocnicze.ZwrocNowszyNrWersji("1.05.0123", "1.05.0123"));
+            Assert.Equal(2, MidasAktualizator.Pomocnicze.ZwrocNowszyNrWersji("1.05.0123", "1.05.0200"));
+            Assert.Equal(1, MidasAktualizator.Pomocnicze.ZwrocNowszyNrWersji("1.06.0001", "1.05.0200"));
+            Assert.Equal(0, MidasAktualizator.Pomocnicze.ZwrocNowszyNrWersji("1.05.0123", "1.05.0123"));
         }
 
         private static string Lokalizacja(string wersja)
