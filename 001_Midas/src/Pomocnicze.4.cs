@@ -350,12 +350,9 @@ namespace Midas
 
             if (Properties.Settings.Default.CzyHasloPIN == 1)
             {
-                WindowHasloPIN wHaslo = new WindowHasloPIN(WindowHasloPIN.HasloPinTryb.podanieHasla);
-                wHaslo.WindowStartupLocation = WindowStartupLocation.CenterScreen;
-                wHaslo.ShowDialog();
                 // The password is asked for before the contract type is checked, so even payments
                 // that skip the overlap test need it.
-                czyHaslo = wHaslo.DialogResult.Value;
+                czyHaslo = PodanoHasloPIN();
             }
 
             if (!czyHaslo) return false;
@@ -363,8 +360,7 @@ namespace Midas
             int ktora = CzyJestPlatnoscNaTenOkres(ps, k);
             if (ktora != -1)
             {
-                if (MessageBox.Show("Część dni w okresie od " + ps.start.ToShortDateString() + " do " + ps.stop.ToShortDateString() + " dla pracownika " + k.imie + " " + k.nazwisko + " jest już rozliczona. Zapisać mimo to?", "Uwaga", MessageBoxButton.YesNo)
-                    == MessageBoxResult.Yes)
+                if (CzyZapisacMimoRozliczenia(ps, k))
                 {
                     // Confirming deletes the whole existing payment before the new one is saved.
                     // Sick-leave totals are then recalculated for the current calendar year, not
@@ -378,6 +374,27 @@ namespace Midas
                     return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Asks for the PIN (WindowHasloPIN) and tells whether it was given. The dialogs are kept
+        /// out of CzyMoznaZapisacPlatnoscJuzObsadzona so that it runs where WPF cannot load.
+        /// </summary>
+        private static bool PodanoHasloPIN()
+        {
+            WindowHasloPIN wHaslo = new WindowHasloPIN(WindowHasloPIN.HasloPinTryb.podanieHasla);
+            wHaslo.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            wHaslo.ShowDialog();
+            return wHaslo.DialogResult.Value;
+        }
+
+        /// <summary>
+        /// Asks whether to save a payment whose period is partly settled already.
+        /// </summary>
+        private static bool CzyZapisacMimoRozliczenia(Platnosci ps, Kierowca k)
+        {
+            return MessageBox.Show("Część dni w okresie od " + ps.start.ToShortDateString() + " do " + ps.stop.ToShortDateString() + " dla pracownika " + k.imie + " " + k.nazwisko + " jest już rozliczona. Zapisać mimo to?", "Uwaga", MessageBoxButton.YesNo)
+                    == MessageBoxResult.Yes;
         }
 
 

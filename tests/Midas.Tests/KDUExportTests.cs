@@ -108,7 +108,9 @@ namespace Midas.Tests
 
             Assert.Equal(0, new KDUExport().Export(dra, "DRA"));
             XmlDocument x1 = Czytaj(dra.nazwa);
+            // the deadline code of the form in force from 2009 (before 2009 the earlier form's "3")
             Assert.Equal("6", W(x1, "ZUSDRA/I/p1"));
+            Assert.Equal("3", KDUExport.podajDzienDoDRA(new DateTime(2008, 12, 31)));
             Assert.Equal("2013-05", W(x1, "ZUSDRA/I/p2/p2"));
             Assert.Equal(BazaTestowa.NipFirmy, W(x1, "ZUSDRA/II/p1"));
             Assert.Equal(BazaTestowa.RegonFirmy, W(x1, "ZUSDRA/II/p2"));

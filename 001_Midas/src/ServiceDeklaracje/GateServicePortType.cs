@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 namespace Midas.ServiceDeklaracje {
-    [System.ServiceModel.ServiceContractAttribute(Namespace="https://bramka.e-deklaracje.mf.gov.pl/", ConfigurationName="ServiceDeklaracje.GateServicePortType")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="https://bramka.e-deklaracje.mf.gov.pl/", ConfigurationName="Midas.ServiceDeklaracje.GateServicePortType")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface GateServicePortType {
         
