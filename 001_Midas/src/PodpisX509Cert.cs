@@ -370,7 +370,7 @@ namespace Midas
                 {
                     result += "niepoprawny.";
                 }
-                System.Windows.MessageBox.Show(result);
+                PokazKomunikat(result);
 
 
                 XmlDocument test = new XmlDocument();
@@ -381,11 +381,19 @@ namespace Midas
             {
                 // Every failure lands here: loading the file, the key cast, signing or writing.
                 // The user sees the exception message and the method returns false.
-                System.Windows.MessageBox.Show(ex.Message + " Błąd przy podpisie");
+                PokazKomunikat(ex.Message + " Błąd przy podpisie");
                 return false;
             }
             return true;
 
+        }
+
+        /// <summary>
+        /// Shows the user a message box. Kept apart so that signing names no window type itself.
+        /// </summary>
+        private static void PokazKomunikat(string tekst)
+        {
+            System.Windows.MessageBox.Show(tekst);
         }
 
 

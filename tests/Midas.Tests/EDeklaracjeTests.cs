@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using System.Security.Cryptography.Xml;
 using System.ServiceModel.Configuration;
 using System.Text;
 using System.Threading;
@@ -71,9 +70,9 @@ namespace Midas.Tests
         }
 
         /// <summary>
-        /// A PIT-11 for 2013 (payer the test's company, the employee by PESEL), signed as the
-        /// program signs it: an enveloping XML signature whose object "Dokument" holds the
-        /// declaration, with the public key in KeyInfo, written beside it as .xades.
+        /// A PIT-11 for 2013 (payer the test's company, the employee by PESEL), signed by the
+        /// program's PodpisX509Cert with a certificate made for the test: an enveloping XAdES
+        /// signature whose object "Dokument" holds the declaration, written beside it as .xades.
         /// </summary>
         string PodpisanyPIT11()
         {
@@ -86,24 +85,7 @@ namespace Midas.Tests
                 "<PozycjeSzczegolowe><P_29>48000.00</P_29><P_30>1335.00</P_30><P_33>3444</P_33></PozycjeSzczegolowe></Deklaracja>",
                 new UTF8Encoding(false));
 
-            XmlDocument doc = new XmlDocument();
-            doc.Load(plik);
-            using (RSACryptoServiceProvider klucz = new RSACryptoServiceProvider(2048))
-            {
-                SignedXml podpis = new SignedXml(doc);
-                podpis.SigningKey = klucz;
-                podpis.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
-                Reference r = new Reference("#Dokument");
-                r.AddTransform(new XmlDsigC14NTransform());
-                podpis.AddReference(r);
-                KeyInfo ki = new KeyInfo();
-                ki.AddClause(new RSAKeyValue(klucz));
-                podpis.KeyInfo = ki;
-                podpis.AddObject(new DataObject("Dokument", "text/xml", "", doc.DocumentElement));
-                podpis.ComputeSignature();
-                File.WriteAllText(plik + ".xades", podpis.GetXml().OuterXml);
-            }
-            return plik + ".xades";
+            return PodpisX509CertTests.Podpisz(plik, PodpisX509CertTests.Certyfikat(katalog));
         }
 
         [Fact]
