@@ -275,6 +275,13 @@ namespace Midas
             command.CommandText = "delete from Ryczalty where (IdPlatnosci = '" + id + "');";
             command.ExecuteNonQuery();
 
+            command.CommandText = "delete from Podsumowania where (IDPlatnosci = @id);";
+            command.Parameters.AddWithValue("@id", id);
+            command.ExecuteNonQuery();
+
+            command.CommandText = "delete from WyrownaniaPlacy where (IDPlatnosci = @id);";
+            command.ExecuteNonQuery();
+
             if (modulPlacowy == null)
                 return;
 

@@ -474,7 +474,7 @@ namespace Midas
             if (Midas.Properties.Settings.Default.IleChorobowegoZFP == 0)
                 Midas.Properties.Settings.Default.IleChorobowegoZFP = 33;
             if (Midas.Properties.Settings.Default.ProgPodatkowy == 0)
-                Midas.Properties.Settings.Default.ProgPodatkowy = 85.528;
+                Midas.Properties.Settings.Default.ProgPodatkowy = 85528;
             if (Midas.Properties.Settings.Default.UlgaPodatkowa == 0)
                 Midas.Properties.Settings.Default.UlgaPodatkowa = 46.33;
         }

@@ -413,7 +413,7 @@ namespace Midas
             {
                 if (k.danePlacowe.listaPlatnosciMikro[i].data.Year == data.Year && !(listaMiesiecy.Contains(k.danePlacowe.listaPlatnosciMikro[i].data.Month)))
                 {
-                    ekwiwalent += k.danePlacowe.listaPlatnosci[i].brutto;
+                    ekwiwalent += k.danePlacowe.listaPlatnosciMikro[i].brutto;
                     listaMiesiecy.Add(k.danePlacowe.listaPlatnosciMikro[i].data.Month);
                 }
             }
@@ -476,7 +476,7 @@ namespace Midas
             {
                 if (k.danePlacowe.listaPlatnosciMikro[i].data >= start && k.danePlacowe.listaPlatnosciMikro[i].data <= stop && !(listaMiesiecy.Contains(k.danePlacowe.listaPlatnosciMikro[i].data.Month)))
                 {
-                    brutto += k.danePlacowe.listaPlatnosci[i].brutto;
+                    brutto += k.danePlacowe.listaPlatnosciMikro[i].brutto;
                     listaMiesiecy.Add(k.danePlacowe.listaPlatnosciMikro[i].data.Month);
                 }
             }

@@ -827,8 +827,8 @@ namespace Midas
             if (((podstawaPodatkuZUS < podstawaPodatek && Properties.Settings.Default.ZusPlaciPIT == 0) || (podstawaPodatek > 0 && Properties.Settings.Default.ZusPlaciPIT == 1)) && Properties.Settings.Default.KosztyUzyskaniaChorobowe == 1 || podstawaPodatkuZUS + pensjaSzczegoly.zaChorobowe < podstawaPodatek && Properties.Settings.Default.KosztyUzyskaniaChorobowe == 0)
             {
                 // 1 is a raised fixed cost, e.g. 250 × 1.25 = 312.50. 0 is the fixed cost, 2 is
-                // 20% of the base and 3 is none. Any other value leaves the base and
-                // kosztyUzyskania unchanged.
+                // 20% of the base, 3 is none and 4 is 50% of the base (Umowa.iKoszty.a50). Any
+                // other value leaves the base and kosztyUzyskania unchanged.
                 switch (kierowca.danePlacowe.kosztaUzyskania)
                 {
                     case 1:
@@ -845,6 +845,10 @@ namespace Midas
                         break;
                     case 3:
                         kosztyUzyskania = 0;
+                        podstawaPodatek -= kosztyUzyskania;
+                        break;
+                    case 4:
+                        kosztyUzyskania = 0.50 * podstawaPodatek;
                         podstawaPodatek -= kosztyUzyskania;
                         break;
                 }

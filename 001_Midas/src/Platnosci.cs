@@ -303,10 +303,10 @@ namespace Midas
         /// Dodatki - łącznie
         /// </summary>
         public double dodatki;
+        public List<Premia> listaPremii = new List<Premia>();
         /// <summary>
         /// Lista dodatkowych świadczeń tego kierowcy
         /// </summary>
-        public List<Premia> listaPremii = new List<Premia>();
         public List<DodatkoweSwiadczenie> listaDodatkowychSwiadczen = new List<DodatkoweSwiadczenie>();
         /// <summary>
         /// Podsumowanie czasu pracy ze szczegółami - nie ma go w bazie

@@ -633,7 +633,7 @@ namespace Midas
             if (!uz.uChorobowe)
             {
                 p.ChorobowePr = 0;
-                p.EmerytalnePl = 0;
+                p.ChorobowePl = 0;
             }
             // Runs after the flag checks, so for a foreign contract these fields are set here
             // whatever the flags say.

@@ -22,7 +22,6 @@ namespace MidasAktualizator
         public DateTime DataWersji;
         public string WersjaZainstalowana;
         public int Tryb;
-        public string NumerSeryjny;
 
         public string WersjaDostepna;
         public DateTime DataDostepnej;
@@ -38,7 +37,6 @@ namespace MidasAktualizator
             DataWersji = Pomocnicze.ObjectToDateTime(args[0]);
             WersjaZainstalowana = args[1];
             Tryb = args[2] == "0" ? 0 : 1;
-            NumerSeryjny = args[3];
         }
 
         /// <summary>

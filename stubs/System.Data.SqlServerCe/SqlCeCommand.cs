@@ -83,8 +83,14 @@ namespace System.Data.SqlServerCe
             return ExecuteReader().Scalar();
         }
 
+        /// <summary>
+        /// Each run makes and disposes its own SQLite command; what the command still holds, its
+        /// connection and parameters, is let go here.
+        /// </summary>
         public void Dispose()
         {
+            Connection = null;
+            parameters.Clear();
         }
 
         private SqlCeConnection RequireConnection(string method)

@@ -170,7 +170,7 @@ namespace Midas.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int CzyHasloPIN {
             get {
                 return ((int)(this["CzyHasloPIN"]));
@@ -470,7 +470,7 @@ namespace Midas.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("14")]
         public int IleChorobowegoZFPHigh {
             get {
                 return ((int)(this["IleChorobowegoZFPHigh"]));
@@ -890,7 +890,7 @@ namespace Midas.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("85.528")]
+        [global::System.Configuration.DefaultSettingValueAttribute("85528")]
         public double ProgPodatkowy {
             get {
                 return ((double)(this["ProgPodatkowy"]));
