@@ -654,7 +654,8 @@ namespace Midas
         /// Contract of mandate paid by the register: the days of listaDob from podsumowanie.start
         /// to podsumowanie.stop are summed, an hourly contract pays its rate for the hours worked,
         /// a fixed one its pay less a thirtieth per sick day, and sick pay is a taxed entry, as in
-        /// ObliczPlaceUZ above. lista holds the contract's extra payments. Returns the gross pay.
+        /// the three-argument ObliczPlaceUZ. lista holds the contract's extra payments. Returns the
+        /// gross pay.
         /// </summary>
         public double ObliczPlaceUZ(Kierowca k, Podsumowanie podsumowanie, DaneDoPrzeliczen daneDoPrzeliczen, List<DodatkoweSwiadczenie> lista, UmowaZlecenie uz)
         {
