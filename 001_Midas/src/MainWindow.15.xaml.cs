@@ -1,4 +1,3 @@
-using BlowfishNET;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.IO;

@@ -8,7 +8,6 @@ using System.Data.SqlServerCe;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using ICSharpCode.SharpZipLib.Zip;
-using BlowfishNET;
 using System.Data;
 using System.Windows.Controls;
 using Telerik.ReportViewer.WinForms;

@@ -13,7 +13,6 @@ using System.ServiceModel;
 using Telerik.ReportViewer.WinForms;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using BlowfishNET;
 
 namespace Midas
 {

@@ -12,7 +12,6 @@ using System.Windows.Interop;
 using Microsoft.Win32;
 using System.Data.SqlServerCe;
 using System.Security.Cryptography;
-using BlowfishNET;
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.Windows.Controls.Ribbon;
 namespace Midas

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using Microsoft.Windows.Controls.Ribbon;
 using System.Data.SqlServerCe;
-using BlowfishNET;
 using System.IO;
 using System.IO.Compression;
 using ICSharpCode.SharpZipLib.Zip;

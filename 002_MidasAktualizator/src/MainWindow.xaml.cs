@@ -28,9 +28,11 @@ namespace MidasAktualizator
                 return;
             }
             txtZainstalowana.Text = "Zainstalowana wersja: " + aktualizacja.WersjaZainstalowana + " z dnia " + aktualizacja.DataWersji.ToShortDateString();
+            Aktualizacja.Decyzja decyzja;
             try
             {
                 aktualizacja.WczytajOpublikowana();
+                decyzja = aktualizacja.Zdecyduj();
             }
             catch (Exception ex)
             {
@@ -41,7 +43,7 @@ namespace MidasAktualizator
             }
             txtDostepna.Text = "Dostępna wersja: " + aktualizacja.WersjaDostepna + " z dnia " + aktualizacja.DataDostepnej.ToShortDateString();
 
-            switch (aktualizacja.Zdecyduj())
+            switch (decyzja)
             {
                 case Aktualizacja.Decyzja.Instaluj:
                     Instaluj();

@@ -35,6 +35,17 @@ namespace Midas.Tests
             Assert.Equal(oczekiwana, a.Zdecyduj().ToString());
         }
 
+        // The window decides inside the try that reads wersja.txt, so these reach its message, not the user as a crash.
+        [Theory]
+        [InlineData("nowa wersja", "1.26.1215")]
+        [InlineData("1.26.1300", "1.26")]
+        public void ZlaWersja_ZdecydujRzucaWyjatek(string opublikowana, string zainstalowana)
+        {
+            Aktualizacja a = new Aktualizacja(new[] { "15.12.2026", zainstalowana, "1", "SERIAL" }, Lokalizacja(opublikowana));
+            a.WczytajOpublikowana();
+            Assert.ThrowsAny<System.Exception>(() => a.Zdecyduj());
+        }
+
         [Fact]
         public void BezArgumentow_NicNieRobi_ANowszaPobieraInstalator()
         {
