@@ -436,7 +436,7 @@ namespace Midas
             // before the list is reloaded from Dane. Swapping these two calls would seed the table
             // from the reloaded list instead.
             PrzeslijUS();
-            listaUrzedowSkarbowych = Pomocnicze.WczytajUrzedySkarbowe(Dane);
+            listaUrzedowSkarbowych = Comms.WczytajUrzedySkarbowe2(Dane);
             ListaUrzedowSkarbowych();
             KodyPocztowe();
             listaPensjiMinimalnych = Pomocnicze.WczytajPensjeMinimalne(Dane);

@@ -390,6 +390,182 @@ namespace Midas
             }
         }
 
+        private void RaportPit11Pit40(Kierowca k, int rok, int ktory)
+        {
+            DateTime poczatekRoku = DateTime.Parse(rok + "-01-01", ci);
+            // The range ends on the last day of the year, one day before the next year starts.
+            DateTime koniecRoku = poczatekRoku.AddYears(1).AddDays(-1);
+
+            double przychod = 0;
+            double zwolnione = 0;
+            double zaChorobowe = 0;
+            double zaChoroboweZUS = 0;
+            double kosztyUzyskania = 0;
+            double emerytalne = 0;
+            double chorobowe = 0;
+            double rentowe = 0;
+            double skladkiSpoleczne = 0;
+            double zdrowotneZredukowane = 0;
+            double zdrowotneDoOdliczenia = 0;
+            double zaliczkaNaPodatek = 0;
+            double zaliczkaDoUS = 0;
+            double przychodInne = 0;
+            double zaliczkaInne = 0;
+            double kosztyInne = 0;
+            double pitZUS = 0;
+            double zaliczkaZaksiegowana = 0;
+            double zdrowotneZaksiegowane = 0;
+
+            List<int> idKierowcow = new List<int>();
+            idKierowcow.Add(k.ID);
+            List<Platnosci> platnosci = Comms.WczytajPlatnosciSpecialized(idKierowcow, poczatekRoku, koniecRoku, -1, 0, 0, Baza, ci);
+            List<Pasek> paski = new List<Pasek>();
+
+            for (int i = 0; i < platnosci.Count; i++)
+            {
+                // paski[i] must stay aligned with platnosci[i], because the summing loop indexes
+                // both lists with the same i.
+                Pasek pasek = Comms.WczytajPasek(0, platnosci[i].id, Baza)[0];
+                paski.Add(pasek);
+            }
+            for (int i = 0; i < platnosci.Count; i++)
+            {
+                platnosci[i].listaDodatkowychSwiadczen = Comms.WczytajDodatkoweSwiadczenia(platnosci[i].id, 1, Baza);
+            }
+
+            for (int i = 0; i < platnosci.Count; i++)
+            {
+                // Contract type 0 goes to the main income fields. Any other type counts only in
+                // the "other" fields, and only when gross is above 200. Such a payslip of 200 or
+                // less is left out of every total.
+                if (platnosci[i].typUmowy == 0)
+                {
+                    // Income excludes the tax-exempt benefits, which are summed separately and
+                    // added back when the form is built. For example, gross 5000 with 300 exempt
+                    // adds 4700 here and 300 to zwolnione, so the form gets 5000 total and 300
+                    // exempt.
+                    przychod += paski[i].brutto - IleZwolnionychdPodatku(platnosci[i].listaDodatkowychSwiadczen);
+                    zwolnione += IleZwolnionychdPodatku(platnosci[i].listaDodatkowychSwiadczen);
+                    zaChorobowe += platnosci[i].zaChorobowe;
+                    zaChoroboweZUS += platnosci[i].zaChoroboweZUS;
+                    kosztyUzyskania += paski[i].kosztyUzyskania;
+                    emerytalne += paski[i].emerytalnePr;
+                    chorobowe += paski[i].chorobowePr;
+                    rentowe += paski[i].rentowePr;
+                    skladkiSpoleczne += paski[i].emerytalnePr + paski[i].chorobowePr + paski[i].rentowePr;
+                    zaliczkaNaPodatek += paski[i].zaliczkaNaPodatek;
+                    zaliczkaDoUS += paski[i].zaliczkaDoUS;
+                    zdrowotneZredukowane += paski[i].zdrowotneZredukowane;
+                    zdrowotneDoOdliczenia += paski[i].zdrowotneDoOdliczenia;
+                    pitZUS += paski[i].pitZUS;
+                    Podatki podatki = Comms.WczytajSkladkiZaksiegowane(paski[i].idPlatnosci, true, Baza);
+                    zaliczkaZaksiegowana += podatki.zaliczkaDoPodatku - podatki.pitZUS;
+                    zdrowotneZaksiegowane += Pomocnicze.Zaokraglij(podatki.ZdrowotneDoOdlPr);
+                }
+                else if (paski[i].brutto > 200)
+                {
+                    przychodInne += paski[i].brutto;
+                    zaliczkaInne += paski[i].zaliczkaDoUS;
+                    kosztyInne += paski[i].kosztyUzyskania;
+                    zdrowotneZredukowane += paski[i].zdrowotneZredukowane;
+                    zdrowotneDoOdliczenia += paski[i].zdrowotneDoOdliczenia;
+                    skladkiSpoleczne += paski[i].emerytalnePr + paski[i].chorobowePr + paski[i].rentowePr;
+                    Podatki podatki = Comms.WczytajSkladkiZaksiegowane(paski[i].idPlatnosci, true, Baza);
+                    zaliczkaZaksiegowana += podatki.zaliczkaDoPodatku - podatki.pitZUS;
+                    zdrowotneZaksiegowane += Pomocnicze.Zaokraglij(podatki.ZdrowotneDoOdlPr);
+                }
+            }
+
+            // This runs after the loop and before either form is built. When WyplacanieZasilkow is
+            // 0, the sickness benefit counted in zaChoroboweZUS is taken out of income, and its
+            // tax in pitZUS is taken out of the advance paid.
+            if (Midas.Properties.Settings.Default.WyplacanieZasilkow == 0)
+            {
+                przychod -= zaChoroboweZUS;
+                zaliczkaDoUS -= pitZUS;
+            }
+
+            if (ktory == 11)
+            {
+                // PIT-11 receives zero for the employer-paid sickness benefit, while PIT-40
+                // receives the summed value.
+                zaChorobowe = 0;
+                List<Kraj> kraje = Comms.WczytajListeKrajowPIT(Dane);
+                WindowPIT11 wpit = new WindowPIT11(poczatekRoku, koniecRoku, k, firma, przychod + zwolnione, kosztyUzyskania, zaliczkaDoUS, zwolnione, zaChorobowe, skladkiSpoleczne, zdrowotneZaksiegowane, listaUrzedowSkarbowych[UrzadSkarbowyByID(k.IDUS)], przychodInne, zaliczkaInne, kosztyInne, kraje);
+                wpit.demo = isDemo;
+                wpit.Begin();
+                wpit.ShowDialog();
+                if (wpit.save == 1)
+                {
+                    WindowReportViewer wrv;
+                    // The report layout is chosen by the tax year. Each branch needs its own
+                    // report class.
+                    if (rok < 2015)
+                    {
+                        ReportPIT11_v21 raport = Reports.GenerujReportPIT11_v21(wpit, rok, poczatekRoku, koniecRoku);
+                        wrv = new WindowReportViewer(raport);
+                    }
+                    else
+                    {
+                        ReportPIT11_v23 raport = Reports.GenerujReportPIT11_v23(wpit, rok, poczatekRoku, koniecRoku);
+                        wrv = new WindowReportViewer(raport);
+                    }
+                    wrv.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+                    wrv.Owner = this;
+                    wrv.ShowDialog();
+                    this.Focus();
+                    return;
+                }
+            }
+            else if (ktory == 40)
+            {
+                List<Kraj> kraje = Comms.WczytajListeKrajowPIT(Dane);
+                WindowPIT40 wpit = new WindowPIT40(rok, k, firma, przychod + zwolnione, kosztyUzyskania, zaliczkaDoUS, zwolnione, zaChorobowe, skladkiSpoleczne, zdrowotneZaksiegowane, listaUrzedowSkarbowych[UrzadSkarbowyByID(k.IDUS)], przychodInne, zaliczkaInne, kosztyInne, kraje);
+                wpit.demo = isDemo;
+                wpit.Owner = this;
+                wpit.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
+                wpit.ShowDialog();
+                if (wpit.save == 1)
+                {
+                    // PIT-40 has four layouts keyed by the tax year. The final else covers every
+                    // later year.
+                    if (rok < 2013)
+                    {
+                        ReportPIT40 raport = Reports.GenerujReportPIT40(wpit);
+                        WindowReportViewer wrv = new WindowReportViewer(raport);
+                        wrv.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+                        wrv.Owner = this;
+                        wrv.ShowDialog();
+                    }
+                    else if (rok == 2013)
+                    {
+                        ReportPIT40v19 raport = Reports.GenerujReportPIT40v19(wpit);
+                        WindowReportViewer wrv = new WindowReportViewer(raport);
+                        wrv.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+                        wrv.Owner = this;
+                        wrv.ShowDialog();
+                    }
+                    else if (rok == 2014)
+                    {
+                        ReportPIT40v20 raport = Reports.GenerujReportPIT40v20(wpit);
+                        WindowReportViewer wrv = new WindowReportViewer(raport);
+                        wrv.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+                        wrv.Owner = this;
+                        wrv.ShowDialog();
+                    }
+                    else
+                    {
+                        ReportPIT40v22 raport = Reports.GenerujReportPIT40v22(wpit);
+                        WindowReportViewer wrv = new WindowReportViewer(raport);
+                        wrv.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+                        wrv.Owner = this;
+                        wrv.ShowDialog();
+                    }
+                    this.Focus();
+                }
+            }
+        }
+
         #endregion
 
     }
