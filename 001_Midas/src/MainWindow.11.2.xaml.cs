@@ -489,11 +489,6 @@ namespace Midas
              this.Focus();
         }
 
-        private void OnRaportKoszty(object sender, EventArgs e)
-        {
-            btnKoszty_Click(sender, null);
-        }
-
         private void OnRaportPelnaListaPlac(object sender, EventArgs e)
         {
             WindowWyborStyluRaportu winWyborStyluRaportu = new WindowWyborStyluRaportu();
@@ -501,11 +496,6 @@ namespace Midas
             winWyborStyluRaportu.ShowDialog();
             // The chosen style is passed on whatever way the style dialog was closed.
             btnPelnaListaPlac(winWyborStyluRaportu.outcome);
-        }
-
-        private void OnRaportOdcinkiWyplat(object sender, EventArgs e)
-        {
-            btnOdcinkiDoWyplaty();
         }
 
         private void btnSkladkiPracodawcy_Click(object sender, RoutedEventArgs e)

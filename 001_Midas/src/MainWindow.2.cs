@@ -202,6 +202,32 @@ namespace Midas
 
         
         /// <summary>
+        /// Takes the payment IDs and employee IDs from the rows of dgPlatnosci in display order. It
+        /// then builds the lists from the loaded payments with the progress window shown.
+        /// </summary>
+        private void RaportListaPlacZOkna(int typ, bool bruttoBezZasilkow)
+        {
+
+            raportyZbiorcze = new RaportyZbiorcze();
+            raportyZbiorcze.listaPracodawcow = Comms.WczytajPracodawcow(Baza);
+
+            List<int> listaPlatnosci = new List<int>();
+            List<int> listaKierowcow = new List<int>();
+            List<Kierowca> niechciane = new List<Kierowca>();
+
+            for (int n = 0; n < dgPlatnosci.Items.Count; n++)
+            {
+                int id = int.Parse(((System.Data.DataRowView)dgPlatnosci.Items[n])["ID"].ToString());
+                int idKierowcy = int.Parse(((System.Data.DataRowView)dgPlatnosci.Items[n])["IDPracownika"].ToString());
+                listaPlatnosci.Add(id);
+                listaKierowcow.Add(idKierowcy);
+            }
+            List<Platnosci> platnosci = Comms.WczytajPlatnosci(listaPlatnosci, listaKierowcow, 3, Baza, ci);
+            RaportListaPlacZOkna(typ, bruttoBezZasilkow, platnosci, true);
+            
+        }
+
+        /// <summary>
         /// Builds a new raportyZbiorcze from payments that are already loaded. Callers read
         /// raportyZbiorcze.raportyZbiorcze afterwards, so the field is replaced on every call.
         /// </summary>
@@ -456,6 +482,152 @@ namespace Midas
         #region Raporty
 
 
+        private void OnRaportKoszty(object sender, EventArgs e)
+        {
+            // Casting a null SelectedDate throws, so both date pickers must hold a date.
+            DateTime start = (DateTime)dtpWyplatyOd.SelectedDate;
+            DateTime stop = (DateTime)dtpWyplatyDo.SelectedDate;
+
+            ReportKosztyZbiorcze temp = Reports.GenerujReportKosztyZbiorcze(ewidencja.Wynagrodzenia2, start, stop, firma, cmbReportsDataType.SelectedIndex);
+
+            temp.ReportParameters["IsDemo"].Value = isDemo;
+            WindowReportViewer r_viewer = new WindowReportViewer(temp);
+            r_viewer.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            r_viewer.Owner = this;
+            r_viewer.ShowDialog();
+            this.Focus();
+        }
+
+        private void OnZbiorczeSzczegoly(object sender, EventArgs e)
+        {
+            DateTime start = (DateTime)dtpWyplatyOd.SelectedDate;
+            DateTime stop = (DateTime)dtpWyplatyDo.SelectedDate;
+            List<Kierowca> lista = new List<Kierowca>();
+            lista = KierowcyZListBoxa(lbxWorkersReports);
+
+            WindowWyborStyluRaportu wwsr = new WindowWyborStyluRaportu(true);
+            wwsr.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            wwsr.ShowDialog();
+            // Only an explicit false cancels. A dialog closed with DialogResult still null goes on
+            // to build a report from outcome.
+            if ((wwsr.DialogResult == false) && (wwsr.DialogResult.HasValue))
+                return;
+
+            // Outcomes 2 to 6 each pick their own report class, and any other value uses
+            // ReportZbiorczeSzczegoly. The payment type index is shifted by one, so the first
+            // combo entry is passed as -1.
+            switch (wwsr.outcome)
+            {
+                case 2:
+                    ReportZbiorczeSzczegolyPLDE temp21 = Reports.GenerujReportZbiorczeSzczegolyPLDE(lista, start, stop, firma, cmbReportsDataType.SelectedIndex, cmbReportsPaymentType.SelectedIndex - 1, cmbReportsCashLevel.SelectedIndex, Baza, ci);
+                    temp21.ReportParameters["IsDemo"].Value = isDemo;
+                    temp21.ReportParameters["PodstUrlopowe"].Value = 0;
+                    WindowReportViewer r_viewer21 = new WindowReportViewer(temp21);
+                    r_viewer21.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    r_viewer21.Owner = this;
+                    r_viewer21.ShowDialog();
+                    break;
+                case 3:
+                    ReportZbiorczeSzczegolyPLNO temp31 = Reports.GenerujReportZbiorczeSzczegolyPLNO(lista, start, stop, firma, cmbReportsDataType.SelectedIndex, cmbReportsPaymentType.SelectedIndex - 1, cmbReportsCashLevel.SelectedIndex, Baza, ci);
+                    temp31.ReportParameters["IsDemo"].Value = isDemo;
+                    temp31.ReportParameters["PodstUrlopowe"].Value = 0;
+                    WindowReportViewer r_viewer31 = new WindowReportViewer(temp31);
+                    r_viewer31.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    r_viewer31.Owner = this;
+                    r_viewer31.ShowDialog();
+                    break;
+                case 4:
+                    ReportZbiorczeSzczegolyPLFR temp41 = Reports.GenerujReportZbiorczeSzczegolyPLFR(lista, start, stop, firma, cmbReportsDataType.SelectedIndex, cmbReportsPaymentType.SelectedIndex - 1, cmbReportsCashLevel.SelectedIndex, Baza, ci);
+                    temp41.ReportParameters["IsDemo"].Value = isDemo;
+                    temp41.ReportParameters["PodstUrlopowe"].Value = 0;
+                    WindowReportViewer r_viewer41 = new WindowReportViewer(temp41);
+                    r_viewer41.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    r_viewer41.Owner = this;
+                    r_viewer41.ShowDialog();
+                    break;
+                case 5:
+                    ReportZbiorczeSzczegolyPLIT temp51 = Reports.GenerujReportZbiorczeSzczegolyPLIT(lista, start, stop, firma, cmbReportsDataType.SelectedIndex, cmbReportsPaymentType.SelectedIndex - 1, cmbReportsCashLevel.SelectedIndex, Baza, ci);
+                    temp51.ReportParameters["IsDemo"].Value = isDemo;
+                    temp51.ReportParameters["PodstUrlopowe"].Value = 0;
+                    WindowReportViewer r_viewer51 = new WindowReportViewer(temp51);
+                    r_viewer51.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    r_viewer51.Owner = this;
+                    r_viewer51.ShowDialog();
+                    break;
+                case 6:
+                    ReportZbiorczeSzczegolyPLNL temp61 = Reports.GenerujReportZbiorczeSzczegolyPLNL(lista, start, stop, firma, cmbReportsDataType.SelectedIndex, cmbReportsPaymentType.SelectedIndex - 1, cmbReportsCashLevel.SelectedIndex, Baza, ci);
+                    temp61.ReportParameters["IsDemo"].Value = isDemo;
+                    temp61.ReportParameters["PodstUrlopowe"].Value = 0;
+                    WindowReportViewer r_viewer61 = new WindowReportViewer(temp61);
+                    r_viewer61.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    r_viewer61.Owner = this;
+                    r_viewer61.ShowDialog();
+                    break;
+                default:
+                    ReportZbiorczeSzczegoly temp11 = Reports.GenerujReportZbiorczeSzczegoly(lista, start, stop, firma, cmbReportsDataType.SelectedIndex, cmbReportsPaymentType.SelectedIndex - 1, cmbReportsCashLevel.SelectedIndex, Baza, ci);
+                    temp11.ReportParameters["IsDemo"].Value = isDemo;
+                    temp11.ReportParameters["PodstUrlopowe"].Value = 0;
+                    WindowReportViewer r_viewer11 = new WindowReportViewer(temp11);
+                    r_viewer11.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                    r_viewer11.Owner = this;
+                    r_viewer11.ShowDialog();
+                    break;
+            }
+
+            this.Focus();
+        }
+
+        private void OnRaportOdcinkiWyplat(object sender, EventArgs e)
+        {
+            KierowcyZListBoxa(lbxWorkersReports);
+
+            DateTime start = (DateTime)dtpWyplatyOd.SelectedDate;
+            DateTime stop = (DateTime)dtpWyplatyDo.SelectedDate;
+            
+            if (cmbReportsDataType.SelectedIndex == 0)
+            {
+                RaportListaPlacZOkna(1, false);
+            }
+            else
+            {
+                RaportListaPlacZOkna(1, false);
+            }
+            ReportOdcinkiDoWyplaty temp = Reports.GenerujReportOdcinkiDoWyplaty(raportyZbiorcze.raportyZbiorcze, firma, start, stop, cmbReportsDataType.SelectedIndex);
+
+            temp.ReportParameters["IsDemo"].Value = isDemo;
+            WindowReportViewer r_viewer = new WindowReportViewer(temp);
+            r_viewer.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            r_viewer.Owner = this;
+            r_viewer.ShowDialog();
+            this.Focus();
+        }
+
+        private void OnSkladkiPlaconePrzezZUS(object sender, EventArgs e)
+        {
+            DateTime start = (DateTime)dtpWyplatyOd.SelectedDate;
+            DateTime stop = (DateTime)dtpWyplatyDo.SelectedDate;
+            
+            // Fills raportyZbiorcze with type 2. The row count of ListaPlac then decides whether
+            // there is anything to show.
+            RaportListaPlacZOkna(2, chbBruttoBezZasilkow.IsChecked.Value);
+
+            if (raportyZbiorcze.raportyZbiorcze.Tables["ListaPlac"].Rows.Count > 0)
+            {
+                ReportSkladkiOplaconePrzezZUS temp = Reports.GenerujReportSkladkiOplaconePrzezZUS(raportyZbiorcze.raportyZbiorcze, firma, start, stop, cmbReportsDataType.SelectedIndex);
+
+                temp.ReportParameters["IsDemo"].Value = isDemo;
+                WindowReportViewer r_viewer = new WindowReportViewer(temp);
+                r_viewer.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                r_viewer.Owner = this;
+                r_viewer.ShowDialog();
+                this.Focus();
+            }
+            else
+            {
+                System.Windows.MessageBox.Show("Żadne z wybranych wynagrodzeń nie zawiera składek opłacanych przez ZUS");
+                return;
+            }
+        }
         #endregion
 
         #region Raporty ZUS

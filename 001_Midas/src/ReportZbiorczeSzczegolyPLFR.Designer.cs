@@ -18,6 +18,8 @@ namespace Midas
             Telerik.Reporting.ReportParameter reportParameter6 = new Telerik.Reporting.ReportParameter();
             Telerik.Reporting.ReportParameter reportParameter7 = new Telerik.Reporting.ReportParameter();
             Telerik.Reporting.ReportParameter reportParameter8 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter9 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter10 = new Telerik.Reporting.ReportParameter();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // ReportZbiorczeSzczegolyPLFR
@@ -38,6 +40,10 @@ namespace Midas
             reportParameter7.Type = Telerik.Reporting.ReportParameterType.String;
             reportParameter8.Name = "WersjaMIDAS";
             reportParameter8.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter9.Name = "IsDemo";
+            reportParameter9.Type = Telerik.Reporting.ReportParameterType.Boolean;
+            reportParameter10.Name = "PodstUrlopowe";
+            reportParameter10.Type = Telerik.Reporting.ReportParameterType.Integer;
             this.ReportParameters.Add(reportParameter1);
             this.ReportParameters.Add(reportParameter2);
             this.ReportParameters.Add(reportParameter3);
@@ -46,6 +52,8 @@ namespace Midas
             this.ReportParameters.Add(reportParameter6);
             this.ReportParameters.Add(reportParameter7);
             this.ReportParameters.Add(reportParameter8);
+            this.ReportParameters.Add(reportParameter9);
+            this.ReportParameters.Add(reportParameter10);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
         }
 
