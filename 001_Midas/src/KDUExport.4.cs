@@ -249,7 +249,8 @@ namespace Midas
                 plik.WriteString("0.00");
                 plik.WriteEndElement();
                 plik.WriteStartElement("p5");
-                plik.WriteString(przytnijDouble(daneZbiorcze.listaPlatnosci[0].zaChoroboweZUS + daneZbiorcze.listaPlatnosci[0].zaChoroboweZUS + daneZbiorcze.listaPlatnosci[0].zaChorobowe));
+                double sumaV = daneZbiorcze.listaPlatnosci[0].zaChoroboweZUS + daneZbiorcze.listaPlatnosci[0].zaChoroboweZUS + daneZbiorcze.listaPlatnosci[0].zaChorobowe;
+                plik.WriteString(przytnijDouble(sumaV));
                 plik.WriteEndElement();
                 plik.WriteEndElement();
                 #endregion
@@ -258,7 +259,7 @@ namespace Midas
                 plik.WriteStartElement("p1");
                 // A zero or negative difference is written as "0.00". For example, benefits of
                 // 300.00 against contributions of 1200.00 give -900.00, so p1 shows 0.00.
-                double doWyplaty = (daneZbiorcze.listaPlatnosci[0].zaChoroboweZUS + daneZbiorcze.listaPlatnosci[0].zaChorobowe - sumaSkladekDoUbat);
+                double doWyplaty = (sumaV - sumaSkladekDoUbat);
                 if (doWyplaty > 0)
                 {
                     plik.WriteString(przytnijDouble(doWyplaty));
@@ -269,9 +270,9 @@ namespace Midas
                 }
                 plik.WriteEndElement();
                 plik.WriteStartElement("p2");
-                // The amount to pay is the same difference the other way round: contributions less
-                // the benefits of p1 (amounts, not choroboweZUS, which counts days), and "0.00"
-                // when the benefits are larger, so at most one of p1 and p2 is above zero.
+                // The amount to pay is the same difference the other way round: IV/p32 less the
+                // V/p5 total, and "0.00" when that total is larger, so at most one of p1 and p2 is
+                // above zero.
                 if (doWyplaty < 0)
                 {
                     plik.WriteString(przytnijDouble(-doWyplaty));

@@ -144,6 +144,18 @@ namespace Midas.Tests
             // FP 98.00 + 73.50 and FGŚP 4.00 + 3.00
             Assert.Equal("178.50", W(x1, "ZUSDRA/VIII/p3"));
             Assert.Equal("2013-05-31", W(x1, "ZUSDRA/XI/p1"));
+
+            // the old panel's DRA (ZUSDRA_Click → ExportDRA) of the same month: the amount to pay
+            // is IV/p32 less V/p5, as in the new panel's file
+            string stary = Path.Combine(katalog, "ZUSDRA_stary.xml");
+            Assert.Equal(0, new KDUExport().ExportDRA(stary, firma, KoniecMaja, 2, razem, "01", 0));
+            XmlDocument x2 = Czytaj(stary);
+            decimal p32 = decimal.Parse(W(x2, "ZUSDRA/IV/p32"), System.Globalization.CultureInfo.InvariantCulture);
+            decimal p5 = decimal.Parse(W(x2, "ZUSDRA/V/p5"), System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal("2223.90", W(x2, "ZUSDRA/IV/p32"));
+            Assert.Equal((p32 - p5).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), W(x2, "ZUSDRA/VI/p2"));
+            Assert.Equal(W(x1, "ZUSDRA/VI/p2"), W(x2, "ZUSDRA/VI/p2"));
+            Assert.Equal("0.00", W(x2, "ZUSDRA/VI/p1"));
         }
 
         [Fact]
