@@ -93,6 +93,54 @@ namespace Midas.Tests
             return r;
         }
 
+        /// <summary>
+        /// Raporty › Lista płac (rbbRaportyListaPlac → btnListaPlac_Click → RaportListaPlacZOkna(0,
+        /// false)) on the payments saved for May and listed in the grid: they are read as
+        /// RaportListaPlacZOkna(int, bool) reads them, and each goes into the list with the net that
+        /// RaportListaPlacZOkna(int, bool, List&lt;Platnosci&gt;, bool) sets (MainWindow members, which
+        /// Mono cannot load: only those lines are written out here). The net to pay is then split
+        /// by each employee's settings.
+        /// </summary>
+        [Fact]
+        public void ListaPlac_ZWyplatWSiatce_NettoDoWyplatyRozdzielone()
+        {
+            int idJan = Zatrudnieni.ZapiszWyplate(b.Baza, jan, Od, Zatrudnieni.Pasek(4000), 0, 0);
+            int idAnna = Zatrudnieni.ZapiszWyplate(b.Baza, anna, Od, Zatrudnieni.Pasek(3000), 150, 200);
+            List<Platnosci> platnosci = Comms.WczytajPlatnosci(new List<int> { idAnna, idJan }, new List<int> { anna.ID, jan.ID }, 3, b.Baza, BazaTestowa.Pl);
+
+            RaportyZbiorcze r = new RaportyZbiorcze();
+            r.listaPracodawcow = Comms.WczytajPracodawcow(b.Baza);
+            foreach (Platnosci p in platnosci)
+            {
+                KierowcaWyplata kw = new KierowcaWyplata();
+                kw.ID = p.id;
+                kw.IDKierowcy = p.idDriver;
+                kw.Brutto = p.brutto;
+                kw.nettoZUS = p.nettoZUS;
+                // WyplacanieZasilkow 0
+                kw.Netto = p.netto + p.nettoZUS;
+                kw.NettoBezZUS = p.netto;
+                kw.odliczeniaOdNetto = Comms.WczytajPasek(0, kw.ID, b.Baza)[0].odliczeniaOdNetto;
+                r.listaWyplat.Add(kw);
+                r.listaKierowcow.Add(p.idDriver == jan.ID ? jan : anna);
+            }
+            r.WypelnijDSListyPlac(0, false);
+            ReportListaPlac raport = Reports.GenerujReportListePlac(r.raportyZbiorcze, firma, Od, Do, 0);
+
+            DataTable lista = ((DSRaportyZbiorcze)raport.DataSource).Tables["ListaPlac"];
+            Assert.Equal(2, lista.Rows.Count);
+            // sorted by surname in the month: Nowak, then Wiśniewska
+            DataRow j = lista.Rows[0], a = lista.Rows[1];
+            Assert.Equal("Nowak", j["Nazwisko"]);
+            Assert.Equal(2853.96m, D(j["NettoFull"]));
+            Assert.Equal("2853,96", j["NaROR"]);
+            Assert.Equal("0,00", j["Gotowka"]);
+            Assert.Equal(2156.72m, D(a["NettoFull"]));
+            Assert.Equal("1617,54", a["NaROR"]);
+            Assert.Equal("0,00", a["Przekazem"]);
+            Assert.Equal("539,18", a["Gotowka"]);
+        }
+
         [Fact]
         public void PelnaListaPlac_ZaOkres_WierszPracownikaIParametryRaportu()
         {
