@@ -23,8 +23,8 @@ namespace Midas
         {
             string commapData = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData); //C:\ProgramData\
             commapData = System.IO.Path.Combine(commapData, "Fennonor"); //C:\ProgramData\Fennonor\
-            commapData = System.IO.Path.Combine(commapData, "Midas_demo"); //C:\ProgramData\Fennonor\Midas_demo\
-            string plik = System.IO.Path.Combine(commapData, "logfile.txt"); //C:\ProgramData\Fennonor\Midas_demo\logfile.txt
+            commapData = System.IO.Path.Combine(commapData, "Midas"); //C:\ProgramData\Fennonor\Midas\
+            string plik = System.IO.Path.Combine(commapData, "logfile.txt"); //C:\ProgramData\Fennonor\Midas\logfile.txt
 
             // A missing log still closes the window, so the dialog never stays open with nothing
             // to send.
@@ -58,8 +58,8 @@ namespace Midas
         {
             string commapData = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData); //C:\ProgramData\
             commapData = System.IO.Path.Combine(commapData, "Fennonor"); //C:\ProgramData\Fennonor\
-            commapData = System.IO.Path.Combine(commapData, "Midas_demo"); //C:\ProgramData\Fennonor\Midas_demo\
-            string plik = System.IO.Path.Combine(commapData, "logfile.txt"); //C:\ProgramData\Fennonor\Midas_demo\logfile.txt
+            commapData = System.IO.Path.Combine(commapData, "Midas"); //C:\ProgramData\Fennonor\Midas\
+            string plik = System.IO.Path.Combine(commapData, "logfile.txt"); //C:\ProgramData\Fennonor\Midas\logfile.txt
 
             if (!File.Exists(plik))
             {
