@@ -306,6 +306,8 @@ namespace Midas
             // the identical reference would not rebind the combo box.
             this.cmbPUUrzedySkarbowe.ItemsSource = null;
             this.cmbPUUrzedySkarbowe.ItemsSource = this.listaUrzedowS;
+            cmbUrzadSkarbowyDomyslny.ItemsSource = null;
+            cmbUrzadSkarbowyDomyslny.ItemsSource = listaUrzedowS;
         }
         #endregion
 

@@ -185,6 +185,10 @@ namespace Midas
             // Last day of the previous month: its first day plus one month, minus one day. For a
             // 30-day month, the 1st becomes the 1st of the next month, then the 30th.
             lblStop.Content = DateTime.Now.AddMonths(-1).AddDays(-(DateTime.Now.AddMonths(-1).Day - 1)).AddMonths(1).AddDays(-1).ToShortDateString();
+            // Unlike the labels, these keep the current time of day, because they are built from
+            // DateTime.Now and not from a parsed date.
+            zakresPorownaniaStart = DateTime.Now.AddMonths(-1).AddDays(-(DateTime.Now.AddMonths(-1).Day - 1));
+            zakresPorownaniaStop = DateTime.Now.AddMonths(-1).AddDays(-(DateTime.Now.AddMonths(-1).Day - 1)).AddMonths(1).AddDays(-1);
             rcbWorkersEwidencja.SelectedIndex = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
             lblPlaca.Content = "--";
             lbxPNLegenda.ItemsSource = clndrPNNieobecnosci.listOfTypes;
@@ -477,6 +481,16 @@ namespace Midas
                 Midas.Properties.Settings.Default.ProgPodatkowy = 85528;
             if (Midas.Properties.Settings.Default.UlgaPodatkowa == 0)
                 Midas.Properties.Settings.Default.UlgaPodatkowa = 46.33;
+            if (Properties.Settings.Default.CzyHasloPIN == 0)
+            {
+                btnUPZmienHasloPIN.Visibility = System.Windows.Visibility.Collapsed;
+                chbCzyHasloPIN.IsChecked = false;
+            }
+            else
+            {
+                btnUPZmienHasloPIN.Visibility = System.Windows.Visibility.Visible;
+                chbCzyHasloPIN.IsChecked = true;
+            }
         }
         /// <summary>
         /// okno.dawno counts months back from the start of the active period. The range covers one
