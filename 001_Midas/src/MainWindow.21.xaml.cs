@@ -91,19 +91,15 @@ namespace Midas
 
 		private void OnZmienBaze(object sender, System.Windows.Input.ExecutedRoutedEventArgs args)
 		{
-			// Both connections are closed before StartUp reopens the active database, so the files
-			// are not held open. The settings view is then reloaded with null sender and
-			// arguments.
-			Baza.Close();
-			Dane.Close();
+			// StartUp closes Baza only once another database is chosen, so a cancelled or
+			// unchanged choice keeps both connections open. The settings view is then reloaded
+			// with null sender and arguments.
 			StartUp(aktywnaBazaDanych);
 			OnUstawieniaSelected(null, null);
 		}
 
 		private void btnZmienBaze_Click(object sender, System.Windows.RoutedEventArgs e)
 		{
-			Baza.Close();
-			Dane.Close();
 			StartUp(aktywnaBazaDanych);
 			OnUstawieniaSelected(null, null);
 		}

@@ -119,7 +119,6 @@ namespace Midas
 
             modulPlacowy = new ModulPlacowy();
             modulPlacowy.ci = this.ci;
-            modulPlacowy.connection = this.Baza;
 
             //ewidencja przejazdów - import z tachografów
             ewidencja = new DSEwidencja();
@@ -144,9 +143,11 @@ namespace Midas
 
 
             //otwarcie polaczenia z baza
+            Baza.Close();
             Baza = new SqlCeConnection(Midas.Properties.Settings.Default.BazaCustomConnect);
 
             Baza.Open();
+            modulPlacowy.connection = this.Baza;
             Comms.WczytajFirmy(Baza);
 
             Comms.WczytajUstawienia(Baza);
@@ -232,9 +233,12 @@ namespace Midas
             //wczytanie danych pracowniczych i platnosci
 
             this.GetDanePracownicze();
+            ListaFirm.Clear();
             this.GetFirmy();
             this.GetPodatki();
             this.GetPodstawy();
+            GetZusAssistant();
+            SetDodatki();
 
 
 

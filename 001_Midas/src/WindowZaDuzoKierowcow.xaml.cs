@@ -555,6 +555,7 @@ namespace Midas
                 firma.nazwa = this.nazwaFirmy;
                 firma.nIP = this.nipFirmy;
                 firma.rEGON = this.regonFirmy;
+                firma.kod = "nowa";
                 
                 Pomocnicze.PrzygotujBazeDanych(this.aktywnaBazaDanych, this.applicationName, this.isDemo, firma);
                 // These four steps refresh everything in dependency order: the file scan, then the
