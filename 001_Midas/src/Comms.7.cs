@@ -171,11 +171,11 @@ namespace Midas
                 {
                     Properties.Settings.Default.KursEuroAT = Pomocnicze.ObjectToDouble(reader["StawkaATEU"]);
                 }
-                Properties.Settings.Default.UstUENOdiety = Pomocnicze.ObjectToInt(reader["UstawieniaUEATDiety"]);
-                Properties.Settings.Default.UstUENOpodatek = Pomocnicze.ObjectToInt(reader["UstawieniaUEATPodatek"]);
-                Properties.Settings.Default.UstUENOskladki = Pomocnicze.ObjectToInt(reader["UstawieniaUEATSkladki"]);
-                Properties.Settings.Default.UstUENOurlopy = Pomocnicze.ObjectToInt(reader["UstawieniaUEATUrlopy"]);
-                Properties.Settings.Default.UstUENOnoclegi = Pomocnicze.ObjectToInt(reader["UstawieniaUEATNocleg"]);
+                Properties.Settings.Default.UstUEATDiety = Pomocnicze.ObjectToInt(reader["UstawieniaUEATDiety"]);
+                Properties.Settings.Default.UstUEATPodatek = Pomocnicze.ObjectToInt(reader["UstawieniaUEATPodatek"]);
+                Properties.Settings.Default.UstUEATSkladki = Pomocnicze.ObjectToInt(reader["UstawieniaUEATSkladki"]);
+                Properties.Settings.Default.UstUEATUrlopy = Pomocnicze.ObjectToInt(reader["UstawieniaUEATUrlopy"]);
+                Properties.Settings.Default.UstUEATNocleg = Pomocnicze.ObjectToInt(reader["UstawieniaUEATNocleg"]);
                 test = reader["StawkaWloska"].ToString();
                 if (test.Length != 0)
                 {
