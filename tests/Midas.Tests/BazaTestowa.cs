@@ -13,11 +13,12 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// A fresh company database for one test, made as the program makes a new one ("Utwórz" in
-    /// WindowZaDuzoKierowcow): a new name in Settings.Bazy, Pomocnicze.PrzygotujBazeDanych (template
-    /// Baza.sdf beside Midas.exe copied, DBUpdater up to the newest version, the company row
-    /// inserted), then Baza opened with Comms.WczytajConnectionString's string and Dane opened on a
-    /// copy of Data.sdf as the program opens its Data.ddf. The culture is pl-PL.
+    /// A fresh company database for one test, made as the program makes a new one ("Utwórz",
+    /// WindowZaDuzoKierowcow.btnDodaj_Click): a new name in Settings.Bazy, the company's Firma filled
+    /// as that handler fills it, and its call Pomocnicze.PrzygotujBazeDanych (template Baza.sdf beside
+    /// Midas.exe copied, DBUpdater up to the newest version, the company row inserted); then Baza
+    /// opened with Comms.WczytajConnectionString's string and Dane opened on a copy of Data.sdf as the
+    /// program opens its Data.ddf. The culture is pl-PL.
     /// usage: using (var b = new BazaTestowa()) { ... b.Baza ... b.Dane ... }
     /// </summary>
     public sealed class BazaTestowa : IDisposable
@@ -53,11 +54,13 @@ namespace Midas.Tests
             ConnectionString = Comms.WczytajConnectionString(AktywnaBazaDanych, "Midas", false);
             Plik = ConnectionString.Replace("Data Source=", "").Replace('\\', Path.DirectorySeparatorChar);
 
+            // btnDodaj_Click's lines: name, NIP and REGON from its text boxes, and the mark of a new
+            // company, kod "nowa", which makes PrzygotujBazeDanych insert the company row.
             Firma firma = new Firma();
-            firma.kod = "nowa";
             firma.nazwa = NazwaFirmy;
             firma.nIP = NipFirmy;
             firma.rEGON = RegonFirmy;
+            firma.kod = "nowa";
             Pomocnicze.PrzygotujBazeDanych(AktywnaBazaDanych, "Midas", false, firma);
             Properties.Settings.Default.BazaCustomConnect = ConnectionString;
 

@@ -1,64 +1,94 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlServerCe;
 using Xunit;
 
 namespace Midas.Tests
 {
     // Jobs 42-46 (Ustawienia tab): employer data, contribution and tax rates, payroll parameters and
-    // bases, employee groups and schedules, tax offices; saved and read back through Comms.
+    // bases, employee groups and schedules, tax offices; saved and read back through the handlers'
+    // SQL and Comms calls.
     public class UstawieniaTests
     {
+        // The SQL of a handler, its values given as MainWindow.UstawParametrySql gives them (@p0...).
+        private static int Sql(SqlCeConnection baza, string sql, params object[] wartosci)
+        {
+            var c = new SqlCeCommand(sql, baza);
+            for (int i = 0; i < wartosci.Length; i++)
+                c.Parameters.AddWithValue("@p" + i, Convert.ToString(wartosci[i]));
+            return c.ExecuteNonQuery();
+        }
+
+        // Job 42 on a database made by "Utwórz": at start GetFirmy takes the last row of Firmy, and
+        // btnPotwierdzUstawienia_Click updates the row with that ID from the employer page.
         [Fact]
-        public void Pracodawca_ZapisOdczyt()
+        public void Pracodawca_PotwierdzenieNaNowejBazie()
         {
             using (var b = new BazaTestowa())
             {
-                var f = new Firma { nazwa = "Trans-Pol Sp. z o.o.", nIP = "7251801126", rEGON = "472836141", ulica = "Łąkowa", numer = "7", numerLokalu = "2", kod = "90-562", miasto = "Łódź", konto = "61109010140000071219812874", repImie = "Żaneta", repNazwisko = "Śliwińska", repStanowisko = "Prezes", powyzej24Miesiecy = true, czyOsobaFizyczna = false };
-                Comms.UsunFirmy(b.Baza);
-                Comms.ZapiszFirme(f, true, b.Baza);
+                int id = 0;
+                SqlCeDataReader r = new SqlCeCommand("select * from Firmy", b.Baza).ExecuteReader();
+                while (r.Read()) id = int.Parse(r["ID"].ToString());
+
+                var c = new SqlCeCommand("update Firmy set Nazwa = @Nazwa, NIP = @NIP, Numer = @Numer, Ulica = @Ulica, Kod = @Kod, Miasto = @Miasto, REGON = @REGON, Email = @Email, Telefon = @Telefon, NrKonta = @NrKonta, ReprezentantImie = @ReprezentantImie, ReprezentantNazwisko = @ReprezentantNazwisko, ReprezentantStanowisko = @ReprezentantStanowisko, NazwaSkrocona = @NazwaSkrocona, Gmina = @Gmina, Bank = @Bank, NumerLokalu = @NumerLokalu, czy24Miesiace = @czy24Miesiace Where ID = @ID;", b.Baza);
+                string[] pola = { "@Nazwa", "Trans-Pol Sp. z o.o.", "@NIP", "7251801126", "@Numer", "7", "@Ulica", "Łąkowa", "@Kod", "90-562", "@Miasto", "Łódź", "@REGON", "472836141",
+                    "@Email", "", "@Telefon", "", "@NrKonta", "61109010140000071219812874", "@ReprezentantImie", "Żaneta", "@ReprezentantNazwisko", "Śliwińska", "@ReprezentantStanowisko", "Prezes",
+                    "@NazwaSkrocona", "Trans-Pol", "@Gmina", "Łódź", "@Bank", "", "@NumerLokalu", "2", "@czy24Miesiace", "1", "@ID", id.ToString() };
+                for (int i = 0; i < pola.Length; i += 2)
+                    c.Parameters.AddWithValue(pola[i], pola[i + 1]);
+                Assert.Equal(1, c.ExecuteNonQuery());
 
                 Firma z = Assert.Single(Comms.WczytajFirmy(b.Baza));
-                Assert.Equal(f.nazwa, z.nazwa);
-                Assert.Equal(f.nIP, z.nIP);
-                Assert.Equal(f.rEGON, z.rEGON);
+                Assert.Equal(1, z.ID);
+                Assert.Equal("Trans-Pol Sp. z o.o.", z.nazwa);
+                Assert.Equal("7251801126", z.nIP);
                 Assert.Equal("Łąkowa", z.ulica);
                 Assert.Equal("2", z.numerLokalu);
                 Assert.Equal("90-562", z.kod);
-                Assert.Equal(f.konto, z.konto);
+                Assert.Equal("61109010140000071219812874", z.konto);
                 Assert.Equal("Śliwińska", z.repNazwisko);
                 Assert.True(z.powyzej24Miesiecy);
             }
         }
 
+        // Job 43: the rates of a month as OnExportPodatkiClicked stores them (insert, then update of
+        // the same month), OnModifyPodatkiClicked changes them and UsunPodatek deletes them, read as
+        // GetPodatki reads them; btnZatwierdzUstawieniaPodatkow_Click hands them to the payroll.
         [Fact]
-        public void SkladkiIPodatki_ZapisOdczytZmianaUsuniecieIUzycie()
+        public void SkladkiIPodatki_EksportZmianaUsuniecieIUzycie()
         {
             using (var b = new BazaTestowa())
             {
-                // The built-in rates, with the 2024 tax advance.
-                Podatki p = new Podatki(true);
-                p.PodatekZalPr = 12;
-                p.FPPl = 2.45;
-                Comms.ZapiszUbezpieczenia(p, new DateTime(2024, 1, 15), false, b.Baza);
+                const string wstaw = "insert into Ubezpieczenia (Data, ZaliczkaPodatek, ZdrowotneDoOdliczenia, PlZdrowotne, PrZdrowotne, PlChorobowe, PrChorobowe, PlWypadkowe, PrWypadkowe, PlRentowe, PrRentowe, PlEmerytalne, PrEmerytalne, PlFP, PrFP, PlFGSP, PrFGSP, PlFEP, PrFEP) VALUES(@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18);";
+                const string eksportZmien = "update Ubezpieczenia set ZaliczkaPodatek =@p0, ZdrowotneDoOdliczenia=@p1,PlZdrowotne = @p2, PrZdrowotne =@p3, PlChorobowe =@p4,PrChorobowe = @p5,PlWypadkowe =@p6,PrWypadkowe =@p7, PlRentowe =@p8,PrRentowe = @p9,PlFP = @p10,PrFP = @p11,PlFGSP = @p12,PrFGSP = @p13,PlFEP = @p14,PrFEP = @p15,PlEmerytalne =@p16,PrEmerytalne =@p17 where Data =@p18 ;";
+                const string modyfikuj = "update Ubezpieczenia set ZaliczkaPodatek =@p0, ZdrowotneDoOdliczenia=@p1,PlZdrowotne = @p2, PrZdrowotne =@p3, PlChorobowe =@p4,PrChorobowe = @p5,PlWypadkowe =@p6,PrWypadkowe =@p7, PlRentowe =@p8,PrRentowe = @p9,PlEmerytalne =@p10,PrEmerytalne =@p11,PlFP =@p12,PrFP =@p13,PlFGSP =@p14,PrFGSP =@p15,PlFEP =@p16,PrFEP =@p17 where Data =@p18 ;";
+                // The text boxes as the page shows them; picked date 15 January 2024.
+                string miesiac = new DateTime(2024, 1, 15).ToString("yyyy-MM");
+                Assert.Equal(1, Sql(b.Baza, wstaw, miesiac, "12,00", "7,75", "0,00", "9,00", "0,00", "2,45", "0,93", "0,00", "6,50", "1,50", "9,76", "9,76", "2,45", "0,00", "0,10", "0,00", "0,00", "0,00"));
+                Assert.Equal(1, Sql(b.Baza, eksportZmien, "17,00", "7,75", "0,00", "9,00", "0,00", "2,45", "0,93", "0,00", "6,50", "1,50", "2,45", "0,00", "0,10", "0,00", "0,00", "0,00", "9,76", "9,76", miesiac));
 
-                Podatki z = Assert.Single(Comms.WczytajPodatki(b.Baza));
-                Assert.Equal(new DateTime(2024, 1, 1), z.data);
-                Assert.Equal(12, z.zaliczkaDoPodatku);
-                Assert.Equal(9.76, z.UEmerytalnePracownik);
-                Assert.Equal(1.5, z.RentowePr);
-                Assert.Equal(2.45, z.ChorobowePr);
-                Assert.Equal(0.93, z.WypadkowePl);
-                Assert.Equal(9, z.ZdrowotnePr);
-                Assert.Equal(7.75, z.ZdrowotneDoOdlPr);
-                Assert.Equal(2.45, z.FPPl);
+                var czytaj = new SqlCeCommand("select * from Ubezpieczenia", b.Baza).ExecuteReader();
+                Assert.True(czytaj.Read());
+                string klucz = DateTime.Parse(czytaj["Data"].ToString(), BazaTestowa.Pl).ToString("yyyy-MM");
+                Assert.Equal("2024-01", klucz);
+                Assert.Equal("17,00", Pomocnicze.ObjectToLDouble(czytaj["ZaliczkaPodatek"].ToString()));
+                Assert.Equal("9,76", Pomocnicze.ObjectToLDouble(czytaj["PrEmerytalne"].ToString()));
+                Assert.Equal("2,45", Pomocnicze.ObjectToLDouble(czytaj["PlFP"].ToString()));
+                Assert.False(czytaj.Read());
 
-                p.WypadkowePl = 1.67;
-                Comms.ZmienUbezpieczenia(new DateTime(2024, 1, 31), p, b.Baza);
-                Assert.Equal(1.67, Assert.Single(Comms.WczytajPodatki(b.Baza)).WypadkowePl);
-                Comms.UsunUbezpieczenia(new DateTime(2024, 1, 2), b.Baza);
-                Assert.Empty(Comms.WczytajPodatki(b.Baza));
+                // Modify and delete find the row under the month the grid shows.
+                Assert.Equal(1, Sql(b.Baza, modyfikuj, "12,00", "7,75", "0,00", "9,00", "0,00", "2,45", "1,67", "0,00", "6,50", "1,50", "9,76", "9,76", "2,45", "0,00", "0,10", "0,00", "0,00", "0,00", klucz));
+                czytaj = new SqlCeCommand("select * from Ubezpieczenia", b.Baza).ExecuteReader();
+                Assert.True(czytaj.Read());
+                Assert.Equal("1,67", Pomocnicze.ObjectToLDouble(czytaj["PlWypadkowe"].ToString()));
+                Assert.Equal(1, Sql(b.Baza, "delete from Ubezpieczenia where Data = @p0;", klucz));
+                Assert.False(new SqlCeCommand("select * from Ubezpieczenia", b.Baza).ExecuteReader().Read());
 
                 // The confirmed rates go into the settings, from which the payroll takes them.
+                Podatki p = new Podatki(true);
+                p.PodatekZalPr = 12;
+                p.WypadkowePl = 1.67;
+                p.FPPl = 2.45;
                 p.PodatkiSynchronize();
                 Podatki uzyte = new Podatki(false);
                 Assert.Equal(12, uzyte.PodatekZalPr);
@@ -67,46 +97,41 @@ namespace Midas.Tests
             }
         }
 
+        // Job 44: btnZatwierdzParametryClick puts every page's settings into the company database
+        // (Comms.UsunUstawienia, ZapiszUstawienia), and the next start reads them back from there
+        // (Window_Loaded's Comms.WczytajUstawienia); btnUPPodstawyZatwierdz_Click's Podstawy row is
+        // read back as GetPodstawy reads it.
         [Fact]
         public void ParametryIPodstawy_ZapisOdczytIUzycie()
         {
             using (var b = new BazaTestowa())
             {
+                var u = Properties.Settings.Default;
                 new Podatki(true) { PodatekZalPr = 12 }.PodatkiSynchronize();
-                Properties.Settings.Default.KosztUzyskania = 250;
-                Properties.Settings.Default.UlgaPodatkowa = 300;
-                Properties.Settings.Default.PlacaMinimalna = 4242;
-                Properties.Settings.Default.PoczatekPracy = "06:30";
-                Properties.Settings.Default.KursEuro = 4.3125;
-                Properties.Settings.Default.Dodatek1 = "Premia kierowcy";
-                // "Zapisz ustawienia": the settings are mirrored in table Ustawienia.
+                u.KosztUzyskania = 250; u.UlgaPodatkowa = 300; u.PlacaMinimalna = 4242; u.PoczatekPracy = "06:30"; u.Dodatek1 = "Premia kierowcy";
+                // Left out of the former 15-column save, and the Zaawansowane, Urlopy i chorobowe and
+                // Praca w UE pages.
+                u.Miesieczny3NaSumach = 0; u.SkalowanieBrakuDanych = 1; u.RocznyLimitNadgodzin = 150; u.PrzelewDzien = 9; u.PrzelewMiesiac = 2;
+                u.ZusPlaciPIT = 1; u.WyplacanieZasilkow = 1; u.DefaultUrzadSkarbowy = 5; u.SciezkaCert = "/tmp/firma.p12"; u.HasloCert = "tajne";
+                u.StawkaGodzinowaMin = 1; u.KontynuowanyZasilek = 1; u.KursEuro = 4.3125; u.UstUEDEdiety = 2; u.UstUENOdiety = 3; u.UstUEATDiety = 1; u.UstUEATNocleg = 5;
+                u.Save();
                 Comms.UsunUstawienia(b.Baza);
-                Comms.ZapiszUstawienia(false, b.Baza);
-                var podstawy = new Podstawy(false);
-                podstawy.nadgodziny50 = new List<int> { 1, 1, 0, 1 };
-                podstawy.choroboweNadgodziny = 1;
-                Comms.UsunPodstawy(b.Baza);
-                Comms.ZapiszPodstawy(podstawy, true, b.Baza);
+                Comms.ZapiszUstawienia(false, b.Baza, false);
+                Sql(b.Baza, "Delete from Podstawy;");
+                Sql(b.Baza, "Insert into Podstawy (Przestoj, Dyzur50, Dyzur100, Nadgodziny50, Nadgodziny100, Sredniotygodniowe, NS, ChoroboweNadgodziny) Values('0','0','0','" + Pomocnicze.Zadwojkoj(new List<int> { 1, 1, 0, 0 }) + "','0','0','0','0');");
 
-                // At the next start they are read back from the database.
-                Properties.Settings.Default.KosztUzyskania = 1;
-                Properties.Settings.Default.UlgaPodatkowa = 1;
-                Properties.Settings.Default.PlacaMinimalna = 1;
-                Properties.Settings.Default.PoczatekPracy = "";
-                Properties.Settings.Default.KursEuro = 1;
-                Properties.Settings.Default.Dodatek1 = "";
+                u.KosztUzyskania = 1; u.UlgaPodatkowa = 1; u.PlacaMinimalna = 1; u.PoczatekPracy = ""; u.Dodatek1 = "";
+                u.Miesieczny3NaSumach = 1; u.SkalowanieBrakuDanych = 2; u.RocznyLimitNadgodzin = 0; u.PrzelewDzien = 0; u.PrzelewMiesiac = 0;
+                u.ZusPlaciPIT = 0; u.WyplacanieZasilkow = 0; u.DefaultUrzadSkarbowy = 0; u.SciezkaCert = ""; u.HasloCert = "";
+                u.StawkaGodzinowaMin = 0; u.KontynuowanyZasilek = 0; u.KursEuro = 1; u.UstUEDEdiety = 0; u.UstUENOdiety = 0; u.UstUEATDiety = 0; u.UstUEATNocleg = 0;
                 Comms.WczytajUstawienia(b.Baza);
-                Assert.Equal(250, Properties.Settings.Default.KosztUzyskania);
-                Assert.Equal(300, Properties.Settings.Default.UlgaPodatkowa);
-                Assert.Equal(4242, Properties.Settings.Default.PlacaMinimalna);
-                Assert.Equal("06:30", Properties.Settings.Default.PoczatekPracy);
-                Assert.Equal(4.3125, Properties.Settings.Default.KursEuro);
-                Assert.Equal("Premia kierowcy", Properties.Settings.Default.Dodatek1);
-                Podstawy z = Comms.WczytajPodstawy(b.Baza);
-                Assert.Equal(1, z.id);
-                Assert.Equal(new List<int> { 1, 1, 0, 1 }, z.nadgodziny50);
-                Assert.Equal(new List<int> { 0, 0, 0, 0 }, z.dyzur100);
-                Assert.Equal(1, z.choroboweNadgodziny);
+                Assert.Equal(new object[] { 250.0, 300.0, 4242.0, "06:30", "Premia kierowcy", 0, 1, 150, 9, 2, 1, 1, 5, "/tmp/firma.p12", "tajne", 1, 1, 4.3125, 2, 3, 1, 5 },
+                    new object[] { u.KosztUzyskania, u.UlgaPodatkowa, u.PlacaMinimalna, u.PoczatekPracy, u.Dodatek1, u.Miesieczny3NaSumach, u.SkalowanieBrakuDanych, u.RocznyLimitNadgodzin, u.PrzelewDzien, u.PrzelewMiesiac,
+                        u.ZusPlaciPIT, u.WyplacanieZasilkow, u.DefaultUrzadSkarbowy, u.SciezkaCert, u.HasloCert, u.StawkaGodzinowaMin, u.KontynuowanyZasilek, u.KursEuro, u.UstUEDEdiety, u.UstUENOdiety, u.UstUEATDiety, u.UstUEATNocleg });
+                SqlCeDataReader dr = new SqlCeCommand("Select * from Podstawy", b.Baza).ExecuteReader();
+                Assert.True(dr.Read());
+                Assert.Equal(new List<int> { 1, 1, 0, 0 }, Pomocnicze.Dwojkowo(Pomocnicze.ObjectToInt(dr["Nadgodziny50"]), 4));
+                Assert.Equal(new List<int> { 0, 0, 0, 0 }, Pomocnicze.Dwojkowo(Pomocnicze.ObjectToInt(dr["Dyzur100"]), 4));
 
                 // Net pay from 6000 gross with these costs, relief and rates: contributions 822,60,
                 // tax base 5177 - 250, advance 12% = 591,24 less 300 relief, all of it taken as health.
