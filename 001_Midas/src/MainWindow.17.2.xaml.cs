@@ -236,8 +236,8 @@ namespace Midas
             firma.gmina = txtGminaFirmy.Text;
             firma.numerLokalu = txtNumerLokaluFirmy.Text;
             // Casting IsChecked to bool throws when the checkbox is in its indeterminate state.
-            // The in-memory flag is the negation of the checkbox, while czy24Miesiace below stores
-            // the checkbox value itself.
+            // The in-memory flag is the negation of the checkbox; czy24Miesiace below stores the flag,
+            // as the company's insert does and GetFirmy reads it.
             firma.powyzej24Miesiecy = !(bool)chbUCzyFirmaMaDwaLata.IsChecked;
             
             try
@@ -279,7 +279,7 @@ namespace Midas
                 c.Parameters.AddWithValue("@Gmina", firma.gmina);
                 c.Parameters.AddWithValue("@Bank", firma.bank);
                 c.Parameters.AddWithValue("@NumerLokalu", firma.numerLokalu);
-                c.Parameters.AddWithValue("@czy24Miesiace", Pomocnicze.CheckBoxToInt(chbUCzyFirmaMaDwaLata).ToString());
+                c.Parameters.AddWithValue("@czy24Miesiace", Pomocnicze.Bool2Int(firma.powyzej24Miesiecy).ToString());
                 c.Parameters.AddWithValue("@ID", firma.ID.ToString());
                 c.ExecuteNonQuery();
             }
