@@ -407,37 +407,6 @@ namespace Midas
         //
         // ************************************RAPORTY ******************
 
-        private void OnToggleRZbiorczeClicked(object sender, EventArgs e)
-        {
-            // The two report toggles exclude each other; checking one unchecks the other.
-            rtbZUS.IsChecked = false;
-            rbgRaportyObslugaPlatnosci.Visibility = System.Windows.Visibility.Visible;
-            rbgRodzajeRaportow.Visibility = System.Windows.Visibility.Visible;
-
-            // Payment handling buttons make sense only with a payment selected, so the group is
-            // hidden otherwise.
-            if (dgPlatnosci.SelectedIndex == -1)
-            {
-                rbgRaportyObslugaPlatnosci.Visibility = System.Windows.Visibility.Hidden;
-            }
-
-            rbgTypyRaportowZUS.Visibility = System.Windows.Visibility.Hidden;
-            rbgExportDoPlatnika.Visibility = System.Windows.Visibility.Hidden;
-            rbgSkladkiPlatnika.Visibility= System.Windows.Visibility.Visible;
-            // Tab 0 holds the summary reports, tab 1 the insurance reports.
-            tcRaporty.SelectedIndex = 0;
-        }
-
-        private void OnToggleRZUSClicked(object sender, EventArgs e)
-        {
-            rtbRaporty.IsChecked = false;
-            rbgRaportyObslugaPlatnosci.Visibility = System.Windows.Visibility.Hidden;
-            rbgRodzajeRaportow.Visibility = System.Windows.Visibility.Hidden;
-            rbgTypyRaportowZUS.Visibility = System.Windows.Visibility.Visible;
-            rbgSkladkiPlatnika.Visibility = System.Windows.Visibility.Hidden;
-            rbgExportDoPlatnika.Visibility = System.Windows.Visibility.Visible;
-            tcRaporty.SelectedIndex = 1;
-        }
 
 
 

@@ -61,6 +61,39 @@ namespace Midas
             lbxPracownicyZUS.UnselectAll();
         }
 
+        private void OnToggleRZbiorczeClicked(object sender, EventArgs e)
+        {
+            rtbZUS.IsChecked = false;
+            rtbZUSNowe.IsChecked = false;
+            rbgRaportyObslugaPlatnosci.Visibility = Visibility.Visible;
+            rbgRodzajeRaportow.Visibility = Visibility.Visible;
+            // The payment-handling group is shown only while a payment is selected in the grid.
+            if (dgPlatnosci.SelectedIndex == -1)
+            {
+                rbgRaportyObslugaPlatnosci.Visibility = Visibility.Collapsed;
+            }
+            rbgTypyRaportowZUS.Visibility = Visibility.Collapsed;
+            rbgExportDoPlatnika.Visibility = Visibility.Collapsed;
+            rbgSkladkiPlatnika.Visibility = Visibility.Visible;
+            // Tab 0 holds the summary reports and tab 1 the ZUS reports. The two toggles uncheck
+            // each other to stay exclusive.
+            tcRaporty.SelectedIndex = 0;
+            rbgMultiCash.Visibility = Visibility.Visible;
+        }
+
+        private void OnToggleRZUSClicked(object sender, EventArgs e)
+        {
+            rtbRaporty.IsChecked = false;
+            rtbZUSNowe.IsChecked = false;
+            rbgRaportyObslugaPlatnosci.Visibility = Visibility.Collapsed;
+            rbgRodzajeRaportow.Visibility = Visibility.Collapsed;
+            rbgTypyRaportowZUS.Visibility = Visibility.Visible;
+            rbgSkladkiPlatnika.Visibility = Visibility.Collapsed;
+            rbgExportDoPlatnika.Visibility = Visibility.Visible;
+            tcRaporty.SelectedIndex = 1;
+            rbgMultiCash.Visibility = Visibility.Collapsed;
+        }
+
         DaneZMiesiaca GetDaneZMiesiaca(DateTime data, Kierowca k)
         {
             Pasek oldPasek;

@@ -256,63 +256,6 @@ namespace Midas
             otwartaZakladka = 6;
         }
 
-        private void OnRaportySelected(object sender, EventArgs e)
-        {
-            tabControl1.SelectedIndex = 4;
-            tcRaporty.SelectedIndex = 0;
-            dtpStartPracownik.SelectedDate = DateTime.Parse(lblStart.Content.ToString(), ci);
-            dtpStopPracownik.SelectedDate = DateTime.Parse(lblStop.Content.ToString(), ci);
-            rtbRaporty.IsChecked = true;
-            rtbZUS.IsChecked = false;
-            rbgRaportyObslugaPlatnosci.Visibility = Visibility.Visible;
-            rbgRodzajeRaportow.Visibility = Visibility.Visible;
-            rbgTypyRaportowZUS.Visibility = Visibility.Collapsed;
-            rbgExportDoPlatnika.Visibility = Visibility.Collapsed;
-
-            tcRaporty.SelectedIndex = 0;
-            // First day of the previous month. On the 15th, AddMonths(-1) gives the 15th of the
-            // previous month, and AddDays(-15 + 1) moves back 14 days to the 1st.
-            dtpZUSZakresOd.SelectedDate = DateTime.Now.AddMonths(-1).AddDays(-(DateTime.Now.Day) + 1);
-            // One month after that 1st, minus one day, is the last day of the same month; for
-            // February this is the 28th or 29th.
-            dtpZUSZakresDo.SelectedDate = dtpZUSZakresOd.SelectedDate.Value.AddMonths(1).AddDays(-1);
-
-            LbxWorkers();
-
-            List<ListBoxItem> tempContent = new List<ListBoxItem>();
-            for (int i = 0; i < modulPlacowy.listaKierowcow.Count; i++)
-            {
-                ListBoxItem temp = new ListBoxItem
-                {
-                    Content = "(" + modulPlacowy.listaKierowcow[i].ID + ") " + modulPlacowy.listaKierowcow[i].nazwisko + " " + modulPlacowy.listaKierowcow[i].imie
-                };
-                tempContent.Add(temp);
-            }
-
-            dgPlatnosci.ItemsSource = modulPlacowy.ewidencja.Tables["Platnosci"].DefaultView;
-            // The payment actions group is hidden while no payment row is selected.
-            if (dgPlatnosci.SelectedIndex == -1)
-            {
-                rbgRaportyObslugaPlatnosci.Visibility = Visibility.Collapsed;
-            }
-            if (modulPlacowy.ewidencja.Tables["Platnosci"].Rows.Count > 0)
-            {
-                dgPlatnosci.Columns[0].Visibility = Visibility.Hidden;
-            }
-
-            chbAllWorkers.IsChecked = false;
-            if (modulPlacowy.listaKierowcow.Count > 0)
-            {
-                // Assumes kierowcaAktywny is set whenever the driver list is not empty.
-                lbxWorkersReports.SelectedIndex = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
-            }
-
-            ResetPaneluZusowskiego();
-            ResetRibbonToggliZusowskich();
-
-            otwartaZakladka = 4;
-        }
-
         private void OnUstawieniaSelected(object sender, EventArgs e)
         {
             // The rates grid is only for display here.

@@ -291,5 +291,62 @@ namespace Midas
 
             otwartaZakladka = 1;
         }
+        private void OnRaportySelected(object sender, EventArgs e)
+        {
+            tabControl1.SelectedIndex = 4;
+            tcRaporty.SelectedIndex = 0;
+
+            // The period labels are parsed with the ci culture. DateTime.Parse throws if their
+            // text is not a date in that format.
+            dtpStartPracownik.SelectedDate = DateTime.Parse(lblStart.Content.ToString(), ci);
+            dtpStopPracownik.SelectedDate = DateTime.Parse(lblStop.Content.ToString(), ci);
+
+            rtbRaporty.IsChecked = true;
+            rtbZUS.IsChecked = false;
+            rtbZUSNowe.IsChecked = false;
+
+            rbgRaportyObslugaPlatnosci.Visibility = Visibility.Visible;
+            rbgRodzajeRaportow.Visibility = Visibility.Visible;
+            rbgTypyRaportowZUS.Visibility = Visibility.Collapsed;
+            rbgExportDoPlatnika.Visibility = Visibility.Collapsed;
+
+            tcRaporty.SelectedIndex = 0;
+
+            // The range is set to the whole previous month. For example, on 15 March,
+            // AddMonths(-1) gives 15 Feb, and AddDays(-15 + 1) moves back 14 days to 1 Feb. The
+            // time of day from DateTime.Now is kept.
+            dtpZUSZakresOd.SelectedDate = DateTime.Now.AddMonths(-1).AddDays(-DateTime.Now.Day + 1);
+            // Adding one month and going back one day gives the last day of that month, e.g. 1 Feb
+            // → 28 Feb, or 29 Feb in a leap year.
+            dtpZUSZakresDo.SelectedDate = dtpZUSZakresOd.SelectedDate.Value.AddMonths(1).AddDays(-1);
+
+            // The report worker list is filled only while it is empty, i.e. on the first visit.
+            if (lbxWorkersReports.Items.Count == 0)
+            {
+                LbxWorkers();
+            }
+
+            // This overrides the Visible set at 443, so payment-handling buttons show only while a
+            // payment row is selected.
+            if (dgPlatnosci.SelectedIndex == -1)
+            {
+                rbgRaportyObslugaPlatnosci.Visibility = Visibility.Collapsed;
+            }
+
+            // The import-selection column is hidden once the Platnosci table has any rows.
+            if (modulPlacowy.ewidencja.Tables["Platnosci"].Rows.Count > 0)
+                dgPlatnosci.Columns[0].Visibility = Visibility.Hidden; //Zaznaczenia do importu
+
+            // Worker selection and the ZUS panel and toggles are cleared on every entry, so
+            // choices from an earlier visit do not carry into the ZUS command checks.
+            chbAllWorkers.IsChecked = false;
+            SetSelected(null);// Unselect workers
+
+            ResetPaneluZusowskiego();
+            ResetRibbonToggliZusowskich();
+
+            otwartaZakladka = 4;
+
+        }
     }
 }

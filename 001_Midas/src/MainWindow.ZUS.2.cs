@@ -237,11 +237,7 @@ namespace Midas {
                 daneRZA.nazwa = "ZUSRZA_" + firma.nazwaSkrocona + "_" + dataDo.ToString("yyyyMMdd") + ".xml";
                 daneRZA.nrRaportu = a.txtNrRaportu.Text;
                 daneRZA.wybrany_indeks = 0;
-                cmbRZA_IIIA_03.Items.Clear();
-                cmbRZA_IIIA_03.Items.Add("pesel");
-                cmbRZA_IIIA_03.Items.Add("nip");
-                cmbRZA_IIIA_03.Items.Add("dowod");
-                cmbRZA_IIIA_03.Items.Add("inne");
+                cmbRZA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
                 cmbRZAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRZA.ListaKierowcow.Count; i++) {
                     cmbRZAWybraniPracownicy.Items.Add(daneRZA.ListaKierowcow[i].imie + " " + daneRZA.ListaKierowcow[i].nazwisko);

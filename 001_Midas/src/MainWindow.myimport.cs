@@ -41,6 +41,10 @@ namespace Midas
 
             for (int i = 0; i < kierowcy.Count; i++)
             {
+                // Each imported worker counts against the licence limit, as one added with Nowy
+                // does (OnCanExecuteAdd).
+                if (totalKierowcy >= iloscUserow)
+                    break;
                 int idKier = -1;
                 RibbonComboBoxItem nowyPozItem = new RibbonComboBoxItem();
                 nowyPozItem.Content = txtImiona.Text + " " + txtNazwisko.Text;

@@ -205,11 +205,7 @@ namespace Midas
                 daneRCA.nazwa = "ZUSRCA_" + firma.nazwaSkrocona + "_" + dataDo.ToString("yyyyMMdd") + ".xml";
                 daneRCA.nrRaportu = window.txtNrRaportu.Text;
                 daneRCA.wybrany_indeks = 0;
-                cmbRCA_IIIA_03.Items.Clear();
-                cmbRCA_IIIA_03.Items.Add("pesel");
-                cmbRCA_IIIA_03.Items.Add("nip");
-                cmbRCA_IIIA_03.Items.Add("dowod");
-                cmbRCA_IIIA_03.Items.Add("inne");
+                cmbRCA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
                 cmbRCAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRCA.ListaKierowcow.Count; i++)
                     cmbRCAWybraniPracownicy.Items.Add(daneRCA.ListaKierowcow[i].imie + " " + daneRCA.ListaKierowcow[i].nazwisko);
@@ -474,11 +470,7 @@ namespace Midas
                 daneRSA.wybrany_indeks = 0;
                 // The sick-period selection starts again at the first period.
                 daneRSA.wybrany_zakres = 0;
-                cmbRSA_IIIA_03.Items.Clear();
-                cmbRSA_IIIA_03.Items.Add("pesel");
-                cmbRSA_IIIA_03.Items.Add("nip");
-                cmbRSA_IIIA_03.Items.Add("dowod");
-                cmbRSA_IIIA_03.Items.Add("inne");
+                cmbRSA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
                 cmbRSAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRSA.ListaKierowcow.Count; i++)
                     cmbRSAWybraniPracownicy.Items.Add(daneRSA.ListaKierowcow[i].imie + " " + daneRSA.ListaKierowcow[i].nazwisko);
