@@ -15,8 +15,8 @@ namespace Midas
         /// </summary>
         private void OnZUSnoweDRAClicked(object sender, ExecutedRoutedEventArgs e)
         {
-            // Switches to tab 10 while the driver chooser is open. Tab 0 is shown again only when
-            // the chooser ends with save set.
+            // Switches to tab 10 while the driver chooser is open. The DRA tab (3) is shown only
+            // when the chooser ends with save set.
             tcNoweRaportZus.SelectedIndex = 10;
             // daneDRA can be null here, so it is only cleared when it exists.
             if (daneDRA != null)
@@ -33,7 +33,7 @@ namespace Midas
             // cleared panel as it is.
             if (raport.save)
             {
-                tcNoweRaportZus.SelectedIndex = 0;
+                tcNoweRaportZus.SelectedIndex = 3;
                 btnZUSGenerujRaport.IsEnabled = true;
                 // SelectedDate.Value throws if either date picker has no date, so both ranges must
                 // be set before saving.

@@ -222,6 +222,11 @@ namespace Midas
         /// </summary>
         private void ZUSWpiszDoOknaDaneRCA(KDUExport.RCA daneRCA,int i)
         {
+            // A new report empties the workers combo, which then reports -1 (see the int overload).
+            if (i < 0)
+            {
+                return;
+            }
             txtRCA_I_01.Text = daneRCA.nrRaportu;
             txtRCA_II_01.Text = daneRCA.f.nIP;
             txtRCA_II_02.Text = daneRCA.f.rEGON;
@@ -486,6 +491,11 @@ namespace Midas
         /// </summary>
         private void ZUSWpiszDoOknaDaneRSA(KDUExport.RSA daneRSA,int i)
         {
+            // A new report empties the workers combo, which then reports -1 (see the int overload).
+            if (i < 0)
+            {
+                return;
+            }
             txtRSA_I_01.Text = daneRSA.nrRaportu;
             txtRSA_II_01.Text = daneRSA.f.nIP;
             txtRSA_II_02.Text = daneRSA.f.rEGON;
