@@ -205,11 +205,7 @@ namespace Midas
                 daneRCA.nazwa = "ZUSRCA_" + firma.nazwaSkrocona + "_" + dataDo.ToString("yyyyMMdd") + ".xml";
                 daneRCA.nrRaportu = window.txtNrRaportu.Text;
                 daneRCA.wybrany_indeks = 0;
-                cmbRCA_IIIA_03.Items.Clear();
-                cmbRCA_IIIA_03.Items.Add("pesel");
-                cmbRCA_IIIA_03.Items.Add("nip");
-                cmbRCA_IIIA_03.Items.Add("dowod");
-                cmbRCA_IIIA_03.Items.Add("inne");
+                cmbRCA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
                 cmbRCAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRCA.ListaKierowcow.Count; i++)
                     cmbRCAWybraniPracownicy.Items.Add(daneRCA.ListaKierowcow[i].imie + " " + daneRCA.ListaKierowcow[i].nazwisko);
@@ -226,6 +222,11 @@ namespace Midas
         /// </summary>
         private void ZUSWpiszDoOknaDaneRCA(KDUExport.RCA daneRCA,int i)
         {
+            // A new report empties the workers combo, which then reports -1 (see the int overload).
+            if (i < 0)
+            {
+                return;
+            }
             txtRCA_I_01.Text = daneRCA.nrRaportu;
             txtRCA_II_01.Text = daneRCA.f.nIP;
             txtRCA_II_02.Text = daneRCA.f.rEGON;
@@ -474,11 +475,7 @@ namespace Midas
                 daneRSA.wybrany_indeks = 0;
                 // The sick-period selection starts again at the first period.
                 daneRSA.wybrany_zakres = 0;
-                cmbRSA_IIIA_03.Items.Clear();
-                cmbRSA_IIIA_03.Items.Add("pesel");
-                cmbRSA_IIIA_03.Items.Add("nip");
-                cmbRSA_IIIA_03.Items.Add("dowod");
-                cmbRSA_IIIA_03.Items.Add("inne");
+                cmbRSA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
                 cmbRSAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRSA.ListaKierowcow.Count; i++)
                     cmbRSAWybraniPracownicy.Items.Add(daneRSA.ListaKierowcow[i].imie + " " + daneRSA.ListaKierowcow[i].nazwisko);
@@ -494,6 +491,11 @@ namespace Midas
         /// </summary>
         private void ZUSWpiszDoOknaDaneRSA(KDUExport.RSA daneRSA,int i)
         {
+            // A new report empties the workers combo, which then reports -1 (see the int overload).
+            if (i < 0)
+            {
+                return;
+            }
             txtRSA_I_01.Text = daneRSA.nrRaportu;
             txtRSA_II_01.Text = daneRSA.f.nIP;
             txtRSA_II_02.Text = daneRSA.f.rEGON;
