@@ -420,12 +420,13 @@ namespace Midas {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             private void InitClass() {
-                this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnID);
                 this.columnData = new global::System.Data.DataColumn("Data", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnData);
                 this.columnWysokosc = new global::System.Data.DataColumn("Wysokosc", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWysokosc);
+                // The micro-payment handlers (MainWindow.18.xaml.cs) read the ID from column 2.
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
                 this.columnBrutto = new global::System.Data.DataColumn("Brutto", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBrutto);
                 this.columnDodatki = new global::System.Data.DataColumn("Dodatki", typeof(string), null, global::System.Data.MappingType.Element);

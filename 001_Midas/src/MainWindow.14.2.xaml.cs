@@ -116,6 +116,11 @@ namespace Midas
                     MessageBox.Show(ex.ToString());
                 }
 
+                //zapisanie i skasowanie listy świadczeń dodatkowych od kierowcy -2 dla wskazanego kierowcy
+                var lista = Comms.WczytajDodatkoweSwiadczenia(-2, 0, Baza);
+                Comms.ZapiszDodatkoweSwiadczenia(-1, num, 0, lista, Baza);
+                Comms.UsunDodatkoweSwiadczenia(-2, 0, Baza);
+
                 // New empty lists are assigned before the pay data is created, so the new driver
                 // starts without the benefits held for the driver shown before.
                 this.listaDodatkowychSwiadczenBiezaca = new List<DodatkoweSwiadczenie>();
@@ -133,22 +138,15 @@ namespace Midas
         }
 
         /// <summary>
-        /// Deletes the active driver's row and then, through KasujSlady, every row tied to that
-        /// driver. Afterwards the first remaining driver becomes active, or null when the list is
-        /// empty.
+        /// Marks the active driver deleted (Comms.UsunKierowceFull); his payments stay for the
+        /// year's PIT and ZUS reports. Afterwards the first remaining driver becomes active, or
+        /// null when the list is empty.
         /// </summary>
         private void btnDelete_Click(object sender, RoutedEventArgs e)
         {
-            var command = new SqlCeCommand();
-
             try
             {
-                command.Connection = Baza;
-                command.CommandText = "delete from Kierowcy where (DriverID = '" + this.modulPlacowy.kierowcaAktywny.ID + "');";
-                command.ExecuteNonQuery();
-                // KasujSlady is in the same try as the Kierowcy delete, so it runs only if that
-                // delete did not throw.
-                this.KasujSlady(this.modulPlacowy.kierowcaAktywny.ID);
+                Comms.UsunKierowceFull(this.modulPlacowy.kierowcaAktywny.ID, this.modulPlacowy, Baza);
             }
             catch(Exception ex)
             {
@@ -273,6 +271,7 @@ namespace Midas
             this.rcbWorkersWorkers.SelectedIndex = num;
             this.panelEwidencyjnyChanged = true;
             this.UpdateEwidencjaPoZmianieKierowcy();
+            this.Porada(0);
         }
 
         /// <summary>
@@ -517,12 +516,34 @@ namespace Midas
             bool? isChecked = this.rbbZmien.IsChecked;
             if ((isChecked.GetValueOrDefault() && isChecked.HasValue) || ((this.rbbNowyPracownik.IsChecked == false) && (this.rbbUsun.IsChecked == false)))
             {
+                // The account number is checked before btnModify_Click, so the warning checkbox
+                // already matches this number when the save runs.
+                sprawdzNrKonta(txtNrKonta);
+                if (WindowNiepoprawnyNrKonta.znacznikNiepoprawnyNrKonta)
+                {
+                    chbOstrzezenieKonto.IsChecked = true;
+                }
+                else
+                {
+                    chbOstrzezenieKonto.IsChecked = false;
+                }
+
                 this.btnModify_Click(null, null);
                 this.rbbZmien.IsChecked = false;
             }
             isChecked = this.rbbNowyPracownik.IsChecked;
             if (isChecked.GetValueOrDefault() && isChecked.HasValue)
             {
+                sprawdzNrKonta(txtNrKonta);
+                if (WindowNiepoprawnyNrKonta.znacznikNiepoprawnyNrKonta)
+                {
+                    chbOstrzezenieKonto.IsChecked = true;
+                }
+                else
+                {
+                    chbOstrzezenieKonto.IsChecked = false;
+                }
+
                 this.btnCreate_Click(null, null);
                 this.rbbNowyPracownik.IsChecked = false;
             }

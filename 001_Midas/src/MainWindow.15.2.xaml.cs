@@ -86,46 +86,6 @@ namespace Midas
             }
         }
 
-        private void UtworzUmowe(int id)
-        {
-            SqlCeCommand komenda = new SqlCeCommand();
-            DateTime dataZwol;
-            // With no end date chosen, the date is unchecked or unparseable, or the picker shows
-            // "Brak". In any of these cases DateTime.MinValue stands for "no termination date". It
-            // is stored as its short-date string, not as NULL.
-            if (dtpPUDataZwolnienia.Text == "Brak" || !DateTime.TryParse(dtpPUDataZwolnienia.Text, out dataZwol) || chbPUDataZwolnienia.IsChecked == false)
-                dataZwol = DateTime.MinValue;
-            else
-                dataZwol = (DateTime)dtpPUDataZwolnienia.SelectedDate;
-
-            try
-            {
-                komenda.Connection = Baza;
-                komenda.CommandText = "insert into Umowa (IDPracownika, CzasUmowy, IloscMiesiecy, Stanowisko, DataZawarcia, DataRozpoczeciaPracy, DataZwolnienia) VALUES(" +
-                    "@IDPracownika, @CzasUmowy, @IloscMiesiecy, @Stanowisko, @DataZawarcia, @DataRozpoczeciaPracy, @DataZwolnienia);";
-                komenda.Parameters.AddWithValue("@IDPracownika", id);
-                komenda.Parameters.AddWithValue("@CzasUmowy", cmbPCzasUmowy.SelectedItem.ToString());
-                komenda.Parameters.AddWithValue("@IloscMiesiecy", cmbPOkresUmowy.SelectedItem.ToString());
-                komenda.Parameters.AddWithValue("@Stanowisko", txtStanowisko.Text);
-                // The signing date is stored with ToString(), which includes the time. ZmienUmowe
-                // stores the same column with ToShortDateString(). Both are formatted with the
-                // current culture.
-                komenda.Parameters.AddWithValue("@DataZawarcia", dtpPUDataZawarcia.SelectedDate.Value.ToString());
-                komenda.Parameters.AddWithValue("@DataRozpoczeciaPracy", dtpPUDataRozpoczecia.SelectedDate.Value.ToString());
-                komenda.Parameters.AddWithValue("@DataZwolnienia", dataZwol.ToShortDateString());
-                komenda.ExecuteNonQuery();
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.ToString());
-            }
-
-
-            // This runs even when the insert failed, so the in-memory contract can differ from the
-            // database.
-            NaniesZmianyNaUmoweBezWarunkow();
-        }
-
         private void NaniesZmianyNaUmoweBezWarunkow()
         {
             // The in-memory list is only updated when the active driver is found. An index of -1

@@ -419,6 +419,12 @@ namespace Midas
             return umowa;
         }
 
+        private void UtworzUmowe(int id)
+        {
+            KierowcaUmowa umowaTmp = UtworzUmoweKierowcy(id);
+            Comms.ZapiszKierowcaUmowa(umowaTmp, false, Baza);
+        }
+
         /// <summary>
         /// Deletes the stored contract first and then saves one built from the form. The new
         /// contract is set only on the active driver.

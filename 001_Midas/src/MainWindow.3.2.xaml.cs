@@ -67,48 +67,6 @@ namespace Midas
             
         }
 
-        /// <summary>
-        /// Imports working-time data that the tachograph program sends over a named pipe whose name
-        /// arrives in the ArgsFileName property.
-        /// </summary>
-        private void readDataFromPipe()
-        {
-            if (Application.Current.Properties["ArgsFileName"].ToString() != "")
-            {
-                string nazwaPliku = Application.Current.Properties["ArgsFileName"].ToString();
-                // The property is cleared before the dialog is shown, so the frequent CanExecute
-                // re-queries that call this method do not offer the same import again.
-                Application.Current.Properties["ArgsFileName"] = "";
-                MessageBoxResult dialogBoxResult = MessageBox.Show(this.Window, "Program Tachospeed przesyła dane ewidencyjne",
-                                                                   "Import danych", MessageBoxButton.YesNo);
-                try
-                {
-                    using (var client = new NamedPipeClientStream(".", nazwaPliku, PipeDirection.InOut))
-                        if (dialogBoxResult == MessageBoxResult.No)
-                        {
-                            // Even when the user declines, the client connects and then closes, so
-                            // the sending side is not left waiting for a connection.
-                            client.Connect();
-                            client.Close();
-                        }
-                        else
-                            using (var sr = new StreamReader(client))
-                            {
-                                // Connect must come before the reader pulls data from the stream,
-                                // and raport must be loaded before the summary and the data set
-                                // are built from it.
-                                client.Connect();
-                                this.raport.Load(sr);
-                                this.GetZbiorczeDaneFromXML();
-                                this.WypelnijDataSet2(this.ListaDob);
-                            }
-                }
-                catch (NotSupportedException)
-                { }
-
-            }
-        }
-
         #endregion
 
         #endregion

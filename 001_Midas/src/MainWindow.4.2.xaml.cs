@@ -79,50 +79,6 @@ namespace Midas
         }
 
 
-         /// <summary>
-        /// Wczytuje umowy o pracę i przypisuje je pracownikom, usuwając umowy bez pracownika i nadmiarowe
-        /// </summary>
-        void GetUmowy()
-        {
-            List<KierowcaUmowa> ListaUmow = new List<KierowcaUmowa>();
-            // Contracts are read into a separate list first and checked against drivers before
-            // anything is assigned.
-            ListaUmow = Pomocnicze.WczytajUmowe(1, 0, Baza, 0);
-            int idPracownika;
-            int indexPracownika;
-            for (int i = 0; i < ListaUmow.Count; i++)
-            {
-                idPracownika = ListaUmow[i].IDPracownika;
-                indexPracownika = modulPlacowy.GetIndexKierowcyByID(idPracownika);
-                // A contract whose IDPracownika matches no loaded driver is deleted from the
-                // database for good, not just skipped. listaKierowcow must be fully loaded before
-                // this runs, or valid contracts would be lost.
-                if (indexPracownika == -1)
-                {
-                    SqlCeCommand sqlCom = new SqlCeCommand("delete from Umowa where ID = @id;", Baza);
-                    sqlCom.Parameters.AddWithValue("@id", ListaUmow[i].ID);
-                    sqlCom.ExecuteNonQuery();
-                    continue;
-                }
-                // A driver who already holds a contract (umowa.ID not 0) keeps the first one met
-                // in ListaUmow, and every later contract for that driver is deleted from the Umowa
-                // table. This relies on umowa.ID being 0 for every driver before loading;
-                // otherwise even the first contract is deleted.
-                if (modulPlacowy.listaKierowcow[indexPracownika].umowa.ID != 0)
-                {
-                    SqlCeCommand sqlCom = new SqlCeCommand("delete from Umowa where ID = @id;", Baza);
-                    sqlCom.Parameters.AddWithValue("@id", ListaUmow[i].ID);
-                    sqlCom.ExecuteNonQuery();
-                    continue;
-                }
-                modulPlacowy.listaKierowcow[indexPracownika].umowa = ListaUmow[i];
-            }
-
-
-            
-            // This runs after every surviving contract has been assigned to its driver.
-            CheckPracownicy4Umowy();
-        }
 
 
 

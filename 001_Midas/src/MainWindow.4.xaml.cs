@@ -28,7 +28,7 @@ namespace Midas
 
         public SqlCeConnection Baza;
         public ModulPlacowy modulPlacowy;
-        public XmlDocument raport;
+        public XmlDocument raport = new XmlDocument();
         public List<PensjaMinimalna> listaPensjiMinimalnych;
     }
 }

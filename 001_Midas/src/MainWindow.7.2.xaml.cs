@@ -455,10 +455,6 @@ namespace Midas
             EwidencjaZbiorczaImport();
         }
 
-        private void OnXMLImportDoBazy(object target, ExecutedRoutedEventArgs args)
-        {
-            EwidencjaZbiorczaImport();
-        }
         private void OnFillInActivitiesClicked(object target, ExecutedRoutedEventArgs args)
         {
             DateTime start = DateTime.Parse(lblStart.Content.ToString(), ci);

@@ -259,6 +259,39 @@ namespace Midas
             }
         }
 
+        private void OnXMLImportDoBazy(object target, System.Windows.Input.ExecutedRoutedEventArgs args)
+        {
+            Microsoft.Win32.OpenFileDialog openFileDialog = new Microsoft.Win32.OpenFileDialog();
+            openFileDialog.Title = "Select file";
+            openFileDialog.Filter = "Pliki ewidencji Tachospeed(*.tsm, *.tsmz)|*.tsm; *.tsmz|Wszystkie pliki(*.*)|*.*";
+            openFileDialog.ShowDialog();
+
+            bool check = true;
+            if (Midas.Properties.Settings.Default.CzyHasloPIN == 1)
+            {
+                // Hasło
+                WindowHasloPIN wHasloPIN = new WindowHasloPIN(WindowHasloPIN.HasloPinTryb.podanieHasla);
+                wHasloPIN.Owner = this;
+                wHasloPIN.ShowDialog();
+                check = (bool)wHasloPIN.DialogResult;
+            }
+            if (check == true)
+            {
+
+                // A cancelled file dialog leaves FileName empty, so nothing is loaded.
+                if (openFileDialog.FileName != "")
+                {
+                    string x = openFileDialog.FileName;
+
+
+                    // GetZbiorczeDaneFromXML reads raport, so the file must be loaded first.
+                    DocumentFromZip(x);
+                    GetZbiorczeDaneFromXML();
+                    WypelnijDataSet2(ListaDob);
+                }
+            }
+        }
+
         /// <summary>
         /// Imports every Ewidencja element in raport, one driver record each. For each it chooses
         /// the range, matches or creates the driver, and calculates and saves all pay periods, then

@@ -37,6 +37,60 @@ namespace Midas
     /// </summary>
     public partial class MainWindow : RibbonWindow
     {
+        private void readDataFromPipe()
+        {
+            if (Application.Current.Properties["ArgsFileName"].ToString() != "")
+            {
+                string name = Application.Current.Properties["ArgsFileName"].ToString();
+                // This is cleared before any prompt, so the same pipe name is never processed
+                // twice.
+                Application.Current.Properties["ArgsFileName"] = "";
+                MessageBoxResult mboxres = MessageBox.Show(Window, "Program Tachospeed przesyła dane ewidencyjne", "Import danych", MessageBoxButton.YesNo);
+                try
+                {
+                    // Connect() has no timeout, so it blocks until the sending program opens its
+                    // side of the pipe.
+                    using (var pipeStream = new NamedPipeClientStream(".", name, PipeDirection.InOut, PipeOptions.None))
+                    {
+                        bool czyhaslo = true;
+                        if (Midas.Properties.Settings.Default.CzyHasloPIN == 1)
+                        {
+                            WindowHasloPIN windowhaslo = new WindowHasloPIN(WindowHasloPIN.HasloPinTryb.podanieHasla);
+                            windowhaslo.Owner = this;
+                            windowhaslo.ShowDialog();
+                            czyhaslo = (Boolean)windowhaslo.DialogResult;
+                        }
+
+
+                        // Even when the user refuses or the password fails, the client still
+                        // connects once and closes. The sending program's wait for a client then
+                        // completes.
+                        if (!czyhaslo || mboxres == MessageBoxResult.No)
+                        {
+                            //anulowanie dostepu do bazy
+                            pipeStream.Connect();  //handshake
+                            pipeStream.Close();
+                            return;
+                        }
+
+                        using (var sr = new StreamReader(pipeStream))
+                        {
+                            pipeStream.Connect();
+                            // The data is read only after the password check, so a refusal never
+                            // loads the records.
+                            raport.Load(sr);
+
+                            GetZbiorczeDaneFromXML();
+                            WypelnijDataSet2(ListaDob);
+                        }
+                        pipeStream.Close();
+                    }
+                }
+                catch (NotSupportedException)
+                {
+                }
+            }
+        }
 
         /// <summary>
         /// In demo mode a new employee can be added only while there are at most two. In a full
@@ -623,6 +677,34 @@ namespace Midas
 
             this.CheckPracownicy4Umowy();
 
+        }
+
+        /// <summary>
+        /// This permanently deletes contracts of employees that no longer exist. It then copies
+        /// every remaining contract into the employee's list before the current one is chosen.
+        /// </summary>
+        private void GetUmowy()
+        {
+            List<KierowcaUmowa> listaUmow = Comms.WczytajUmowe(1, 0, this.Baza, 0);
+            int idPracownika;
+            int indexPracownikowy = -1;
+            for (int i = 0; i < listaUmow.Count; i++)
+            {
+                idPracownika = listaUmow[i].IDPracownika;
+                indexPracownikowy = modulPlacowy.GetIndexKierowcyByID(idPracownika);
+                if (indexPracownikowy == -1)//nie ma takiego IDPracownika w bazie - usuń umowy
+                {
+                    SqlCeCommand pol = new SqlCeCommand("delete from Umowa where ID = @id;", this.Baza);
+                    pol.Parameters.AddWithValue("@id", listaUmow[i].ID);
+                    pol.ExecuteNonQuery();
+                }
+                else
+                {
+                    modulPlacowy.listaKierowcow[indexPracownikowy].umowyOPrace.Add(listaUmow[i].KopiujUmowe());
+                }
+            }
+            this.UporzadkujUmowy();
+            this.CheckPracownicy4Umowy();
         }
 
         /// <summary>
