@@ -116,5 +116,25 @@ namespace Midas.Tests
             Assert.Equal(new DateTime(2023, 12, 1), Pomocnicze.PoczatekPoprzedniegoOkresuRozliczeniowego(new DateTime(2024, 3, 1), 30, 3));
             Assert.Equal(new DateTime(2024, 3, 4), Pomocnicze.ObliczPoczatekOkresu(new DateTime(2024, 3, 17), Kierowca(2, 7, 1)));
         }
+
+        [Fact]
+        public void MiesiecznaKartaPracy_Raport()
+        {
+            using (var b = new BazaTestowa())
+            {
+                Kierowca k = Comms.WczytajKierowceFull(PracownicyTests.NowyKierowca(b.Baza, "Jan", "Kowalski"), b.Baza, BazaTestowa.Pl);
+                DateTime start = new DateTime(2024, 5, 1), stop = new DateTime(2024, 5, 31);
+                // "Miesięczna karta pracy" (OnPracownicyMiesiecznaKartaPracy): the month's days, their
+                // summary and the report made from them.
+                var dni = new ListaDni(start, stop, k, 1, true);
+                Podsumowanie p = new Podsumowanie().GenerujPodsumowanie(start, stop, dni, dni, k, false, b.Baza, BazaTestowa.Pl);
+                ReportEwidencja karta = Reports.GenerujReportEwidencja(k, p, new Firma { nazwa = BazaTestowa.NazwaFirmy }, Pomocnicze.ListaDobNaEwidencje(dni.lista, k), false);
+                Assert.Equal("maj", karta.ReportParameters["Miesiac"].Value);
+                Assert.Equal(31, ((DSEwidencja)karta.DataSource).Tables["Ewidencja"].Rows.Count);
+                // The PIT-11 forms read their images from resources named the same way.
+                Assert.NotNull(new ReportPIT11_v21().ReportParameters["ROK"]);
+                Assert.NotNull(new ReportPIT11_v23().ReportParameters["ROK"]);
+            }
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlServerCe;
+using System.Linq;
 using Xunit;
 
 namespace Midas.Tests
@@ -136,6 +138,91 @@ namespace Midas.Tests
                 Assert.Equal(new DateTime(2024, 3, 5), Assert.Single(Comms.WczytajPlatnosciMikro(0, id, b.Baza, BazaTestowa.Pl)).data);
                 Comms.UsunPlatnoscMikro(id, 0, b.Baza);
                 Assert.Empty(Comms.WczytajPlatnosciMikro(0, id, b.Baza, BazaTestowa.Pl));
+            }
+        }
+
+        [Fact]
+        public void NowyPracownik_SwiadczeniaZTworzeniaIWlasnaUmowa()
+        {
+            using (var b = new BazaTestowa())
+            {
+                int jan = NowyKierowca(b.Baza, "Jan", "Kowalski");
+                // "Dodaj świadczenie" while a new worker is made: WindowDodatkoweSwiadczenia keeps it under worker -2.
+                var s = new DodatkoweSwiadczenie { idPracownika = -2, idPlatnosci = -1, opis = "Dodatek za telefon", wysokosc = 55.5, wysokoscOrginalna = 55.5 };
+                Comms.ZapiszDodatkoweSwiadczenia(s.idPlatnosci, s.idPracownika, s.idGrupy, new List<DodatkoweSwiadczenie> { s }, b.Baza);
+
+                // "Zatwierdź" (btnCreate_Click): the worker saved, the benefits under -2 made his, and
+                // UtworzUmowe saving his own contract only.
+                int anna = Comms.ZapiszKierowcePodstawa(new Kierowca { imie = "Anna", nazwisko = "Zielińska" }, b.Baza, true);
+                Comms.ZapiszDodatkoweSwiadczenia(-1, anna, 0, Comms.WczytajDodatkoweSwiadczenia(-2, 0, b.Baza), b.Baza);
+                Comms.UsunDodatkoweSwiadczenia(-2, 0, b.Baza);
+                Comms.ZapiszKierowcaUmowa(new KierowcaUmowa { IDPracownika = anna, stanowisko = "Spedytor", dataZawarcia = new DateTime(2024, 3, 1), pierwszyDzienWPracy = new DateTime(2024, 3, 1) }, false, b.Baza);
+
+                DodatkoweSwiadczenie jej = Assert.Single(Comms.WczytajDodatkoweSwiadczenia(anna, 0, b.Baza));
+                Assert.Equal("Dodatek za telefon", jej.opis);
+                Assert.Equal(55.5, jej.wysokosc);
+                Assert.Empty(Comms.WczytajDodatkoweSwiadczenia(-2, 0, b.Baza));
+                Assert.Equal("Spedytor", Assert.Single(Comms.WczytajUmowe(0, anna, b.Baza, 0)).stanowisko);
+                KierowcaUmowa jego = Comms.WczytajKierowceFull(jan, b.Baza, BazaTestowa.Pl).umowa;
+                Assert.Equal("Kierowca", jego.stanowisko);
+                Assert.True(jego.czasOkreslony);
+                Assert.Equal(12, jego.czasUmowy);
+            }
+        }
+
+        [Fact]
+        public void UmowaArchiwalnaIWyplatyUsunietego_ZostajaWBazie()
+        {
+            using (var b = new BazaTestowa())
+            {
+                int id = NowyKierowca(b.Baza, "Jan", "Kowalski");
+                Kierowca k = Comms.WczytajKierowceFull(id, b.Baza, BazaTestowa.Pl);
+                // "Archiwizuj umowę" (btnArchiwizuj_Click) saves the form's contract once more, marked archival.
+                KierowcaUmowa archiwalna = k.umowa.KopiujUmowe();
+                archiwalna.archiwalna = 1;
+                Comms.ZapiszKierowcaUmowa(archiwalna, true, b.Baza);
+                // The next start's GetUmowy reads every contract and keeps both for the worker.
+                Assert.Equal(new[] { 0, 1 }, Comms.WczytajUmowe(1, 0, b.Baza, 0).Where(u => u.IDPracownika == id).Select(u => u.archiwalna));
+
+                // "Usuń" (btnDelete_Click) marks him deleted; his payments stay for the year's PIT and ZUS reports.
+                Zatrudnieni.ZapiszWyplate(b.Baza, k, new DateTime(2024, 3, 1), Zatrudnieni.Pasek(5000), 0, 0);
+                Comms.UsunKierowceFull(id, null, b.Baza);
+                Assert.Equal(0, Comms.CheckKierowcyIlosc(b.Baza));
+                Assert.Equal(5000, Assert.Single(Comms.WczytajPlatnosci(id, 0, b.Baza, BazaTestowa.Pl)).brutto);
+            }
+        }
+
+        [Fact]
+        public void Mikroplatnosc_IdZSiatkiDoZmianyIUsuniecia()
+        {
+            using (var b = new BazaTestowa())
+            {
+                int id = NowyKierowca(b.Baza, "Jan", "Kowalski");
+                Comms.ZapiszPlatnoscMikro(new PlatnosciMikro { idPracownika = id, data = new DateTime(2024, 3, 5), wysokosc = 100.25 }, b.Baza, false);
+                Comms.ZapiszPlatnoscMikro(new PlatnosciMikro { idPracownika = id, data = new DateTime(2024, 2, 10), wysokosc = 50 }, b.Baza, false);
+
+                // The grid dgKSecret as WypelnijDgSekret fills it; btnKSZmien/UsunPlatnoscMikro_Click
+                // take the selected payment's id from column 2.
+                List<PlatnosciMikro> lista = Comms.WczytajPlatnosciMikro(0, id, b.Baza, BazaTestowa.Pl);
+                var ds = new DSEwidencja();
+                foreach (PlatnosciMikro pm in lista)
+                {
+                    DataRow r = ds.Tables["PlaceMikro"].NewRow();
+                    r["ID"] = pm.id;
+                    r["Data"] = pm.data.ToShortDateString();
+                    r["Wysokosc"] = Pomocnicze.LDouble(pm.wysokosc);
+                    r["Brutto"] = Pomocnicze.LDouble(pm.brutto);
+                    r["Dodatki"] = Pomocnicze.LDouble(pm.dodatki);
+                    ds.Tables["PlaceMikro"].Rows.Add(r);
+                }
+                DataRowView wybrany = ds.PlaceMikro.DefaultView[1];
+                int wybranyId = int.Parse(wybrany[2].ToString());
+                Assert.Equal(lista[1].id, wybranyId);
+
+                Comms.ZmienMikroPlatnosc(wybranyId, new PlatnosciMikro { idPracownika = id, data = new DateTime(2024, 2, 12), wysokosc = 60 }, b.Baza);
+                Assert.Equal(60, Comms.WczytajPlatnosciMikro(0, id, b.Baza, BazaTestowa.Pl).Single(m => m.id == wybranyId).wysokosc);
+                Comms.UsunPlatnoscMikro(wybranyId, 1, b.Baza);
+                Assert.Equal(lista[0].id, Assert.Single(Comms.WczytajPlatnosciMikro(0, id, b.Baza, BazaTestowa.Pl)).id);
             }
         }
     }
