@@ -14,6 +14,64 @@ namespace Midas
     {
         
         /// <summary>
+        /// Gathers this year's absence totals and the non-contributory sick periods for the active
+        /// driver, then shows the certificate dialog. Only when the dialog was saved does it build
+        /// and display the report.
+        /// </summary>
+        private void OnPracownicySwiadectwoPracy(object sender, EventArgs e)
+        {
+            WindowSwiadectwoPracy win = new WindowSwiadectwoPracy();
+           
+            int rocznikUrlopuWyp = Pomocnicze.ObliczDniZRokuPoDobach(DateTime.Now.Year, modulPlacowy.kierowcaAktywny, 1, Baza, ci) / 60;
+            int urlopWypoUsko = Pomocnicze.ObliczDniZRokuPoDobach(DateTime.Now.Year, modulPlacowy.kierowcaAktywny, 4, Baza, ci);
+            int chorobowe = Pomocnicze.ObliczDniZRoku(DateTime.Now.Year, modulPlacowy.kierowcaAktywny, 2);
+            int bezplatny = Pomocnicze.ObliczDniZRokuPoDobach(DateTime.Now.Year, modulPlacowy.kierowcaAktywny, 5, Baza, ci);
+            int nieUsprawiedliwiona = Pomocnicze.ObliczDniZRokuPoDobach(DateTime.Now.Year, modulPlacowy.kierowcaAktywny, 6, Baza, ci);
+            // Non-contributory periods run from the driver's first working day up to now.
+            List<PrzedzialyChorobowe> przedzialyChoroboweFP = ObliczPrzedzialyChorobowe(modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy, DateTime.Now, modulPlacowy.kierowcaAktywny, 0, Properties.Settings.Default.IleChorobowegoZFP);
+  
+            win.urlopBezplatny = bezplatny;
+            win.urlopWypoczynkowy = urlopWypoUsko;
+            win.nieobecnoscNieusprawiedliwiona = nieUsprawiedliwiona;
+            win.choroboweFP = chorobowe;
+            win.okresyNieskladkowe = przedzialyChoroboweFP;
+            try
+            {
+                // The birth date is derived from the PESEL. If deriving or parsing it throws,
+                // today's date is used.
+                win.dataUrodzenia = DateTime.Parse(Pomocnicze.zPESELnaUR(modulPlacowy.kierowcaAktywny.pesel));
+            } catch (Exception)
+            {
+                win.dataUrodzenia = DateTime.Now;
+            }
+
+            win.Begin();
+            win.ShowDialog();
+            // The table is cleared whether or not the dialog was saved, so periods from an earlier
+            // certificate never carry over.
+            ewidencja.Tables["OkresyNieskladkowe"].Clear();
+            if (win.save)
+            {
+
+                // Rows are built from win.okresyNieskladkowe as it stands after the dialog closes.
+                // They must be in the table before the report below is generated.
+                for (int i = 0; i < win.okresyNieskladkowe.Count; i++)
+                {
+                    DataRow row = ewidencja.Tables["OkresyNieskladkowe"].NewRow();
+                    row["Od"] = win.okresyNieskladkowe[i].poczatek.ToShortDateString();
+                    row["Do"] = win.okresyNieskladkowe[i].koniec.ToShortDateString();
+                    ewidencja.Tables["OkresyNieskladkowe"].Rows.Add(row);
+                }
+                ReportSwiadectwoPracy2017 raport = Reports.GenerujReportSwiadectwoPracy2017(win, ewidencja.OkresyNieskladkowe, firma, modulPlacowy.kierowcaAktywny);
+                raport.ReportParameters["IsDemo"].Value = isDemo;
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
+        }
+        /// <summary>
         /// Returns runs of consecutive sick-leave entries between start and stop. All three rates
         /// are treated alike, so a change of rate does not split a run. A run ends at the first
         /// entry of any other type. A run still open after the last entry is added at the end.
@@ -60,6 +118,27 @@ namespace Midas
             }
             if (ebem) { lista.Add(przedzial); }
             return lista;
+        }
+        private void OnPracownicyWykazUrlopow(object sender, EventArgs e)
+        {
+            WindowWyborTypowUrlopow win =  new WindowWyborTypowUrlopow();
+            win.ShowDialog();
+            // -1 means the dialog was closed without a choice.
+            if (win.output != -1)
+            {
+                DateTime start = DateTime.Parse(win.output.ToString() + "-01-01", ci);
+                // Eleven months and thirty days after 1 January is always 31 December: 2023-01-01
+                // → 2023-12-01 → 2023-12-31.
+                DateTime stop = start.AddMonths(11).AddDays(30);
+                ListaUrlopowDlaWszystkichKierowcow(modulPlacowy.listaKierowcow, start, stop, win.zaznaczone);
+                ReportListaWszystkichUrlopow raport = Reports.GenerujReportListaWszystkichUrlopow(ewidencja.Urlopy, firma, start.Year);
+                raport.ReportParameters["IsDemo"].Value = isDemo;
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
         }
         public void ListaUrlopowDoPodania(Kierowca k, DateTime start, DateTime stop)
         {
@@ -240,6 +319,81 @@ namespace Midas
                 }
             }
         }
+        private void OnPracownicyWypowiedzenie(object sender, EventArgs e)
+        {
+            WindowWarunkiWypowiedzenia win = new WindowWarunkiWypowiedzenia();
+            win.Owner = this;
+            win.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
+            win.Begin();
+            win.ShowDialog();
+            if (win.save)
+            {
+                
+                
+                ReportWypowiedzenieUmowyOPrace raport = Reports.GenerujReportWypowiedzenieUmowyOPrace(firma, modulPlacowy.kierowcaAktywny, win);
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
+        }
+        private void OnPracownicyZestawienieDoGUSZ03(object sender, EventArgs e)
+        {
+            WindowWyborKwartalu win = new WindowWyborKwartalu();
+            win.ShowDialog();
+            if (win.save)
+            {
+                ReportZestawienieGUSZ03 raport = Reports.GenerujZestawienieDoGUSZ03(win.Rok, win.Kwartal, modulPlacowy.listaKierowcow, firma, ewidencja._DoGUSZ_03, Baza, ci);
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
+        }
+        private void OnPracownicyUmowa(object sender, EventArgs e)
+        {
+            WindowUmowa win = new WindowUmowa();
+            win.poczatek = modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy;
+            win.zawarcie = modulPlacowy.kierowcaAktywny.umowa.dataZawarcia;
+            if (modulPlacowy.kierowcaAktywny.umowa.czasOkreslony)
+            {
+                // A fixed-term contract ends czasUmowy months after the first working day.
+                // Otherwise the window gets a date 48 months later, e.g. 2023-03-01 → 2027-03-01.
+                win.koniec = modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy.AddMonths(modulPlacowy.kierowcaAktywny.umowa.czasUmowy);
+            }
+            else
+            {
+                win.koniec = modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy.AddMonths(48);
+            }
+            win.stanowisko = modulPlacowy.kierowcaAktywny.umowa.stanowisko;
+            win.miejsce = modulPlacowy.kierowcaAktywny.umowa.miejsceWykonywania;
+            win.czasOkreslony = modulPlacowy.kierowcaAktywny.umowa.czasOkreslony;
+            win.kierowca = modulPlacowy.kierowcaAktywny;
+            win.umowa = modulPlacowy.kierowcaAktywny.umowa;
+            win.ewidencja = ewidencja.Tables["WarunkiUmowy"];
+            win.Begin(); 
+            win.ShowDialog();
+
+            if (win.save)
+            {
+                if (win.savewarunkiUmowy)
+                {
+                    // The reloaded conditions go into the list entry found by the active driver's
+                    // ID. The report below is given ewidencja.WarunkiUmowy.
+                    int id = modulPlacowy.GetIndexKierowcyByID(modulPlacowy.kierowcaAktywny.ID);
+                    modulPlacowy.listaKierowcow[id].umowa.warunkiDodatkowe = Comms.WczytajWarunkiUmowy(modulPlacowy.listaKierowcow[id].umowa.ID, Baza,0);
+                }
+                ReportUmowaOPrace raport = Reports.GenerujReportUmowaOPrace(ewidencja.WarunkiUmowy, modulPlacowy.kierowcaAktywny, firma, win);
+                raport.ReportParameters["IsDemo"].Value = isDemo ;
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
+        }
 
         private void OnPracownicyMiesiecznaKartaPracy(object sender, EventArgs e)
         {
@@ -285,6 +439,56 @@ namespace Midas
             }
             return output;
         }
+        private void OnPracownicyStanZatrudnienia(object sender, EventArgs e)
+        {
+            WindowWybierzDetaleRaportowe win = new WindowWybierzDetaleRaportowe(2);
+            win.ShowDialog();
+            // Either value at -1 means no choice was made.
+            if (win.output != -1 && win.output2 != -1)
+            {
+                string m = win.output2.ToString();
+                // Pads the month to two digits before parsing, e.g. 3 → "03".
+                if (m.Length == 1) { m = "0" + m; }
+                DateTime start = DateTime.Parse(win.output.ToString() + "-" + m + "-01",ci);
+                // Last day of the chosen month, e.g. 2024-02-01 → 2024-02-29.
+                DateTime stop = start.AddMonths(1).AddDays(-1);
+                ReportStanZatrudnienia raport = Reports.GenerujRaportStanZatrudnienia(modulPlacowy.listaKierowcow, start, stop, firma);
+                raport.ReportParameters["IsDemo"].Value = isDemo;
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
+        }
+        private void OnPracownicyStanZatrudnieniaSzczegoly(object sender, EventArgs e)
+        {
+            WindowWybierzDetaleRaportowe win = new WindowWybierzDetaleRaportowe(0);
+            win.ShowDialog();
+            if (win.output != -1)
+            {
+                DateTime start = DateTime.Parse(win.output.ToString() + "-01-01", ci);
+                // 1 January plus twelve months less one day is 31 December.
+                DateTime stop = start.AddMonths(12).AddDays(-1);
+                ReportStanZatrudnieniaSzczegoly raport = Reports.GenerujRaportStanZatrudnieniaSzczegoly(modulPlacowy.listaKierowcow, start, stop, firma);
+                raport.ReportParameters["IsDemo"].Value = isDemo;
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
+        }
+        private void OnPracownicyEwidencjaZatrudnien(object sender, EventArgs e)
+        {
+            ReportEwidencjaZatrudnienia raport = Reports.GenerujReportEwidencjaZatrudnienia(modulPlacowy.listaKierowcow, firma,false);
+            raport.ReportParameters["IsDemo"].Value = isDemo;
+            WindowReportViewer wrv = new WindowReportViewer(raport);
+            wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            wrv.Owner = this;
+            wrv.ShowDialog();
+            this.Focus();
+        }
         private void OnPracownicyEwidencjaZatrudnienArchiwalna(object sender, EventArgs e)
         {
             ReportEwidencjaZatrudnienia raport = Reports.GenerujReportEwidencjaZatrudnienia(modulPlacowy.listaKierowcow, firma,true);
@@ -323,6 +527,27 @@ namespace Midas
             wrv.Owner = this;
             wrv.ShowDialog();
             this.Focus();
+        }
+        /// <summary>
+        /// Only drivers chosen in the window's list box go into the attendance list.
+        /// </summary>
+        private void OnPracownicyListaObecnosci(object sender, EventArgs e)
+        {
+            WindowDetaleListaObecnosci win = new WindowDetaleListaObecnosci(modulPlacowy.listaKierowcow);
+            win.ShowDialog();
+            if (win.output != -1 && win.output2 != -1)
+            {
+                string m = win.output2.ToString();
+                if (m.Length == 1) { m = "0" + m; }
+                DateTime start = DateTime.Parse(win.output.ToString() + "-" + m + "-01", ci);
+                ReportListaObecnosci raport = Reports.GenerujReportListaObecnosci(KierowcyZListBoxa(win.lbxListaKierowcow), start, firma);
+                raport.ReportParameters["IsDemo"].Value = isDemo;
+                WindowReportViewer wrv = new WindowReportViewer(raport);
+                wrv.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                wrv.Owner = this;
+                wrv.ShowDialog();
+                this.Focus();
+            }
         }
         /// <summary>
         /// Sums wysokosc of benefits whose podatek is false. Negative amounts are added too, and

@@ -342,12 +342,12 @@ namespace Midas
             if (dialog.output != -1)
             {
                 int ilemiesiecy = dialog.output;
-                RaportDlaBanku(dialog.output, DateTime.Now);
+                RaportDlaBanku(dialog.output, dialog.outputDate);
                 ReportDlaBanku report = new ReportDlaBanku();
                 report.DataSource = ewidencja.ZaswiadczenieDlaBanku;
-                // The certificate carries today's date, and the averaging range is shown as the
-                // number of months picked.
-                report.ReportParameters["DataDzisiaj"].Value = (DateTime.Now).ToString("yyyy-MM-dd");
+                // The certificate carries the date it was made out on, and the averaging range is
+                // shown as the number of months picked.
+                report.ReportParameters["DataDzisiaj"].Value = dialog.outputDate2.ToString("yyyy-MM-dd");
                 report.ReportParameters["ZakresSredniej"].Value = ilemiesiecy.ToString();
 
 
@@ -444,60 +444,6 @@ namespace Midas
             nowyWiersz["NettoSr"] = nettoS;
 
             ewidencja.Tables["ZaswiadczenieDlaBanku"].Rows.Add(nowyWiersz);
-
-        }
-
-        //Pracownicy Stan Zatrudnienia
-        private void OnPracownicyStanZatrudnienia(object sender, EventArgs e)
-        {
-            WindowWybierzDetaleRaportowe dialog = new WindowWybierzDetaleRaportowe(2);
-            dialog.ShowDialog();
-            if (dialog.output != -1 && dialog.output2 != -1)
-            {
-                string piszezero = dialog.output2.ToString();
-                // Pads the month to two digits so the text has the form yyyy-MM-01 for parsing
-                // with ci. Example: 3 becomes "03".
-                if (piszezero.Length == 1)
-                {
-                    piszezero = "0" + piszezero;
-                }
-
-                DateTime dataod = DateTime.Parse(dialog.output.ToString() + "-" + piszezero + "-01", ci);
-                // Last day of the chosen month: 2024-02-01 plus a month minus a day is 2024-02-29.
-                DateTime dataDo = dataod.AddMonths(1).AddDays(-1);
-                generujRaportStanZatrudnienia(modulPlacowy.listaKierowcow, dataod, dataDo);
-            }
-        }
-
-        //Pracownicy Stan Zatrudnienia Szczegoly
-        private void OnPracownicyStanZatrudnieniaSzczegoly(object sender, EventArgs e)
-        {
-            WindowWybierzDetaleRaportowe dialog = new WindowWybierzDetaleRaportowe(0);
-            dialog.ShowDialog();
-            if (dialog.output != -1)
-            {
-                DateTime dataod = DateTime.Parse(dialog.output.ToString() + "-01-01", ci);
-                // Covers the whole calendar year, 1 January to 31 December.
-                DateTime dataDo = dataod.AddMonths(12).AddDays(-1);
-                generujRaportStanZatrudnieniaSzczegoly(modulPlacowy.listaKierowcow, dataod, dataDo);
-            }
-        }
-        //Pracownicy Obecnosci
-        private void OnPracownicyListaObecnosci(object sender, EventArgs e)
-        {
-            WindowWybierzDetaleRaportowe dialog = new WindowWybierzDetaleRaportowe(2);
-            dialog.ShowDialog();
-            if (dialog.output != -1 && dialog.output2 != -1)
-            {
-                string piszezero = dialog.output2.ToString();
-                if (piszezero.Length == 1)
-                {
-                    piszezero = "0" + piszezero;
-                }
-
-                DateTime dataod = DateTime.Parse(dialog.output.ToString() + "-" + piszezero + "-01", ci);
-                generujListeObecnosci(modulPlacowy.listaKierowcow, dataod);
-            }
 
         }
 

@@ -145,6 +145,23 @@ namespace Midas
 
         #endregion
 
+        private void OnPracownicyZaswiadczenieOZarobkach(object sender, EventArgs e)
+        {
+            WindowWybierzDetaleRaportowe windowWybierzDetaleRaportowe = new WindowWybierzDetaleRaportowe(1);
+            windowWybierzDetaleRaportowe.ShowDialog();
+            // -1 means the dialog was closed without a choice, so no report is built.
+            if (windowWybierzDetaleRaportowe.output != -1)
+            {
+                int selectedIndex = windowWybierzDetaleRaportowe.output;
+                ReportDlaBanku report = Reports.GenerujReportDlaBanku(selectedIndex, this.modulPlacowy.kierowcaAktywny, this.firma, windowWybierzDetaleRaportowe.outputDate, windowWybierzDetaleRaportowe.outputDate2);
+                WindowReportViewer replacedWindow = new WindowReportViewer(report);
+                replacedWindow.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                replacedWindow.Owner = this;
+                replacedWindow.ShowDialog();
+                this.Focus();
+            }
+        }
+
         private void OnKartaKontrolnaPit(object sender, EventArgs e)
         {
             WindowWybierzDetaleRaportowe windowWybierzDetaleRaportowe = new WindowWybierzDetaleRaportowe(3);

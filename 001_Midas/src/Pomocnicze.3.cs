@@ -271,8 +271,7 @@ namespace Midas
         public static double ObliczZatrudnienie(Kierowca k, bool CzyWOsobach, DateTime poczatek, DateTime koniec)
         {
             DateTime a = poczatek;
-            DateTime b = koniec.AddDays(-1);
-            int days = (int)(b - a).TotalDays;
+            int days = (int)(koniec - a).TotalDays;
             int ileDni = 0;
             double result = 0;
             if (CzyWOsobach)

@@ -221,6 +221,7 @@ namespace Midas
             }
             win.stanowisko = umowa.stanowisko;
             win.miejsce = umowa.miejsceWykonywania;
+            win.czasOkreslony = umowa.czasOkreslony;
             win.kierowca = k;
             win.umowa = umowa;
 

@@ -58,6 +58,20 @@ namespace Midas
         public void Begin()
         {
             dtpWygasniecieUmowy.SelectedDate = System.DateTime.Now;
+            dtpSluzbaWojskowaOd.SelectedDate = DateTime.Now;
+            dtpSluzbaWojskowaDo.SelectedDate = DateTime.Now;
+            dtpUWychowawczyDo.SelectedDate = DateTime.Now;
+            dtpUWychowawczyOd.SelectedDate = DateTime.Now;
+            // An int always gives non-empty text, so the placeholder handlers leave these values
+            // alone.
+            txtUrlopWypoczynkowy.Text =
+            urlopWypoczynkowy.ToString();
+            txtNieobecnoscNieuspr.Text =
+            nieobecnoscNieusprawiedliwiona.ToString();
+            txtChoroboweFP.Text =
+            choroboweFP.ToString();
+            txtUrlopBezpłatny.Text =
+            urlopBezplatny.ToString();
             // If dataUrodzenia is left unset, this shows the DateTime default.
             dtpDataUrodzenia.SelectedDate = dataUrodzenia;
 
