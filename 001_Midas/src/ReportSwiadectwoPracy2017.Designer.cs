@@ -53,6 +53,7 @@ namespace Midas
             Telerik.Reporting.ReportParameter reportParameter41 = new Telerik.Reporting.ReportParameter();
             Telerik.Reporting.ReportParameter reportParameter42 = new Telerik.Reporting.ReportParameter();
             Telerik.Reporting.ReportParameter reportParameter43 = new Telerik.Reporting.ReportParameter();
+            Telerik.Reporting.ReportParameter reportParameter44 = new Telerik.Reporting.ReportParameter();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // ReportSwiadectwoPracy2017
@@ -143,6 +144,8 @@ namespace Midas
             reportParameter42.Type = Telerik.Reporting.ReportParameterType.String;
             reportParameter43.Name = "W7";
             reportParameter43.Type = Telerik.Reporting.ReportParameterType.String;
+            reportParameter44.Name = "IsDemo";
+            reportParameter44.Type = Telerik.Reporting.ReportParameterType.Boolean;
             this.ReportParameters.Add(reportParameter1);
             this.ReportParameters.Add(reportParameter2);
             this.ReportParameters.Add(reportParameter3);
@@ -186,6 +189,7 @@ namespace Midas
             this.ReportParameters.Add(reportParameter41);
             this.ReportParameters.Add(reportParameter42);
             this.ReportParameters.Add(reportParameter43);
+            this.ReportParameters.Add(reportParameter44);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
         }
 

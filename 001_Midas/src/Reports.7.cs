@@ -366,9 +366,17 @@ namespace Midas
             }
             catch (Exception x)
             {
-                MessageBox.Show(x.ToString());
+                PokazKomunikat(x.ToString());
             }
             return pdg;
+        }
+
+        /// <summary>
+        /// Shows the user a message box. Kept apart so that the GUS import names no window type itself.
+        /// </summary>
+        private static void PokazKomunikat(string tekst)
+        {
+            MessageBox.Show(tekst);
         }
         /// <summary>
         /// Rebuilds tablica with one row per driver for the given number of quarters and binds it
