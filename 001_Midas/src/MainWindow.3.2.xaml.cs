@@ -352,7 +352,7 @@ namespace Midas
 
         private void GetKierowcy()
         {
-            var tempListaKierowcow = Pomocnicze.WczytajKierowcow(1, 0, this.Baza);
+            var tempListaKierowcow = Comms.WczytajKierowcow(1, 0, this.Baza);
             // When the first loaded entry has ID 0, the current driver list and its bindings are
             // left unchanged.
             if (tempListaKierowcow[0].ID == 0)

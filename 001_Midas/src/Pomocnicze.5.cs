@@ -397,6 +397,7 @@ namespace Midas
                 case "pesel": return "P";
                 case "nip": return "N";
                 case "dowod": return "1";
+                case "dowód": return "1";
                 case "inne": return "2";
                 case "P": return "P";
                 case "N": return "N";

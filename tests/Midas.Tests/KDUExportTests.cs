@@ -198,6 +198,10 @@ namespace Midas.Tests
             // everything paid for her: 292.80 + 45.00 + 73.50 + 232.98 + 292.80 + 195.00 + 54.00
             Assert.Equal("1186.08", W(a, "B/p15"));
 
+            // without PESEL and NIP he is named by his ID card, which the form codes as 1
+            jan.pesel = "";
+            jan.nip = "";
+            jan.nrDowodu = "ABC123456";
             KDUExport.RZA rza = new KDUExport.RZA();
             rza.Clear();
             rza.f = firma;
@@ -212,7 +216,8 @@ namespace Midas.Tests
             Assert.Equal(2, Ile(x, "ZUSRZA/III"));
             XmlNode j = x.SelectNodes("/k:KEDU/k:ZUSRZA/k:III", ns)[0];
             Assert.Equal("Nowak", W(j, "A/p1"));
-            Assert.Equal("85031212357", W(j, "A/p4"));
+            Assert.Equal("1", W(j, "A/p3"));
+            Assert.Equal("ABC123456", W(j, "A/p4"));
             Assert.Equal("3451.60", W(j, "B/p2"));
             Assert.Equal("267.50", W(j, "B/p3"));
         }

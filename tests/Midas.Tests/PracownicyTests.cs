@@ -188,6 +188,8 @@ namespace Midas.Tests
                 Zatrudnieni.ZapiszWyplate(b.Baza, k, new DateTime(2024, 3, 1), Zatrudnieni.Pasek(5000), 0, 0);
                 Comms.UsunKierowceFull(id, null, b.Baza);
                 Assert.Equal(0, Comms.CheckKierowcyIlosc(b.Baza));
+                // GetKierowcy's read at the next start leaves him out.
+                Assert.DoesNotContain(Comms.WczytajKierowcow(1, 0, b.Baza), p => p.ID == id);
                 Assert.Equal(5000, Assert.Single(Comms.WczytajPlatnosci(id, 0, b.Baza, BazaTestowa.Pl)).brutto);
             }
         }
