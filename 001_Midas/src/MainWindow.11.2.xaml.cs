@@ -80,6 +80,16 @@ namespace Midas
         //
         private void OnConfirmPlatnoscChangesClicked(object sender, EventArgs e)
         {
+            bool pozwolenie = true;
+            if (Midas.Properties.Settings.Default.CzyHasloPIN == 1)
+            {
+                WindowHasloPIN win = new WindowHasloPIN(Midas.WindowHasloPIN.HasloPinTryb.podanieHasla);
+                win.Owner = this;
+                win.ShowDialog();
+                pozwolenie = win.DialogResult.Value;
+            }
+            // When the PIN setting is off, permission stays true and no prompt is shown.
+            if (!pozwolenie) return;
             if (dgPlatnosci.SelectedIndex != -1)
             {
                 // Poniżej zabieg na wartościach zamiast z nazw kolumn, ponieważ taka konstrukcja
@@ -97,7 +107,7 @@ namespace Midas
                 {
                     // The payment is removed first, then its contract traces, then sick leave is
                     // recalculated. This keeps the recalculation from seeing the removed payment.
-                    Pomocnicze.UsunWyplateFull(int.Parse(Id), modulPlacowy, DriverID, Baza);
+                    Comms.UsunWyplateFull(int.Parse(Id), modulPlacowy, DriverID, Baza);
                     
                     Pomocnicze.UsunSladyZUmow(int.Parse(Id), DriverID,  idUstawieniaPlacowe, Baza);
                    

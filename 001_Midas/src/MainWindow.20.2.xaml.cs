@@ -19,8 +19,8 @@ namespace Midas
     /// </summary>
     public partial class MainWindow : RibbonWindow
     {
-        private List<Platnosci> listaPlatnosciRaportowe;
-        private WindowPaymentDetails oknoDetaliPlacowych;
+        private List<Platnosci> listaPlatnosciRaportowe = new List<Platnosci>();
+        private WindowPaymentDetails oknoDetaliPlacowych = new WindowPaymentDetails();
 
         /// <summary>
         /// Same rule as on text input, applied again when the field loses focus, so a date picked

@@ -378,7 +378,7 @@ namespace Midas
                     OnImportPlatnoscClicked(null, null);
                     // Recount after the save so the stored sick-day total includes this payment.
                     PrzeliczChoroboweKierowcy(modulPlacowy.kierowcaAktywny.ID, DateTime.Now.Year);
-                    if ((int)sender != 0)
+                    if (Pomocnicze.ObjectToInt(sender) != 0)
                     {
                         if (Properties.Settings.Default.OknoPoZapisaniuPensji == 0)
                         {

@@ -653,9 +653,9 @@ namespace Midas
         /// <summary>
         /// Contract of mandate paid by the register: the days of listaDob from podsumowanie.start
         /// to podsumowanie.stop are summed, an hourly contract pays its rate for the hours worked,
-        /// a fixed one its pay less a thirtieth per sick day, and sick pay is a taxed entry, as in
-        /// the three-argument ObliczPlaceUZ. lista holds the contract's extra payments. Returns the
-        /// gross pay.
+        /// a fixed one its pay less a thirtieth per sick day, and sick pay, where the contract has
+        /// sickness insurance, is a taxed entry, as in the three-argument ObliczPlaceUZ. lista
+        /// holds the contract's extra payments. Returns the gross pay.
         /// </summary>
         public double ObliczPlaceUZ(Kierowca k, Podsumowanie podsumowanie, DaneDoPrzeliczen daneDoPrzeliczen, List<DodatkoweSwiadczenie> lista, UmowaZlecenie uz)
         {
@@ -671,7 +671,7 @@ namespace Midas
             pensjaSzczegoly.data = System.DateTime.Now;
             listaDodatkowychPlatnosci = Pomocnicze.KopiujListeSwiadczenDodatkowych(lista);
             double chorobowe = ObliczChorobowe(p, daneDoPrzeliczen);
-            if (chorobowe > 0)
+            if (chorobowe > 0 && uz.uChorobowe)
             {
                 DodatkoweSwiadczenie temp = new DodatkoweSwiadczenie(false);
                 temp.idPracownika = k.ID;
