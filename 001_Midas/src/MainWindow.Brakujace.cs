@@ -336,7 +336,8 @@ namespace Midas
         /// employed, on the end of the period shown. Leave due is his urlopPrzyslugujacy, leave
         /// used the rest-leave days of that year's payments (ObliczDniZRoku typ 1, as on the work
         /// card), the pay base his gross pay of that year up to the date (ObliczSumePlacOdDo; the
-        /// window divides it by the year's working hours). A confirmed amount becomes a current
+        /// window averages it over its months and divides that by the coefficient it shows, at
+        /// first the year's, ObliczWskaznikDoEkwiwalentu). A confirmed amount becomes a current
         /// additional benefit (IDPlatnosci 0), taxed and with contributions, and the pay is
         /// recomputed as after btnEDodajSwDodatkowe.
         /// </summary>
@@ -360,6 +361,7 @@ namespace Midas
             okno.urlopPrzyslugujacy = k.danePlacowe.urlopPrzyslugujacy;
             okno.urlopWykorzystany = Pomocnicze.ObliczDniZRoku(data.Year, k, 1);
             okno.srednieWynagrodzenie = modulPlacowy.ObliczSumePlacOdDo(k, odKiedy, data);
+            okno.wskaznik = modulPlacowy.ObliczWskaznikDoEkwiwalentu(data, k);
             okno.dtpData.SelectedDate = data;
             okno.Start();
             okno.ShowDialog();

@@ -859,6 +859,24 @@ namespace Midas
         }
 
         /// <summary>
+        /// Holiday-pay equivalent for a day of leave with the coefficient wskaznik that the
+        /// equivalent window shows (ObliczWskaznikDoEkwiwalentu, "Oblicz wskaźnik"): the pay suma
+        /// from the start of the year of data, or from the month of the first working day when the
+        /// driver was hired that year (the period of the three-argument overload), averaged over
+        /// its months up to data, over the coefficient. Example: 12100 for January to March with a
+        /// coefficient of 20,83 gives 4033,33 / 20,83 = 193,63.
+        /// </summary>
+        public double ObliczEkwiwalentZaDzien(double suma, DateTime data, Kierowca k, double wskaznik)
+        {
+            int pierwszyMiesiac = 1;
+            if (k.umowa.pierwszyDzienWPracy.Year == data.Year)
+            {
+                pierwszyMiesiac = k.umowa.pierwszyDzienWPracy.Month;
+            }
+            return suma / (data.Month - pierwszyMiesiac + 1) / wskaznik;
+        }
+
+        /// <summary>
         /// Marks the calculation as the completing one (uzupelniamy), which the slip settles
         /// against the earlier parts of the settlement period.
         /// </summary>

@@ -51,16 +51,18 @@ namespace Midas
             //7.
             int pNormie = p.pracaWNormie + p.Przestoj + p.rekompensataNadgodziny100 + p.rekompensataNadgodziny50;
 
-            int norma = PoliczNorme(p.start, p.stop, k) - p.urlopWypoczynkowy;
-            // Whole working days in the period, with any remainder dropped. Example: a norm of
-            // 10080 with wymiar 8 gives 10080 / 480 = 21.
-            int dni = PoliczNorme(p.start, p.stop, k) / (k.danePlacowe.wymiar * 60);
+            int norma = DniRoboczeWRokuOdDo(p.start, p.stop, k) * k.danePlacowe.wymiar * 60 - p.urlopWypoczynkowy;
+            // The working days from start to stop, both included, as the pay counts them for its
+            // norm (DaneDoPrzeliczen.UstawWynagrodzeniaNormalne); the period's norm replaces the
+            // average of the past ones. Example: 21 days with wymiar 8 give 10080.
+            int dni = DniRoboczeWRokuOdDo(p.start, p.stop, k);
+            p.norma = dni * k.danePlacowe.wymiar * 60;
             p.ileDniRoboczych = dni;
             p.ileDniRoboczychZDanymi = dni;
-            // The share of the reduced norm covered by in-norm work, downtime and overtime
-            // compensation. Every part below is scaled by this same ratio. Example: 9000 covered
-            // against a norm of 9600 gives 0.9375.
-            double wspolczynnik = (double)pNormie / (double)(norma);
+            // The reduced norm over the time covered by in-norm work, downtime and overtime
+            // compensation. Every part below is scaled by this same ratio, so together they fill
+            // the norm. Example: a norm of 9600 against 9000 covered gives 1.0667.
+            double wspolczynnik = (double)norma / (double)(pNormie);
 
             // This is taken before scaling and added back afterwards, so the gap between real and
             // in-norm work stays as it was.
@@ -102,10 +104,10 @@ namespace Midas
                 }
                 PNewSum = prHourNew + pow100new + pow50new + pstojNew;
             }
-            // The lower bound is the in-norm work from before scaling, not pNormie. The rotation
-            // resumes from wherever the loop above stopped, so increases go first to the component
-            // after the last one decreased.
-            while (PNewSum < p.pracaWNormie)
+            // Parts rounded down are raised back to pNormie the same way. The rotation resumes
+            // from wherever the loop above stopped, so increases go first to the component after
+            // the last one decreased.
+            while (PNewSum < pNormie)
             {
                 switch (kierunek)
                 {

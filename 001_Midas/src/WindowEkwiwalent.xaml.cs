@@ -51,25 +51,30 @@ namespace Midas
         }
 
         private void btnOblicz_Click(object sender, RoutedEventArgs e)
-        {
+        {                        
             urlopPrzyslugujacy = Pomocnicze.ObjectToInt(txtIlePrzysluguje.Text);
             urlopWykorzystany = Pomocnicze.ObjectToInt(txtIleZuzyl.Text);
             srednieWynagrodzenie = Pomocnicze.ObjectToDouble(txtSrednieWynagrodzenie.Text);
-            DateTime data = dtpData.SelectedDate.Value;
-            // The first working day must come before the chosen date. Otherwise the message is
-            // shown and suma is left as it was.
+            double wskaznik = Pomocnicze.ObjectToDouble(txtWskaznik.Text);
+
+            DateTime data = (DateTime)dtpData.SelectedDate;
+
+            
+            // The date must be strictly after the first working day. On rejection the labels keep
+            // their earlier amounts.
             if (k.umowa.pierwszyDzienWPracy >= data)
             {
                 MessageBox.Show("Data rozpoczęcia pracy kierowcy późniejsza niż wybrana. Możesz wprowadzić datę rozpoczęcia pracy w zakładce \"Pracownicy\" w dziale \"Dokumenty\"");
                 return;
             }
-            double EkwiwalentZaDzien = mp.ObliczEkwiwalentZaDzien(srednieWynagrodzenie, data,k);
-            
-            if (EkwiwalentZaDzien < 0) EkwiwalentZaDzien = 0;
-            lblStawkaZaDzien.Content = Pomocnicze.PLN(EkwiwalentZaDzien);
-            // For example, 26 days due and 20 used at 150,00 per day gives 6 × 150,00 = 900,00. If
-            // more days were used than were due, the result is clamped to 0.
-            suma = EkwiwalentZaDzien * (urlopPrzyslugujacy - urlopWykorzystany);
+
+            double ekwiwalentDzien = mp.ObliczEkwiwalentZaDzien(srednieWynagrodzenie, data, k, wskaznik);
+            if (ekwiwalentDzien < 0) ekwiwalentDzien = 0;
+            lblStawkaZaDzien.Content = Pomocnicze.PLN(ekwiwalentDzien);
+
+            // Example: 26 days owed, 20 taken, 150 per day gives 6 × 150 = 900. More taken than
+            // owed makes this negative, and it is clamped to 0.
+            suma = ekwiwalentDzien * (urlopPrzyslugujacy - urlopWykorzystany);
             if (suma < 0) suma = 0;
             lblSuma.Content = Pomocnicze.PLN(suma);
         }

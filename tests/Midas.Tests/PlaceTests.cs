@@ -78,6 +78,8 @@ namespace Midas.Tests
             Assert.Equal(120.21, p.FPPl, 2);
             Assert.Equal(4.91, p.FGSPPl, 2);
 
+            // saved as OnExportPlatnoscClicked saves it, read back as the payroll loads the driver's
+            // payments and as "Szczegóły" (DBaseImportPlatnoscDataDoEdycji) loads one for its window
             int id = Placowe.Zapisz(b.Baza, mp);
 
             // the payment with its components, summary and extra payments
@@ -95,23 +97,26 @@ namespace Midas.Tests
             Assert.Equal(120, w.podsumowanie.nocne);
             Assert.Equal("Premia", w.listaDodatkowychSwiadczen[0].opis);
             Assert.Equal(300, w.listaDodatkowychSwiadczen[0].wysokosc, 2);
+            Assert.Equal(184 * 60, Comms.WczytajPodsumowanie(id, b.Baza, BazaTestowa.Pl).norma);
+            Assert.Equal(43.48, Comms.WczytajSzczegolyPensji(id, b.Baza).n50, 2);
+            Assert.Equal(21.74, Comms.WczytajDaneDoPrzeliczen(id, b.Baza).wynagrodzenieZasadniczePerH, 2);
+            Assert.Single(Comms.WczytajRyczalty(id, b.Baza, 1));
             // its days
-            ListaDni dni = Comms.WczytajDni(Placowe.Od, Placowe.Do, 1, id, b.Baza, false, BazaTestowa.Pl);
+            ListaDni dni = Comms.WczytajDni(DateTime.MinValue, DateTime.MaxValue, 1, id, b.Baza, false, BazaTestowa.Pl);
             Assert.Equal(31, dni.Count);
             Assert.Equal(600, dni[1].realna);
             Assert.Equal(120, dni[1].nadgodziny50);
             Assert.Equal(120, dni[3].nocne);
-            // its contributions and tax
-            Podatki s = Comms.WczytajSkladkiZaksiegowane(id, true, b.Baza);
+            // its contribution rates
+            Podatki s = Comms.WczytajSkladkiZaksiegowane(id, false, b.Baza);
             Assert.Equal(9.76, s.EmerytalnePr, 2);
-            Assert.Equal(478.89, s.UEmerytalnePracownik, 2);
-            Assert.Equal(478.89, s.UEmerytalnePlatnik, 2);
-            Assert.Equal(318.93, s.URentowePlatnik, 2);
-            Assert.Equal(120.21, s.FPPlatnik, 2);
-            Assert.Equal(326, s.zaliczkaDoPodatku, 2);
+            Assert.Equal(6.5, s.RentowePl, 2);
+            Assert.Equal(17, s.PodatekZalPr, 2);
             // its payslip
             Pasek z = Comms.WczytajPasek(0, id, b.Baza)[0];
             Assert.Equal(4906.68, z.brutto, 2);
+            Assert.Equal(478.89, z.emerytalnePr, 2);
+            Assert.Equal(326, z.zaliczkaDoUS, 2);
             Assert.Equal(381.06, z.zdrowotneZredukowane, 2);
             Assert.Equal(3526.92, z.netto, 2);
         }
@@ -204,11 +209,54 @@ namespace Midas.Tests
             Assert.Equal(288, Comms.WczytajPasek(0, nowa, b.Baza)[0].zaliczkaDoUS, 2);
             Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Placowe.Czesci(b.Baza, stara));
 
-            // the payment, its corrections, 31 days, settings, contributions, the bonus, details,
-            // lump sums, payslip and summary; all go with it
-            Assert.Equal(new[] { 1, 1, 31, 1, 1, 1, 1, 1, 1, 1 }, Placowe.Czesci(b.Baza, nowa));
-            Comms.UsunWyplateFull(nowa, mp, k.ID, b.Baza);
-            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Placowe.Czesci(b.Baza, nowa));
+        }
+
+        [Fact]
+        public void Wyplata_UsunietaZZakladkiRaportyZeWszystkimiCzesciami()
+        {
+            // A month's payment saved by the payroll: the payment, its corrections, 31 days,
+            // settings, contributions, the bonus, details, lump sums, payslip and summary. It is
+            // deleted by the calls of OnConfirmPlatnoscChangesClicked (MainWindow.11.2.xaml.cs)
+            // with what it reads from the selected row (the payment's id, column 33 the driver,
+            // column 34 the contract type, 0 for a contract of employment) and its modulPlacowy,
+            // which holds the driver's payments: nothing of it stays in any table or in memory.
+            Kierowca k = Placowe.ZeSwiadczeniem(b.Baza, Placowe.Kierowca(b.Baza, 4000), "Premia", 300);
+            ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, d => { }));
+            mp.ObliczPlace(mp.aktywne);
+            int id = Placowe.Zapisz(b.Baza, mp);
+            Assert.Equal(new[] { 1, 1, 31, 1, 1, 1, 1, 1, 1, 1 }, Placowe.Czesci(b.Baza, id));
+            mp.kierowcaAktywny = Comms.WczytajKierowceFull(k.ID, b.Baza, BazaTestowa.Pl);
+            mp.listaKierowcow[0] = mp.kierowcaAktywny;
+            Assert.Single(mp.kierowcaAktywny.danePlacowe.listaPlatnosci);
+
+            Comms.UsunWyplateFull(id, mp, k.ID, b.Baza);
+            Pomocnicze.UsunSladyZUmow(id, k.ID, 0, b.Baza);
+
+            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Placowe.Czesci(b.Baza, id));
+            Assert.Empty(mp.kierowcaAktywny.danePlacowe.listaPlatnosci);
+        }
+
+        [Fact]
+        public void Prognoza_PelnyMiesiacBezNadgodzinDajePensje()
+        {
+            // Pay 4500 zł; April 2021 worked to the norm (21 days, 168 h) and saved by the payroll.
+            // The forecast for May 2021 (WindowPredyktor.btnOblicz_Click: Pomocnicze.Predyktor over
+            // the last year, then ObliczPlace) takes April's work onto May's norm as the pay
+            // counts it: 1 May is a holiday on the day off, so 19 days, 152 h; the pay for the
+            // whole norm is the monthly pay, 4500,00.
+            Kierowca k = Placowe.Kierowca(b.Baza, 4500);
+            ModulPlacowy kwiecien = Placowe.Modul(b.Baza, k, Placowe.Miesiac(b.Baza, k, new DateTime(2021, 4, 1), d => { }));
+            kwiecien.ObliczPlace(kwiecien.aktywne);
+            Placowe.Zapisz(b.Baza, kwiecien);
+            k = Comms.WczytajKierowceFull(k.ID, b.Baza, BazaTestowa.Pl);
+            ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Miesiac(b.Baza, k, new DateTime(2021, 5, 1), d => { }));
+
+            mp.aktywne = Pomocnicze.Predyktor(mp.kierowcaAktywny, mp.poczatek, 0);
+            mp.ObliczPlace(mp.aktywne);
+
+            Assert.Equal(152 * 60, mp.aktywne.pracaWNormie);
+            Assert.Equal(0, mp.aktywne.Przestoj + mp.aktywne.rekompensataNadgodziny50 + mp.aktywne.rekompensataNadgodziny100);
+            Assert.Equal(4500, Pomocnicze.ObjectToDouble(mp.ewidencja.Tables["Pasek"].Rows[0]["Brutto"]), 2);
         }
 
         [Fact]
@@ -258,10 +306,11 @@ namespace Midas.Tests
         {
             // Hired on 1 January 2021; January's pay 3900 zł entered as a payment from before the
             // program (PlaceMikro), February 4200 zł and March 4000 zł paid by the payroll. The
-            // equivalent for a day of leave at 31 March, as the equivalent window takes it: the
-            // pay from 1 January to 31 March, 3900 + 4200 + 4000 = 12100 zł, over the working
-            // days of that time at 8 hours (no Saturdays, Sundays, 1 and 6 January):
-            // 19 + 20 + 23 = 62, so 12100 / 62 = 195,16 zł a day.
+            // equivalent for a day of leave at 31 March as btnEkwiwalent_Click opens the window and
+            // its "Oblicz" works it out: the pay from 1 January to 31 March, 3900 + 4200 + 4000
+            // = 12100 zł, 4033,33 zł a month, over the coefficient the window shows, the working
+            // days of 2021 over 12 (252 / 12 = 21,00: no Saturdays, Sundays or holidays, 1 May
+            // and 25 December, holidays on a Saturday, taking a day more), so 192,06 zł a day.
             Kierowca k = Placowe.Kierowca(b.Baza, 4000);
             PlatnosciMikro styczen = new PlatnosciMikro();
             styczen.idPracownika = k.ID;
@@ -278,7 +327,9 @@ namespace Midas.Tests
 
             double suma = mp.ObliczSumePlacOdDo(k, new DateTime(2021, 1, 1), Placowe.Do);
             Assert.Equal(12100, suma, 2);
-            Assert.Equal(195.16, mp.ObliczEkwiwalentZaDzien(suma, Placowe.Do, k), 2);
+            double wskaznik = mp.ObliczWskaznikDoEkwiwalentu(Placowe.Do, k);
+            Assert.Equal(21, wskaznik, 2);
+            Assert.Equal(192.06, mp.ObliczEkwiwalentZaDzien(suma, Placowe.Do, k, wskaznik), 2);
         }
 
         /// <summary>
@@ -308,11 +359,12 @@ namespace Midas.Tests
         /// <summary>
         /// The module for settling contract uz as MainWindow.RozliczUmoweZlecenie prepares it: the
         /// contract's pay in the driver's data, costs of 20 %, the rates reduced to the
-        /// contributions the contract is subject to (Pomocnicze.PodatkiPodUZ), no extra payments.
+        /// contributions the contract is subject to (Pomocnicze.PodatkiPodUZ), no extra payments;
+        /// zmien may change March's days first.
         /// </summary>
-        ModulPlacowy ModulDoZlecenia(Kierowca k, UmowaZlecenie uz)
+        ModulPlacowy ModulDoZlecenia(Kierowca k, UmowaZlecenie uz, Action<ListaDni> zmien = null)
         {
-            ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, d => { }));
+            ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, zmien ?? (d => { })));
             k.danePlacowe.pZasadnicza = uz.wynagrodzenie;
             k.danePlacowe.kosztaUzyskania = 2;
             mp.podatki = Pomocnicze.PodatkiPodUZ(mp.podatki, uz);
@@ -406,6 +458,34 @@ namespace Midas.Tests
             Assert.Equal(431.80, p.zaliczkaNaPodatek, 2);
             Assert.Equal(186, p.zaliczkaDoUS, 2);
             Assert.Equal(2703.68, p.netto, 2);
+        }
+
+        [Fact]
+        public void UmowaZlecenieGodzinowa_ChoroboweTylkoZUbezpieczeniemChorobowym()
+        {
+            // 20 zł an hour with pension, disability, accident and health insurance, settled by
+            // the records of March with Tuesday 2 and Wednesday 3 March on sick leave: 21 days
+            // worked, 168 h × 20 = 3360,00. Without sickness insurance no sick pay is due, so the
+            // gross is 3360,00. With it ZUS pays the 2 days at 80 % of the month's pay at the rate
+            // (184 h × 20 = 3680,00) less the employee's contributions of 13,71 %: 3175,47 / 30
+            // = 105,85 a day, 2 × 84,68 = 169,36 of "Chorobowe", gross 3529,36.
+            foreach (bool chorobowe in new[] { false, true })
+            {
+                Kierowca k = Placowe.Kierowca(b.Baza, 4000);
+                UmowaZlecenie uz = Zlecenie(k, 0, 20, false, true, chorobowe);
+                ModulPlacowy mp = ModulDoZlecenia(k, uz, d =>
+                {
+                    d[1].NaniesNieobecnosc(TypNieobecnosci.chorobowe80);
+                    d[2].NaniesNieobecnosc(TypNieobecnosci.chorobowe80);
+                });
+                DaneDoPrzeliczen ddp = mp.DaneDoPrzeliczenUZ(uz, k, mp.aktywne, mp.pensjaMinimalna);
+
+                double brutto = mp.ObliczPlaceUZ(k, mp.aktywne, ddp, new List<DodatkoweSwiadczenie>(), uz);
+
+                DodatkoweSwiadczenie zasilek = mp.pasek.swiadczeniaDodatkoweZmodyfikowane.Find(s => s.opis == "Chorobowe");
+                Assert.Equal(chorobowe ? 3529.36 : 3360, brutto, 2);
+                Assert.Equal(chorobowe ? 169.36 : 0, zasilek == null ? 0 : zasilek.wysokosc, 2);
+            }
         }
 
         [Fact]

@@ -9,7 +9,7 @@ namespace Midas.Tests
     /// on a contract of employment (Kierowcy, PlaceKierowcy, Umowa) loaded back as the program
     /// loads him, the contribution and tax rates, a month of days saved and read back, a
     /// ModulPlacowy set up for the month as MainWindow.PrzygotujModulPlacowy sets it up, and the
-    /// payment saved as Comms.ZapiszPlatnoscDoBazyComplete saves it.
+    /// payment saved as MainWindow.OnExportPlatnoscClicked saves it.
     /// </summary>
     static class Placowe
     {
@@ -127,14 +127,20 @@ namespace Midas.Tests
         /// </summary>
         public static List<Doba> Marzec(SqlCeConnection baza, Kierowca k, Action<ListaDni> zmien)
         {
-            ListaDni dni = new ListaDni(Od, Do, 480, 480, k);
+            return Miesiac(baza, k, Od, zmien);
+        }
+
+        /// <summary>The days of the month that starts at od, made as Marzec makes March's.</summary>
+        public static List<Doba> Miesiac(SqlCeConnection baza, Kierowca k, DateTime od, Action<ListaDni> zmien)
+        {
+            ListaDni dni = new ListaDni(od, od.AddMonths(1).AddDays(-1), 480, 480, k);
             zmien(dni);
             Comms.ZapiszDni(dni.lista, k.ID, baza);
-            return Comms.WczytajDni(Od, Do, 0, k.ID, baza, false, BazaTestowa.Pl).lista;
+            return Comms.WczytajDni(od, od.AddMonths(1).AddDays(-1), 0, k.ID, baza, false, BazaTestowa.Pl).lista;
         }
 
         /// <summary>
-        /// The pay module for driver k and the days dni of March 2021, as
+        /// The pay module for driver k and the days dni of a month (March 2021 in most tests), as
         /// MainWindow.PrzygotujModulPlacowy prepares it: the days, the minimum wage, the rates of
         /// the tests, the company's overtime bases, the month's summary and the driver's extra
         /// payments.
@@ -148,8 +154,8 @@ namespace Midas.Tests
             mp.kierowcaAktywny = k;
             mp.listaDob = dni;
             mp.listaDobPelna = new List<Doba>(dni);
-            mp.poczatek = Od;
-            mp.koniec = Do;
+            mp.poczatek = dni[0].data;
+            mp.koniec = dni[dni.Count - 1].data;
             mp.pensjaMinimalna = PlacaMinimalna;
             mp.podatki = Podatki();
             // A new company has no Podstawy row yet: as MainWindow.GetPodstawy does, Podstawy(true)
@@ -160,28 +166,38 @@ namespace Midas.Tests
                 Comms.ZapiszPodstawy(new Podstawy(true), false, baza);
                 mp.podstawy = Comms.WczytajPodstawy(baza);
             }
-            mp.aktywne = mp.GenerujPodsumowanie(Od, Do);
+            mp.aktywne = mp.GenerujPodsumowanie(mp.poczatek, mp.koniec);
             mp.PrzygotujListePlatnosciDodatkowych(k.danePlacowe.dodatkoweSwiadczenia);
             return mp;
         }
 
         /// <summary>
-        /// Saves the payment mp has computed, with all its parts, through
-        /// Comms.ZapiszPlatnoscDoBazyComplete; the PIN is switched off meanwhile (Ustawienia), as
-        /// the dialog asking for it cannot be answered here. Returns the payment's id.
+        /// Saves the payment mp has computed, with all its parts, by the Comms calls of
+        /// MainWindow.OnExportPlatnoscClicked (MainWindow.xaml.Placa.cs) in their order and with
+        /// its arguments, for the ribbon's button (date setting 0: the period's last day) and a
+        /// period no saved payment overlaps (the ListaDob it saves is the module's listaDob). The
+        /// record p carries what those calls read. Returns the payment's id.
         /// </summary>
         public static int Zapisz(SqlCeConnection baza, ModulPlacowy mp)
         {
-            int pin = Properties.Settings.Default.CzyHasloPIN;
-            Properties.Settings.Default.CzyHasloPIN = 0;
-            try
-            {
-                return Comms.ZapiszPlatnoscDoBazyComplete(mp.pensjaSzczegoly, mp.kierowcaAktywny, mp, baza, BazaTestowa.Pl);
-            }
-            finally
-            {
-                Properties.Settings.Default.CzyHasloPIN = pin;
-            }
+            Platnosci p = new Platnosci();
+            mp.pensjaSzczegoly.data = mp.aktywne.stop;
+            p.data = mp.pensjaSzczegoly.data;
+            p.start = mp.aktywne.start;
+            p.stop = mp.aktywne.stop;
+            p.listaWyrownan = mp.pensjaSzczegoly.listaWyrownan;
+            int idPlatnosci = Comms.ZapiszPlatnosc(mp.pensjaSzczegoly, mp.kierowcaAktywny, true, baza);
+            p.id = idPlatnosci;
+            Comms.ZapiszWyrownaniaPlacy(p.id, p.listaWyrownan, false, baza);
+            Comms.ZapiszDniDlaPlatnosci(mp.listaDob, p, baza);
+            Comms.ZapiszUstawieniaPlacowe(mp.kierowcaAktywny, p, mp.daneDoPrzeliczen, false, baza);
+            Comms.ZapiszSkladkiDlaPlatnosci(p, mp.pasek, false, baza);
+            Comms.ZapiszDetalePlacy(idPlatnosci, mp.daneDoPrzeliczen, mp.pensjaSzczegoly, false, baza);
+            Comms.ZapiszDodatkoweSwiadczenia(idPlatnosci, mp.kierowcaAktywny.ID, 0, mp.pasek.swiadczeniaDodatkoweZmodyfikowane, baza);
+            Comms.ZapiszPasek(mp.pasek, idPlatnosci, false, baza);
+            Comms.ZapiszPodsumowanie(mp.aktywne, idPlatnosci, false, baza);
+            Comms.ZapiszRyczalt(1, idPlatnosci, mp.kierowcaAktywny.danePlacowe.ryczalt, mp.skalaRyczaltu, false, baza);
+            return idPlatnosci;
         }
 
         /// <summary>
