@@ -864,7 +864,7 @@ namespace Midas
         /// from the start of the year of data, or from the month of the first working day when the
         /// driver was hired that year (the period of the three-argument overload), averaged over
         /// its months up to data, over the coefficient. Example: 12100 for January to March with a
-        /// coefficient of 20,83 gives 4033,33 / 20,83 = 193,63.
+        /// coefficient of 21 gives 4033,33 / 21 = 192,06.
         /// </summary>
         public double ObliczEkwiwalentZaDzien(double suma, DateTime data, Kierowca k, double wskaznik)
         {

@@ -309,8 +309,8 @@ namespace Midas.Tests
             // equivalent for a day of leave at 31 March as btnEkwiwalent_Click opens the window and
             // its "Oblicz" works it out: the pay from 1 January to 31 March, 3900 + 4200 + 4000
             // = 12100 zł, 4033,33 zł a month, over the coefficient the window shows, the working
-            // days of 2021 over 12 (252 / 12 = 21,00: no Saturdays, Sundays or holidays, 1 May
-            // and 25 December, holidays on a Saturday, taking a day more), so 192,06 zł a day.
+            // days of 2021 over 12 (252 / 12 = 21,00: Saturdays, Sundays and holidays off, and a
+            // day less for each holiday on a Saturday, 1 May and 25 December), so 192,06 zł a day.
             Kierowca k = Placowe.Kierowca(b.Baza, 4000);
             PlatnosciMikro styczen = new PlatnosciMikro();
             styczen.idPracownika = k.ID;
