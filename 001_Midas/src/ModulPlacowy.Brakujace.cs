@@ -653,9 +653,9 @@ namespace Midas
         /// <summary>
         /// Contract of mandate paid by the register: the days of listaDob from podsumowanie.start
         /// to podsumowanie.stop are summed, an hourly contract pays its rate for the hours worked,
-        /// a fixed one its pay less a thirtieth per sick day, and sick pay is a taxed entry, as in
-        /// the three-argument ObliczPlaceUZ. lista holds the contract's extra payments. Returns the
-        /// gross pay.
+        /// a fixed one its pay less a thirtieth per sick day, and sick pay, where the contract has
+        /// sickness insurance, is a taxed entry, as in the three-argument ObliczPlaceUZ. lista
+        /// holds the contract's extra payments. Returns the gross pay.
         /// </summary>
         public double ObliczPlaceUZ(Kierowca k, Podsumowanie podsumowanie, DaneDoPrzeliczen daneDoPrzeliczen, List<DodatkoweSwiadczenie> lista, UmowaZlecenie uz)
         {
@@ -671,7 +671,7 @@ namespace Midas
             pensjaSzczegoly.data = System.DateTime.Now;
             listaDodatkowychPlatnosci = Pomocnicze.KopiujListeSwiadczenDodatkowych(lista);
             double chorobowe = ObliczChorobowe(p, daneDoPrzeliczen);
-            if (chorobowe > 0)
+            if (chorobowe > 0 && uz.uChorobowe)
             {
                 DodatkoweSwiadczenie temp = new DodatkoweSwiadczenie(false);
                 temp.idPracownika = k.ID;
@@ -856,6 +856,24 @@ namespace Midas
             int dni = Pomocnicze.DniRoboczeWRokuOdDo(new DateTime(data.Year, 1, 1), new DateTime(data.Year, 12, 31), k);
             double wymiar = k.danePlacowe.wymiar != 0 ? k.danePlacowe.wymiar : 8;
             return Pomocnicze.Zaokraglij(dni / 12d * wymiar / 8d);
+        }
+
+        /// <summary>
+        /// Holiday-pay equivalent for a day of leave with the coefficient wskaznik that the
+        /// equivalent window shows (ObliczWskaznikDoEkwiwalentu, "Oblicz wskaźnik"): the pay suma
+        /// from the start of the year of data, or from the month of the first working day when the
+        /// driver was hired that year (the period of the three-argument overload), averaged over
+        /// its months up to data, over the coefficient. Example: 12100 for January to March with a
+        /// coefficient of 21 gives 4033,33 / 21 = 192,06.
+        /// </summary>
+        public double ObliczEkwiwalentZaDzien(double suma, DateTime data, Kierowca k, double wskaznik)
+        {
+            int pierwszyMiesiac = 1;
+            if (k.umowa.pierwszyDzienWPracy.Year == data.Year)
+            {
+                pierwszyMiesiac = k.umowa.pierwszyDzienWPracy.Month;
+            }
+            return suma / (data.Month - pierwszyMiesiac + 1) / wskaznik;
         }
 
         /// <summary>
