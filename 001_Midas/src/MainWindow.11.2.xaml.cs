@@ -75,59 +75,6 @@ namespace Midas
         }
         
 
-        // ************************************ POTWIERDZENIE ZMIANY NA LIŚCIE PŁATNOŚCI *******************
-        //
-        //
-        private void OnConfirmPlatnoscChangesClicked(object sender, EventArgs e)
-        {
-            bool pozwolenie = true;
-            if (Midas.Properties.Settings.Default.CzyHasloPIN == 1)
-            {
-                WindowHasloPIN win = new WindowHasloPIN(Midas.WindowHasloPIN.HasloPinTryb.podanieHasla);
-                win.Owner = this;
-                win.ShowDialog();
-                pozwolenie = win.DialogResult.Value;
-            }
-            // When the PIN setting is off, permission stays true and no prompt is shown.
-            if (!pozwolenie) return;
-            if (dgPlatnosci.SelectedIndex != -1)
-            {
-                // Poniżej zabieg na wartościach zamiast z nazw kolumn, ponieważ taka konstrukcja
-                // umożliwia na bezbłędne przeprowadzanie manipulacji wypłatami
-                DataRowView row = (DataRowView)dgPlatnosci.SelectedItem;
-                SqlCeCommand com = new SqlCeCommand();
-                // Columns are read by position, not by name. Column 0 must stay the payment ID,
-                // column 33 the DriverID and column 34 the payroll settings ID, or the wrong
-                // records get deleted.
-                string Id = row.Row.ItemArray[0].ToString();
-                int DriverID = Pomocnicze.ObjectToInt(row.Row.ItemArray[33]);
-                int idUstawieniaPlacowe = Pomocnicze.ObjectToInt(row.Row.ItemArray[34]);
-             
-                try
-                {
-                    // The payment is removed first, then its contract traces, then sick leave is
-                    // recalculated. This keeps the recalculation from seeing the removed payment.
-                    Comms.UsunWyplateFull(int.Parse(Id), modulPlacowy, DriverID, Baza);
-                    
-                    Pomocnicze.UsunSladyZUmow(int.Parse(Id), DriverID,  idUstawieniaPlacowe, Baza);
-                   
-                   // Sick leave is recalculated for the active driver and the current calendar
-                   // year, not the year of the removed payment.
-                   PrzeliczChoroboweKierowcy(modulPlacowy.kierowcaAktywny.ID, DateTime.Now.Year);
-
-                    ResertPanelRaportow();
-
-                }
-                catch (Exception ex)
-                {
-                    System.Windows.MessageBox.Show(ex.ToString());
-                }
-            }
-            // The list is reloaded even when nothing was selected or the deletion failed, so the
-            // grid always mirrors the database.
-            GetPlatnosci();
-        }
-
         // ***************************************ANULUJ ZMIANĘ NA LIŚCIE PŁATNOŚCI ************************
         //
         //
@@ -139,21 +86,6 @@ namespace Midas
             // again from the still-selected row.
             dgPlatnosci_SelectionChanged(null, null); // tu trzeba przywrócić zaznaczone informacje, aby nie ginęły
         }
-
-        // *************************************** USUŃ WYPŁATĘ *****************
-        //
-        //
-        //
-        private void OnRemovePlatnoscClicked(object sender, ExecutedRoutedEventArgs args)
-        {
-            // Removing only shows the confirm/back buttons. The deletion itself happens in
-            // OnConfirmPlatnoscChangesClicked.
-            rbgPlatnosciYesNo.Visibility = System.Windows.Visibility.Visible;
-            rbbPlatnosciConfirm.Visibility = System.Windows.Visibility.Visible;
-            rbbPlatnosciBack.Visibility = System.Windows.Visibility.Visible;
-        }
-        
-        
 
         // *************************************** Wyświetlanie szczegółów płatności ***********************
 

@@ -16,6 +16,16 @@ namespace Midas
     public partial class MainWindow
     {
 
+        private void OnRemovePlatnoscClicked(object sender, ExecutedRoutedEventArgs args)
+        {
+            // This only reveals the confirm and back buttons and sets single-delete mode.
+            // OnConfirmPlatnoscChangesClicked does the deletion.
+            rbgPlatnosciYesNo.Visibility = Visibility.Visible;
+            rbbPlatnosciConfirm.Visibility = Visibility.Visible;
+            rbbPlatnosciBack.Visibility = Visibility.Visible;
+            kasujWszystkie = false;
+        }
+
         private void OnRemoveAllPlatnoscClicked(object sender, ExecutedRoutedEventArgs args)
         {
                 // Same as the single remove, but confirmation will delete every row in the grid.
@@ -23,6 +33,88 @@ namespace Midas
                 rbbPlatnosciConfirm.Visibility = Visibility.Visible;
                 rbbPlatnosciBack.Visibility = Visibility.Visible;
                 kasujWszystkie = true;
+        }
+
+        private void OnConfirmPlatnoscChangesClicked(object sender, EventArgs e)
+        {
+            bool pozwolenie = true;
+            if (Midas.Properties.Settings.Default.CzyHasloPIN == 1)
+            {
+                WindowHasloPIN win = new WindowHasloPIN(Midas.WindowHasloPIN.HasloPinTryb.podanieHasla);
+                win.Owner = this;
+                win.ShowDialog();
+                pozwolenie = win.DialogResult.Value;
+            }
+            // When the PIN setting is off, permission stays true and no prompt is shown.
+            if (!pozwolenie) return;
+            if (!kasujWszystkie)
+            {
+                // With nothing selected, single delete does nothing.
+                if (dgPlatnosci.SelectedIndex != -1)
+                {
+                    var selected = (DataRowView)dgPlatnosci.SelectedItem;
+                    SqlCeCommand QueryDelPlatnosc = new SqlCeCommand();
+                    string idToRemove = selected.Row.ItemArray[0].ToString();
+                    // Column positions are fixed: 0 is the payment ID, 33 the employee ID, 34 the
+                    // contract type.
+                    int typPlatnosci = Pomocnicze.ObjectToInt(selected.Row.ItemArray[34]);
+                    int IDPracownika = Pomocnicze.ObjectToInt(selected.Row.ItemArray[33]);
+                    try
+                    {
+                        // The payment is deleted before its traces in contracts, and sickness pay
+                        // is recalculated only after both.
+                        Comms.UsunWyplateFull(int.Parse(idToRemove), modulPlacowy, IDPracownika, Baza);
+                        Comms.UsunSladyZUmow(int.Parse(idToRemove), IDPracownika, typPlatnosci, Baza);
+                        PrzeliczChoroboweKierowcy(modulPlacowy.kierowcaAktywny.ID, System.DateTime.Now.Year); //zakłada że zawsze chorobowe byly wyliczane dla obecnego roku
+                        ResertPanelRaportow();
+                        // The in-memory table is pruned to match the database, so the grid updates
+                        // without a full reload.
+                        UsunPlatnoscZDataSeta(Pomocnicze.ObjectToInt(idToRemove), IDPracownika, typPlatnosci);
+                        // ItemsSource is reassigned and Refresh is called so the grid reflects the
+                        // removed row.
+                        dgPlatnosci.ItemsSource = ewidencja.Tables["Wynagrodzenia2"].DefaultView;
+                        dgPlatnosci.Items.Refresh();
+                        RaportyPanelPodsumowan();
+                    }
+                    catch (Exception exx)
+                    {
+                        MessageBox.Show(exx.ToString());
+                    }
+                }
+            }
+            else
+            {
+                // The flag is cleared before the loop so the next confirmation defaults to
+                // deleting a single payment, even if the bulk delete stops part way.
+                kasujWszystkie = false;
+                for (int i = 0; i < dgPlatnosci.Items.Count; i++)
+                {
+                    var select = (DataRowView)dgPlatnosci.Items[i];
+                    string idToRemove = select.Row.ItemArray[0].ToString();
+                    int typPlatnosci = Pomocnicze.ObjectToInt(select.Row.ItemArray[34]);
+                    int IDPracownika = Pomocnicze.ObjectToInt(select.Row.ItemArray[33]);
+                    try
+                    {
+                        Comms.UsunWyplateFull(int.Parse(idToRemove), modulPlacowy, IDPracownika, Baza);
+                        Comms.UsunSladyZUmow(int.Parse(idToRemove), IDPracownika, typPlatnosci, Baza);
+                        PrzeliczChoroboweKierowcy(modulPlacowy.kierowcaAktywny.ID, System.DateTime.Now.Year); //zakłada że zawsze chorobowe byly wyliczane dla obecnego roku
+                        ResertPanelRaportow();
+                        UsunPlatnoscZDataSeta(Pomocnicze.ObjectToInt(idToRemove), IDPracownika, typPlatnosci);
+                        // Removing the row from Wynagrodzenia2, the grid's source, shifts the next
+                        // item down into index i, so i steps back to read that slot again. If an
+                        // exception is caught, i is not decremented and the loop moves past that
+                        // row.
+                        i--;
+                    }
+                    catch (Exception exx)
+                    {
+                        MessageBox.Show(exx.ToString());
+                    }
+                }
+                dgPlatnosci.ItemsSource = ewidencja.Tables["Wynagrodzenia2"].DefaultView;
+                dgPlatnosci.Items.Refresh();
+                RaportyPanelPodsumowan();
+            }
         }
 
         private void UsunPlatnoscZDataSeta(int idPlatnosci, int idPracownika, int typPlatnosci)

@@ -216,7 +216,7 @@ namespace Midas.Tests
         {
             // A month's payment saved by the payroll: the payment, its corrections, 31 days,
             // settings, contributions, the bonus, details, lump sums, payslip and summary. It is
-            // deleted by the calls of OnConfirmPlatnoscChangesClicked (MainWindow.11.2.xaml.cs)
+            // deleted by the calls of OnConfirmPlatnoscChangesClicked (MainWindow.11.xaml.cs)
             // with what it reads from the selected row (the payment's id, column 33 the driver,
             // column 34 the contract type, 0 for a contract of employment) and its modulPlacowy,
             // which holds the driver's payments: nothing of it stays in any table or in memory.
@@ -230,7 +230,7 @@ namespace Midas.Tests
             Assert.Single(mp.kierowcaAktywny.danePlacowe.listaPlatnosci);
 
             Comms.UsunWyplateFull(id, mp, k.ID, b.Baza);
-            Pomocnicze.UsunSladyZUmow(id, k.ID, 0, b.Baza);
+            Comms.UsunSladyZUmow(id, k.ID, 0, b.Baza);
 
             Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, Placowe.Czesci(b.Baza, id));
             Assert.Empty(mp.kierowcaAktywny.danePlacowe.listaPlatnosci);
