@@ -159,6 +159,49 @@ namespace Midas
 			}
 		}
 
+		private void btnPotwierdzUstawienia_Click(object sender, System.Windows.RoutedEventArgs e)
+		{
+			firma.kod = txtKodFirmy.Text;
+			firma.miasto = txtMiastoFirmy.Text;
+			firma.nazwa = txtNazwaFirmy.Text;
+			firma.nIP = txtNIPFirmy.Text;
+			firma.numer = txtNumerFirmy.Text;
+			firma.rEGON = txtREGONFirmy.Text;
+			firma.telefon = txtTelefonFirmy.Text;
+			firma.ulica = txtUlicaFirmy.Text;
+			firma.email = txtEmailFirmy.Text;
+			firma.konto = txtKontoFirmy.Text;
+			firma.bank = txtBankFirmy.Text;
+			firma.repImie = txtReprezentantFirmyImie.Text;
+			firma.repNazwisko = txtReprezentantFirmyNazwisko.Text;
+			firma.repStanowisko = txtReprezentantFirmyStanowisko.Text;
+			firma.nazwaSkrocona = txtUNazwaSkrotowaFirmy.Text;
+			firma.gmina = txtGminaFirmy.Text;
+			firma.numerLokalu = txtNumerLokaluFirmy.Text;
+			// The stored flag is the negation of the checkbox. IsChecked.Value throws
+			// InvalidOperationException if either checkbox is ever indeterminate (null).
+			firma.powyzej24Miesiecy = !chbUCzyFirmaMaDwaLata.IsChecked.Value;
+			firma.sporzadzaImie = txtSporzadzajacyFirmyImie.Text;
+			firma.sporzadzaNazwisko = txtSporzadzajacyFirmyNazwisko.Text;
+			firma.czyOsobaFizyczna = chbFirmaOsobaFizyczna.IsChecked.Value;
+			firma.osFizycznaNazwa = txtNazwaOsFiz.Text;
+			firma.osFizycznaREGON = txtREGONOsFiz.Text;
+			try
+			{
+				// The firm is deleted and written again, and the save returns a new ID, so
+				// firma.ID is replaced. If a call throws, the in-memory firma already holds the
+				// edited field values.
+				Comms.UsunFirme(firma.ID, Baza);
+				int id = Comms.ZapiszFirme(firma, true, Baza);
+				firma.ID = id;
+				GetFirmy();
+			}
+			catch (System.Exception ex)
+			{
+				System.Windows.MessageBox.Show(ex.ToString());
+			}
+		}
+
 		private void OnGrupyPracownicze(object sender, System.EventArgs e)
 		{
 			tcUstawienia.SelectedIndex = 5;
@@ -311,12 +354,13 @@ namespace Midas
 			// The grid's selected index is used directly as the row index in the PracownicyGrupy
 			// table. This holds only while the grid shows the rows in table order.
 			int selectedIndex = DataGridPracownicyGrupy.SelectedIndex;
-			Pomocnicze.ObjectToInt(ewidencja.Tables["PracownicyGrupy"].Rows[selectedIndex]["DriverID"]);
 			// SelectedIndex is -1 when the combo is cleared or rebound, and then the row is left
-			// unchanged. Only the table is changed here; drivers and the database are updated in
-			// ZapiszUstawieniaGrup.
-			if (comboBox.SelectedIndex >= 0)
+			// unchanged; the combo stands beside the grid, so with no worker selected in the grid
+			// nothing is changed either. Only the table is changed here; drivers and the database
+			// are updated in ZapiszUstawieniaGrup.
+			if (comboBox.SelectedIndex >= 0 && selectedIndex >= 0)
 			{
+				Pomocnicze.ObjectToInt(ewidencja.Tables["PracownicyGrupy"].Rows[selectedIndex]["DriverID"]);
 				int num = listaGrupyPracownicze[comboBox.SelectedIndex].ID;
 				ewidencja.Tables["PracownicyGrupy"].Rows[selectedIndex]["GroupID"] = num;
 			}

@@ -1261,6 +1261,8 @@ namespace Midas
 		internal TextBox txtReprezentantFirmyImie = new TextBox();
 		internal TextBox txtReprezentantFirmyStanowisko = new TextBox();
 		internal TextBox txtReprezentantFirmyNazwisko = new TextBox();
+		internal TextBox txtSporzadzajacyFirmyImie = new TextBox();
+		internal TextBox txtSporzadzajacyFirmyNazwisko = new TextBox();
 		internal Label lblNazwaSkroconaNazwisko = new Label();
 		internal TextBox txtUNazwaSkrotowaFirmy = new TextBox();
 		internal System.Windows.Controls.DataGrid dgUbezpieczenia = new System.Windows.Controls.DataGrid();
@@ -3188,6 +3190,8 @@ namespace Midas
 			AddToPanel(ustawieniaPracodawcaPagePanel, "Reprezentant: imię", txtReprezentantFirmyImie);
 			AddToPanel(ustawieniaPracodawcaPagePanel, "Reprezentant: stanowisko", txtReprezentantFirmyStanowisko);
 			AddToPanel(ustawieniaPracodawcaPagePanel, "Reprezentant: nazwisko", txtReprezentantFirmyNazwisko);
+			AddToPanel(ustawieniaPracodawcaPagePanel, "Sporządzający: imię", txtSporzadzajacyFirmyImie);
+			AddToPanel(ustawieniaPracodawcaPagePanel, "Sporządzający: nazwisko", txtSporzadzajacyFirmyNazwisko);
 			lblNazwaSkroconaNazwisko.Content = "Nazwa skrócona (ZUS)";
 			AddToPanel(ustawieniaPracodawcaPagePanel, lblNazwaSkroconaNazwisko, txtUNazwaSkrotowaFirmy);
 			TabItem ustawieniaSkladkiPage = new TabItem();
@@ -3335,7 +3339,7 @@ namespace Midas
 			AddToPanel(ustawieniaPodstawyPagePanel, null, btnUDomyslnePodstawy);
 			TabItem ustawieniaPodstawyPracodawcyPage = new TabItem();
 			StackPanel ustawieniaPodstawyPracodawcyPagePanel = AddPage(tcUstawienia, ustawieniaPodstawyPracodawcyPage, "Podstawy pracodawcy");
-			chbUCzyFirmaMaDwaLata.Content = "Firma działa ponad 24 miesiące";
+			chbUCzyFirmaMaDwaLata.Content = "Firma działa krócej niż 24 miesiące";
 			AddToPanel(ustawieniaPodstawyPracodawcyPagePanel, null, chbUCzyFirmaMaDwaLata);
 			AddToPanel(ustawieniaPodstawyPracodawcyPagePanel, "Podstawa ZUS", txtUPodstawaZUSNormal);
 			AddToPanel(ustawieniaPodstawyPracodawcyPagePanel, "Podstawa zdrowotnej", txtUPodstawaChorobowaNormal);

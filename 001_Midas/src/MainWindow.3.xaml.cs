@@ -50,6 +50,8 @@ namespace Midas
             txtNumerLokaluFirmy.Text = firma.numerLokalu;
             // The mapping is inverted: the box is checked when powyzej24Miesiecy is false.
             chbUCzyFirmaMaDwaLata.IsChecked = !firma.powyzej24Miesiecy;
+            txtSporzadzajacyFirmyImie.Text = firma.sporzadzaImie;
+            txtSporzadzajacyFirmyNazwisko.Text = firma.sporzadzaNazwisko;
             chbFirmaOsobaFizyczna.IsChecked = firma.czyOsobaFizyczna;
             txtNazwaOsFiz.Text = firma.osFizycznaNazwa;
             txtREGONOsFiz.Text = firma.osFizycznaREGON;

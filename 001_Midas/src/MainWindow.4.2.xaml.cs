@@ -396,66 +396,6 @@ namespace Midas
 
 
 
-         /// <summary>
-        /// Wczytuje listę firm i ustawia je po stronie aplikacji
-        /// </summary>
-        void GetFirmy()
-        {
-           
-            SqlCeCommand sqlCom = new SqlCeCommand();
-            try
-            {
-                sqlCom.Connection = Baza;
-                sqlCom.CommandText = "select * from Firmy";
-                SqlCeDataReader read = sqlCom.ExecuteReader();
-
-
-                while (read.Read())
-                {
-                    Firma nowaFirma = new Firma();
-                    nowaFirma.ID = int.Parse(read["ID"].ToString());
-                    nowaFirma.nazwa = Pomocnicze.ObjectToString(read["Nazwa"]);
-                    nowaFirma.kod = Pomocnicze.ObjectToString(read["Kod"]);
-                    nowaFirma.miasto = Pomocnicze.ObjectToString(read["Miasto"]);
-                    nowaFirma.nIP = Pomocnicze.ObjectToString(read["NIP"]);
-                    nowaFirma.numer = Pomocnicze.ObjectToString(read["Numer"]);
-                    nowaFirma.rEGON = Pomocnicze.ObjectToString(read["REGON"]);
-                    nowaFirma.telefon = Pomocnicze.ObjectToString(read["Telefon"]);
-                    nowaFirma.ulica = Pomocnicze.ObjectToString(read["Ulica"]);
-                    nowaFirma.bank = Pomocnicze.ObjectToString(read["Bank"]);
-                    nowaFirma.email = Pomocnicze.ObjectToString(read["Email"]);
-                    nowaFirma.konto = Pomocnicze.ObjectToString(read["NrKonta"]);
-                    nowaFirma.gmina = Pomocnicze.ObjectToString(read["Gmina"]);
-                    nowaFirma.nazwaSkrocona = Pomocnicze.ObjectToString(read["NazwaSkrocona"]);
-                    nowaFirma.numerLokalu = Pomocnicze.ObjectToString(read["NumerLokalu"]);
-
-                    nowaFirma.repImie = Pomocnicze.ObjectToString(read["ReprezentantImie"]);
-                    nowaFirma.repNazwisko = Pomocnicze.ObjectToString(read["ReprezentantNazwisko"]);
-                    nowaFirma.repStanowisko = Pomocnicze.ObjectToString(read["ReprezentantStanowisko"]);
-                    nowaFirma.powyzej24Miesiecy = Pomocnicze.Object2Bool(read["czy24Miesiace"]);
-                    ListaFirm.Add(nowaFirma);
-                }
-                // firma becomes the last entry of ListaFirm. The list is not cleared here, so
-                // earlier entries stay. If no rows were read into an empty list, the indexer
-                // throws, the catch shows the message, and firma is left unchanged.
-                firma = ListaFirm[ListaFirm.Count -1];
-                
-
-                
-                
-
-
-
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.ToString());
-            }
-            
-
-
-           
-        }
         /// <summary>
         /// Wczytuje firmę z appsettings naszego programu
         /// </summary>

@@ -370,8 +370,9 @@ namespace Midas
                     chbUCzyChorobowe.IsChecked = Properties.Settings.Default.SkladkiPracodawcyCzyChorobowa;
                     chbUZZUSNIPREGON.IsChecked = Pomocnicze.Object2Bool(Properties.Settings.Default.ZUSDopuszczajBzNIP);
                     // This value comes from the firma object, not from settings. The
-                    // employer-contribution reset never changes it.
-                    chbUCzyFirmaMaDwaLata.IsChecked = firma.powyzej24Miesiecy;
+                    // employer-contribution reset never changes it; the box is checked when
+                    // powyzej24Miesiecy is false, as OnUstawieniaSelected shows it.
+                    chbUCzyFirmaMaDwaLata.IsChecked = !firma.powyzej24Miesiecy;
                     break;
 
                 //Parametry obliczeń

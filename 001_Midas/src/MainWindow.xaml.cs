@@ -26,6 +26,21 @@ namespace Midas
             zusAssistant.Start();
         }
 
+        private void GetFirmy()
+        {
+            ListaFirm = Comms.WczytajFirmy(Baza);
+            if (ListaFirm.Count > 0)
+            {
+                // With several companies, the last one loaded becomes the active one.
+                firma = ListaFirm[ListaFirm.Count - 1];
+            }
+            else
+            {
+                // With no stored company, one is built from the application settings.
+                GetFirmy2();
+            }
+        }
+
         private void GetNieobecnosci()
         {
             int tempID;

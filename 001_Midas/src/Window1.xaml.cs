@@ -287,7 +287,6 @@ namespace Midas
             //wczytanie danych pracowniczych i platnosci
 
             this.GetDanePracownicze();
-            ListaFirm.Clear();
             this.GetFirmy();
             this.GetPodatki();
             this.GetPodstawy();

@@ -19,35 +19,44 @@ namespace Midas.Tests
             return c.ExecuteNonQuery();
         }
 
-        // Job 42 on a database made by "Utwórz": at start GetFirmy takes the last row of Firmy, and
-        // btnPotwierdzUstawienia_Click updates the row with that ID from the employer page.
+        // Job 42 on a database made by "Utwórz": at start GetFirmy takes the last company that
+        // Comms.WczytajFirmy reads; btnPotwierdzUstawienia_Click fills it from the employer page,
+        // deletes its row, saves it anew and reads the list again. The box "Firma działa krócej niż
+        // 24 miesiące" unticked gives powyzej24Miesiecy, which comes back unchanged at every save.
         [Fact]
         public void Pracodawca_PotwierdzenieNaNowejBazie()
         {
             using (var b = new BazaTestowa())
             {
-                int id = 0;
-                SqlCeDataReader r = new SqlCeCommand("select * from Firmy", b.Baza).ExecuteReader();
-                while (r.Read()) id = int.Parse(r["ID"].ToString());
-
-                var c = new SqlCeCommand("update Firmy set Nazwa = @Nazwa, NIP = @NIP, Numer = @Numer, Ulica = @Ulica, Kod = @Kod, Miasto = @Miasto, REGON = @REGON, Email = @Email, Telefon = @Telefon, NrKonta = @NrKonta, ReprezentantImie = @ReprezentantImie, ReprezentantNazwisko = @ReprezentantNazwisko, ReprezentantStanowisko = @ReprezentantStanowisko, NazwaSkrocona = @NazwaSkrocona, Gmina = @Gmina, Bank = @Bank, NumerLokalu = @NumerLokalu, czy24Miesiace = @czy24Miesiace Where ID = @ID;", b.Baza);
-                string[] pola = { "@Nazwa", "Trans-Pol Sp. z o.o.", "@NIP", "7251801126", "@Numer", "7", "@Ulica", "Łąkowa", "@Kod", "90-562", "@Miasto", "Łódź", "@REGON", "472836141",
-                    "@Email", "", "@Telefon", "", "@NrKonta", "61109010140000071219812874", "@ReprezentantImie", "Żaneta", "@ReprezentantNazwisko", "Śliwińska", "@ReprezentantStanowisko", "Prezes",
-                    "@NazwaSkrocona", "Trans-Pol", "@Gmina", "Łódź", "@Bank", "", "@NumerLokalu", "2", "@czy24Miesiace", "1", "@ID", id.ToString() };
-                for (int i = 0; i < pola.Length; i += 2)
-                    c.Parameters.AddWithValue(pola[i], pola[i + 1]);
-                Assert.Equal(1, c.ExecuteNonQuery());
+                Firma firma = Comms.WczytajFirmy(b.Baza)[0];
+                Assert.Equal(BazaTestowa.NazwaFirmy, firma.nazwa);
+                for (int zapis = 0; zapis < 2; zapis++)
+                {
+                    firma.nazwa = "Trans-Pol Sp. z o.o.";
+                    firma.ulica = "Łąkowa";
+                    firma.konto = "61109010140000071219812874";
+                    firma.repNazwisko = "Śliwińska";
+                    firma.powyzej24Miesiecy = true;
+                    firma.sporzadzaImie = "Żaneta";
+                    firma.sporzadzaNazwisko = "Kowalczyk";
+                    firma.czyOsobaFizyczna = true;
+                    firma.osFizycznaNazwa = "Jan Nowak";
+                    Comms.UsunFirme(firma.ID, b.Baza);
+                    firma.ID = Comms.ZapiszFirme(firma, true, b.Baza);
+                    List<Firma> lista = Comms.WczytajFirmy(b.Baza);
+                    firma = lista[lista.Count - 1];
+                }
 
                 Firma z = Assert.Single(Comms.WczytajFirmy(b.Baza));
-                Assert.Equal(1, z.ID);
                 Assert.Equal("Trans-Pol Sp. z o.o.", z.nazwa);
-                Assert.Equal("7251801126", z.nIP);
+                Assert.Equal(BazaTestowa.NipFirmy, z.nIP);
                 Assert.Equal("Łąkowa", z.ulica);
-                Assert.Equal("2", z.numerLokalu);
-                Assert.Equal("90-562", z.kod);
                 Assert.Equal("61109010140000071219812874", z.konto);
                 Assert.Equal("Śliwińska", z.repNazwisko);
                 Assert.True(z.powyzej24Miesiecy);
+                Assert.Equal("Żaneta Kowalczyk", z.sporzadzaImie + " " + z.sporzadzaNazwisko);
+                Assert.True(z.czyOsobaFizyczna);
+                Assert.Equal("Jan Nowak", z.osFizycznaNazwa);
             }
         }
 
