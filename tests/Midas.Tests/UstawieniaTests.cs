@@ -121,7 +121,7 @@ namespace Midas.Tests
                 // Left out of the former 15-column save, and the Zaawansowane, Urlopy i chorobowe and
                 // Praca w UE pages.
                 u.Miesieczny3NaSumach = 0; u.SkalowanieBrakuDanych = 1; u.RocznyLimitNadgodzin = 150; u.PrzelewDzien = 9; u.PrzelewMiesiac = 2;
-                u.ZusPlaciPIT = 1; u.WyplacanieZasilkow = 1; u.DefaultUrzadSkarbowy = 5; u.SciezkaCert = "/tmp/firma.p12"; u.HasloCert = "tajne";
+                u.ZusPlaciPIT = 1; u.WyplacanieZasilkow = 1; u.DefaultUrzadSkarbowy = 5; u.SciezkaCert = "firma.p12"; u.HasloCert = "tajne";
                 u.StawkaGodzinowaMin = 1; u.KontynuowanyZasilek = 1; u.KursEuro = 4.3125; u.UstUEDEdiety = 2; u.UstUENOdiety = 3; u.UstUEATDiety = 1; u.UstUEATNocleg = 5;
                 u.Save();
                 Comms.UsunUstawienia(b.Baza);
@@ -134,7 +134,7 @@ namespace Midas.Tests
                 u.ZusPlaciPIT = 0; u.WyplacanieZasilkow = 0; u.DefaultUrzadSkarbowy = 0; u.SciezkaCert = ""; u.HasloCert = "";
                 u.StawkaGodzinowaMin = 0; u.KontynuowanyZasilek = 0; u.KursEuro = 1; u.UstUEDEdiety = 0; u.UstUENOdiety = 0; u.UstUEATDiety = 0; u.UstUEATNocleg = 0;
                 Comms.WczytajUstawienia(b.Baza);
-                Assert.Equal(new object[] { 250.0, 300.0, 4242.0, "06:30", "Premia kierowcy", 0, 1, 150, 9, 2, 1, 1, 5, "/tmp/firma.p12", "tajne", 1, 1, 4.3125, 2, 3, 1, 5 },
+                Assert.Equal(new object[] { 250.0, 300.0, 4242.0, "06:30", "Premia kierowcy", 0, 1, 150, 9, 2, 1, 1, 5, "firma.p12", "tajne", 1, 1, 4.3125, 2, 3, 1, 5 },
                     new object[] { u.KosztUzyskania, u.UlgaPodatkowa, u.PlacaMinimalna, u.PoczatekPracy, u.Dodatek1, u.Miesieczny3NaSumach, u.SkalowanieBrakuDanych, u.RocznyLimitNadgodzin, u.PrzelewDzien, u.PrzelewMiesiac,
                         u.ZusPlaciPIT, u.WyplacanieZasilkow, u.DefaultUrzadSkarbowy, u.SciezkaCert, u.HasloCert, u.StawkaGodzinowaMin, u.KontynuowanyZasilek, u.KursEuro, u.UstUEDEdiety, u.UstUENOdiety, u.UstUEATDiety, u.UstUEATNocleg });
                 SqlCeDataReader dr = new SqlCeCommand("Select * from Podstawy", b.Baza).ExecuteReader();
