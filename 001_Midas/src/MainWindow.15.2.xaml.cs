@@ -138,7 +138,7 @@ namespace Midas
                 // is overwritten.
                 komenda.Parameters.AddWithValue("@IDPracownika", id);
                 komenda.ExecuteNonQuery();
-                // Unlike UtworzUmowe, this runs only if the update succeeded.
+                // This runs only if the update succeeded.
                 NaniesZmianyNaUmoweBezWarunkow();
             }
             catch (Exception e)

@@ -448,7 +448,8 @@ namespace Midas
         }
 
         /// <summary>
-        /// This handler does the same as OnXMLImportDoBazy.
+        /// Loads a Tachospeed file into the records shown (EwidencjaZbiorczaImport); unlike
+        /// OnXMLImportDoBazy it saves nothing to the database.
         /// </summary>
         private void OnXMLZbiorczyImport(object target, ExecutedRoutedEventArgs args)
         {
