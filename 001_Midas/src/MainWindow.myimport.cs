@@ -215,6 +215,7 @@ namespace Midas
             for (int i = 0; i < listaPlace.Count; i++)
             {
                 Comms.ZapiszPlatnoscMikro(listaPlace[i], Baza, false);
+                liczbaImportowanch++;
             }
             // The active employee's list is reloaded so the grid shows the rows that were just
             // saved.

@@ -280,7 +280,7 @@ namespace Midas
                 // koniec and the loop does not end.
                 while (a != koniec)
                 {
-                    if (CzyPracujeWOkresie(k, a, a))
+                    if (CzyPracujeWOkresie(k, a, a.AddDays(1)))
                     {
                         result++;
                     }
@@ -294,7 +294,7 @@ namespace Midas
                 result = 0;
                 while (a != koniec)
                 {
-                    if (CzyPracujeWOkresie(k, a, a))
+                    if (CzyPracujeWOkresie(k, a, a.AddDays(1)))
                     {
                         // Each active day adds the driver's fraction of an 8-hour day. A wymiar of
                         // 4 adds 0.5.
@@ -395,8 +395,8 @@ namespace Midas
             // juz zwolniony
             if (k.umowa.dataZwolnienia < poczatek && k.umowa.dataZwolnienia > k.umowa.pierwszyDzienWPracy)
                 return false;
-            // The comparison is strict. When poczatek == koniec, as ObliczZatrudnienie calls it,
-            // the first day of work itself is not counted.
+            // The comparison is strict, so a one-day window (dzien, dzien.AddDays(1)), as
+            // ObliczZatrudnienie and the headcount reports ask it, counts the first day of work.
             if (k.umowa.pierwszyDzienWPracy < koniec)
             {
                 if (!k.umowa.czasOkreslony)

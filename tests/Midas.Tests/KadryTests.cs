@@ -223,15 +223,20 @@ namespace Midas.Tests
             Pasek pasek = Zatrudnieni.Pasek(6000);
             for (int m = 1; m <= 3; m++)
                 Zatrudnieni.ZapiszWyplate(b.Baza, pelny, new DateTime(2025, m, 1), pasek, 0, 0);
+            // and one hired on 2 February 2025: 58 of the quarter's 90 days, her first day included
+            KierowcaUmowa umowa = new KierowcaUmowa();
+            umowa.dataZawarcia = umowa.pierwszyDzienWPracy = new DateTime(2025, 2, 2);
+            Kierowca nowy = ZUmowa(Zatrudnieni.Zapisz(b.Baza, "Anna", "Wiśniewska", "92110534562", ""), umowa);
 
             // OnPracownicyZestawienieDoGUSZ03: 2025, the first quarter
             DSEwidencja ewidencja = new DSEwidencja();
-            ReportZestawienieGUSZ03 raport = Reports.GenerujZestawienieDoGUSZ03(2025, 1, new List<Kierowca> { pelny, polowa }, firma, ewidencja._DoGUSZ_03, b.Baza, ci);
+            ReportZestawienieGUSZ03 raport = Reports.GenerujZestawienieDoGUSZ03(2025, 1, new List<Kierowca> { pelny, polowa, nowy }, firma, ewidencja._DoGUSZ_03, b.Baza, ci);
             DataTable tabela = (DataTable)raport.DataSource;
             Assert.Equal(Pomocnicze.LDouble(1.0), tabela.Rows[0]["zatrWOsobach"]);
             Assert.Equal(Pomocnicze.LDouble(1.0), tabela.Rows[0]["zatrWEtatach"]);
             Assert.Equal(Pomocnicze.LDouble(1.0), tabela.Rows[1]["zatrWOsobach"]);
             Assert.Equal(Pomocnicze.LDouble(0.5), tabela.Rows[1]["zatrWEtatach"]);
+            Assert.Equal(Pomocnicze.LDouble(58 / 90.0), tabela.Rows[2]["zatrWOsobach"]);
             Assert.Equal(Pomocnicze.LDouble(18000), tabela.Rows[0]["WynagrodzenieBrutto"]);
             Assert.Equal(Pomocnicze.LDouble(3 * (pasek.chorobowePr + pasek.emerytalnePr + pasek.rentowePr)), tabela.Rows[0]["SkladkiNaUS"]);
             Assert.Equal(Pomocnicze.LDouble(3 * pasek.zaliczkaNaPodatek), tabela.Rows[0]["PodatekDochodowy"]);
