@@ -135,18 +135,18 @@ namespace Midas
                     ileDni = 0;
 
                     // Only the start of a period decides CzyFP. A period that begins under the
-                    // limit keeps the flag even if it runs past the limit.
+                    // limit keeps the flag and ends when the limit is reached.
                     if (akcept < iloscFP)
                     {
                         pr.CzyFP = true;
                     }
                     
                     // The run ends at the first day of another type or at the end of the list. A
-                    // flagged period also ends once akcept exceeds iloscFP.
+                    // flagged period also ends once akcept reaches iloscFP.
                     while ((oknoDetaliPlacowych.listaDob[i].typNieobecnosci == TypNieobecnosci.chorobowe100 ||
                            oknoDetaliPlacowych.listaDob[i].typNieobecnosci == TypNieobecnosci.chorobowe70 ||
                            oknoDetaliPlacowych.listaDob[i].typNieobecnosci == TypNieobecnosci.chorobowe80) &&
-                           ((pr.CzyFP == true && akcept <= iloscFP)||pr.CzyFP==false))
+                           ((pr.CzyFP == true && akcept < iloscFP)||pr.CzyFP==false))
                     {
                         switch (oknoDetaliPlacowych.listaDob[i].typNieobecnosci)
                         {
@@ -186,9 +186,9 @@ namespace Midas
 
                     }
 
-                    // The outer loop resumes past the day that stopped the run. The for-increment
-                    // then moves one further, so that day is never the start of a new period.
-                    j = i;
+                    // The for-increment lands on the day that stopped the run, so a sick day past
+                    // the limit opens the next period, one without CzyFP.
+                    j = i - 1;
                     pr.ileDni = ileDni;
                     // At least one day was consumed, so i - 1 is the last day of the run.
                     pr.koniec = oknoDetaliPlacowych.listaDob[i - 1].data;

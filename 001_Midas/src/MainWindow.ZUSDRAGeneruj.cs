@@ -246,17 +246,17 @@ namespace Midas
                 daneDRA.V.V[2] = 0;
                 daneDRA.V.V[3] = 0;
                 daneDRA.V.V[4] = Pomocnicze.przytnijDoubleNaDouble(daneSumaWszystkich.listaPlatnosci[0].zaChoroboweZUS) + Pomocnicze.przytnijDoubleNaDouble(daneSumaWszystkich.listaPlatnosci[0].zaChoroboweZUS) + Pomocnicze.przytnijDoubleNaDouble(daneSumaWszystkich.listaPlatnosci[0].zaChorobowe);
-                // VI_1 keeps only the amount by which the benefits exceed the contributions.
+                // VI_1 keeps only the amount by which the V total exceeds the contributions.
                 // Otherwise it is zero. For example, 300 in benefits against 1000 in contributions
                 // gives 0.
-                var VI_1 = daneSumaWszystkich.listaPlatnosci[0].zaChoroboweZUS + daneSumaWszystkich.listaPlatnosci[0].zaChorobowe - IV_31;
+                var VI_1 = daneDRA.V.V[4] - IV_31;
                 if (VI_1 > 0)
                     daneDRA.VI.VI_1 = VI_1;
                 else
                     daneDRA.VI.VI_1 = 0;
-                // VI_2 is the contributions left after deducting the benefits. With 1000 and 300
-                // it gives 700.
-                daneDRA.VI.VI_2 = Pomocnicze.przytnijDoubleNaDouble(IV_31 - daneSumaWszystkich.listaPlatnosci[0].choroboweZUS - daneSumaWszystkich.listaPlatnosci[0].zaChorobowe);
+                // VI_2 is the contributions left after deducting the V total, and 0 when that
+                // total is larger. With 1000 and 300 it gives 700.
+                daneDRA.VI.VI_2 = Pomocnicze.przytnijDoubleNaDouble(Math.Max(0, IV_31 - daneDRA.V.V[4]));
                 // Health contribution total. Fields 1 to 3 of section VII are always zero, and
                 // field 4 carries the reduced health amount.
                 daneDRA.VII.VII[0] = Pomocnicze.przytnijDoubleNaDouble(daneSumaWszystkich.listaPaskow[0].zdrowotnePl) + Pomocnicze.przytnijDoubleNaDouble(daneSumaWszystkich.listaPaskow[0].zdrowotnePr);
