@@ -347,7 +347,7 @@ namespace Midas
             txtDRA_V_05.Text = Pomocnicze.LDouble(daneDRA.V.V[4]);
 
             txtDRA_VI_01.Text = Pomocnicze.LDouble(daneDRA.VI.VI_1);
-            txtDRA_VI_01.Text = Pomocnicze.LDouble(daneDRA.VI.VI_2);
+            txtDRA_VI_02.Text = Pomocnicze.LDouble(daneDRA.VI.VI_2);
 
             txtDRA_VII_01.Text = Pomocnicze.LDouble(daneDRA.VII.VII[0]);
             txtDRA_VII_02.Text = Pomocnicze.LDouble(daneDRA.VII.VII[1]);
