@@ -34,6 +34,7 @@ namespace Midas
             string nazwa = "";
             lbxWorkersReports.Items.Clear();
             lbxPracownicyZUS.Items.Clear();
+            lbxKierowcyRaport.Items.Clear();
             for (int i = 0; i < modulPlacowy.listaKierowcow.Count; i++)
             {
                 // The list text starts with the driver's ID in brackets.
@@ -48,6 +49,7 @@ namespace Midas
 
                 lbxWorkersReports.Items.Add(item);
                 lbxPracownicyZUS.Items.Add(item2);
+                lbxKierowcyRaport.Items.Add(new ListBoxItem() { Content = nazwa });
             }
         }
         #endregion
