@@ -15,7 +15,6 @@ namespace Midas
 
         #region UBEZPIECZENIA SPOLECZNE
 
-        public Firma firma;
         public bool firstLoad;
         /// <summary>
         /// Each form object stays null until its Pobierz method runs. The export and checkbox

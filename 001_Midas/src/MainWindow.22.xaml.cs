@@ -281,9 +281,6 @@ namespace Midas
                 this.Focus();
             }
         }
-        private void btnWynagrodzeniaSzczegoly_Click(object sender, RoutedEventArgs e)
-        {
-        }
 
 
         private void OldbtnOdcinkiDoWyplaty_Click(object sender, RoutedEventArgs e)

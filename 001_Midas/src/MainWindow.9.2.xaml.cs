@@ -172,6 +172,10 @@ namespace Midas
                 this.Focus();
             }
         }
+        private void btnWynagrodzeniaSzczegoly_Click(object sender, RoutedEventArgs e)
+        {
+            OnRaportSzczegolyDodatkowExperimental(null, null);
+        }
         #endregion
 
         #region PŁATNOŚCI

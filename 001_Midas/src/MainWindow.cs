@@ -17,6 +17,7 @@ namespace Midas
 {
     public partial class MainWindow : RibbonWindow
     {
+        public Firma firma = new Firma();
         public List<Firma> ListaFirm = new List<Firma>();
         public SqlCeConnection Dane = new SqlCeConnection();
 
