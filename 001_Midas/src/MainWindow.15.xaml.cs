@@ -16,16 +16,6 @@ namespace Midas
         #region UBEZPIECZENIA SPOLECZNE
 
         public bool firstLoad;
-        /// <summary>
-        /// Each form object stays null until its Pobierz method runs. The export and checkbox
-        /// handlers dereference it, so they rely on that having happened first.
-        /// </summary>
-        KDUExport.ZAA daneZAA;
-        KDUExport.ZBA daneZBA;
-        KDUExport.ZPA daneZPA;
-        KDUExport.ZWPA daneZWPA;
-        KDUExport.ZUA daneZUA;
-
         public ZUSAssistant zusAssistant;
 
         /// <summary>

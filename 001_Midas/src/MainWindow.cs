@@ -45,6 +45,11 @@ namespace Midas
         KDUExport.RSA daneRSA = new KDUExport.RSA();
         KDUExport.RZA daneRZA = new KDUExport.RZA();
         KDUExport.DRA daneDRA = new KDUExport.DRA();
+        KDUExport.ZAA daneZAA = new KDUExport.ZAA();
+        KDUExport.ZBA daneZBA = new KDUExport.ZBA();
+        KDUExport.ZPA daneZPA = new KDUExport.ZPA();
+        KDUExport.ZWPA daneZWPA = new KDUExport.ZWPA();
+        KDUExport.ZUA daneZUA = new KDUExport.ZUA();
         KDUExport.ZWUA daneZWUA = new KDUExport.ZWUA();
 
         public ListaDni PelnaListaDob = new ListaDni();

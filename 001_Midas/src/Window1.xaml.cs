@@ -602,6 +602,7 @@ namespace Midas
         private void GetDanePracownicze()
         {
             GetKierowcy();
+            GetWskaznikiOgolne();
             GetDanePlacowe();
             GetRozkladWyplaty();
             GetPlatnosci();
