@@ -16,34 +16,9 @@ namespace Midas {
 
         //RSA-------------------
 
-        private void cmbRSAPracownicy_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-            if (daneRSA.zmiana) {
-                daneRSA.zmiana = false;
-                WindowZapiszZmiany a = new WindowZapiszZmiany();
-                a.ShowDialog();
-                if (a.zmiana) {
-                    // This saves the form into the previously shown employee (wybrany_indeks).
-                    // That is why wybrany_indeks is only updated after the new employee has been
-                    // loaded.
-                    ZUSZmienDaneW_daneRSA(daneRSA.wybrany_indeks);
-                }
-            }
-            // Setting firstLoad suppresses the Changed handlers while the form is refilled, so
-            // loading another employee does not mark the data as edited. Nothing in this handler
-            // sets it back to false.
-            daneRSA.firstLoad = true;
-            ZUSWpiszDoOknaDaneRSA(daneRSA, cmbRSAWybraniPracownicy.SelectedIndex);
-            daneRSA.wybrany_indeks = cmbRSAWybraniPracownicy.SelectedIndex;
-            // Each employee starts at the first sickness range. Setting SelectedIndex raises
-            // cmbRSAPrzedzialChorobowy_SelectionChanged while wybrany_zakres still holds the old
-            // range.
-            cmbRSAPrzedzialChorobowy.SelectedIndex = 0;
-            daneRSA.wybrany_zakres = 0;
-        }
-
         private void ZUSRSAdane_Changed(object sender, TextChangedEventArgs e) {
             if (!daneRSA.firstLoad) {
-                daneRSA.zmiana = true;
+                oznaczZmianyNewZUS();
             }
         }
 
@@ -61,29 +36,16 @@ namespace Midas {
             daneRSA.III_A[i].IIIA_3 = cmbRSA_IIIA_03.SelectedItem.ToString();
             
             // Section III B stores one value per sickness range. wybrany_zakres selects which
-            // range the form currently shows.
+            // range the form currently shows; a worker without ranges has none to store.
+            if (daneRSA.III_B[i].IIIB_3.Count == 0) {
+                return;
+            }
             daneRSA.III_B[i].IIIB_1[daneRSA.wybrany_zakres] = txtRSA_IIIB_01.Text;
             daneRSA.III_B[i].IIIB_2[daneRSA.wybrany_zakres] = txtRSA_IIIB_02.Text;
             daneRSA.III_B[i].IIIB_3[daneRSA.wybrany_zakres] = dtpRSA_IIIB_03.SelectedDate.Value;
             daneRSA.III_B[i].IIIB_4[daneRSA.wybrany_zakres] = dtpRSA_IIIB_04.SelectedDate.Value;
             daneRSA.III_B[i].IIIB_5[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToInt(txtRSA_IIIB_05.Text);
             daneRSA.III_B[i].IIIB_6[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToDouble(txtRSA_IIIB_06.Text);
-        }
-
-        /// <summary>
-        /// Before switching ranges, edits on the form are stored into the range that was shown
-        /// until now. After that, wybrany_zakres moves to the new one. zmiana is not cleared here.
-        /// </summary>
-        private void cmbRSAPrzedzialChorobowy_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-            if (daneRSA.zmiana) {
-                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_1[daneRSA.wybrany_zakres] = txtRSA_IIIB_01.Text;
-                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_2[daneRSA.wybrany_zakres] = txtRSA_IIIB_02.Text;
-                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_3[daneRSA.wybrany_zakres] = dtpRSA_IIIB_03.SelectedDate.Value;
-                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_4[daneRSA.wybrany_zakres] = dtpRSA_IIIB_04.SelectedDate.Value;
-                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_5[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToInt(txtRSA_IIIB_05.Text);
-                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_6[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToDouble(txtRSA_IIIB_06.Text);
-            }
-            daneRSA.wybrany_zakres = cmbRSAPrzedzialChorobowy.SelectedIndex;
         }
 
         //End RSA---------------

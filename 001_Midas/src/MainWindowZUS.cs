@@ -233,6 +233,7 @@ namespace Midas
             dtpRSA_VI_01.SelectedDate = daneRSA.DataZKtorejRaport;
 
             cmbRSAWybraniPracownicy.SelectedIndex = i;
+            daneRSA.wybrany_indeks = i;
 
             txtRSA_I_01.Text = daneRSA.nrRaportu;
 
@@ -257,9 +258,9 @@ namespace Midas
                 cmbRSAPrzedzialChorobowy.SelectedIndex = 0;
 
                 txtRSA_IIIB_01.Text = daneRSA.III_B[i].IIIB_1[0];                
-                // The reason is stored as a source string from zkSwiadczenia, the combo's list.
-                // KodFromZrodlo and IndeksKoduSwiadczenia turn it into the combo's index.
-                cmbRSA_IIIB_02.SelectedIndex = zusAssistant.IndeksKoduSwiadczenia(zusAssistant.KodFromZrodlo(daneRSA.III_B[i].IIIB_2[0]));
+                // The code is shown as stored: "331 - ChoroboweFP" from Pobierz dane, or "313" as
+                // typed in Nowy RSA or Dodaj okres.
+                txtRSA_IIIB_02.Text = daneRSA.III_B[i].IIIB_2[0];
                 dtpRSA_IIIB_03.SelectedDate = daneRSA.III_B[i].IIIB_3[0];
                 dtpRSA_IIIB_04.SelectedDate = daneRSA.III_B[i].IIIB_4[0];
                 txtRSA_IIIB_05.Text = Pomocnicze.ObjectToLDouble(daneRSA.III_B[i].IIIB_5[0]);
@@ -272,13 +273,74 @@ namespace Midas
                 daneRSA.wybrany_zakres = -1;
 
                 txtRSA_IIIB_01.Text = "";
-                cmbRSA_IIIB_02.SelectedIndex = -1;
+                txtRSA_IIIB_02.Text = "";
                 txtRSA_IIIB_05.Text = "";
                 txtRSA_IIIB_06.Text = "";
 
                 dtpRSA_IIIB_03.SelectedDate = null;
                 dtpRSA_IIIB_04.SelectedDate = null;
             }
+        }
+
+        /// <summary>
+        /// Same save-before-switch order as for RCA: pending edits go to the employee wybrany_indeks
+        /// still names, and ZUSWpiszDoOknaDaneRSA moves it to the new one before refilling the
+        /// period combo. firstLoadPracownik keeps the refill from counting as an edit.
+        /// </summary>
+        private void cmbRSAPracownicy_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (daneRSA.zmiana)
+            {
+                daneRSA.zmiana = false;
+                WindowZapiszZmiany window = new WindowZapiszZmiany();
+                window.Owner = this;
+                window.ShowDialog();
+                if (window.zmiana)
+                {
+                    ZUSZmienDaneW_daneRSA(daneRSA.wybrany_indeks);
+                }
+            }
+            daneRSA.firstLoadPracownik = true;
+            ZUSWpiszDoOknaDaneRSA(cmbRSAWybraniPracownicy.SelectedIndex);
+            daneRSA.wybrany_indeks = cmbRSAWybraniPracownicy.SelectedIndex;
+            cmbRSAPrzedzialChorobowy.SelectedIndex = 0;
+            daneRSA.wybrany_zakres = 0;
+            daneRSA.firstLoadPracownik = false;
+        }
+
+        /// <summary>
+        /// wybrany_zakres still names the period being left, so pending edits are written back to
+        /// that period before it is changed to the new selection.
+        /// </summary>
+        private void cmbRSAPrzedzialChorobowy_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            if (daneRSA.wybrany_zakres == -1)
+            {
+                return;
+            }
+
+            if (daneRSA.zmiana)
+            {
+                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_1[daneRSA.wybrany_zakres] = txtRSA_IIIB_01.Text;
+                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_2[daneRSA.wybrany_zakres] = txtRSA_IIIB_02.Text;
+                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_3[daneRSA.wybrany_zakres] = dtpRSA_IIIB_03.SelectedDate.Value;
+                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_4[daneRSA.wybrany_zakres] = dtpRSA_IIIB_04.SelectedDate.Value;
+                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_5[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToInt(txtRSA_IIIB_05.Text);
+                daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_6[daneRSA.wybrany_zakres] = Pomocnicze.ObjectToDouble(txtRSA_IIIB_06.Text);
+            }
+
+            daneRSA.wybrany_zakres = cmbRSAPrzedzialChorobowy.SelectedIndex;
+            if (daneRSA.wybrany_zakres >= 0)
+            {
+                txtRSA_IIIB_01.Text = daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_1[daneRSA.wybrany_zakres];
+                txtRSA_IIIB_02.Text = daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_2[daneRSA.wybrany_zakres];
+                dtpRSA_IIIB_03.SelectedDate = daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_3[daneRSA.wybrany_zakres];
+                dtpRSA_IIIB_04.SelectedDate = daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_4[daneRSA.wybrany_zakres];
+                txtRSA_IIIB_05.Text = daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_5[daneRSA.wybrany_zakres].ToString();
+                txtRSA_IIIB_06.Text = daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_6[daneRSA.wybrany_zakres].ToString();
+            }
+            // Cleared after loading so the refill itself does not count as an unsaved edit.
+            daneRSA.zmiana = false;
         }
 
         /// <summary>

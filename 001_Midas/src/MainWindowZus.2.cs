@@ -455,7 +455,7 @@ namespace Midas
                         iiib.IIIB_3.Add(wszystkieDNI[i].przedzialyChorobowe[j].poczatek);
                         iiib.IIIB_4.Add(wszystkieDNI[i].przedzialyChorobowe[j].koniec);
                         iiib.IIIB_5.Add(Pomocnicze.ObjectToInt(window.txtKodSwiadczenia.Text));
-                        iiib.IIIB_6.Add(wszystkieMiesiace[i].listaPaskow[j].podstawaZdrowotne);
+                        iiib.IIIB_6.Add(wszystkieMiesiace[i].listaPaskow[0].podstawaZdrowotne);
                     }
                     // When a driver has no sick periods, the lists are replaced with fresh empty
                     // ones.
@@ -540,7 +540,7 @@ namespace Midas
         /// </summary>
         private void btnRSADodajOkres_Click(object sender, RoutedEventArgs e)
         {
-            WindowRSA_NowyOkres window = new WindowRSA_NowyOkres();
+            WindowRSA_NowyOkres window = new WindowRSA_NowyOkres(dtpRaportyNewZUSOd.SelectedDate.Value, dtpRaportyNewZUSDo.SelectedDate.Value);
             window.nazwisko = daneRSA.ListaKierowcow[daneRSA.wybrany_indeks].nazwisko;
             window.imie = daneRSA.ListaKierowcow[daneRSA.wybrany_indeks].imie;
             window.ShowDialog();
