@@ -509,6 +509,7 @@ namespace A113_Analiza
             km2 = dowstawienia.Kilometry;
             for (i = (wsk1 + 1); i <= (wsk2 - 1); i++)
             {
+                ((TOkres)Przedzialy[i]).Tryb = dowstawienia.Tryb;
                 ((TOkres)Przedzialy[i]).IDPojazdu = dowstawienia.IDPojazdu;
                 ((TOkres)Przedzialy[i]).IDKierowcy = dowstawienia.IDKierowcy;
                 ((TOkres)Przedzialy[i]).IDKierowcy2 = dowstawienia.IDKierowcy2;
@@ -528,8 +529,9 @@ namespace A113_Analiza
             km2 = 0; 
             if (dowstawienia.TrwalMinuty > 0 && dowstawienia.Kilometry > 0)
             {
+                km2 = km;
                 km = (float)PoliczMinuty(dowstawienia.Od, ((TOkres)Przedzialy[wsk1]).Do) / (float)(dowstawienia.TrwalMinuty) * (float)dowstawienia.Kilometry;
-                km2 = dowstawienia.Kilometry - km;
+                km2 = km2 - km;
             }
             nowyprzedzial = new TOkres(dowstawienia.Od, ((TOkres)Przedzialy[wsk1]).Do, dowstawienia.Tryb, dowstawienia.IDPojazdu, dowstawienia.IDKierowcy, dowstawienia.IDKierowcy2,
                 dowstawienia.Wlozona, dowstawienia.Prowadzi, dowstawienia.Cyfrowe, km, dowstawienia.Nieznany);
@@ -784,8 +786,9 @@ namespace A113_Analiza
             km2 = 0;
             if (dowstawienia.TrwalMinuty > 0 && dowstawienia.Kilometry > 0)
             {
+                km2 = km;
                 km = (float)PoliczMinuty(dowstawienia.Od, ((TOkres)Przedzialy[wsk1]).Do) / (float)(dowstawienia.TrwalMinuty) * (float)dowstawienia.Kilometry;
-                km2 = dowstawienia.Kilometry - km;
+                km2 = km2 - km;
             }
             // tworze poczatkowe przedzialy
             nowyprzedzial = new TOkres(dowstawienia.Od, ((TOkres)Przedzialy[wsk1]).Do, dowstawienia.Tryb, dowstawienia.IDPojazdu, dowstawienia.IDKierowcy, dowstawienia.IDKierowcy2,
