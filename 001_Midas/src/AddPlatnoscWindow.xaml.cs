@@ -26,12 +26,22 @@ namespace Midas
         private void ZapiszPlatnoscWBazie(Platnosci p)
         {
             SqlCeConnection cn;
+            SqlCeTransaction tx = null;
             SqlCeCommand cmd = new SqlCeCommand();
             try
             {
                 cn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
                 cn.Open();
+                tx = cn.BeginTransaction();
                 cmd = cn.CreateCommand();
+                cmd.Transaction = tx;
+                // The month's old rows are removed in the same transaction, so they stay if the
+                // insert fails.
+                cmd.CommandText = "delete from Platnosci where (DriverID = @DriverID and Data = @Data);";
+                cmd.Parameters.AddWithValue("@DriverID", idKierowcy);
+                cmd.Parameters.AddWithValue("@Data", p.data.ToString("yyyy-MM"));
+                cmd.ExecuteNonQuery();
+                cmd.Parameters.Clear();
                 cmd.CommandText = "insert into Platnosci (DriverID, Data, PensjaZasadnicza, DodatekFunkcyjny, DodatekStazowy, Norma, ZaNadgodziny, ZaChorobowe, ZaUrlopy, Premia, Dodatki, SkladkaZUS) VALUES(@DriverID, @Data, @PensjaZasadnicza, @DodatekFunkcyjny, @DodatekStazowy, @Norma, @ZaNadgodziny, @ZaChorobowe, @ZaUrlopy, @Premia, @Dodatki, @SkladkaZUS);";
                 cmd.Parameters.AddWithValue("@DriverID", idKierowcy);
                 // The month is stored as "yyyy-MM" text, e.g. 17 March 2015 becomes "2015-03";
@@ -50,11 +60,13 @@ namespace Midas
                 cmd.Parameters.AddWithValue("@Dodatki", Convert.ToString(p.drobiazgi));
                 cmd.Parameters.AddWithValue("@SkladkaZUS", Convert.ToString(p.skladkiZUS));
                 cmd.ExecuteNonQuery();
+                tx.Commit();
                 cn.Close();
 
             }
             catch(Exception e)
             {
+                if (tx != null) tx.Rollback();
                 // Errors are only shown, not rethrown, so callers carry on whether or not the row
                 // was written.
                 MessageBox.Show(e.ToString());
@@ -108,8 +120,7 @@ namespace Midas
             {
                 if (MessageBox.Show("Istnieje już platność przyporządkowana na ten miesiąc. Czy chcesz kontynuować?", "Ostrzeżenie", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
                 {
-                    // Delete runs before insert so the month ends with a single row.
-                    UsunPlatnoscZBazy(p);
+                    // Delete and insert run in one transaction so the month ends with a single row.
                     ZapiszPlatnoscWBazie(p);
                 }
             }
@@ -128,7 +139,6 @@ namespace Midas
         /// </summary>
         private void button2_Click(object sender, RoutedEventArgs e)
         {
-            UsunPlatnoscZBazy(p);
             ZapiszPlatnoscWBazie(p);  
         }
 

@@ -28,6 +28,11 @@ namespace System.Data.SqlServerCe
 
         public string CommandText { get; set; }
 
+        /// <summary>
+        /// Kept for the program's callers; the connection's open transaction is attached anyway.
+        /// </summary>
+        public SqlCeTransaction Transaction { get; set; }
+
         public SqlCeConnection Connection { get; set; }
 
         public SqlCeParameterCollection Parameters
