@@ -1838,8 +1838,10 @@ namespace Midas
                 if (dlg.ShowDialog() != true)
                     return;
 
-                XmlWriter wri = XmlWriter.Create(dlg.FileName);
-                DokumentXML.Save(wri);
+                using (XmlWriter wri = XmlWriter.Create(dlg.FileName))
+                {
+                    DokumentXML.Save(wri);
+                }
             }
             catch (Exception ex)
             {
