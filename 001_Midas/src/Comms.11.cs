@@ -182,14 +182,16 @@ namespace Midas
             command.ExecuteNonQuery();
 
             command.CommandText = "select ID from Platnosci where (DriverID = '" + IDKierowcy + "');";
-            SqlCeDataReader reader = command.ExecuteReader();
-            int idPlatnosci;
-            while (reader.Read())
+            using (SqlCeDataReader reader = command.ExecuteReader())
             {
-                idPlatnosci = int.Parse(reader["ID"].ToString());
-                // Each payment goes through UsunWyplateFull, which also clears its dependent
-                // tables and removes the payment from the in-memory list held by modulPlacowy.
-                UsunWyplateFull(idPlatnosci, modulPlacowy, IDKierowcy, connection);
+                int idPlatnosci;
+                while (reader.Read())
+                {
+                    idPlatnosci = int.Parse(reader["ID"].ToString());
+                    // Each payment goes through UsunWyplateFull, which also clears its dependent
+                    // tables and removes the payment from the in-memory list held by modulPlacowy.
+                    UsunWyplateFull(idPlatnosci, modulPlacowy, IDKierowcy, connection);
+                }
             }
 
             // The contract ID has to be read before the Umowa rows are deleted, because its
