@@ -34,7 +34,7 @@ namespace Midas
                 "', StawkaGodzinowaMin = '"+Properties.Settings.Default.StawkaGodzinowaMin+
                 "', DefaultUstawienieZakresu = '"+Properties.Settings.Default.DefaultUstawienieZakresu+
                 "', DefaultDataZatwierdzenia = '"+ Properties.Settings.Default.DefaultDataZatwierdzenia+
-                "', NagodzinyPodstawaMin = '"+Properties.Settings.Default.NadgodzinyPodstawaMin+
+                "', NadgodzinyPodstawaMin = '"+Properties.Settings.Default.NadgodzinyPodstawaMin+
                 "', AutomatKierowcy = '" + Properties.Settings.Default.AutomatKierowcy +
                 "', AutomatMiesiace = '" + Properties.Settings.Default.AutomatMiesiace +
                 "', AutomatRaporty = '" + Properties.Settings.Default.AutomatRaporty +
@@ -120,6 +120,7 @@ namespace Midas
                 "', UstawieniaUENLUrlopy = '" + Properties.Settings.Default.UstUENLUrlopy +
 
                 "';";
+            command.ExecuteNonQuery();
         }
         public static void ZmienUstawieniaSrdnieNS(SqlCeConnection connection, int odbiorNSSredniookresowe, bool buttonResponse)
         {
