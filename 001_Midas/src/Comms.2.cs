@@ -237,6 +237,7 @@ namespace Midas
             }
             catch (Exception e)
             {
+                PokazKomunikat(e.Message);
             }
             command.Dispose();
             return listaPlatnosci;
@@ -435,6 +436,7 @@ namespace Midas
             }
             catch (Exception e)
             {              
+                PokazKomunikat(e.Message);
             }
             // Never returns an empty list. The single default Platnosci stands for "nothing
             // found", and the overload above removes it by its id of 0.
@@ -442,6 +444,14 @@ namespace Midas
                 listaPlatnosci.Add(new Platnosci());
             command.Dispose();
             return listaPlatnosci;
+        }
+
+        /// <summary>
+        /// Shows the user a message box. Kept apart so that reading payments names no window type itself.
+        /// </summary>
+        private static void PokazKomunikat(string tekst)
+        {
+            MessageBox.Show(tekst);
         }
     }
 }
