@@ -60,6 +60,7 @@ namespace Midas
                 tmp.zaPonadwymiarowe = Pomocnicze.ObjectToDouble(SQLdataReader["PonadwymiaroweKasa"]);
                 tmp.zaDodatekPonadwymiarowych = Pomocnicze.ObjectToDouble(SQLdataReader["PonadwymiaroweDodatekKasa"]);
             }
+            SQLdataReader.Close();
             SQLcommand.Dispose();
             return tmp;
         }
@@ -379,6 +380,8 @@ namespace Midas
             {
                 lista.Add(new Ryczalty());
             }
+            SQLdataReader.Close();
+            SQLcommand.Dispose();
             return lista;
         }
 
