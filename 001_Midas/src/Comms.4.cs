@@ -42,15 +42,18 @@ namespace Midas
                     cmd.CommandText += " where IDGRUPY ='" + id + "' and (IDPracownika = 0 or IDPracownika = -1) and (IDPlatnosci = 0 or IDPlatnosci = -1)";
                     break;
                 default:
-                    cmd.CommandText += " where";
+                    if (typUmowy != 3)
+                    {
+                        cmd.CommandText += " where";
+                    }
                     break;
             }
             // A typUmowy of 3 adds no contract-type filter. Any other value narrows the rows by
-            // TypUmowy. For zapytanie 2 the default branch leaves a bare "where", so the type
-            // condition follows it directly with no "and".
+            // TypUmowy. For zapytanie 2 or any value outside the cases, the default branch leaves a
+            // bare "where", so the type condition follows it directly with no "and".
             if (typUmowy != 3)
             {
-                if (zapytanie != 2)
+                if (zapytanie == 0 || zapytanie == 1 || zapytanie == 3 || zapytanie == 4 || zapytanie == 5)
                 {
                     cmd.CommandText += " and";
                 }
