@@ -22,10 +22,9 @@ namespace Midas
                 }
                 string nazwa = "@p" + i;
                 nazwy.Append(nazwa);
-                // Every value is bound as text from Convert.ToString, and the database converts it
-                // to the column type. Numbers and dates therefore reach it in the current
-                // culture's format unless the caller has already formatted them.
-                command.Parameters.AddWithValue(nazwa, Convert.ToString(wartosci[i]));
+                // Dates are bound with their own type; every other value is bound as text from
+                // Convert.ToString, and the database converts it to the column type.
+                command.Parameters.AddWithValue(nazwa, wartosci[i] is DateTime ? wartosci[i] : Convert.ToString(wartosci[i]));
             }
             command.CommandText = poczatek + nazwy.ToString() + koniec;
         }
