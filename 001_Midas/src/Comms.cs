@@ -434,7 +434,7 @@ namespace Midas
                     cmdw.Connection = connection;
                     // This second reader runs while the outer reader is still on the current row,
                     // once for each contract.
-                    SqlCeDataReader reader2 = cmdw.ExecuteReader();
+                    using (SqlCeDataReader reader2 = cmdw.ExecuteReader())
                     while (reader2.Read())
                     {
                         WarunkiUmowy warunki;
