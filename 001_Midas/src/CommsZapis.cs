@@ -92,7 +92,11 @@ namespace Midas
             // is true on an update, the result is idUmowy.
             if (id)
             {
-                idUmowyZlecenia = idUmowy;
+                if (idUmowyZlecenia == 0)
+                {
+                    idUmowyZlecenia = idUmowy;
+                }
+
                 if (idUmowyZlecenia == 0)
                 {
                     comm = new SqlCeCommand("select @@IDENTITY;", connection);
@@ -178,7 +182,11 @@ namespace Midas
             // With PodajId false the method returns 0, whether it inserted or updated.
             if (PodajId)
             {
-                idUmowyODzielo = idUmowy;
+                if (idUmowyODzielo == 0)
+                {
+                    idUmowyODzielo = idUmowy;
+                }
+
                 if (idUmowyODzielo == 0)
                 {
                     comm = new SqlCeCommand("select @@IDENTITY;", connection);
@@ -318,7 +326,7 @@ namespace Midas
                                               p.n100zTeraz + "','" + p.d100zTeraz + "','" + p.ileDniRoboczych + "','" + p.ileDniRoboczychZDanymi + "','" + p.startOkresu + "','" + p.stopOkresu + "','" + p.stygTeraz + 
                                               "','" + p.urlopMacierzynski + "','" + p.urlopWychowawczy + "','" + p.urlopMacierzynskihrs + "','" + p.urlopWychowawczyhrs + "','" + p.udzielonyCzasWolny + "','" +
                                               p.ponadwymiarowe + "','" + p.godzinyNiSWszystkie + "','" + p.kilometry + "','" + p.nieobecnoscUsprawiedliwionaBezplatna + "','" + p.pracaNiemcy + "','" + p.pracaNorwegia + "','" + p.kwotaDietyDE + "','" + p.kwotaNoclegiDE +
-                                              "','" + p.kwotaDietyNO + "','" + p.kwotaNoclegiNO + "','" + p.pracaFrancja + "','" + p.dodatkiFrancja.francja_n25 + p.dodatkiFrancja.francja_r25 + "','" + p.dodatkiFrancja.francja_n50 + "','" +
+                                              "','" + p.kwotaDietyNO + "','" + p.kwotaNoclegiNO + "','" + p.pracaFrancja + "','" + (p.dodatkiFrancja.francja_n25 + p.dodatkiFrancja.francja_r25) + "','" + p.dodatkiFrancja.francja_n50 + "','" +
                                               p.dniDietyDE + "','" + p.dniNoclegiDE + "','" + p.dodatkiFrancja.amplituda + "','" + p.dodatkiFrancja.francja_nocne + "','" + p.dodatkiFrancja.francja_nis + "','" +
                                               p.kwotaDietyFR + "','" + p.kwotaNoclegiFR + "','" + p.pracaAustria + "','" + p.kwotaDietyAT + "','" + p.kwotaNoclegiAT + "','" + p.dniNoclegiAT + "','" + p.dniDietyAT + "','" +
                                               p.pracaWlochy + "','" + p.pracaHolandia + "');";
