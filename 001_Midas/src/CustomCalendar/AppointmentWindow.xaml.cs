@@ -45,9 +45,8 @@ namespace CustomCalendar
     {
         public Object Convert(Object value, Type targetType, Object parameter, CultureInfo culture)
         {
-            string rawDate = value.ToString();
-            string convDate = rawDate.Substring(0, 10);
-            DateTime referenceDay = DateTime.Parse(convDate);
+            string rawDate = System.Convert.ToString(parameter, culture);
+            DateTime referenceDay = DateTime.Parse(rawDate, culture).Date;
 
             ObservableCollection<Appointment> dayAppointments = new ObservableCollection<Appointment>();
 
