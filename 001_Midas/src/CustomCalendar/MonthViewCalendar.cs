@@ -677,9 +677,9 @@ namespace CustomCalendar
         {
             for (int i = 0; i < listOfAbsences.Count; i++)
             {
-                if (listOfAbsences[i].start >= start && Appointments[i].Date <= stop)
+                if (listOfAbsences[i].start >= start && listOfAbsences[i].stop <= stop)
                 {
-                    Appointments.RemoveAt(i);
+                    listOfAbsences.RemoveAt(i);
                     i--;
                 }
             }
