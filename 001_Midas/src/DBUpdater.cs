@@ -42,7 +42,7 @@ namespace Midas
         /// <summary>
         /// Applies at most one upgrade step, chosen by the version text just read, and then
         /// returns. Every step follows the same order: open connx, begin the transaction, run the
-        /// schema statements, write the next version, commit. Only a version with no case returns
+        /// schema statements, write the next version, commit. Only a version with no step returns
         /// 1.
         /// </summary>
         public static int _UpdateDB(string dbVersion, string connectionString)
@@ -71,7 +71,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceMikro add Brutto nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table PlaceMikro add Brutto nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         // The version write comes last in the try, so it runs only after every
                         // schema statement above has succeeded. If one of them fails, the stored
@@ -104,7 +104,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Umowa add DataZwolnienia nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Umowa add DataZwolnienia nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.2';";
                         command.ExecuteNonQuery();
@@ -126,7 +126,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceMikro add Dodatki nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table PlaceMikro add Dodatki nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.3';";
                         command.ExecuteNonQuery();
@@ -151,7 +151,7 @@ namespace Midas
                         // Pasek gets more columns in the 1.42, 1.44, 1.47, 1.49, 1.51 and 1.64
                         // steps. Each of those assumes the names added before it, so reusing a
                         // name later would fail that step.
-                        command = new SqlCeCommand("alter table Pasek add KosztyUzyskania nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Pasek add KosztyUzyskania nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.4';";
                         command.ExecuteNonQuery();
@@ -176,7 +176,7 @@ namespace Midas
                         // Podsumowania gains columns in more than twenty later steps. Because a
                         // duplicate name fails its step, a new column here must use a name that
                         // none of them added.
-                        command = new SqlCeCommand("alter table Podsumowania add ileDniZDanymi int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add ileDniZDanymi int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.5';";
                         command.ExecuteNonQuery();
@@ -203,7 +203,7 @@ namespace Midas
                         // alter. The later alters of DetalePlatnosci in the 1.15, 1.16, 1.40,
                         // 1.45, 1.62, 1.69 and 1.89 steps all depend on this table. IDPlatnosci is
                         // a plain int with no foreign key.
-                        command = new SqlCeCommand("create table DetalePlatnosci (ID int IDENTITY, IDPlatnosci int, PZasadnicza nvarchar(100), DFunkcyjny nvarchar(100), DStazowy nvarchar(100), Dodatki nvarchar(100), PZasadniczaH nvarchar(100), DFunkcyjnyH nvarchar(100), DStazowyH nvarchar(100), PracaNocnaH nvarchar(100), Nadgodziny100 nvarchar(100), Nadgodziny50 nvarchar(100), SrednioOkresowe nvarchar(100), Chorobowe100 nvarchar(100), Chorobowe80 nvarchar(100), Chorobowe70 nvarchar(100), Chorobowe100H nvarchar(100), Chorobowe80H nvarchar(100), Chorobowe70H nvarchar(100),UrlopWypoczynkowy nvarchar(100), UrlopOkolicznosciowy nvarchar(100), NieobecnoscUsprawiedliwiona nvarchar(100), PrzestojH nvarchar(100), TrudneWarunkiH nvarchar(100), Dyzur100H nvarchar(100), Dyzur50H nvarchar(100), PZasadniczaKasa nvarchar(100), DFunkcyjnyKasa nvarchar(100),DStazowyKasa nvarchar(100), PracaNocnaKasa nvarchar(100), PracaWTrudnychWarunkachKasa nvarchar(100), PracaNiedzielnoSwiatecznaKasa nvarchar(100), PrzestojKasa nvarchar(100), Nadgodziny50Kasa nvarchar(100), Nadgodziny100Kasa nvarchar(100), NadgodzinySrKasa nvarchar(100), Dyzur100Kasa nvarchar(100), Dyzur50Kasa nvarchar(100), Chorobowe100Kasa nvarchar(100), Chorobowe80Kasa nvarchar(100), Chorobowe70Kasa nvarchar(100), UrlopWypoczynkowyKasa nvarchar(100), UrlopOkolicznosciowyKasa nvarchar(100), NieobecnoscUsprawiedliwionaKasa nvarchar(100), Chorobowe100HKasa nvarchar(100), Chorobowe80HKasa nvarchar(100), Chorobowe70HKasa nvarchar(100)) ;", connx);
+                        command = new SqlCeCommand("create table DetalePlatnosci (ID int IDENTITY, IDPlatnosci int, PZasadnicza nvarchar(100), DFunkcyjny nvarchar(100), DStazowy nvarchar(100), Dodatki nvarchar(100), PZasadniczaH nvarchar(100), DFunkcyjnyH nvarchar(100), DStazowyH nvarchar(100), PracaNocnaH nvarchar(100), Nadgodziny100 nvarchar(100), Nadgodziny50 nvarchar(100), SrednioOkresowe nvarchar(100), Chorobowe100 nvarchar(100), Chorobowe80 nvarchar(100), Chorobowe70 nvarchar(100), Chorobowe100H nvarchar(100), Chorobowe80H nvarchar(100), Chorobowe70H nvarchar(100),UrlopWypoczynkowy nvarchar(100), UrlopOkolicznosciowy nvarchar(100), NieobecnoscUsprawiedliwiona nvarchar(100), PrzestojH nvarchar(100), TrudneWarunkiH nvarchar(100), Dyzur100H nvarchar(100), Dyzur50H nvarchar(100), PZasadniczaKasa nvarchar(100), DFunkcyjnyKasa nvarchar(100),DStazowyKasa nvarchar(100), PracaNocnaKasa nvarchar(100), PracaWTrudnychWarunkachKasa nvarchar(100), PracaNiedzielnoSwiatecznaKasa nvarchar(100), PrzestojKasa nvarchar(100), Nadgodziny50Kasa nvarchar(100), Nadgodziny100Kasa nvarchar(100), NadgodzinySrKasa nvarchar(100), Dyzur100Kasa nvarchar(100), Dyzur50Kasa nvarchar(100), Chorobowe100Kasa nvarchar(100), Chorobowe80Kasa nvarchar(100), Chorobowe70Kasa nvarchar(100), UrlopWypoczynkowyKasa nvarchar(100), UrlopOkolicznosciowyKasa nvarchar(100), NieobecnoscUsprawiedliwionaKasa nvarchar(100), Chorobowe100HKasa nvarchar(100), Chorobowe80HKasa nvarchar(100), Chorobowe70HKasa nvarchar(100)) ;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.Connection = connx;
                         command.CommandText = "update Wersja set Wersja ='1.6';";
@@ -227,9 +227,9 @@ namespace Midas
                         // Platnosci and Kierowcy both get TypUmowy here. The 1.10 step adds the
                         // same name to WarunkiUmowy, and the 1.67 step adds it to
                         // DodatkoweSwiadczeniaDlaPlatnosci.
-                        command = new SqlCeCommand("alter table Platnosci add TypUmowy int;", connx);
+                        command = new SqlCeCommand("alter table Platnosci add TypUmowy int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Kierowcy add TypUmowy int;", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add TypUmowy int;", connx, transaction);
                         command.ExecuteNonQuery();
                             
                         // command now holds the Kierowcy alter. Only its text is replaced, so the
@@ -257,9 +257,9 @@ namespace Midas
                         // Kierowcy gets more columns in the 1.26, 1.46, 1.74, 1.92, 1.93, 1.94 and
                         // 2.21 steps. All of them rely on this table existing in the starting
                         // database.
-                        command = new SqlCeCommand("alter table Kierowcy add NrDowodu nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add NrDowodu nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Kierowcy add DowodWystawionyPrzez nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add DowodWystawionyPrzez nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.8';";
                         command.ExecuteNonQuery();
@@ -283,7 +283,7 @@ namespace Midas
                         // The 1.9, 1.10, 1.11, 1.18, 1.41, 1.82, 1.96 and 2.31 steps all add
                         // columns to this table, so each of them depends on this create.
                         // IdKierowcy is a plain int with no foreign key.
-                        command = new SqlCeCommand("create table UmowyZlecenia (ID int IDENTITY, IdKierowcy int, miejsceWykonania nvarchar(100), imie nvarchar(100), Nazwisko nvarchar(100), NrDowodu nvarchar(20), DWydanyPrzez nvarchar(100), Ulica nvarchar(100), NrDomu nvarchar(15), NrLokalu nvarchar(15), Kod nvarchar(15), Miasto nvarchar(100), NazwaFirmy nvarchar(100), NIP nvarchar(15), REGON nvarchar(50), RImie nvarchar(100), RNazwisko nvarchar(100), Usluga nvarchar(500), DataZawarcia nvarchar(50),DataRealizacji nvarchar(50)) ;", connx);
+                        command = new SqlCeCommand("create table UmowyZlecenia (ID int IDENTITY, IdKierowcy int, miejsceWykonania nvarchar(100), imie nvarchar(100), Nazwisko nvarchar(100), NrDowodu nvarchar(20), DWydanyPrzez nvarchar(100), Ulica nvarchar(100), NrDomu nvarchar(15), NrLokalu nvarchar(15), Kod nvarchar(15), Miasto nvarchar(100), NazwaFirmy nvarchar(100), NIP nvarchar(15), REGON nvarchar(50), RImie nvarchar(100), RNazwisko nvarchar(100), Usluga nvarchar(500), DataZawarcia nvarchar(50),DataRealizacji nvarchar(50)) ;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.9';";
                         command.ExecuteNonQuery();
@@ -306,11 +306,11 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyZlecenia add Wynagrodzenie nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add Wynagrodzenie nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add Czas nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add Czas nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add WynagrodzenieH nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add WynagrodzenieH nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.10';";
                         command.ExecuteNonQuery();
@@ -334,9 +334,9 @@ namespace Midas
                     try
                     {
 
-                        command = new SqlCeCommand("alter table UmowyZlecenia add Stala int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add Stala int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table WarunkiUmowy add TypUmowy int;", connx);
+                        command = new SqlCeCommand("alter table WarunkiUmowy add TypUmowy int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.11';";
                         command.ExecuteNonQuery();
@@ -357,23 +357,23 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyZlecenia add Zatrudniony int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add Zatrudniony int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add PowyzejMinimalnego int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add PowyzejMinimalnego int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia  add UczenStudent int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia  add UczenStudent int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add EmeryturaRenta int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add EmeryturaRenta int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add UEmerytalne int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add UEmerytalne int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add UChorobowe int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add UChorobowe int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add URentowe int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add URentowe int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add UWypadkowe int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add UWypadkowe int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyZlecenia add UZdrowotne int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add UZdrowotne int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.12';";
                         command.ExecuteNonQuery();
@@ -397,7 +397,7 @@ namespace Midas
                         // IDENTITY without a seed starts at 1 and steps by 1. No primary key or
                         // other constraint is declared on ID, here or in the other tables these
                         // steps create.
-                        command = new SqlCeCommand("create table Podstawy (ID int IDENTITY, Przestoj int, Dyzur50 int, Dyzur100 int, Nadgodziny50 int, Nadgodziny100 int, Sredniotygodniowe int, NS int, ChoroboweNadgodziny int) ;", connx);
+                        command = new SqlCeCommand("create table Podstawy (ID int IDENTITY, Przestoj int, Dyzur50 int, Dyzur100 int, Nadgodziny50 int, Nadgodziny100 int, Sredniotygodniowe int, NS int, ChoroboweNadgodziny int) ;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.13';";
                         command.ExecuteNonQuery();
@@ -421,7 +421,7 @@ namespace Midas
                     {
                         // The 1.23 and 1.37 steps later add CzySkalowane and Skala to this table.
                         // IdPracownika and IdPlatnosci are plain ints with no foreign key.
-                        command = new SqlCeCommand("create table Ryczalty (ID int IDENTITY, IdPracownika int, Nadgodziny nvarchar(100), Dyzury nvarchar(100), Nocne nvarchar(100), PracaWTrudnychWarunkach nvarchar(100), Sredniotygodniowe nvarchar(100), NiS nvarchar(100), CzyNadgodziny int, CzyDyzury int, CzyNocne int, CzyPracaWTrudnychWarunkach int, CzySredniotygodniowe int , CzyNiS int, IdPlatnosci int) ;", connx);
+                        command = new SqlCeCommand("create table Ryczalty (ID int IDENTITY, IdPracownika int, Nadgodziny nvarchar(100), Dyzury nvarchar(100), Nocne nvarchar(100), PracaWTrudnychWarunkach nvarchar(100), Sredniotygodniowe nvarchar(100), NiS nvarchar(100), CzyNadgodziny int, CzyDyzury int, CzyNocne int, CzyPracaWTrudnychWarunkach int, CzySredniotygodniowe int , CzyNiS int, IdPlatnosci int) ;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.14';";
                         command.ExecuteNonQuery();
@@ -447,7 +447,7 @@ namespace Midas
                         // DodatkoweSwiadczeniaDlaPlatnosci must already exist when this step runs,
                         // because no case creates it. Many later steps add columns to it, up to
                         // czyWyrownanieHOLANDIA in the 2.36 step.
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWliczaneDoNadgodzin int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWliczaneDoNadgodzin int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.15';";
                         command.ExecuteNonQuery();
@@ -471,10 +471,10 @@ namespace Midas
                     {
                         // These two columns exist only in versions 1.16 and 1.17. The next step
                         // drops them, and its drop statements need them to be present.
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Dyzur50 nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Dyzur50 nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Dyzur100 nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Dyzur100 nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.16';";
@@ -498,14 +498,14 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DetalePlatnosci add NiSH nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add NiSH nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         // Both drops need the columns added by the 1.15 step. If either column is
                         // missing, the alter throws, the step takes the rollback branch, blad is
                         // set and the version stays "1.16".
-                        command = new SqlCeCommand("alter table DetalePlatnosci drop column Dyzur50;", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci drop column Dyzur50;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DetalePlatnosci drop column Dyzur100;", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci drop column Dyzur100;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.17';";
                         command.ExecuteNonQuery();
@@ -527,13 +527,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add pracaWNormie nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add pracaWNormie nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Podsumowania add d100zTeraz nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add d100zTeraz nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Podsumowania add n100zTeraz nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add n100zTeraz nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Podsumowania add n50zTeraz nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add n50zTeraz nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.18';";
                         command.ExecuteNonQuery();
@@ -555,7 +555,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyZlecenia add IdPlatnosci int;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add IdPlatnosci int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.19';";
                         command.ExecuteNonQuery();
@@ -578,7 +578,7 @@ namespace Midas
                     try
                     {
                         // Firmy gets more columns in the 1.66, 1.95 and 2.13 steps.
-                        command = new SqlCeCommand("alter table Firmy add czy24Miesiace int;", connx);
+                        command = new SqlCeCommand("alter table Firmy add czy24Miesiace int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.20';";
                         command.ExecuteNonQuery();
@@ -602,7 +602,7 @@ namespace Midas
                     {
                         // PlaceKierowcy gets more columns in later steps, including the Czy… flags
                         // with default 0 from the 2.02 step onward.
-                        command = new SqlCeCommand("alter table PlaceKierowcy add SystemPracy int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add SystemPracy int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.21';";
                         command.ExecuteNonQuery();
@@ -624,11 +624,11 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPomniejszaneOUrlop int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPomniejszaneOUrlop int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPomniejszaneOChorobowe int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPomniejszaneOChorobowe int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPomniejszaneONieobecnosci int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPomniejszaneONieobecnosci int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.22';";
                         command.ExecuteNonQuery();
@@ -651,7 +651,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWliczaneDoUrlopu int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWliczaneDoUrlopu int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.23';";
                         command.ExecuteNonQuery();
@@ -675,7 +675,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ryczalty add CzySkalowane int;", connx);
+                        command = new SqlCeCommand("alter table Ryczalty add CzySkalowane int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.24';";
                         command.ExecuteNonQuery();
@@ -698,7 +698,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceKierowcy add UrlopPrzyslugujacy int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add UrlopPrzyslugujacy int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.25';";
                         command.ExecuteNonQuery();
@@ -720,7 +720,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add WartoscOrginalna nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add WartoscOrginalna nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.26';";
                         command.ExecuteNonQuery();
@@ -743,7 +743,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Kierowcy add IDUrzadSkarbowy int;", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add IDUrzadSkarbowy int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.27';";
                         command.ExecuteNonQuery();
@@ -768,7 +768,7 @@ namespace Midas
                     {
                         // This is the first step that alters Ustawienia. The 1.99 step later adds
                         // thirty-four more columns there and resets the application settings.
-                        command = new SqlCeCommand("alter table Ustawienia add PensjaMinimalna nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PensjaMinimalna nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.28';";
                         command.ExecuteNonQuery();
@@ -794,21 +794,21 @@ namespace Midas
                         // ZaNocne and SklPrWypadkowa start as float here and become nvarchar(8) in
                         // the next step. Code that reads Ustawienia at 1.30 or later therefore
                         // sees these two columns as text.
-                        command = new SqlCeCommand("alter table Ustawienia add ZaNocne float;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add ZaNocne float;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add OdbiorNiSWplywaST int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add OdbiorNiSWplywaST int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add NiDDoPodstChorobowego int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add NiDDoPodstChorobowego int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add PodnosDoMinimum int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PodnosDoMinimum int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add NiSWyliczaneWg int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add NiSWyliczaneWg int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add SklPrWypadkowa float;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add SklPrWypadkowa float;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add SklPrChorobowa int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add SklPrChorobowa int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add PrefSklZUS int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PrefSklZUS int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.29';";
                         command.ExecuteNonQuery();
@@ -834,9 +834,9 @@ namespace Midas
                         // This changes the two float columns from the 1.28 step to nvarchar(8). It
                         // depends on that step having run, so the order 1.28 before 1.29 must
                         // stay.
-                        command = new SqlCeCommand("alter table Ustawienia alter column ZaNocne nvarchar(8);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia alter column ZaNocne nvarchar(8);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia alter column SklPrWypadkowa nvarchar(8);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia alter column SklPrWypadkowa nvarchar(8);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.30';";
                         command.ExecuteNonQuery();
@@ -859,7 +859,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceKierowcy add PodnosDoUmowy int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add PodnosDoUmowy int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.31';";
                         command.ExecuteNonQuery();
@@ -885,7 +885,7 @@ namespace Midas
                         // KodyPocztowe exists only in versions 1.32 and 1.33, because the next
                         // step drops it. That drop needs this create, so neither step can be
                         // removed on its own.
-                        command = new SqlCeCommand("create table KodyPocztowe (ID int IDENTITY, Kod nvarchar(16), Lokacja nvarchar(60)) ;", connx);
+                        command = new SqlCeCommand("create table KodyPocztowe (ID int IDENTITY, Kod nvarchar(16), Lokacja nvarchar(60)) ;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.32';";
                         command.ExecuteNonQuery();
@@ -909,7 +909,7 @@ namespace Midas
                     {
                         // This drop needs the table created by the 1.31 step. If the table is
                         // missing, the drop throws and the database stays at "1.32".
-                        command = new SqlCeCommand("drop table KodyPocztowe;", connx);
+                        command = new SqlCeCommand("drop table KodyPocztowe;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.33';";
                         command.ExecuteNonQuery();
@@ -934,7 +934,7 @@ namespace Midas
                         // NrDowodu, DowodWystawionyPrzez and IDUrzadSkarbowy match column names
                         // that Kierowcy gets in the 1.7 and 1.26 steps. No constraint links the
                         // two tables. The 1.35 step refers to this table by value.
-                        command = new SqlCeCommand("create table Pracodawcy (ID int IDENTITY, Imie nvarchar(60), Nazwisko nvarchar(60), Miasto nvarchar(60), Pesel nvarchar (20), NIP nvarchar(20), NumerKonta nvarchar(100), Ulica nvarchar(100), NrDomu nvarchar(10), NrLokalu nvarchar(10), NrUbezpieczenia nvarchar(100), Gmina nvarchar(100), Telefon nvarchar(30), NrDowodu nvarchar(20), DowodWystawionyPrzez nvarchar(100), IDUrzadSkarbowy int, Kod nvarchar(10) );", connx);
+                        command = new SqlCeCommand("create table Pracodawcy (ID int IDENTITY, Imie nvarchar(60), Nazwisko nvarchar(60), Miasto nvarchar(60), Pesel nvarchar (20), NIP nvarchar(20), NumerKonta nvarchar(100), Ulica nvarchar(100), NrDomu nvarchar(10), NrLokalu nvarchar(10), NrUbezpieczenia nvarchar(100), Gmina nvarchar(100), Telefon nvarchar(30), NrDowodu nvarchar(20), DowodWystawionyPrzez nvarchar(100), IDUrzadSkarbowy int, Kod nvarchar(10) );", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.34';";
                         command.ExecuteNonQuery();
@@ -956,7 +956,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add wyliczaneZGodzin int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add wyliczaneZGodzin int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.35';";
                         command.ExecuteNonQuery();
@@ -980,7 +980,7 @@ namespace Midas
                     {
                         // IDPracodawcy refers by value to Pracodawcy from the previous step, so
                         // this step must follow that one. No foreign key is declared.
-                        command = new SqlCeCommand("create table PodstawyPracodawcy (ID int IDENTITY, IDPracodawcy int, PodstawaZUS nvarchar(20), PodstawaNFZ nvarchar(20), Wypadkowe nvarchar(10), Chorobowe int);", connx);
+                        command = new SqlCeCommand("create table PodstawyPracodawcy (ID int IDENTITY, IDPracodawcy int, PodstawaZUS nvarchar(20), PodstawaNFZ nvarchar(20), Wypadkowe nvarchar(10), Chorobowe int);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.36';";
                         command.ExecuteNonQuery();
@@ -1002,11 +1002,11 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add ZaSameNadgodziny nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add ZaSameNadgodziny nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add ZaDyzury nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add ZaDyzury nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add ZaNiS nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add ZaNiS nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
 
@@ -1030,9 +1030,9 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add Wyrownanie nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add Wyrownanie nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ryczalty add Skala nvarchar(12);", connx);
+                        command = new SqlCeCommand("alter table Ryczalty add Skala nvarchar(12);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.38';";
                         command.ExecuteNonQuery();
@@ -1055,9 +1055,9 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add ileDniRoboczych int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add ileDniRoboczych int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Podsumowania add ileDniRoboczychZDanymi int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add ileDniRoboczychZDanymi int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.39';";
                         command.ExecuteNonQuery();
@@ -1080,9 +1080,9 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add StartOkresu nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add StartOkresu nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Podsumowania add StopOkresu nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add StopOkresu nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.40';";
                         command.ExecuteNonQuery();
@@ -1103,14 +1103,14 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add stygTeraz nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add stygTeraz nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
 
-                        command = new SqlCeCommand("alter table Platnosci add Nocne nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add Nocne nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DetalePlatnosci add SrTTeraz nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add SrTTeraz nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.41';";
@@ -1133,7 +1133,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyZlecenia add Identyfikator nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add Identyfikator nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.42';";
                         command.ExecuteNonQuery();
@@ -1158,46 +1158,46 @@ namespace Midas
                         // This step runs thirteen statements. A failure in any of them sets blad,
                         // and the version write at the end runs only after all thirteen have
                         // succeeded.
-                        command = new SqlCeCommand("alter table Platnosci add Macierzynski nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add Macierzynski nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
                         
-                        command = new SqlCeCommand("alter table Podsumowania add urlopMacierzynski int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add urlopMacierzynski int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add urlopWychowawczy int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add urlopWychowawczy int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         // Pasek and SkladkiZaksiegowane get the same five columns with the same
                         // nvarchar(15) type in this step. The 1.64 step pairs them again for
                         // PitZUS.
-                        command = new SqlCeCommand("alter table Pasek add UEmerytalneZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add UEmerytalneZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add URentoweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add URentoweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add UChoroboweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add UChoroboweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add UWypadkoweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add UWypadkoweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add UZdrowotneZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add UZdrowotneZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UEmerytalneZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UEmerytalneZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add URentoweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add URentoweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UChoroboweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UChoroboweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UWypadkoweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UWypadkoweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UZdrowotneZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UZdrowotneZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
 
@@ -1220,7 +1220,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add skladkiPokrywaZUS int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add skladkiPokrywaZUS int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.44';";
@@ -1242,25 +1242,25 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add urlopMacierzynskihrs int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add urlopMacierzynskihrs int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add urlopWychowawczyhrs int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add urlopWychowawczyhrs int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add PChoroboweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add PChoroboweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add PEmerytalneZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add PEmerytalneZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table  Pasek add PRentoweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table  Pasek add PRentoweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add PZdrowotneZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add PZdrowotneZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Pasek add PWypadkoweZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add PWypadkoweZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.45';";
@@ -1282,9 +1282,9 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Nadgodziny50ztKasa nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Nadgodziny50ztKasa nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Nadgodziny100ztKasa nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Nadgodziny100ztKasa nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.46';";
                         command.ExecuteNonQuery();
@@ -1305,9 +1305,9 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Kierowcy add Wyksztalcenie int;", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add Wyksztalcenie int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Kierowcy add Zatrudnienie int;", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add Zatrudnienie int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.47';";
@@ -1334,13 +1334,13 @@ namespace Midas
                     {
                         // If any of these four columns already exists, it raises the
                         // duplicate-column message that the handler below treats as success.
-                        command = new SqlCeCommand("alter table Pasek add ZasilkiZUS nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add ZasilkiZUS nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Pasek add ZasilekChorobowy nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add ZasilekChorobowy nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Pasek add BruttoBezZasilkow nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add BruttoBezZasilkow nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add zasilek int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add zasilek int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.48';";
@@ -1390,7 +1390,7 @@ namespace Midas
                     {
                         // Opis starts as nvarchar(100). The 1.57 step adds TypNieobecnosci and the
                         // 1.73 step widens Opis, and both rely on this create.
-                        command = new SqlCeCommand("create table KodyZUS (ID int IDENTITY, Kod nvarchar(10), Opis nvarchar(100), Raport nvarchar(15));", connx);
+                        command = new SqlCeCommand("create table KodyZUS (ID int IDENTITY, Kod nvarchar(10), Opis nvarchar(100), Raport nvarchar(15));", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.49';";
                         command.ExecuteNonQuery();
@@ -1413,7 +1413,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Pasek add Odliczenia nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add Odliczenia nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.50';";
                         command.ExecuteNonQuery();
@@ -1436,7 +1436,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add odNetto int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add odNetto int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.51';";
                         command.ExecuteNonQuery();
@@ -1458,7 +1458,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Pasek add OdliczeniaOdNetto nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table Pasek add OdliczeniaOdNetto nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.52';";
                         command.ExecuteNonQuery();
@@ -1484,7 +1484,7 @@ namespace Midas
                         // The 1.53, 1.54 and 1.82 steps add Dni, PESEL, NrKonta, NIPPracownika and
                         // DataUtworzenia to this table. IDPlatnosci and IDPracownika are plain
                         // ints with no constraint.
-                        command = new SqlCeCommand("create table UmowyODzielo (ID int IDENTITY, IDPlatnosci int, IDPracownika int, Imie nvarchar(30), Nazwisko nvarchar(50), NumerDowodu nvarchar(20), DWydanyPrzez nvarchar(100), Ulica nvarchar(60), NrDomu nvarchar(10), NrLokalu nvarchar(10), Kod nvarchar(10), Miasto nvarchar(60), NazwaFirmy nvarchar(100), NIP nvarchar(20), REGON nvarchar(20), RImie nvarchar(30), RNazwisko nvarchar(50), Dzielo nvarchar(200), Identyfikator nvarchar(50),DataZawarcia nvarchar(30), DataRealizacji nvarchar(30), Wynagrodzenie nvarchar(20), KosztyUzyskania int, FUlica nvarchar(60), FNrDomu nvarchar(10), FNrLokalu nvarchar(10), FKod nvarchar(10), FMiasto nvarchar(60)) ;", connx);
+                        command = new SqlCeCommand("create table UmowyODzielo (ID int IDENTITY, IDPlatnosci int, IDPracownika int, Imie nvarchar(30), Nazwisko nvarchar(50), NumerDowodu nvarchar(20), DWydanyPrzez nvarchar(100), Ulica nvarchar(60), NrDomu nvarchar(10), NrLokalu nvarchar(10), Kod nvarchar(10), Miasto nvarchar(60), NazwaFirmy nvarchar(100), NIP nvarchar(20), REGON nvarchar(20), RImie nvarchar(30), RNazwisko nvarchar(50), Dzielo nvarchar(200), Identyfikator nvarchar(50),DataZawarcia nvarchar(30), DataRealizacji nvarchar(30), Wynagrodzenie nvarchar(20), KosztyUzyskania int, FUlica nvarchar(60), FNrDomu nvarchar(10), FNrLokalu nvarchar(10), FKod nvarchar(10), FMiasto nvarchar(60)) ;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.Connection = connx;
                         command.CommandText = "update Wersja set Wersja ='1.53';";
@@ -1506,7 +1506,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyODzielo add Dni int;", connx);
+                        command = new SqlCeCommand("alter table UmowyODzielo add Dni int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.54';";
                         command.ExecuteNonQuery();
@@ -1528,11 +1528,11 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyODzielo add PESEL nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table UmowyODzielo add PESEL nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyODzielo add NrKonta nvarchar(60);", connx);
+                        command = new SqlCeCommand("alter table UmowyODzielo add NrKonta nvarchar(60);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UmowyODzielo add NIPPracownika nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table UmowyODzielo add NIPPracownika nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.55';";
                         command.ExecuteNonQuery();
@@ -1555,7 +1555,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyFEP int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyFEP int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.56';";
                         command.ExecuteNonQuery();
@@ -1578,22 +1578,22 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add UdzielonyCzasWolny nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add UdzielonyCzasWolny nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add WNormie nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add WNormie nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Podsumowania add udzielonyCzasWolny int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add udzielonyCzasWolny int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add ProcFEP nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add ProcFEP nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UFEPPlatnik nvarchar(15);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add UFEPPlatnik nvarchar(15);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         // The table is created by the same step as the Platnosci, Podsumowania and
                         // SkladkiZaksiegowane columns above. Because the version write comes after
                         // it, a stored version of 1.57 or later means this create ran.
-                        command = new SqlCeCommand("create table WyrownaniaPlacy (ID int IDENTITY, IDPlatnosci int, PZasadnicza nvarchar(10), DFunkcyjny nvarchar(10), DStazowy nvarchar(10), Przestoj nvarchar(10), UrlopWyp nvarchar(10), UrlopOkol nvarchar(10), NieobecnoscUspr nvarchar(10)) ;", connx);
+                        command = new SqlCeCommand("create table WyrownaniaPlacy (ID int IDENTITY, IDPlatnosci int, PZasadnicza nvarchar(10), DFunkcyjny nvarchar(10), DStazowy nvarchar(10), Przestoj nvarchar(10), UrlopWyp nvarchar(10), UrlopOkol nvarchar(10), NieobecnoscUspr nvarchar(10)) ;", connx, transaction);
                         command.ExecuteNonQuery();
 
 
@@ -1620,7 +1620,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table KodyZUS add TypNieobecnosci nvarchar(50);", connx);
+                        command = new SqlCeCommand("alter table KodyZUS add TypNieobecnosci nvarchar(50);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.58';";
                         command.ExecuteNonQuery();
@@ -1643,7 +1643,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add SwiadczenieZUS nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add SwiadczenieZUS nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.59';";
                         command.ExecuteNonQuery();
@@ -1666,17 +1666,17 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add Dodatek1 nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add Dodatek1 nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add Dodatek2 nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add Dodatek2 nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add Dodatek1Chorobowe int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add Dodatek1Chorobowe int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Ustawienia add Dodatek2Chorobowe int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add Dodatek2Chorobowe int;", connx, transaction);
                         command.ExecuteNonQuery();
                         // UstawieniaPlacoweZaksiegowane must already exist, because no case
                         // creates it. The 2.29 step adds DodatekStazowyFR to it.
-                        command = new SqlCeCommand("alter table UstawieniaPlacoweZaksiegowane add GodzinaChorobowegoDod1 nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table UstawieniaPlacoweZaksiegowane add GodzinaChorobowegoDod1 nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.60';";
                         command.ExecuteNonQuery();
@@ -1699,17 +1699,17 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add DyzuryOriginal nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add DyzuryOriginal nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add NadgodzinyOriginal nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add NadgodzinyOriginal nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add NocneOriginal nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add NocneOriginal nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add NiSOriginal nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add NiSOriginal nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add STOriginal nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add STOriginal nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add TrudneWarunkiOriginal nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add TrudneWarunkiOriginal nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.61';";
@@ -1733,13 +1733,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyChoroboweRecznie int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyChoroboweRecznie int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyChoroboweHrRecznie int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyChoroboweHrRecznie int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPrzestojRecznie int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPrzestojRecznie int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyZSURecznie int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyZSURecznie int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.62';";
@@ -1762,7 +1762,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DetalePlatnosci add WNormieKasa nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add WNormieKasa nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.63';";
@@ -1785,7 +1785,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add NettoZUS nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add NettoZUS nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.64';";
@@ -1809,9 +1809,9 @@ namespace Midas
                     try
                     {
                         // This keeps Pasek and SkladkiZaksiegowane in step, as in the 1.42 step.
-                        command = new SqlCeCommand("alter table Pasek add PitZUS nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Pasek add PitZUS nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add PitZUS nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table SkladkiZaksiegowane add PitZUS nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
 
@@ -1835,7 +1835,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add IDUmowy int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add IDUmowy int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.66';";
                         command.ExecuteNonQuery();
@@ -1857,9 +1857,9 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Firmy add SporzadzaImie nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Firmy add SporzadzaImie nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Firmy add SporzadzaNazwisko nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Firmy add SporzadzaNazwisko nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
          
                         command.CommandText = "update Wersja set Wersja ='1.67';";
@@ -1882,7 +1882,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add TypUmowy int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add TypUmowy int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.68';";
                         command.ExecuteNonQuery();
@@ -1904,7 +1904,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Umowa add MiejsceWykonywania nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Umowa add MiejsceWykonywania nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.69';";
                         command.ExecuteNonQuery();
@@ -1929,26 +1929,26 @@ namespace Midas
                         // Dni and DniZaksiegowane get the same column in the same step here. The
                         // same pairing happens in the 1.80, 2.04, 2.16, 2.24, 2.34, 2.35 and 2.36
                         // steps, so the two tables keep matching column sets for these names.
-                        command = new SqlCeCommand("alter table Dni add Ponadwymiarowe nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Dni add Ponadwymiarowe nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DniZaksiegowane add Ponadwymiarowe nvarchar(10);", connx);
-                        command.ExecuteNonQuery();
-
-                        command = new SqlCeCommand("alter table Platnosci add ZaPonadwymiarowe nvarchar(20);", connx);
-                        command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Podsumowania add ponadwymiarowe int;", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add Ponadwymiarowe nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
+                        command = new SqlCeCommand("alter table Platnosci add ZaPonadwymiarowe nvarchar(20);", connx, transaction);
+                        command.ExecuteNonQuery();
+                        command = new SqlCeCommand("alter table Podsumowania add ponadwymiarowe int;", connx, transaction);
+                        command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Ponadwymiarowe nvarchar(20);", connx);
+
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Ponadwymiarowe nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DetalePlatnosci add PonadwymiaroweH nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add PonadwymiaroweH nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DetalePlatnosci add PonadwymiaroweKasa nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add PonadwymiaroweKasa nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DetalePlatnosci add PonadwymiaroweDodatekKasa nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add PonadwymiaroweDodatekKasa nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Platnosci add ZaDodatekPonadwymiarowych nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add ZaDodatekPonadwymiarowych nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.70';";
@@ -1972,7 +1972,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add godzinyNiSWszystkie int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add godzinyNiSWszystkie int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.71';";
                         command.ExecuteNonQuery();
@@ -1993,7 +1993,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPierwszyRok int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPierwszyRok int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.72';";
                         command.ExecuteNonQuery();
@@ -2015,7 +2015,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Umowa add Archiwalna int;", connx);
+                        command = new SqlCeCommand("alter table Umowa add Archiwalna int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.73';";
                         command.ExecuteNonQuery();
@@ -2039,7 +2039,7 @@ namespace Midas
                     {
                         // This widens Opis from the nvarchar(100) of the 1.48 create to
                         // nvarchar(255), so every value already stored still fits.
-                        command = new SqlCeCommand("alter table KodyZUS ALTER COLUMN Opis nvarchar(255);", connx);
+                        command = new SqlCeCommand("alter table KodyZUS ALTER COLUMN Opis nvarchar(255);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.74';";
                         command.ExecuteNonQuery();
@@ -2061,7 +2061,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Kierowcy add Nieaktywny int;", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add Nieaktywny int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.75';";
                         command.ExecuteNonQuery();
@@ -2083,15 +2083,15 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Umowa add Rozliczenie int;", connx);
+                        command = new SqlCeCommand("alter table Umowa add Rozliczenie int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Umowa add ORozliczeniowy int;", connx);
+                        command = new SqlCeCommand("alter table Umowa add ORozliczeniowy int;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Umowa add DStazowy nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Umowa add DStazowy nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Umowa add DFunkcyjny nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Umowa add DFunkcyjny nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table Umowa add PZasadnicza nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Umowa add PZasadnicza nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
                         
                         command.CommandText = "update Wersja set Wersja ='1.76';";
@@ -2114,7 +2114,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Umowa add Wymiar int;", connx);
+                        command = new SqlCeCommand("alter table Umowa add Wymiar int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.77';";
                         command.ExecuteNonQuery();
@@ -2136,7 +2136,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPrzestojWProcentach int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPrzestojWProcentach int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.78';";
                         command.ExecuteNonQuery();
@@ -2158,7 +2158,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWliczaneDoDyzurow int;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWliczaneDoDyzurow int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.79';";
                         command.ExecuteNonQuery();
@@ -2180,7 +2180,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add WyplacanieZasilkow int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add WyplacanieZasilkow int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.80';";
                         command.ExecuteNonQuery();
@@ -2201,13 +2201,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add kilometry int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add kilometry int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Dni add Kilometry int;", connx);
+                        command = new SqlCeCommand("alter table Dni add Kilometry int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DniZaksiegowane add Kilometry int;", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add Kilometry int;", connx, transaction);
                         command.ExecuteNonQuery();
                         
                         command.CommandText = "update Wersja set Wersja ='1.81';";
@@ -2230,7 +2230,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add TimeStamp nvarchar(30);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add TimeStamp nvarchar(30);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.82';";
                         command.ExecuteNonQuery();
@@ -2253,10 +2253,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyZlecenia add DataUtworzenia nvarchar(50);", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add DataUtworzenia nvarchar(50);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table UmowyODzielo add DataUtworzenia nvarchar(50);", connx);
+                        command = new SqlCeCommand("alter table UmowyODzielo add DataUtworzenia nvarchar(50);", connx, transaction);
                         command.ExecuteNonQuery();
                         
                         command.CommandText = "update Wersja set Wersja ='1.83';";
@@ -2279,7 +2279,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add nieobecnoscUsprBezpl int;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add nieobecnoscUsprBezpl int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.84';";
                         command.ExecuteNonQuery();
@@ -2302,7 +2302,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add PodnoszenieDoMinimalnejFull int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PodnoszenieDoMinimalnejFull int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.85';";
                         command.ExecuteNonQuery();
@@ -2323,7 +2323,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add STWliczaneDoMin int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add STWliczaneDoMin int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.86';";
                         command.ExecuteNonQuery();
@@ -2344,10 +2344,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add DlugieOkresyStawkaMiesieczna int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add DlugieOkresyStawkaMiesieczna int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add NadgodzinyDodatekMin int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add NadgodzinyDodatekMin int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.87';";
@@ -2369,7 +2369,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaGodzinowaMin int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaGodzinowaMin int;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.88';";
                         command.ExecuteNonQuery();
@@ -2391,10 +2391,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add DefaultDataZatwierdzenia int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add DefaultDataZatwierdzenia int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add DefaultUstawienieZakresu int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add DefaultUstawienieZakresu int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.89';";
@@ -2417,13 +2417,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DetalePlatnosci add NadgodzinyPodstawaH nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add NadgodzinyPodstawaH nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DetalePlatnosci add NadgodzinyPodstawaDFH nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add NadgodzinyPodstawaDFH nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DetalePlatnosci add NadgodzinyPodstawaDSH nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add NadgodzinyPodstawaDSH nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.90';";
@@ -2446,7 +2446,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add NadgodzinyPodstawaMin int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add NadgodzinyPodstawaMin int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.91';";
@@ -2469,7 +2469,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add obnizkaZasilkowa nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add obnizkaZasilkowa nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='1.92';";
                         command.ExecuteNonQuery();
@@ -2490,7 +2490,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Kierowcy add Usuniety int;", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add Usuniety int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.93';";
@@ -2512,13 +2512,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Kierowcy add Powiat nvarchar(50);", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add Powiat nvarchar(50);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         // Nazwa is added to UrzedySkarbowe. Kierowcy.IDUrzadSkarbowy,
                         // Pracodawcy.IDUrzadSkarbowy and Ustawienia.DefaultUrzadSkarbowy refer to
                         // this table by value only, with no foreign key.
-                        command = new SqlCeCommand("alter table UrzedySkarbowe add Nazwa nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table UrzedySkarbowe add Nazwa nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.94';";
@@ -2540,10 +2540,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Kierowcy add Wojewodztwo nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add Wojewodztwo nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Kierowcy add Poczta nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add Poczta nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.95';";
@@ -2565,7 +2565,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Firmy add OsobaFizyczna int;", connx);
+                        command = new SqlCeCommand("alter table Firmy add OsobaFizyczna int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.96';";
@@ -2587,13 +2587,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyZlecenia add KosztyUzyskania nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia add KosztyUzyskania nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyFP int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyFP int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyFGSP int;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyFGSP int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.97';";
@@ -2615,7 +2615,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add RozliczaneKwotowo int;", connx);
+                        command = new SqlCeCommand("alter table Platnosci add RozliczaneKwotowo int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.98';";
@@ -2637,10 +2637,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Platnosci add Dyzury50Original nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add Dyzury50Original nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Platnosci add Dyzury100Original nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Platnosci add Dyzury100Original nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='1.99';";
@@ -2667,106 +2667,106 @@ namespace Midas
                         // This step adds thirty-four Ustawienia columns. All are int except
                         // AutomatSciezka nvarchar(100) and PoczatekPracy nvarchar(5), and the
                         // version write runs only after all of them.
-                        command = new SqlCeCommand("alter table Ustawienia add AutomatKierowcy int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add AutomatKierowcy int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add AutomatMiesiace int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add AutomatMiesiace int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add AutomatRaporty int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add AutomatRaporty int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add AutomatSciezka nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add AutomatSciezka nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add N100DoTrudnychWarunkow int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add N100DoTrudnychWarunkow int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add NocneDoTrudnychWarunkow int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add NocneDoTrudnychWarunkow int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add DOZSUPelneRyczalty int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add DOZSUPelneRyczalty int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add FPZaliczaneOd int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add FPZaliczaneOd int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add IleChorobowegoZFP int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add IleChorobowegoZFP int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add IleChorobowegoZFPHigh int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add IleChorobowegoZFPHigh int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add KontynuowanyZasilek int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add KontynuowanyZasilek int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add KosztyUzyskaniaChorobowe int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add KosztyUzyskaniaChorobowe int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add Miesieczny3NaSumach int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add Miesieczny3NaSumach int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add NieobecnosciUsprJakPraca int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add NieobecnosciUsprJakPraca int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add NocneMiesieczne int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add NocneMiesieczne int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add OknoPoZapisaniuPensji int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add OknoPoZapisaniuPensji int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add PakietoweDlugieOkresy int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PakietoweDlugieOkresy int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add PelneMiesiaceDoPodstaw int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PelneMiesiaceDoPodstaw int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add PoczatekPracy nvarchar(5);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PoczatekPracy nvarchar(5);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add PodnosDoMinimalnejWspolnej int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PodnosDoMinimalnejWspolnej int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add RedukcjaZSUSRyczalt int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add RedukcjaZSUSRyczalt int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add RocznyLimitNadgodzin int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add RocznyLimitNadgodzin int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add RozliczeniePonadwymiarowych int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add RozliczeniePonadwymiarowych int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add SkladnikiUrlopoweActual int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add SkladnikiUrlopoweActual int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add SkalowanieChorobowym int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add SkalowanieChorobowym int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add SkalowanieBrakuDanych int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add SkalowanieBrakuDanych int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add Test int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add Test int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add Wyrownuj int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add Wyrownuj int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add ZmienneSkladnikiNadgodzinyDodatki int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add ZmienneSkladnikiNadgodzinyDodatki int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add ZSUWliczajD100 int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add ZSUWliczajD100 int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add ZUSDopuszczajBzNIP int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add ZUSDopuszczajBzNIP int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add ZusPlaciPIT int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add ZusPlaciPIT int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add BazaDoZmiennychSkladnikowUrlopowych int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add BazaDoZmiennychSkladnikowUrlopowych int;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add WyrownanieChorobowe int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add WyrownanieChorobowe int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         // This writes 2.00 with two decimals because the next case matches the
@@ -2815,7 +2815,7 @@ namespace Midas
                         // to rows inserted without a value for that column. Here the default is
                         // written as the text '0' for an int column, while the 2.05 and later
                         // steps also use a bare 0.
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPonadMinimalne int default '0';", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyPonadMinimalne int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='2.01';";
                         command.ExecuteNonQuery();
@@ -2836,7 +2836,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add SredniookrWPodstawieUrlopu int default '0';", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add SredniookrWPodstawieUrlopu int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='2.02';";
                         command.ExecuteNonQuery();
@@ -2858,9 +2858,9 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table PlaceKierowcy add StawkaUrlopOkolicznosciowy nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add StawkaUrlopOkolicznosciowy nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyStawkaUrlopOkolicznosciowy int default '0';", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyStawkaUrlopOkolicznosciowy int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='2.03';";
                         command.ExecuteNonQuery();
@@ -2882,7 +2882,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add DefaultUrzadSkarbowy int default '0';", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add DefaultUrzadSkarbowy int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
                         command.CommandText = "update Wersja set Wersja ='2.04';";
                         command.ExecuteNonQuery();
@@ -2904,10 +2904,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Dni add PracaNiemcy nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Dni add PracaNiemcy nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaNiemcy nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaNiemcy nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.05';";
@@ -2930,13 +2930,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaNiemiecka nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaNiemiecka nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaEuro nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaEuro nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaNiemcy int default 0;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaNiemcy int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.06';";
@@ -2959,10 +2959,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add SciezkaCert nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add SciezkaCert nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add HasloCert nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add HasloCert nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.07';";
@@ -2986,7 +2986,7 @@ namespace Midas
                     try
                     {
                         // PobranoUPO defaults to 0, and the other columns have no default.
-                        command = new SqlCeCommand("create table WyslanePIT (ID int IDENTITY, RefID nvarchar(100), PITID nvarchar(10), Status nvarchar(5), StatusOpis nvarchar(250), OsobaZainteresowana nvarchar(100), Rok nvarchar(10), DataWyslania nvarchar(20), DataSprStatusu nvarchar(20), PobranoUPO int default 0) ;", connx);
+                        command = new SqlCeCommand("create table WyslanePIT (ID int IDENTITY, RefID nvarchar(100), PITID nvarchar(10), Status nvarchar(5), StatusOpis nvarchar(250), OsobaZainteresowana nvarchar(100), Rok nvarchar(10), DataWyslania nvarchar(20), DataSprStatusu nvarchar(20), PobranoUPO int default 0) ;", connx, transaction);
                         command.ExecuteNonQuery();
                         command.Connection = connx;
                         command.CommandText = "update Wersja set Wersja ='2.08'";
@@ -3012,16 +3012,16 @@ namespace Midas
                         // The four defaults are 1, 1, 2 and 0. The later UstawieniaUE groups for
                         // NO, FR, AT, IT and NL use the same value for each suffix: Podatek 1,
                         // Skladki 1, Urlopy 2, Diety 0, Nocleg 0.
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDEPodatek int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDEPodatek int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDESkladki int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDESkladki int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDEUrlopy int default 2;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDEUrlopy int default 2;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDEDiety int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDEDiety int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.09';";
@@ -3046,7 +3046,7 @@ namespace Midas
                     {
                         // The DE group gets its Nocleg column in this step, one step after its
                         // other four columns.
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDENocleg int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEDENocleg int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.10';";
@@ -3069,7 +3069,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieMilog int default '0';", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieMilog int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.11';";
@@ -3092,13 +3092,13 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add pracaWNiemczech int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add pracaWNiemczech int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add wyplaconeDiety nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add wyplaconeDiety nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add wyplaconeRyczaltyNocleg nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add wyplaconeRyczaltyNocleg nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.12';";
@@ -3121,7 +3121,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaSprawdzStawkeEuro int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaSprawdzStawkeEuro int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.13';";
@@ -3144,10 +3144,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Firmy add REGONosfizyczna nvarchar(20);", connx);
+                        command = new SqlCeCommand("alter table Firmy add REGONosfizyczna nvarchar(20);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Firmy add NAZWAosfizyczna nvarchar(50);", connx);
+                        command = new SqlCeCommand("alter table Firmy add NAZWAosfizyczna nvarchar(50);", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.14';";
@@ -3170,7 +3170,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add OstrzezenieNrKonta int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add OstrzezenieNrKonta int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.15';";
@@ -3193,7 +3193,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add PrzelewDzien int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PrzelewDzien int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.16';";
@@ -3216,40 +3216,40 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Dni add PracaNorwegia nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Dni add PracaNorwegia nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaNorwegia nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaNorwegia nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
                         
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaNorweska nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaNorweska nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaNOK nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaNOK nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaNorwegia int default 0;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaNorwegia int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENOPodatek int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENOPodatek int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENOSkladki int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENOSkladki int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENOUrlopy int default 2;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENOUrlopy int default 2;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENODiety int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENODiety int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENONocleg int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENONocleg int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieNORGE int default '0';", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieNORGE int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
                         
-                        command = new SqlCeCommand("alter table Podsumowania add pracaWNorwegii int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add pracaWNorwegii int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.17';";
@@ -3272,16 +3272,16 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add dietyDE int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add dietyDE int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add noclegiDE int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add noclegiDE int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add dietyNO int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add dietyNO int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add noclegiNO int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add noclegiNO int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.18';";
@@ -3304,7 +3304,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add CzyHasloPIN int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add CzyHasloPIN int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.19';";
@@ -3330,7 +3330,7 @@ namespace Midas
                         // and the IDGRUPY columns added in the 2.21 and 2.23 steps refer to it by
                         // value.
                         string s1 = "CREATE TABLE GrupyPracownicze (ID INT IDENTITY, Nazwa NVARCHAR(100))";
-                        command = new SqlCeCommand(s1, connx);
+                        command = new SqlCeCommand(s1, connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.20';";
@@ -3356,7 +3356,7 @@ namespace Midas
                         // no foreign key is declared. The 2.22 step adds GranicaNadgodzinPlan to
                         // this table.
                         string s2 = "CREATE TABLE Harmonogram (ID INT IDENTITY, IDGRUPY INT, CzyZmiana1 INT, CzyZmiana2 INT, CzyZmiana3 INT, Zmiana1Start INT, Zmiana2Start INT, Zmiana3Start INT, Zmiana1Czas INT, Zmiana2Czas INT, Zmiana3Czas INT)";
-                        command = new SqlCeCommand(s2, connx);
+                        command = new SqlCeCommand(s2, connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.21';";
@@ -3381,7 +3381,7 @@ namespace Midas
                         // The default 0 is below 1, the first value IDENTITY gives out in
                         // GrupyPracownicze, so the default never names an existing group. The same
                         // holds for the IDGRUPY column added in the 2.23 step.
-                        command = new SqlCeCommand("alter table Kierowcy add IDGRUPY int default 0;", connx);
+                        command = new SqlCeCommand("alter table Kierowcy add IDGRUPY int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.22';";
@@ -3404,7 +3404,7 @@ namespace Midas
                     try
                     {
                         // This column defaults to 1, unlike the default 0 of the IDGRUPY columns.
-                        command = new SqlCeCommand("alter table Harmonogram add GranicaNadgodzinPlan int default 1;", connx);
+                        command = new SqlCeCommand("alter table Harmonogram add GranicaNadgodzinPlan int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.23';";
@@ -3426,7 +3426,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add IDGRUPY int default 0;", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add IDGRUPY int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.24';";
@@ -3448,19 +3448,19 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Dni add PracaFrancja int default 0;", connx);
+                        command = new SqlCeCommand("alter table Dni add PracaFrancja int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaFrancja int default 0;", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaFrancja int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancja int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancja int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
                         
-                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaN25 int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaN25 int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaN50 int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaN50 int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.25';";
@@ -3482,25 +3482,25 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaFrancuska nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaFrancuska nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaEuroFR nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaEuroFR nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaFrancja int default 0;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaFrancja int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRPodatek int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRPodatek int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRSkladki int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRSkladki int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRUrlopy int default 2;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRUrlopy int default 2;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieFrancja int default '0';", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieFrancja int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.26';";
@@ -3522,7 +3522,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Ustawienia add PrzelewMiesiac int;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add PrzelewMiesiac int;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.27';";
@@ -3544,10 +3544,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add DniNolegiDE int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add DniNolegiDE int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add DniDietyDE int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add DniDietyDE int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.28';";
@@ -3569,7 +3569,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add AmplitudaFrancja int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add AmplitudaFrancja int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.29';";
@@ -3593,9 +3593,9 @@ namespace Midas
                     {
                         // PlaceKierowcy and UstawieniaPlacoweZaksiegowane get DodatekStazowyFR
                         // with the same default 0 in one step.
-                        command = new SqlCeCommand("alter table PlaceKierowcy add DodatekStazowyFR int default 0;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add DodatekStazowyFR int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table UstawieniaPlacoweZaksiegowane add DodatekStazowyFR int default 0;", connx);
+                        command = new SqlCeCommand("alter table UstawieniaPlacoweZaksiegowane add DodatekStazowyFR int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.30';";
@@ -3617,10 +3617,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaNocne int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaNocne int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaNiS int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add PracaFrancjaNiS int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.31';";
@@ -3642,7 +3642,7 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table UmowyZlecenia  add Zagraniczny int default 0;", connx);
+                        command = new SqlCeCommand("alter table UmowyZlecenia  add Zagraniczny int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.32';";
@@ -3666,10 +3666,10 @@ namespace Midas
                     {
                         // The FR group gets Diety and Nocleg here, seven steps after Podatek,
                         // Skladki and Urlopy were added in the 2.25 step.
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRDiety int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRDiety int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRNocleg int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEFRNocleg int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.33';";
@@ -3691,10 +3691,10 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Podsumowania add dietyFR int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add dietyFR int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add noclegiFR int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add noclegiFR int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.34';";
@@ -3716,52 +3716,52 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Dni add PracaAustria nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Dni add PracaAustria nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaAustria nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaAustria nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaAustriacka nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaAustriacka nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaATEU nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaATEU nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaAustria int default 0;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaAustria int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATPodatek int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATPodatek int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATSkladki int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATSkladki int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATUrlopy int default 2;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATUrlopy int default 2;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATDiety int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATDiety int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATNocleg int default 0;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEATNocleg int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieAUSTRIA int default '0';", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieAUSTRIA int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add pracaWAustrii int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add pracaWAustrii int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add dietyAT int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add dietyAT int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add noclegiAT int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add noclegiAT int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add DniNoclegiAT int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add DniNoclegiAT int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add DniDietyAT int default 0;", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add DniDietyAT int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.35';";
@@ -3783,34 +3783,34 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Dni add PracaWlochy nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Dni add PracaWlochy nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaWlochy nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaWlochy nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaWloska nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaWloska nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaITEU nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaITEU nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaWlochy int default 0;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaWlochy int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEITPodatek int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEITPodatek int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEITSkladki int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEITSkladki int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEITUrlopy int default 2;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUEITUrlopy int default 2;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieWLOCHY int default '0';", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieWLOCHY int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add pracaWeWloszech int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add pracaWeWloszech int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.36';";
@@ -3834,34 +3834,34 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table Dni add PracaHolandia nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Dni add PracaHolandia nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaHolandia nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table DniZaksiegowane add PracaHolandia nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaHolandia nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaHolandia nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add StawkaNLEU nvarchar(10);", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add StawkaNLEU nvarchar(10);", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaHolandia int default 0;", connx);
+                        command = new SqlCeCommand("alter table PlaceKierowcy add CzyPracaHolandia int default 0;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENLPodatek int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENLPodatek int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENLSkladki int default 1;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENLSkladki int default 1;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENLUrlopy int default 2;", connx);
+                        command = new SqlCeCommand("alter table Ustawienia add UstawieniaUENLUrlopy int default 2;", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieHOLANDIA int default '0';", connx);
+                        command = new SqlCeCommand("alter table DodatkoweSwiadczeniaDlaPlatnosci add czyWyrownanieHOLANDIA int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
-                        command = new SqlCeCommand("alter table Podsumowania add pracaWHolandii int default '0';", connx);
+                        command = new SqlCeCommand("alter table Podsumowania add pracaWHolandii int default '0';", connx, transaction);
                         command.ExecuteNonQuery();
 
                         command.CommandText = "update Wersja set Wersja ='2.37';";
@@ -3890,11 +3890,11 @@ namespace Midas
                     transaction = connx.BeginTransaction();
                     try
                     {
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Chorobowe100HKasa nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Chorobowe100HKasa nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Chorobowe80HKasa nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Chorobowe80HKasa nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
-                        command = new SqlCeCommand("alter table DetalePlatnosci add Chorobowe70HKasa nvarchar(100);", connx);
+                        command = new SqlCeCommand("alter table DetalePlatnosci add Chorobowe70HKasa nvarchar(100);", connx, transaction);
                         command.ExecuteNonQuery();
                         // The version jumps straight to 1.33, so the steps from "1" through "1.32"
                         // never run for this database. The next pass runs the "1.33" case, which
@@ -3913,12 +3913,12 @@ namespace Midas
                         connx.Close();
                     }
                     break;
-                // These two versions match a case but run nothing. _UpdateDB returns 0 for them,
+                // These two versions match a case but run nothing. _UpdateDB returns 1 for them,
                 // and the stored version stays as it is.
                 case "0.5":
-                    break;
+                    return 1;
                 case "0.6":
-                    break;
+                    return 1;
                 // Any version without a case ends the chain with 1. This covers the newest stored
                 // text "2.37", the "0" that CheckDBVersion returns for an empty Wersja table, and
                 // any text that differs by one character, such as "2.370". blad is not touched

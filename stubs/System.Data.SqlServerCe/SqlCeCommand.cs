@@ -26,6 +26,12 @@ namespace System.Data.SqlServerCe
             Connection = connection;
         }
 
+        public SqlCeCommand(string commandText, SqlCeConnection connection, SqlCeTransaction transaction)
+            : this(commandText, connection)
+        {
+            Transaction = transaction;
+        }
+
         public string CommandText { get; set; }
 
         /// <summary>
