@@ -116,9 +116,8 @@ namespace Midas
             // The amount 1386 is spread over the whole period and divided by its hours, giving the
             // hourly base for the night-hours supplement.
             double najni = Pomocnicze.KwotaZaCalyOkres(k, 1386);
-            // ileGodzin can be zero here; this division runs before the positive check in the
-            // caller.
-            double waga = najni / ileGodzin;
+            // ileGodzin can be zero here, which leaves no night-hours base.
+            double waga = ileGodzin > 0 ? najni / ileGodzin : 0;
             this.godzinyNocne = Settings.Default.DNocny * waga;
         }
 
@@ -196,10 +195,9 @@ namespace Midas
                     swiadczenia += Pomocnicze.KwotaZaCalyOkres(k, swiadczeniaDodatkowe[i].wysokosc);
                 }
             }
-            if (this.norma > 0)
+            if (ileGodzin > 0)
             {
-                // The guard checks norma while the divisor is ileGodzin, so a positive norma with
-                // zero hours divides by zero.
+                // The guard checks the divisor ileGodzin itself.
                 swiadczenia /= (ileGodzin);
             }
             else
@@ -870,13 +868,13 @@ namespace Midas
             int normalnyMiesiac = p.dniNominalne;
             int ileDniZDanymiPlatnosci = p.podsumowanie.ileDniZDanymi;
             int ileDniChorobowego = p.choroboweFP + p.choroboweZUS;
-            // Leave and absence counts are divided by daily hours to get days, using integer
+            // Leave and absence minutes are divided by daily minutes to get days, using integer
             // division; the fallback is an 8-hour day.
             int ileDniOtherPlatne = (p.podsumowanie.urlopBezplatny +
                                     p.podsumowanie.urlopOkolicznosciowy +
                                     p.podsumowanie.urlopWypoczynkowy +
                                     p.podsumowanie.nieobecnoscUsprawiedliwiona) /
-                                    (k.danePlacowe.wymiar != 0 ? k.danePlacowe.wymiar : 8);
+                                    (60 * (k.danePlacowe.wymiar != 0 ? k.danePlacowe.wymiar : 8));
             // The month counts when the days left after sickness and paid absences exceed half its
             // span. Example: 30 nominal days, 10 sick and 2 other gives 18 * 2 = 36 > 30.
             if ((normalnyMiesiac - ileDniChorobowego - ileDniOtherPlatne) * 2 > (p.stop - p.start).Days)
@@ -899,19 +897,20 @@ namespace Midas
             ile = 0;
             for (int i = 0; i < k.danePlacowe.listaPlatnosci.Count; i++)
             {
-                // Only the month is compared, not the year, so payments from earlier years in
-                // later months are excluded.
-                if (k.danePlacowe.listaPlatnosci[i].stop.Month < this.data.Month && ZaliczMiesiac(k.danePlacowe.listaPlatnosci[i], k))
+                // Only payments ending in an earlier calendar month than this.data are counted.
+                if ((k.danePlacowe.listaPlatnosci[i].stop.Year < this.data.Year || (k.danePlacowe.listaPlatnosci[i].stop.Month < this.data.Month && k.danePlacowe.listaPlatnosci[i].stop.Year == this.data.Year)) && ZaliczMiesiac(k.danePlacowe.listaPlatnosci[i], k))
                 {
                     ile++;
                 }
             }
+            if (ile > 12)
+                ile = 12;
             int ileMikro = 12 - ile;
 
             List<Platnosci> lp = new List<Platnosci>();
             for (int i = (k.danePlacowe.listaPlatnosci.Count - 1); i >= 0; i--)
             {
-                if (k.danePlacowe.listaPlatnosci[i].stop.Month < this.data.Month && ZaliczMiesiac(k.danePlacowe.listaPlatnosci[i], k))
+                if ((k.danePlacowe.listaPlatnosci[i].stop.Year < this.data.Year || (k.danePlacowe.listaPlatnosci[i].stop.Month < this.data.Month && k.danePlacowe.listaPlatnosci[i].stop.Year == this.data.Year)) && ZaliczMiesiac(k.danePlacowe.listaPlatnosci[i], k))
                 {
                     lp.Add(k.danePlacowe.listaPlatnosci[i]);
                     ile--;
