@@ -747,7 +747,7 @@ namespace Midas
 					break ; // do podstawy
 				}
 			}
-			if( norma > 0 )
+			if( ileGodzin > 0 )
 			{
 
 				suma = suma / ileGodzin;
@@ -772,7 +772,7 @@ namespace Midas
 					suma = suma + Pomocnicze.KwotaZaCalyOkres( k, swiadczeniaDodatkowe[i].wysokosc, false );
 				}
 			}
-			if( norma > 0 )
+			if( ileGodzin > 0 )
 			{
 				suma = suma / ileGodzin;
 			}
@@ -1103,13 +1103,13 @@ namespace Midas
 			int normalnyMiesiac = p.dniNominalne;
 			int ileDniZDanymiPlatnosci = p.podsumowanie.ileDniZDanymi;
 			int ileDniChorobowego = p.choroboweFP + p.choroboweZUS;
-			// Leave and absence counts are divided by daily hours to get days, using integer
+			// Leave and absence minutes are divided by daily minutes to get days, using integer
 			// division; the fallback is an 8-hour day.
 			int ileDniOtherPlatne = (p.podsumowanie.urlopBezplatny +
 									p.podsumowanie.urlopOkolicznosciowy +
 									p.podsumowanie.urlopWypoczynkowy +
 									p.podsumowanie.nieobecnoscUsprawiedliwiona) /
-									(k.danePlacowe.wymiar != 0 ? k.danePlacowe.wymiar : 8);
+									(60 * (k.danePlacowe.wymiar != 0 ? k.danePlacowe.wymiar : 8));
 			// The month counts when the days left after sickness and paid absences exceed half its
 			// span. Example: 30 nominal days, 10 sick and 2 other gives 18 * 2 = 36 > 30.
 			if ((normalnyMiesiac - ileDniChorobowego - ileDniOtherPlatne) * 2 > (p.stop - p.start).Days)
@@ -1215,10 +1215,12 @@ namespace Midas
 			double suma = 0 ;
 			double tmp = 0 ;
 			Platnosci pl = new Platnosci();
+			DateTime poczatekMiesiaca = new DateTime( data.Year, data.Month, 1 );
+			DateTime poczatekOkna = poczatekMiesiaca.AddMonths( -12 );
 
 			for( int i = 0; i < k.danePlacowe.listaPlatnosci.Count; ++i )
 			{
-				if( k.danePlacowe.listaPlatnosci[i].stop.Month < data.Month )
+				if( k.danePlacowe.listaPlatnosci[i].stop < poczatekMiesiaca && k.danePlacowe.listaPlatnosci[i].stop >= poczatekOkna )
 				{
 					if( ZaliczMiesiac( k.danePlacowe.listaPlatnosci[i], k ) )
 					{
@@ -1231,7 +1233,7 @@ namespace Midas
 			List<Platnosci> tab = new List<Platnosci>();
 			for( int i = k.danePlacowe.listaPlatnosci.Count - 1; i >= 0; --i )
 			{
-				if( k.danePlacowe.listaPlatnosci[i].stop.Month < data.Month )
+				if( k.danePlacowe.listaPlatnosci[i].stop < poczatekMiesiaca && k.danePlacowe.listaPlatnosci[i].stop >= poczatekOkna )
 				{
 					if( ZaliczMiesiac( k.danePlacowe.listaPlatnosci[i], k ) )
 					{
