@@ -469,14 +469,22 @@ namespace Midas
             dniDietyAT = Pomocnicze.ObjectToInt(txtDniDietyAT.Text);
             dniNoclegiAT = Pomocnicze.ObjectToInt(txtDniNoclegiAT.Text);
             // The chosen currency indices are stored so that the next opening preselects them.
-            Midas.Properties.Settings.Default.WalutaDietyDE = cmbDietyEuroZloty.SelectedIndex;
-            Midas.Properties.Settings.Default.WalutaRyczaltyNoclegDE = cmbNoclegiEuroZloty.SelectedIndex;
-            Midas.Properties.Settings.Default.WalutaDietyNO = cmbDietyNOZloty.SelectedIndex;
-            Midas.Properties.Settings.Default.WalutaRyczaltyNoclegNO = cmbNoclegiNOZloty.SelectedIndex;
-            Midas.Properties.Settings.Default.WalutaDietyFR = cmbDietyFRZloty.SelectedIndex;
-            Midas.Properties.Settings.Default.WalutaRyczaltyNoclegFR = cmbNoclegiFRZloty.SelectedIndex;
-            Midas.Properties.Settings.Default.WalutaDietyAT = cmbDietyATZloty.SelectedIndex;
-            Midas.Properties.Settings.Default.WalutaRyczaltyNoclegAT = cmbNoclegiATZloty.SelectedIndex;
+            if (cmbDietyEuroZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaDietyDE = cmbDietyEuroZloty.SelectedIndex;
+            if (cmbNoclegiEuroZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaRyczaltyNoclegDE = cmbNoclegiEuroZloty.SelectedIndex;
+            if (cmbDietyNOZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaDietyNO = cmbDietyNOZloty.SelectedIndex;
+            if (cmbNoclegiNOZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaRyczaltyNoclegNO = cmbNoclegiNOZloty.SelectedIndex;
+            if (cmbDietyFRZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaDietyFR = cmbDietyFRZloty.SelectedIndex;
+            if (cmbNoclegiFRZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaRyczaltyNoclegFR = cmbNoclegiFRZloty.SelectedIndex;
+            if (cmbDietyATZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaDietyAT = cmbDietyATZloty.SelectedIndex;
+            if (cmbNoclegiATZloty.SelectedIndex >= 0)
+                Midas.Properties.Settings.Default.WalutaRyczaltyNoclegAT = cmbNoclegiATZloty.SelectedIndex;
             // Saving here also persists the defaults written in the constructor.
             Midas.Properties.Settings.Default.Save();
             // ok is set before Close, so a caller that reads it after the dialog returns sees true
