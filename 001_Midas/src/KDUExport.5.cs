@@ -154,10 +154,10 @@ namespace Midas
                     var p3 = "P";
                     if (Pomocnicze.kodbezkreski(K.pesel).Length != 11)
                     {
-                        // Without an 11-character PESEL, code 10 is returned only when the NIP is
-                        // not 10 characters and ZUSDopuszczajBzNIP is 0. With a nonzero setting, N
-                        // is chosen whatever the NIP's length.
-                        if (Pomocnicze.kodbezkreski(K.nip).Length != 10 && Properties.Settings.Default.ZUSDopuszczajBzNIP == 0)
+                        // Without an 11-character PESEL, code 10 is returned when the NIP is not
+                        // 10 characters, whatever ZUSDopuszczajBzNIP says, since the NIP is then
+                        // the only identifier. Otherwise N is chosen.
+                        if (Pomocnicze.kodbezkreski(K.nip).Length != 10)
                         {
                             ile_bledow = 10;
                             return ile_bledow;
