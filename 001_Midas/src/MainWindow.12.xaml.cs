@@ -243,7 +243,7 @@ namespace Midas
             if (this.lbxZUSZgloszenie.SelectedIndex != -1)
             {
                 //reset
-                if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUSZUA")
+                if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUS ZUA")
                 {
                     if (this.dtpZUSZakresOd.SelectedDate != null)
                     {
@@ -272,7 +272,7 @@ namespace Midas
                     }
                 }
 
-                if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUSZPA")
+                else if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUS ZPA")
                 {
                     // If the button is already enabled, it stays enabled. If it is disabled, it is
                     // enabled here only when none of the three checkboxes is ticked, because a
@@ -298,8 +298,8 @@ namespace Midas
                 }
                 else
                 {
-                    // Any report other than "ZUSZPA" gets the button enabled as soon as an entry
-                    // is chosen.
+                    // Any report other than "ZUS ZUA" and "ZUS ZPA" gets the button enabled as
+                    // soon as an entry is chosen.
                     this.btnZUSGenerujRaport.IsEnabled = true;
                 }
             }
@@ -307,14 +307,14 @@ namespace Midas
         }
 
         /// <summary>
-        /// Reports other than "ZUSZWPA" and "ZUSZWUA" enable the button as soon as an entry is
+        /// Reports other than "ZUS ZWPA" and "ZUS ZWUA" enable the button as soon as an entry is
         /// chosen.
         /// </summary>
         private void lbxZUSWyrejestrowanie_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (this.lbxZUSWyrejestrowanie.SelectedIndex != -1)
             {
-                if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUSZWPA")
+                if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUS ZWPA")
                 {
                     if (this.dtpZUSZakresOd.SelectedDate != null && this.cmbZUSKodPrzyczynyPlatnik.SelectedIndex != -1)
                     {
@@ -327,7 +327,7 @@ namespace Midas
                 }
                 else
                 {
-                    if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUSZWUA")
+                    if (this.listaRaportowZUS[this.lbxZUSSelectRaport.SelectedIndex] == "ZUS ZWUA")
                     {
                         if (this.dtpZUSZakresOd.SelectedDate != null && this.cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex != -1)
                         {
