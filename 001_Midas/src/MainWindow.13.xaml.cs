@@ -596,6 +596,11 @@ namespace Midas
             // Both range pickers must hold a date, since Value on an empty nullable throws. The
             // month's pay data is looked up by the start date, while the report date and the file
             // name use the end date.
+            if (dtpRaportyNewZUSDo.SelectedDate == null || dtpRaportyNewZUSOd.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
+            }
             DateTime dataDo = dtpRaportyNewZUSDo.SelectedDate.Value;
             DateTime dataOd = dtpRaportyNewZUSOd.SelectedDate.Value;
             daneRCA.DataZKtorejRaport = dataDo;
@@ -689,32 +694,31 @@ namespace Midas
                             tmp_dane.listaPaskow[bazowy].wypadkowePr += tmp_dane.listaPaskow[next].wypadkowePr;
                         }
                         // When the base is not entry 0, the merged totals are carried into entry 0
-                        // too. Brutto there is overwritten with the base total, but each pasek
-                        // field of entry 0 gets the base total added to its own value. For
-                        // example, picks [2, 3] with brutto 900 and 100 leave entry 2 at 1000 and
-                        // set entry 0's brutto to 1000.
+                        // too. Brutto and each pasek field there are overwritten with the base
+                        // totals. For example, picks [2, 3] with brutto 900 and 100 leave entry 2
+                        // at 1000 and set entry 0's brutto to 1000.
                         if (bazowy != 0)
                         {
                             tmp_dane.listaPlatnosci[0].brutto = tmp_dane.listaPlatnosci[bazowy].brutto;
 
-                            tmp_dane.listaPaskow[0].podstawaEmerytalne += tmp_dane.listaPaskow[bazowy].podstawaEmerytalne;
-                            tmp_dane.listaPaskow[0].podstawaChorobowe += tmp_dane.listaPaskow[bazowy].podstawaChorobowe;
-                            tmp_dane.listaPaskow[0].podstawaZdrowotne += tmp_dane.listaPaskow[bazowy].podstawaZdrowotne;
+                            tmp_dane.listaPaskow[0].podstawaEmerytalne = tmp_dane.listaPaskow[bazowy].podstawaEmerytalne;
+                            tmp_dane.listaPaskow[0].podstawaChorobowe = tmp_dane.listaPaskow[bazowy].podstawaChorobowe;
+                            tmp_dane.listaPaskow[0].podstawaZdrowotne = tmp_dane.listaPaskow[bazowy].podstawaZdrowotne;
 
-                            tmp_dane.listaPaskow[0].rentowePr += tmp_dane.listaPaskow[bazowy].rentowePr;
-                            tmp_dane.listaPaskow[0].rentowePl += tmp_dane.listaPaskow[bazowy].rentowePl;
+                            tmp_dane.listaPaskow[0].rentowePr = tmp_dane.listaPaskow[bazowy].rentowePr;
+                            tmp_dane.listaPaskow[0].rentowePl = tmp_dane.listaPaskow[bazowy].rentowePl;
 
-                            tmp_dane.listaPaskow[0].chorobowePr += tmp_dane.listaPaskow[bazowy].chorobowePr;
-                            tmp_dane.listaPaskow[0].chorobowePl += tmp_dane.listaPaskow[bazowy].chorobowePl;
+                            tmp_dane.listaPaskow[0].chorobowePr = tmp_dane.listaPaskow[bazowy].chorobowePr;
+                            tmp_dane.listaPaskow[0].chorobowePl = tmp_dane.listaPaskow[bazowy].chorobowePl;
 
-                            tmp_dane.listaPaskow[0].zdrowotnePr += tmp_dane.listaPaskow[bazowy].zdrowotnePr;
-                            tmp_dane.listaPaskow[0].zdrowotnePl += tmp_dane.listaPaskow[bazowy].zdrowotnePl;
+                            tmp_dane.listaPaskow[0].zdrowotnePr = tmp_dane.listaPaskow[bazowy].zdrowotnePr;
+                            tmp_dane.listaPaskow[0].zdrowotnePl = tmp_dane.listaPaskow[bazowy].zdrowotnePl;
 
-                            tmp_dane.listaPaskow[0].emerytalnePr += tmp_dane.listaPaskow[bazowy].emerytalnePr;
-                            tmp_dane.listaPaskow[0].emerytalnePl += tmp_dane.listaPaskow[bazowy].emerytalnePl;
+                            tmp_dane.listaPaskow[0].emerytalnePr = tmp_dane.listaPaskow[bazowy].emerytalnePr;
+                            tmp_dane.listaPaskow[0].emerytalnePl = tmp_dane.listaPaskow[bazowy].emerytalnePl;
 
-                            tmp_dane.listaPaskow[0].wypadkowePl += tmp_dane.listaPaskow[bazowy].wypadkowePl;
-                            tmp_dane.listaPaskow[0].wypadkowePr += tmp_dane.listaPaskow[bazowy].wypadkowePr;
+                            tmp_dane.listaPaskow[0].wypadkowePl = tmp_dane.listaPaskow[bazowy].wypadkowePl;
+                            tmp_dane.listaPaskow[0].wypadkowePr = tmp_dane.listaPaskow[bazowy].wypadkowePr;
 
                         }
                     }
