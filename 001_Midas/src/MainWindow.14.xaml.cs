@@ -140,6 +140,11 @@ namespace Midas
             daneDRA.Clear();
             btnZUSGenerujRaport.IsEnabled = true;
             // Both date pickers must hold a date, or these casts from a nullable DateTime throw.
+            if (dtpRaportyNewZUSDo.SelectedDate == null || dtpRaportyNewZUSOd.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
+            }
             DateTime dtpDo = (DateTime)dtpRaportyNewZUSDo.SelectedDate, dtpOd = (DateTime)dtpRaportyNewZUSOd.SelectedDate;
             // The report date is the day after the end of the period. For example, a period ending
             // on the last day of a month gives the first day of the next month, and that month is
@@ -229,6 +234,9 @@ namespace Midas
                             dzm.listaPaskow[index_glowny].wypadkowePr += dzm.listaPaskow[index_dodatkowy].wypadkowePr;
                             dzm.listaPaskow[index_glowny].zdrowotneZredukowane += dzm.listaPaskow[index_dodatkowy].zdrowotneZredukowane;
                             dzm.listaPlatnosci[index_glowny].choroboweZUS += dzm.listaPlatnosci[index_dodatkowy].choroboweZUS;
+                            dzm.listaPlatnosci[index_glowny].zaChorobowe += dzm.listaPlatnosci[index_dodatkowy].zaChorobowe;
+                            dzm.listaPlatnosci[index_glowny].macierzynski += dzm.listaPlatnosci[index_dodatkowy].macierzynski;
+                            dzm.listaPlatnosci[index_glowny].zaChoroboweZUS += dzm.listaPlatnosci[index_dodatkowy].zaChoroboweZUS;
                             dzm.listaPaskow[index_glowny].FPPl += dzm.listaPaskow[index_dodatkowy].FPPl;
                             dzm.listaPaskow[index_glowny].FGSPPl += dzm.listaPaskow[index_dodatkowy].FGSPPl;
                             dzm.listaPaskow[index_glowny].FEPPl += dzm.listaPaskow[index_dodatkowy].FEPPl;
@@ -243,32 +251,33 @@ namespace Midas
                         if (index_glowny != 0)
                         {
                             dzm.listaPlatnosci[0].brutto = dzm.listaPlatnosci[index_glowny].brutto;
-                            dzm.listaPaskow[0].podstawaEmerytalne += dzm.listaPaskow[index_glowny].podstawaEmerytalne;
-                            dzm.listaPaskow[0].podstawaChorobowe += dzm.listaPaskow[index_glowny].podstawaChorobowe;
-                            dzm.listaPaskow[0].podstawaZdrowotne += dzm.listaPaskow[index_glowny].podstawaZdrowotne;
-                            dzm.listaPaskow[0].podstawaWypadkowe += dzm.listaPaskow[index_glowny].podstawaWypadkowe;
-                            dzm.listaPaskow[0].rentowePr += dzm.listaPaskow[index_glowny].rentowePr;
-                            dzm.listaPaskow[0].rentowePl += dzm.listaPaskow[index_glowny].rentowePl;
-                            dzm.listaPaskow[0].chorobowePr += dzm.listaPaskow[index_glowny].chorobowePr;
-                            dzm.listaPaskow[0].chorobowePl += dzm.listaPaskow[index_glowny].chorobowePl;
-                            dzm.listaPaskow[0].zdrowotnePr += dzm.listaPaskow[index_glowny].zdrowotnePr;
-                            dzm.listaPaskow[0].zdrowotnePl += dzm.listaPaskow[index_glowny].zdrowotnePl;
-                            dzm.listaPaskow[0].emerytalnePr += dzm.listaPaskow[index_glowny].emerytalnePr;
-                            dzm.listaPaskow[0].emerytalnePl += dzm.listaPaskow[index_glowny].emerytalnePl;
-                            dzm.listaPaskow[0].wypadkowePl += dzm.listaPaskow[index_glowny].wypadkowePl;
-                            dzm.listaPaskow[0].wypadkowePr += dzm.listaPaskow[index_glowny].wypadkowePr;
-                            dzm.listaPaskow[0].zdrowotneZredukowane += dzm.listaPaskow[index_glowny].zdrowotneZredukowane;
-                            dzm.listaPlatnosci[0].zaChorobowe += dzm.listaPlatnosci[index_glowny].zaChorobowe;
-                            dzm.listaPlatnosci[0].macierzynski += dzm.listaPlatnosci[index_glowny].macierzynski;
-                            dzm.listaPlatnosci[0].choroboweZUS += dzm.listaPlatnosci[index_glowny].choroboweZUS;
-                            dzm.listaPaskow[0].FPPl += dzm.listaPaskow[index_glowny].FPPl;
-                            dzm.listaPaskow[0].FGSPPl += dzm.listaPaskow[index_glowny].FGSPPl;
-                            dzm.listaPaskow[0].FEPPl += dzm.listaPaskow[index_glowny].FEPPl;
-                            dzm.listaPaskow[0].ChoroboweZUS += dzm.listaPaskow[index_glowny].ChoroboweZUS;
-                            dzm.listaPaskow[0].EmerytalneZUS += dzm.listaPaskow[index_glowny].EmerytalneZUS;
-                            dzm.listaPaskow[0].RentoweZUS += dzm.listaPaskow[index_glowny].RentoweZUS;
-                            dzm.listaPaskow[0].WypadkoweZUS += dzm.listaPaskow[index_glowny].WypadkoweZUS;
-                            dzm.listaPaskow[0].ZdrowotneZUS += dzm.listaPaskow[index_glowny].ZdrowotneZUS;
+                            dzm.listaPaskow[0].podstawaEmerytalne = dzm.listaPaskow[index_glowny].podstawaEmerytalne;
+                            dzm.listaPaskow[0].podstawaChorobowe = dzm.listaPaskow[index_glowny].podstawaChorobowe;
+                            dzm.listaPaskow[0].podstawaZdrowotne = dzm.listaPaskow[index_glowny].podstawaZdrowotne;
+                            dzm.listaPaskow[0].podstawaWypadkowe = dzm.listaPaskow[index_glowny].podstawaWypadkowe;
+                            dzm.listaPaskow[0].rentowePr = dzm.listaPaskow[index_glowny].rentowePr;
+                            dzm.listaPaskow[0].rentowePl = dzm.listaPaskow[index_glowny].rentowePl;
+                            dzm.listaPaskow[0].chorobowePr = dzm.listaPaskow[index_glowny].chorobowePr;
+                            dzm.listaPaskow[0].chorobowePl = dzm.listaPaskow[index_glowny].chorobowePl;
+                            dzm.listaPaskow[0].zdrowotnePr = dzm.listaPaskow[index_glowny].zdrowotnePr;
+                            dzm.listaPaskow[0].zdrowotnePl = dzm.listaPaskow[index_glowny].zdrowotnePl;
+                            dzm.listaPaskow[0].emerytalnePr = dzm.listaPaskow[index_glowny].emerytalnePr;
+                            dzm.listaPaskow[0].emerytalnePl = dzm.listaPaskow[index_glowny].emerytalnePl;
+                            dzm.listaPaskow[0].wypadkowePl = dzm.listaPaskow[index_glowny].wypadkowePl;
+                            dzm.listaPaskow[0].wypadkowePr = dzm.listaPaskow[index_glowny].wypadkowePr;
+                            dzm.listaPaskow[0].zdrowotneZredukowane = dzm.listaPaskow[index_glowny].zdrowotneZredukowane;
+                            dzm.listaPlatnosci[0].zaChorobowe = dzm.listaPlatnosci[index_glowny].zaChorobowe;
+                            dzm.listaPlatnosci[0].macierzynski = dzm.listaPlatnosci[index_glowny].macierzynski;
+                            dzm.listaPlatnosci[0].zaChoroboweZUS = dzm.listaPlatnosci[index_glowny].zaChoroboweZUS;
+                            dzm.listaPlatnosci[0].choroboweZUS = dzm.listaPlatnosci[index_glowny].choroboweZUS;
+                            dzm.listaPaskow[0].FPPl = dzm.listaPaskow[index_glowny].FPPl;
+                            dzm.listaPaskow[0].FGSPPl = dzm.listaPaskow[index_glowny].FGSPPl;
+                            dzm.listaPaskow[0].FEPPl = dzm.listaPaskow[index_glowny].FEPPl;
+                            dzm.listaPaskow[0].ChoroboweZUS = dzm.listaPaskow[index_glowny].ChoroboweZUS;
+                            dzm.listaPaskow[0].EmerytalneZUS = dzm.listaPaskow[index_glowny].EmerytalneZUS;
+                            dzm.listaPaskow[0].RentoweZUS = dzm.listaPaskow[index_glowny].RentoweZUS;
+                            dzm.listaPaskow[0].WypadkoweZUS = dzm.listaPaskow[index_glowny].WypadkoweZUS;
+                            dzm.listaPaskow[0].ZdrowotneZUS = dzm.listaPaskow[index_glowny].ZdrowotneZUS;
                         }
                     }
                     else
