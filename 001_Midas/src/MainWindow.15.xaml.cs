@@ -30,8 +30,13 @@ namespace Midas
                 daneZAA = new KDUExport.ZAA();
             }
             daneZAA.Clear();
+            if (dtpRaportyNewZUSDo.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
+            }
             DateTime dt1, dt2;
-            // Both dates come from the same picker. The cast throws if no date is selected.
+            // Both dates come from the same picker.
             dt1 = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
             dt2 = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
             daneZAA.DataZKtorejRaport = dt2;
@@ -205,6 +210,11 @@ namespace Midas
 
             daneZBA.Clear();
             btnZUSGenerujRaport.IsEnabled = true;
+            if (dtpRaportyNewZUSDo.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
+            }
             DateTime dt1, dt2;
             dt1 = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
             dt2 = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
@@ -349,6 +359,7 @@ namespace Midas
             if (daneZPA.III_06 > daneZPA.DataZKtorejRaport)
             {
                 daneZPA.DataZKtorejRaport = daneZPA.III_06;
+                dtpZPA_VIII_01.SelectedDate = daneZPA.III_06;
             }
             daneZPA.III_07 = txtZPA_III_07.Text;
             daneZPA.III_08 = txtZPA_III_08.Text;
@@ -387,6 +398,11 @@ namespace Midas
 
             daneZPA.Clear();
             btnZUSGenerujRaport.IsEnabled = true;
+            if (dtpRaportyNewZUSDo.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
+            }
             DateTime dt1, dt2;
             dt1 = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
             dt2 = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
@@ -595,6 +611,11 @@ namespace Midas
             if (cmbZWPA_III_01.Items.Count > 0)
             {
                 cmbZWPA_III_01.SelectedIndex = 0;
+            }
+            if (dtpRaportyNewZUSDo.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
             }
             DateTime dt1, dt2;
             dt1 = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
