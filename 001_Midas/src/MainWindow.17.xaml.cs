@@ -434,7 +434,7 @@ namespace Midas
             Comms.UsunUmoweKierowcy(k.umowa.ID, 1, Baza);
 
             KierowcaUmowa umowaTmp = UtworzUmoweKierowcy(k.ID);
-            Comms.ZapiszKierowcaUmowa(umowaTmp, false, Baza);
+            umowaTmp.ID = Comms.ZapiszKierowcaUmowa(umowaTmp, true, Baza);
 
             modulPlacowy.kierowcaAktywny.umowa = umowaTmp;
         }
