@@ -173,6 +173,7 @@ namespace Midas
                 if ((ewidencja.Tables["Kierowcy"].Rows[i]["Imie"].ToString().Length < 1) && (ewidencja.Tables["Kierowcy"].Rows[i]["Nazwisko"].ToString().Length < 1))
                 {
                     ewidencja.Tables["Kierowcy"].Rows.RemoveAt(i);
+                    i--;
                 }
                 else if (ewidencja.Tables["Kierowcy"].Rows[i]["ID"].ToString().Length < 1)
                 {
