@@ -244,7 +244,7 @@ namespace Midas
             if (lbxZUSZgloszenie.SelectedIndex != -1)
             {
                 //wybor raportu
-                if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUSZUA")
+                if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUS ZUA")
                 {
                     //wypelnienie pol do wyslania raportu
                     if (dtpZUSZakresOd.SelectedDate != null)
@@ -272,7 +272,7 @@ namespace Midas
                     }
                 }
                 //generowanie raportu zawiadomienia o podleganiu ubezpieczeniu
-                if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUSZPA")
+                else if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUS ZPA")
                 {
                     // If any budget or registry option is ticked, the button stays enabled only
                     // when it already was, so a block set earlier by the checkbox or text handlers
@@ -298,7 +298,7 @@ namespace Midas
             if (lbxZUSWyrejestrowanie.SelectedIndex != -1)
             {
                 // Deregistration also needs the start date and the payer reason code.
-                if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUSZWPA")
+                if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUS ZWPA")
                 {
                     if (dtpZUSZakresOd.SelectedDate != null && cmbZUSKodPrzyczynyPlatnik.SelectedIndex != -1)
                     {
@@ -307,7 +307,7 @@ namespace Midas
                     else
                         btnZUSGenerujRaport.IsEnabled = false;
                 }
-                else if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUSZWUA")
+                else if (listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex] == "ZUS ZWUA")
                 {
                     if (dtpZUSZakresOd.SelectedDate != null && cmbZUSKodPrzyczynyUbezpieczony.SelectedIndex != -1)
                     {
