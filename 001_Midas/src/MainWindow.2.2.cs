@@ -359,8 +359,8 @@ namespace Midas
             p.dodatekStazowy = Pomocnicze.ObjectToDouble(txtPlatnoscDStazowy.Text);
             p.dodatki = Pomocnicze.ObjectToDouble(txtPlatnosciDodatki.Text);
             p.drobiazgi = Pomocnicze.ObjectToDouble(txtPlatnosciDodatki.Text);
-            p.nadgodziny = (int)Pomocnicze.ObjectToDouble(txtPlatnoscNadgodziny.Text);
-            p.norma = (int)Pomocnicze.ObjectToDouble(txtPlatnoscNorma.Text);
+            p.nadgodziny = Czas2Minuty(txtPlatnoscNadgodziny.Text);
+            p.norma = Czas2Minuty(txtPlatnoscNorma.Text);
             p.placaZasadnicza = Pomocnicze.ObjectToDouble(txtPlatnoscPZasadnicza.Text);
             p.premia = Pomocnicze.ObjectToDouble(txtPlatnoscPremia.Text);
             p.skladkiZUS = Pomocnicze.ObjectToDouble(txtPlatnosciSkladkaZUS.Text);
@@ -445,8 +445,8 @@ namespace Midas
         /// </summary>
         private void ExportPlatnoscDoBazyComplete(Platnosci ps, Kierowca k)
         {
-            if (ps.start.Month >= k.umowa.pierwszyDzienWPracy.Month || ps.start.Year >= k.umowa.pierwszyDzienWPracy.Year ||
-                (k.umowa.dataZwolnienia > DateTime.MinValue && ps.start < k.umowa.dataZwolnienia))
+            if ((ps.start.Year > k.umowa.pierwszyDzienWPracy.Year || (ps.start.Year == k.umowa.pierwszyDzienWPracy.Year && ps.start.Month >= k.umowa.pierwszyDzienWPracy.Month)) &&
+                (k.umowa.dataZwolnienia <= DateTime.MinValue || ps.start < k.umowa.dataZwolnienia))
             {
                 if (Pomocnicze.CzyMoznaZapisacPlatnosc(ps, k, modulPlacowy, Baza, ci))
                 {
@@ -499,6 +499,15 @@ namespace Midas
 
             // The list is re-imported so the new employer row appears.
             OnImportPlatnoscClicked(null, null);        
+        }
+        private static int Czas2Minuty(string tekst)
+        {
+            string[] czesci = tekst.Trim().Split(':');
+            if (czesci.Length < 2)
+                return (int)Pomocnicze.ObjectToDouble(tekst);
+            int godziny = (int)Pomocnicze.ObjectToDouble(czesci[0]);
+            int minuty = (int)Pomocnicze.ObjectToDouble(czesci[1]);
+            return czesci[0].Trim().StartsWith("-") ? godziny * 60 - minuty : godziny * 60 + minuty;
         }
         private void SavePlatnosciDetails(Platnosci ps, DaneDoPrzeliczen ddp)
         {
