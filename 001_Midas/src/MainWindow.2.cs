@@ -136,7 +136,7 @@ namespace Midas
                     Kierowca k;
                     // Positive IDs are employees from modulPlacowy. Zero or negative IDs are
                     // resolved as employers through KtoryPracodawca.
-                    if (kw.IDKierowcy > 0)
+                    if (kw.IDKierowcy > 0 && modulPlacowy.GetIndexKierowcyByID(kw.IDKierowcy) > -1)
                     {
                         k = modulPlacowy.listaKierowcow[modulPlacowy.GetIndexKierowcyByID(kw.IDKierowcy)];
                     }
@@ -380,9 +380,9 @@ namespace Midas
                         kw.KosztyUzyskania = upz.kosztaUzyskania;
                         kw.UlgaPodatkowa = upz.ulga;
                     }
-                    if (kw.IDKierowcy > 0)
+                    if (kw.IDKierowcy > 0 && index > -1 && index < modulPlacowy.listaKierowcow.Count)
                     {
-                        kierowca = modulPlacowy.listaKierowcow[modulPlacowy.GetIndexKierowcyByID(kw.IDKierowcy)];
+                        kierowca = modulPlacowy.listaKierowcow[index];
                     }
                     else
                     {
