@@ -268,7 +268,7 @@ namespace Midas
         {
             tabControl1.SelectedIndex = 1;
 
-            rcbWorkersWorkers.ItemsSource = modulPlacowy.listaNazwisk;
+            rcbWorkersWorkers.ItemsSource = modulPlacowy.listaNazwiskPracownicy;
             rcbWorkersWorkers.Items.Refresh();
 
             if (modulPlacowy.kierowcaAktywny != null)
@@ -313,9 +313,10 @@ namespace Midas
             tcRaporty.SelectedIndex = 0;
 
             // The range is set to the whole previous month. For example, on 15 March,
-            // AddMonths(-1) gives 15 Feb, and AddDays(-15 + 1) moves back 14 days to 1 Feb. The
+            // AddDays(-15 + 1) moves back 14 days to 1 March, and AddMonths(-1) gives 1 Feb. The
             // time of day from DateTime.Now is kept.
-            dtpZUSZakresOd.SelectedDate = DateTime.Now.AddMonths(-1).AddDays(-DateTime.Now.Day + 1);
+            DateTime teraz = DateTime.Now;
+            dtpZUSZakresOd.SelectedDate = teraz.AddDays(-teraz.Day + 1).AddMonths(-1);
             // Adding one month and going back one day gives the last day of that month, e.g. 1 Feb
             // → 28 Feb, or 29 Feb in a leap year.
             dtpZUSZakresDo.SelectedDate = dtpZUSZakresOd.SelectedDate.Value.AddMonths(1).AddDays(-1);
