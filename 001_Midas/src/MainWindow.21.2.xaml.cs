@@ -433,8 +433,8 @@ namespace Midas
             List<Pasek> listPasek = new List<Pasek>();
             Pasek p;
 
-            // Month window from the 1st of the month to the 1st of the next. Both bounds are
-            // compared strictly in the query.
+            // Month window from the 1st of the month to the 1st of the next. The lower bound is
+            // inclusive and the upper bound strict in the query.
             DateTime start = DateTime.Parse(rok + "-" + miesiac + "-01", ci);
             DateTime stop = DateTime.Parse(rok + "-" + miesiac + "-01", ci);
             stop = stop.AddMonths(1);
@@ -445,7 +445,7 @@ namespace Midas
             // listaWybranych must hold at least one driver, because index 0 is read
             // unconditionally. Every further driver adds one "or DriverID = @idN" term with its
             // own parameter.
-            komenda.CommandText = "select * from Platnosci where (Data > @start and Data < @stop) and(DriverID = @id0 ";
+            komenda.CommandText = "select * from Platnosci where (Data >= @start and Data < @stop) and(DriverID = @id0 ";
             komenda.Parameters.AddWithValue("@start", start);
             komenda.Parameters.AddWithValue("@stop", stop);
             komenda.Parameters.AddWithValue("@id0", listaWybranych[0].ID);
