@@ -380,7 +380,11 @@ namespace Midas
                 int rok = wwdr.output;
                 // The drivers come from the report list box. RaportPit4R needs at least one of
                 // them to be selected.
-                RaportPit4R(KierowcyZListBoxa(lbxWorkersReports), rok);
+                List<Kierowca> wybrani = KierowcyZListBoxa(lbxWorkersReports);
+                if (wybrani.Count > 0)
+                {
+                    RaportPit4R(wybrani, rok);
+                }
             }
         }
 
