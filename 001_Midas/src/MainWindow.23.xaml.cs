@@ -188,6 +188,10 @@ namespace Midas
         private bool OldCzyListySieRoznia(List<Nieobecnosc> lista1, List<Nieobecnosc> lista2)
         {
             bool identyczne = true;
+            if ((lista1.Count == 0) != (lista2.Count == 0))
+            {
+                return true;
+            }
             for (int i = 0; i < lista1.Count; i++)
             {
                 for (int j = 0; j < lista2.Count; j++)
