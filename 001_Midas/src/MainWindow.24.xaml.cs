@@ -131,7 +131,7 @@ namespace Midas
                 eme = 0, cho = 0, pra = 0, razemUs = 0,
                 rentowe = 0, zdrowotne = 0, zdrowotneOdliczone = 0, podstawaDoZaliczki = 0, dochod = 0,
                 zNaPodatek = 0, zDoUS = 0, macierzynski = 0;
-            SqlCeCommand cmd = new SqlCeCommand("select * from Platnosci where Data >= @start and Data < @stop and DriverID = @driverId;", Baza);
+            SqlCeCommand cmd = new SqlCeCommand("select * from Platnosci where Data >= @start and Data < @stop and DriverID = @driverId order by Data;", Baza);
             cmd.Parameters.AddWithValue("@start", start.Date);
             cmd.Parameters.AddWithValue("@stop", stop.Date);
             cmd.Parameters.AddWithValue("@driverId", k.ID);
@@ -390,7 +390,7 @@ namespace Midas
 
             cmd.Connection = Baza;
             cmd.CommandText = SelectCommand;
-            cmd.Parameters.AddWithValue("@driverId", modulPlacowy.kierowcaAktywny.ID);
+            cmd.Parameters.AddWithValue("@driverId", k.ID);
             // Every stored day of the driver is read and the period is filtered in the loop. ORDER
             // BY Dzien keeps dni ascending, and the gap filling below relies on that for the first
             // and last element.
