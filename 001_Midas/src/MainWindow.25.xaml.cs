@@ -323,7 +323,7 @@ namespace Midas
                 zwrot.pracaWTrudnychWarunkach = (int)Pomocnicze.ObjectToDouble(reader["pracaWTrudnychWarunkach"]);
                 zwrot.prowizyjnie = (int)Pomocnicze.ObjectToDouble(reader["prowizyjna"]);
                 zwrot.Przestoj = (int)Pomocnicze.ObjectToDouble(reader["przestoj"]);
-                zwrot.przestojPoczatkowy = (int)Pomocnicze.ObjectToDouble(reader["przestoj"]);
+                zwrot.przestojPoczatkowy = (int)Pomocnicze.ObjectToDouble(reader["przestojPoczatkowy"]);
                 zwrot.rekompanesataDyzur50 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur50"]);
                 zwrot.rekompensataDyzur100 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur100"]);
                 zwrot.rekompensataNadgodziny100 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataNadgodziny100"]);
