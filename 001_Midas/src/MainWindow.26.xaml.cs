@@ -34,13 +34,15 @@ namespace Midas
             {
                 SqlCeCommand volvo = new SqlCeCommand();
                 Platnosci platnosci = new Platnosci();
-                // These parses run before the try block. An empty date or non-numeric text throws
-                // out of the handler instead of reaching the catch below.
+                // These parses have their own try block. An empty date or non-numeric text shows
+                // the error and nothing is saved.
+                try
+                {
                 platnosci.data = dtpPlatnosciData.SelectedDate.Value;
                 platnosci.dodatekFunkcyjny = Double.Parse(txtPlatnoscDFunkcyjny.Text);
                 platnosci.dodatekStazowy = Double.Parse(txtPlatnoscDStazowy.Text);
                 platnosci.drobiazgi = Double.Parse(txtPlatnosciDodatki.Text);
-                platnosci.norma = Int32.Parse(txtPlatnoscNorma.Text);
+                platnosci.norma = Czas2Minuty(txtPlatnoscNorma.Text);
                 platnosci.placaZasadnicza = Double.Parse(txtPlatnoscPZasadnicza.Text);
                 platnosci.premia = Double.Parse(txtPlatnoscPremia.Text);
                 platnosci.skladkiZUS = Double.Parse(txtPlatnosciSkladkaZUS.Text);
@@ -57,9 +59,15 @@ namespace Midas
                 platnosci.choroboweFP = (int)Pomocnicze.ObjectToDouble(txtPlatnoscChoroboweFP.Text);
                 platnosci.choroboweZUS = (int)Pomocnicze.ObjectToDouble(txtPlatnoscChoroboweZUS.Text);
                 platnosci.dniNominalne = (int)Pomocnicze.ObjectToDouble(txtPlatnoscDniNominalne.Text);
-                platnosci.nadgodziny = (int)Pomocnicze.ObjectToDouble(txtPlatnoscNadgodziny.Text);
+                platnosci.nadgodziny = Czas2Minuty(txtPlatnoscNadgodziny.Text);
                 platnosci.start = modulPlacowy.aktywne.start;
                 platnosci.stop = modulPlacowy.aktywne.stop;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                    return;
+                }
 
                 SqlCeDataReader reader;
                 try
