@@ -279,6 +279,7 @@ namespace Midas {
                             if (month == 1)
                             {
                                 month = 12;
+                                year--;
                             }
                             else
                             {
@@ -291,6 +292,7 @@ namespace Midas {
                             if (month == 12)
                             {
                                 month = 1;
+                                year++;
                             }
                             else
                             {
@@ -312,8 +314,8 @@ namespace Midas {
                     }
                     else
                     {
-                        str += year + 1;
-                        str += "01";
+                        str += year;
+                        str += "12";
                     }
                     //dzien
                      //+1 bo indeksowanie od 0
