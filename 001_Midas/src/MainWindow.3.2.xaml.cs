@@ -371,7 +371,7 @@ namespace Midas
 
             this.rcbWorkersEwidencja.ItemsSource = this.modulPlacowy.listaNazwisk;
             this.rcbWorkersEwidencja.Items.Refresh();
-            this.rcbWorkersWorkers.ItemsSource = this.modulPlacowy.listaNazwisk;
+            this.rcbWorkersWorkers.ItemsSource = this.modulPlacowy.listaNazwiskPracownicy;
             this.rcbWorkersWorkers.Items.Refresh();
 
             this.tabelaPracownicy = this.ewidencja.Tables["Kierowcy"];
