@@ -80,8 +80,7 @@ namespace Midas
                 this.lblRUSPrZdrowotne.Content = Pomocnicze.PLN(modulPlacowy.pasek.zdrowotnePr);
 
                 // The ZUS block is written only when the four ZUS amounts add up to more than
-                // zero. Otherwise its labels are not cleared and keep the previous payslip's
-                // values.
+                // zero. Otherwise its labels are emptied.
                 if (modulPlacowy.pasek.EmerytalneZUS + modulPlacowy.pasek.RentoweZUS + modulPlacowy.pasek.ZdrowotneZUS + modulPlacowy.pasek.ChoroboweZUS > 0)
                 {
                     this.lblRUSZUSEmerytalnePodstawa.Content = Pomocnicze.PLN(modulPlacowy.pasek.podstawaEmerytalneZUS);
@@ -101,6 +100,21 @@ namespace Midas
                     this.lblRUSZUSZdrowotnePodstawa.Content = Pomocnicze.PLN(modulPlacowy.pasek.podstawaZdrowotneZUS);
                     this.lblRUSZUSZdrowotneProc.Content = Pomocnicze.ObjectToLDouble(modulPlacowy.pasek.podatki.ZdrowotnePr + modulPlacowy.pasek.podatki.ZdrowotnePl) + " %";
                     this.lblRUSZUSZdrowotneSuma.Content = Pomocnicze.PLN(modulPlacowy.pasek.ZdrowotneZUS);
+                }
+                else
+                {
+                    this.lblRUSZUSEmerytalnePodstawa.Content = "";
+                    this.lblRUSZUSEmerytalneProc.Content = "";
+                    this.lblRUSZUSEmerytalneSuma.Content = "";
+                    this.lblRUSZUSRentowePodstawa.Content = "";
+                    this.lblRUSZUSRentoweProc.Content = "";
+                    this.lblRUSZUSRentoweSuma.Content = "";
+                    this.lblRUSZUSChorobowePodstawa.Content = "";
+                    this.lblRUSZUSChoroboweProc.Content = "";
+                    this.lblRUSZUSChoroboweSuma.Content = "";
+                    this.lblRUSZUSZdrowotnePodstawa.Content = "";
+                    this.lblRUSZUSZdrowotneProc.Content = "";
+                    this.lblRUSZUSZdrowotneSuma.Content = "";
                 }
 
                 // This is an exact double comparison, so the reduced amount appears in brackets
