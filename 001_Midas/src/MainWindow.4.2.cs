@@ -237,7 +237,7 @@ namespace Midas
                             // Mode 0 returns "surname firstname". The text before the first space
                             // becomes nazwisko and the rest becomes imie.
                             czyja = CzyjaToPlatnosc(temp, listaPracodawcow, 0);
-                            if (czyja != "")
+                            if (czyja.IndexOf(' ') > -1)
                             {
                                 temp.nazwisko = czyja.Remove(czyja.IndexOf(' '));
                                 temp.imie = czyja.Substring(czyja.IndexOf(' ') + 1);
