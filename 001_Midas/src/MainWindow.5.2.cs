@@ -102,6 +102,8 @@ namespace Midas
                 txtPPZasadnicza.IsReadOnly = false;
                 txtPDFunkcyjny.IsReadOnly = false;
                 txtPDStazowy.IsReadOnly = false;
+                txtNrDowodu.Text = "";
+                txtDowodWystawionyPrzez.Text = "";
                 txtNrDowodu.IsReadOnly = false;
                 txtDowodWystawionyPrzez.IsReadOnly = false;
                 txtPWymiar.IsReadOnly = false;
