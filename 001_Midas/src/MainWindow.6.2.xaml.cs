@@ -59,6 +59,7 @@ namespace Midas
                     staraDoba = GetDay(DateTime.Parse(ewidencja.Tables["Ewidencja"].Rows[i]["Data"].ToString(), ci));
                     nowaDoba = DobaZDataRow(ewidencja.Tables["Ewidencja"].Rows[i]);
                     edytDoba = kopiujDobe(nowaDoba);
+                    edytDoba.nieobecnosc = staraDoba.nieobecnosc;
                     // A new absence type fills the whole norm with absence and clears real and
                     // idle time. Clearing the type gives the norm back to real work. This runs
                     // before the amount check, so the difference below is measured from these
@@ -349,7 +350,7 @@ namespace Midas
 
         public static DataGridCell GetCell(DataGrid dataGrid, int row, int column)
         {
-            var rowContainer = new DataGridRow();
+            var rowContainer = (DataGridRow)dataGrid.ItemContainerGenerator.ContainerFromIndex(row);
             if (rowContainer != null)
             {
                 var presenter = GetVisualChild<DataGridCellsPresenter>(rowContainer);
@@ -538,7 +539,7 @@ namespace Midas
                 modulPlacowy.ObliczPlace(modulPlacowy.aktywne);
             }
 
-            List < Doba > nowaLista =  kopiujListeDobWZakresie(lista, modulPlacowy.koniec.AddDays(1), lista[lista.Count - 1].data);
+            List < Doba > nowaLista = lista.Count > 0 ? kopiujListeDobWZakresie(lista, modulPlacowy.koniec.AddDays(1), lista[lista.Count - 1].data) : new List<Doba>();
 
             return nowaLista;
         }
