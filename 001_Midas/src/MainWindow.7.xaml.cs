@@ -295,6 +295,7 @@ namespace Midas
                 num26 += num19;
                 num16 += Pomocnicze.Zaokraglij(paski[j].brutto);
                 num20 = Pomocnicze.Zaokraglij(paski[j].zaliczkaNaPodatek);
+                num23 += num20;
                 Podatki podatki = Comms.WczytajSkladkiZaksiegowane(paski[j].idPlatnosci, true, this.Baza);
                 // This setting decides whether the full advance counts as withheld by the payer,
                 // or the advance less the part tied to ZUS benefits (pitZUS).
