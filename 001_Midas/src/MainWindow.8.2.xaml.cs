@@ -443,7 +443,8 @@ namespace Midas
 
         /// <summary>
         /// Returns the index at which nb keeps the list ordered by start. Returns -1 when nb's
-        /// start or stop lies within an existing absence, bounds included, and lista.Count when nb
+        /// start or stop lies within an existing absence, bounds included, or nb encloses an
+        /// existing absence, and lista.Count when nb
         /// goes at the end. Example: with absences on days 1–3 and 10–12, nb for days 5–7 gives 1
         /// and nb for days 3–4 gives -1.
         /// </summary>
@@ -456,6 +457,10 @@ namespace Midas
                     return -1;
                 }
                 if (nb.stop >= lista[i].start && nb.stop <= lista[i].stop)
+                {
+                    return -1;
+                }
+                if (nb.start <= lista[i].start && nb.stop >= lista[i].stop)
                 {
                     return -1;
                 }
