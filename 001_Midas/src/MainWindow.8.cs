@@ -330,7 +330,7 @@ namespace Midas
                     if (mP.ewidencja.Tables["Placenie"].Rows.Count > 0)
                     {
                         result = new RozliczenieRyczaltu();
-                        r = modulPlacowy.ewidencja.Tables["Placenie"].Rows[0];
+                        r = mP.ewidencja.Tables["Placenie"].Rows[0];
                         // The running values are reset per payment, so no amount carries over
                         // between periods.
                         NadgodzinyTak = 0;
@@ -339,7 +339,7 @@ namespace Midas
                         sumaNadplat = 0;
 
                         NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalN50"]) + Pomocnicze.ObjectToDouble(r["N50JakoPraca"]) + Pomocnicze.ObjectToDouble(r["TotalN100"])
-                            + Pomocnicze.ObjectToDouble(r["N100JakoPraca"]) - modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.nadgodziny;
+                            + Pomocnicze.ObjectToDouble(r["N100JakoPraca"]) - mP.kierowcaAktywny.danePlacowe.ryczalt.nadgodziny;
 
                         if (NadgodzinyTak < 0 || mP.kierowcaAktywny.danePlacowe.ryczalt.czyNadgodziny == false)
                         {
@@ -355,9 +355,9 @@ namespace Midas
                         sumaNadplat += NadgodzinyNie;
                         NadgodzinyNie = 0;
 
-                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalNiS"]) - modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.nis;
+                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalNiS"]) - mP.kierowcaAktywny.danePlacowe.ryczalt.nis;
 
-                        if (NadgodzinyTak < 0 || modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.czyNiS == false)
+                        if (NadgodzinyTak < 0 || mP.kierowcaAktywny.danePlacowe.ryczalt.czyNiS == false)
                         {
                             NadgodzinyNie = -NadgodzinyTak;
                             NadgodzinyTak = 0;
@@ -371,9 +371,9 @@ namespace Midas
                         sumaNadplat += NadgodzinyNie;
                         NadgodzinyNie = 0;
 
-                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["NSredniotygodnioweJakoPraca"]) - modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.sredniotygodniowe;
+                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["NSredniotygodnioweJakoPraca"]) - mP.kierowcaAktywny.danePlacowe.ryczalt.sredniotygodniowe;
 
-                        if (NadgodzinyTak < 0 || modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.czySredniotygodniowe == false)
+                        if (NadgodzinyTak < 0 || mP.kierowcaAktywny.danePlacowe.ryczalt.czySredniotygodniowe == false)
                         {
                             NadgodzinyNie = -NadgodzinyTak;
                             NadgodzinyTak = 0;
@@ -387,9 +387,9 @@ namespace Midas
                         sumaNadplat += NadgodzinyNie;
                         NadgodzinyNie = 0;
 
-                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalPrNocna"]) - modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.nocne;
+                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalPrNocna"]) - mP.kierowcaAktywny.danePlacowe.ryczalt.nocne;
 
-                        if (NadgodzinyTak < 0 || modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.czyNocne == false)
+                        if (NadgodzinyTak < 0 || mP.kierowcaAktywny.danePlacowe.ryczalt.czyNocne == false)
                         {
                             NadgodzinyNie = -NadgodzinyTak;
                             NadgodzinyTak = 0;
@@ -403,9 +403,9 @@ namespace Midas
                         sumaNadplat += NadgodzinyNie;
                         NadgodzinyNie = 0;
 
-                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalD100"]) + Pomocnicze.ObjectToDouble(r["TotalD50"]) - modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.dyzury;
+                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalD100"]) + Pomocnicze.ObjectToDouble(r["TotalD50"]) - mP.kierowcaAktywny.danePlacowe.ryczalt.dyzury;
 
-                        if (NadgodzinyTak < 0 || modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.czyDyzury == false)
+                        if (NadgodzinyTak < 0 || mP.kierowcaAktywny.danePlacowe.ryczalt.czyDyzury == false)
                         {
                             NadgodzinyNie = -NadgodzinyTak;
                             NadgodzinyTak = 0;
@@ -419,9 +419,9 @@ namespace Midas
                         sumaNadplat += NadgodzinyNie;
                         NadgodzinyNie = 0;
 
-                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalPrWTrudnychWarunkach"]) - modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.pracaWTrudnychWarunkach;
+                        NadgodzinyTak = Pomocnicze.ObjectToDouble(r["TotalPrWTrudnychWarunkach"]) - mP.kierowcaAktywny.danePlacowe.ryczalt.pracaWTrudnychWarunkach;
 
-                        if (NadgodzinyTak < 0 || modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.czyPracaWTrudnychWarunkach == false)
+                        if (NadgodzinyTak < 0 || mP.kierowcaAktywny.danePlacowe.ryczalt.czyPracaWTrudnychWarunkach == false)
                         {
                             NadgodzinyNie = -NadgodzinyTak;
                             NadgodzinyTak = 0;
