@@ -264,7 +264,7 @@ namespace Midas
         {
             // The grid having rows does not mean one is selected; the first column of the selected
             // row is taken as the payment ID.
-            if (dgPlatnosci.Items.Count > 0)
+            if (dgPlatnosci.Items.Count > 0 && dgPlatnosci.SelectedItem != null)
             {
                 DataRowView dataitem = (DataRowView)dgPlatnosci.SelectedItem;
                 int id = int.Parse(dataitem[0].ToString());
