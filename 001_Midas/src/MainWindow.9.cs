@@ -158,9 +158,9 @@ namespace Midas
             this.ZmienNieobecnosci(lstNieob, id);
         }
         /// <summary>
-        /// Counts booked sick days (chorobowe 100, 80 and 70) for the year of start. Both date
-        /// bounds are exclusive, so 1 January and start itself are not counted. When the driver has
-        /// payments, only days booked to one of them are counted.
+        /// Counts booked sick days (chorobowe 100, 80 and 70) for the year of start. The lower date
+        /// bound is inclusive and the upper exclusive, so 1 January is counted and start itself is
+        /// not. When the driver has payments, only days booked to one of them are counted.
         /// </summary>
         private int IleDniChorobowychDo(Kierowca k,DateTime start)
         {
@@ -175,7 +175,7 @@ namespace Midas
             {
                 Baza.Open();
             }
-            comm.CommandText = "select * from DniZaksiegowane where Dzien > @startFrom and Dzien < @start";
+            comm.CommandText = "select * from DniZaksiegowane where Dzien >= @startFrom and Dzien < @start";
             comm.Parameters.AddWithValue("@startFrom", startFrom);
             comm.Parameters.AddWithValue("@start", start);
             if (k.danePlacowe.listaPlatnosci.Count > 0)
