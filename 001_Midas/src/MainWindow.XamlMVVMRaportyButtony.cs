@@ -43,10 +43,10 @@ namespace Midas
             rap.ReportParameters["NaROR"].Value = txtNaRoR.Text;
             rap.ReportParameters["Przekazem"].Value = txtPPocztowym.Text;
             rap.ReportParameters["WKasie"].Value = txtWKasie.Text;
-            // This report takes the parameter ZdrowotneDoOdliczenia, while the other payslip
-            // buttons use ZdrowotnaDoOdliczenia. The name must match the parameter defined in each
+            // This report takes the parameter ZdrowotnaDoOdliczenia, the same name the other payslip
+            // buttons use. The name must match the parameter defined in each
             // report.
-            rap.ReportParameters["ZdrowotneDoOdliczenia"].Value = Properties.Settings.Default.UZdrowotneDoOdliczenia;
+            rap.ReportParameters["ZdrowotnaDoOdliczenia"].Value = Properties.Settings.Default.UZdrowotneDoOdliczenia;
 
             WindowReportViewer window = new WindowReportViewer(rap);
             window.WindowStartupLocation = WindowStartupLocation.CenterScreen;

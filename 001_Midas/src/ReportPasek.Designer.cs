@@ -24,7 +24,6 @@ namespace Midas
             Telerik.Reporting.ReportParameter reportParameter12 = new Telerik.Reporting.ReportParameter();
             Telerik.Reporting.ReportParameter reportParameter13 = new Telerik.Reporting.ReportParameter();
             Telerik.Reporting.ReportParameter reportParameter14 = new Telerik.Reporting.ReportParameter();
-            Telerik.Reporting.ReportParameter reportParameter15 = new Telerik.Reporting.ReportParameter();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // ReportPasek
@@ -57,8 +56,6 @@ namespace Midas
             reportParameter13.Type = Telerik.Reporting.ReportParameterType.String;
             reportParameter14.Name = "IsDemo";
             reportParameter14.Type = Telerik.Reporting.ReportParameterType.Boolean;
-            reportParameter15.Name = "ZdrowotneDoOdliczenia";
-            reportParameter15.Type = Telerik.Reporting.ReportParameterType.Float;
             this.ReportParameters.Add(reportParameter1);
             this.ReportParameters.Add(reportParameter2);
             this.ReportParameters.Add(reportParameter3);
@@ -73,7 +70,6 @@ namespace Midas
             this.ReportParameters.Add(reportParameter12);
             this.ReportParameters.Add(reportParameter13);
             this.ReportParameters.Add(reportParameter14);
-            this.ReportParameters.Add(reportParameter15);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
         }
 
