@@ -82,27 +82,25 @@ namespace Midas
                                     
                                 }
 
-                                // When the target is not entry 0, its merged totals are also added
-                                // onto entry 0. For gross this is an assignment, but for the
-                                // contribution fields it is a sum, so entry 0 keeps its own values
-                                // too. Example: target 2 with podstawaEmerytalne 300 and entry 0
-                                // with 100 leaves entry 0 at 400.
+                                // When the target is not entry 0, its merged totals are copied
+                                // onto entry 0, replacing entry 0's own gross and contribution
+                                // values.
                                 if (indexGlowny != 0)
                                 {
                                     dataLine.listaPlatnosci[0].brutto = dataLine.listaPlatnosci[indexGlowny].brutto;
-                                    dataLine.listaPaskow[0].podstawaEmerytalne += dataLine.listaPaskow[indexGlowny].podstawaEmerytalne;
-                                    dataLine.listaPaskow[0].podstawaChorobowe += dataLine.listaPaskow[indexGlowny].podstawaChorobowe;
-                                    dataLine.listaPaskow[0].podstawaZdrowotne += dataLine.listaPaskow[indexGlowny].podstawaZdrowotne;
-                                    dataLine.listaPaskow[0].rentowePr += dataLine.listaPaskow[indexGlowny].rentowePr;
-                                    dataLine.listaPaskow[0].rentowePl += dataLine.listaPaskow[indexGlowny].rentowePl;
-                                    dataLine.listaPaskow[0].chorobowePr += dataLine.listaPaskow[indexGlowny].chorobowePr;
-                                    dataLine.listaPaskow[0].chorobowePl += dataLine.listaPaskow[indexGlowny].chorobowePl;
-                                    dataLine.listaPaskow[0].zdrowotnePr += dataLine.listaPaskow[indexGlowny].zdrowotnePr;
-                                    dataLine.listaPaskow[0].zdrowotnePl += dataLine.listaPaskow[indexGlowny].zdrowotnePl;
-                                    dataLine.listaPaskow[0].emerytalnePr += dataLine.listaPaskow[indexGlowny].emerytalnePr;
-                                    dataLine.listaPaskow[0].emerytalnePl += dataLine.listaPaskow[indexGlowny].emerytalnePl;
-                                    dataLine.listaPaskow[0].wypadkowePl += dataLine.listaPaskow[indexGlowny].wypadkowePl;
-                                    dataLine.listaPaskow[0].wypadkowePr += dataLine.listaPaskow[indexGlowny].wypadkowePr;
+                                    dataLine.listaPaskow[0].podstawaEmerytalne = dataLine.listaPaskow[indexGlowny].podstawaEmerytalne;
+                                    dataLine.listaPaskow[0].podstawaChorobowe = dataLine.listaPaskow[indexGlowny].podstawaChorobowe;
+                                    dataLine.listaPaskow[0].podstawaZdrowotne = dataLine.listaPaskow[indexGlowny].podstawaZdrowotne;
+                                    dataLine.listaPaskow[0].rentowePr = dataLine.listaPaskow[indexGlowny].rentowePr;
+                                    dataLine.listaPaskow[0].rentowePl = dataLine.listaPaskow[indexGlowny].rentowePl;
+                                    dataLine.listaPaskow[0].chorobowePr = dataLine.listaPaskow[indexGlowny].chorobowePr;
+                                    dataLine.listaPaskow[0].chorobowePl = dataLine.listaPaskow[indexGlowny].chorobowePl;
+                                    dataLine.listaPaskow[0].zdrowotnePr = dataLine.listaPaskow[indexGlowny].zdrowotnePr;
+                                    dataLine.listaPaskow[0].zdrowotnePl = dataLine.listaPaskow[indexGlowny].zdrowotnePl;
+                                    dataLine.listaPaskow[0].emerytalnePr = dataLine.listaPaskow[indexGlowny].emerytalnePr;
+                                    dataLine.listaPaskow[0].emerytalnePl = dataLine.listaPaskow[indexGlowny].emerytalnePl;
+                                    dataLine.listaPaskow[0].wypadkowePl = dataLine.listaPaskow[indexGlowny].wypadkowePl;
+                                    dataLine.listaPaskow[0].wypadkowePr = dataLine.listaPaskow[indexGlowny].wypadkowePr;
                                 }
                             }
                             else
@@ -185,13 +183,13 @@ namespace Midas
                                     pojedyncza.listaPaskow[indexGlowny].podstawaZdrowotne += pojedyncza.listaPaskow[indexAktualny].podstawaZdrowotne;
                                 }
 
-                                // As in RCA, the merged target totals are added onto entry 0 when
-                                // the target is not entry 0, so entry 0 holds its own values plus
-                                // the target's.
+                                // As in RCA, the merged target totals are copied onto entry 0 when
+                                // the target is not entry 0, so entry 0 holds the target's merged
+                                // values.
                                 if (indexGlowny != 0)
                                 {
-                                    pojedyncza.listaPaskow[0].zdrowotneZredukowane += pojedyncza.listaPaskow[indexGlowny].zdrowotneZredukowane;
-                                    pojedyncza.listaPaskow[0].podstawaZdrowotne += pojedyncza.listaPaskow[indexGlowny].podstawaZdrowotne;
+                                    pojedyncza.listaPaskow[0].zdrowotneZredukowane = pojedyncza.listaPaskow[indexGlowny].zdrowotneZredukowane;
+                                    pojedyncza.listaPaskow[0].podstawaZdrowotne = pojedyncza.listaPaskow[indexGlowny].podstawaZdrowotne;
                                 }
                             }
                             else
