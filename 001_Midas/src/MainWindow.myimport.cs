@@ -24,17 +24,26 @@ namespace Midas
             Microsoft.Win32.OpenFileDialog dlg1 = new Microsoft.Win32.OpenFileDialog();
             dlg1.Title = "Wybierz plik z pracownikami TELRORIAU";
             dlg1.Filter = "Pliki z pracownikami TELRORIA(*.csv)|*.csv|Wszystkie pliki(*.*)|*.*";
-            dlg1.ShowDialog();
+            if (dlg1.ShowDialog() != true)
+            {
+                return liczbaImportowanch;
+            }
             // The bank and contract files are joined to the list built from this first file by the
             // code in column 0, so this file must be read first.
             List<Kierowca> kierowcy = DodajKierowcowZPlikuCSV(dlg1.FileName);
             dlg1.Title = "Wybierz plik z ror pracownikow TELRORIAU";
             dlg1.Filter = "Pliki z ROR TELRORIA(*.csv)|*.csv|Wszystkie pliki(*.*)|*.*";
-            dlg1.ShowDialog();
+            if (dlg1.ShowDialog() != true)
+            {
+                return liczbaImportowanch;
+            }
             DodajRachunekRORZPlikuCSV(dlg1.FileName, kierowcy);
             dlg1.Title = "Wybierz plik z umowami pracownikow TELRORIAU";
             dlg1.Filter = "Pliki z umowami TELRORIA(*.csv)|*.csv|Wszystkie pliki(*.*)|*.*";
-            dlg1.ShowDialog();
+            if (dlg1.ShowDialog() != true)
+            {
+                return liczbaImportowanch;
+            }
             // The contract import copies wymiar and pZasadnicza from danePlacowe, so it has to run
             // after the personal data file has filled them.
             DodajInfoOUmowieZPlikuCSV(dlg1.FileName, kierowcy);
@@ -64,8 +73,9 @@ namespace Midas
                 catch (Exception e)
                 {
                     MessageBox.Show(e.ToString());
+                    continue;
                 }
-                // These steps run even when the save above threw, and idKier is then still -1.
+                // These steps run only when the save above succeeded.
                 List<DodatkoweSwiadczenie> lista = Comms.WczytajDodatkoweSwiadczenia(-2, 0, Baza);
                 // The entries read under -2 are copied to this employee and then deleted, so a
                 // later pass copies only what is stored under -2 at that time.
@@ -327,9 +337,10 @@ namespace Midas
                 {
                     if (modulPlacowy.listaKierowcow[i].ID == nieobecnosci[j].idPracownika)
                     {
-                        int idxStart = listaDni.GetIndexDoby(nieobecnosci[j].start);
+                        DateTime poczatekNieob = nieobecnosci[j].start.Date < poczatekOkresu ? poczatekOkresu : nieobecnosci[j].start;
+                        int idxStart = poczatekNieob.Date > koniecOkresu ? listaDni.lista.Count : listaDni.GetIndexDoby(poczatekNieob);
                         // The stop day is included.
-                        for (int k = idxStart; listaDni[k].data.Date <= nieobecnosci[j].stop; k++)
+                        for (int k = idxStart; k >= 0 && k < listaDni.lista.Count && listaDni[k].data.Date <= nieobecnosci[j].stop; k++)
                         {
                             listaDni[k].typNieobecnosci = nieobecnosci[j].typ;
                         }
