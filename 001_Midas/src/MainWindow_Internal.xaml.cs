@@ -122,7 +122,8 @@ namespace Midas
                             typDniaText = dobaChildren[j].InnerText.Trim();
                             if (typDniaText != "PBrak" && typDniaText != "CZ_praca_dzien" && typDniaText != "CZ_praca_dyzur_dzien" && typDniaText != "POdpoczynek" && typDniaText != "PDzienWolny" && typDniaText != "PWarsztat" && typDniaText != "PPracaInna" && typDniaText != "CZ_brak_aktywnosci") //Gdy nie brak
                             {
-                                XmlNodeList Plan = raport.GetElementsByTagName("Etat");
+                                XmlNodeList Plan = ((XmlElement)Dni[i].ParentNode.ParentNode).GetElementsByTagName("Etat");
+                                if (Plan.Count == 0) Plan = raport.GetElementsByTagName("Etat");
 
                                 if (doba.typDnia != "W" && doba.typDnia != "N/Ś")
                                 {
