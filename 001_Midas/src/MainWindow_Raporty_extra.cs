@@ -72,6 +72,7 @@ namespace Midas
                             doGenerowaniaPodsumowania.przecietneZatrudnienieOsobyNiepelnosprawne++;
                             doGenerowaniaPodsumowania.przecietneZatrudnienieOsobyZnacznieNiepelnosprawne++;
                             doGenerowaniaPodsumowania.przecietneZatrudnienieEtatyNiepelnosprawne += (double)(k2.danePlacowe.wymiar / 8.0);
+                            doGenerowaniaPodsumowania.przecietneZatrudnienieEtatyZnacznieNiepelnosprawne += (double)(k2.danePlacowe.wymiar / 8.0);
                         }
                     }
                 }
@@ -187,6 +188,7 @@ namespace Midas
                                 doGenerowaniaPodsumowania.przecietneZatrudnienieOsobyNiepelnosprawne++;
                                 doGenerowaniaPodsumowania.przecietneZatrudnienieOsobyZnacznieNiepelnosprawne++;
                                 doGenerowaniaPodsumowania.przecietneZatrudnienieEtatyNiepelnosprawne += (double)(k2.danePlacowe.wymiar / 8.0);
+                                doGenerowaniaPodsumowania.przecietneZatrudnienieEtatyZnacznieNiepelnosprawne += (double)(k2.danePlacowe.wymiar / 8.0);
                             }
                         }
                     }
