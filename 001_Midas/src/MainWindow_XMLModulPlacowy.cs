@@ -255,6 +255,7 @@ namespace Midas
             }
             catch (ZipException)
             {
+                raport.RemoveAll();
                 MessageBox.Show("Nieprawidłowy lub uszkodzony plik archiwum");
             }
         }
@@ -566,9 +567,9 @@ namespace Midas
                 nowy.danePlacowe.wymiar = 8;
             }
             double pensMin = Pomocnicze.SetPensjaMinimalnaWgDaty(start, listaPensjiMinimalnych);
-            // The base pay scaled by wymiar/8 may not fall below the minimum wage valid at start.
-            // With wymiar 4, pay 3000 and a minimum of 4000, 1500 is too low, so pay becomes 2000.
-            if (nowy.danePlacowe.pZasadnicza * ((float)nowy.danePlacowe.wymiar / (float)8) < pensMin)
+            // The base pay may not fall below the minimum wage valid at start, scaled by wymiar/8.
+            // With wymiar 4, pay 1500 and a minimum of 4000, 1500 is too low, so pay becomes 2000.
+            if (nowy.danePlacowe.pZasadnicza < pensMin * ((float)nowy.danePlacowe.wymiar / (float)8))
             {
                 nowy.danePlacowe.pZasadnicza = pensMin * ((float)nowy.danePlacowe.wymiar / (float)8);
             }
