@@ -144,6 +144,8 @@ namespace Midas
                     i = -0.01;
                 while (Math.Abs(docelowa - atleast) > 0.005)
                 {
+                    double[] pozycje = { pensja.placaZasadnicza, pensja.dodatekFunkcyjny, pensja.dodatekStazowy, pensja.przestoj, pensja.urlopWyp, pensja.urlopOkol, pensja.nieobecnoscUsprawiedliwiona };
+                    bool dostaje = pozycje[m] != 0;
                     //uzupelnienie kolejnych pozycji groszami
                     //srednia placa zasadnicza
                     if (pensja.placaZasadnicza != 0 && m == 0)
@@ -167,9 +169,9 @@ namespace Midas
                     if (pensja.nieobecnoscUsprawiedliwiona != 0 && m == 6)
                         pensja.nieobecnoscUsprawiedliwiona += i;
 
-                    // The target moves one cent every pass, even when the position for this m is
-                    // zero and got nothing.
-                    docelowa += i;
+                    // The target moves one cent only when the position for this m received it.
+                    if (dostaje)
+                        docelowa += i;
                     m = (m + 1) % 7;
                 }
 
