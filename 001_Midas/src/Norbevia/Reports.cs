@@ -181,7 +181,8 @@ namespace Midas
                     + Pomocnicze.ObjectToDouble(wiersz["NSredniotygodnioweJakoPraca"]);
                 double razem = Pomocnicze.ObjectToDouble(wiersz["TotalSredniotyg"]) + Pomocnicze.ObjectToDouble(wiersz["TotalPrNocna"]) +
                     Pomocnicze.ObjectToDouble(wiersz["TotalNiS"]) + Pomocnicze.ObjectToDouble(wiersz["TotalN50"]) + Pomocnicze.ObjectToDouble(wiersz["TotalN100"])
-                    + Pomocnicze.ObjectToDouble(wiersz["TotalD100"]) + Pomocnicze.ObjectToDouble(wiersz["TotalD50"]);
+                    + Pomocnicze.ObjectToDouble(wiersz["TotalD100"]) + Pomocnicze.ObjectToDouble(wiersz["TotalD50"])
+                    + Pomocnicze.ObjectToDouble(wiersz["TotalPrWTrudnychWarunkach"]);
 
                 // This factor is applied to every lump sum in the report: displayed amounts,
                 // comparisons and totals alike. It stays 1 unless the lump sum is marked as
@@ -475,7 +476,8 @@ namespace Midas
                 double jakoPraca = Pomocnicze.ObjectToDouble(wiersz["N50JakoPraca"]) + Pomocnicze.ObjectToDouble(wiersz["N100JakoPraca"])
                     + Pomocnicze.ObjectToDouble(wiersz["NSredniotygodnioweJakoPraca"]);
                 double jakoPrac = Pomocnicze.ObjectToDouble(wiersz["TotalSredniotyg"]) + Pomocnicze.ObjectToDouble(wiersz["TotalPrNocna"]) + Pomocnicze.ObjectToDouble(wiersz["TotalNiS"]) + Pomocnicze.ObjectToDouble(wiersz["TotalN50"]) +
-                       Pomocnicze.ObjectToDouble(wiersz["TotalN100"]) + Pomocnicze.ObjectToDouble(wiersz["TotalD100"]) + Pomocnicze.ObjectToDouble(wiersz["TotalD50"]);
+                       Pomocnicze.ObjectToDouble(wiersz["TotalN100"]) + Pomocnicze.ObjectToDouble(wiersz["TotalD100"]) + Pomocnicze.ObjectToDouble(wiersz["TotalD50"])
+                       + Pomocnicze.ObjectToDouble(wiersz["TotalPrWTrudnychWarunkach"]);
                 double doWyplaty1 = jakoPrac + sumaBezRyczaltow + doWyplatyDodatkowe;
 
                 report.ReportParameters["SkPodstBezRyczaltow"].Value = Pomocnicze.ObjectToPLN(sumaBezRyczaltow + doWyplatyDodatkowe);
