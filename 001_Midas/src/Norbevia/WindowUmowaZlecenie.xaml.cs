@@ -203,6 +203,7 @@ namespace Midas
                 if(MessageBox.Show("Uwaga: Wysokość stawki godzinowej za umowę zlecenie jest niższa niż wymagana płaca minimalna - 13 zł."
                     + " Czy chcesz kontynuować?", "Uwaga płaca minimalna", MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.No)
                 {
+                    save = false;
                     conn.Close();
                     return;
                 }
@@ -233,7 +234,7 @@ namespace Midas
             }
 
             // Zapisywanie świadczeń dodatkowych: //
-            idsSwiadczen = new List<int>();
+            idsSwiadczen = new List<int>(idsSwiadczen);
             for(int i = 0; i < swiadczenia.Count; ++i)
             {
                 swiadczenia[i].idUmowy = idZlecenia;
