@@ -56,6 +56,8 @@ namespace Norbevia
         {
             // The caller reads save after the dialog closes to tell OK apart from Anuluj or the
             // window's close box, which all close the window the same way.
+            if (!dtpStart.SelectedDate.HasValue || !dtpStop.SelectedDate.HasValue)
+                return;
             this.save = true;
             this.start = (DateTime)dtpStart.SelectedDate;
             this.stop = (DateTime)dtpStop.SelectedDate;
