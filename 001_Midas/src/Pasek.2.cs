@@ -49,15 +49,15 @@ namespace Midas
 		public double sumaSkladekPracownika, sumaSkladekPlatnika;
 		
 		/// <summary>
-		/// Sums the gross of this year's stored payments and compares it to the tax threshold
-		/// setting.
+		/// Sums the gross of this year's stored payments before this one and compares it to the
+		/// tax threshold setting.
 		/// </summary>
 		private bool powyzejProgu(Kierowca k)
 		{
 			double doTejPory = 0;
 			for (int i = 0; i < k.danePlacowe.listaPlatnosci.Count; i++)
 			{
-				if (k.danePlacowe.listaPlatnosci[i].start.Year == pensjaSzczegoly.start.Year)
+				if (k.danePlacowe.listaPlatnosci[i].start.Year == pensjaSzczegoly.start.Year && k.danePlacowe.listaPlatnosci[i].start < pensjaSzczegoly.start)
 				{
 					doTejPory += k.danePlacowe.listaPlatnosci[i].brutto;
 				}
@@ -95,12 +95,12 @@ namespace Midas
 								if (kierowca.danePlacowe.ryczalt.czyNocne)
 								{
 									// With a flat night rate, the flat amount is taken off instead
-									// of the recorded night pay, and every item not derived from
-									// hours is subtracted here as well as in the loop below.
+									// of the recorded night pay, and every non-fixed item not derived
+									// from hours is subtracted here; fixed ones in the loop below.
 									sumaPensji += kierowca.danePlacowe.listaPlatnosci[i].drobiazgi - kierowca.danePlacowe.ryczalt.nocne;
 									for (int j = 0; j < kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen.Count; j++)
 									{
-										if(!kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin)
+										if(!kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin && !Pomocnicze.SwiadczenieStale(kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j], kierowca))
 											sumaPensji -= kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wysokosc;
 									}
 								}
@@ -406,9 +406,8 @@ namespace Midas
 			if (ileUWychowawczego > 0)
 			{
 				podstawaEmerytalneZUS += pensjaMinimalna * ileUWychowawczego / ((pensjaSzczegoly.stop - pensjaSzczegoly.start).Days + 1);
-				// This adds the whole pension base to date, not only the childcare share, so any
-				// earlier ZUS items are counted twice in the disability base.
-				podstawaRentoweZUS += podstawaEmerytalneZUS;
+				// Only the childcare share is added to the disability base.
+				podstawaRentoweZUS += pensjaMinimalna * ileUWychowawczego / ((pensjaSzczegoly.stop - pensjaSzczegoly.start).Days + 1);
 				podstawaZdrowotneZUS += 520;
 			}
 
