@@ -499,14 +499,14 @@ namespace Midas
         }
 
         /// <summary>
-        /// Earlier "Wyrównanie okresowe" entries are removed from both lists at the same index
-        /// before a new entry is built.
+        /// Earlier "Wyrównanie okresowe" and "Rozliczenie okresowe" entries are removed from both
+        /// lists at the same index before a new entry is built.
         /// </summary>
         public void RozliczenieOkresoweNowe(int ktory, Podsumowanie p, DaneDoPrzeliczen ddp)
         {
             for (int i = 0; i < this.swiadczeniaDodatkowe.Count; i++)
             {
-                if (swiadczeniaDodatkowe[i].opis == "Wyrównanie okresowe")
+                if (swiadczeniaDodatkowe[i].opis == "Wyrównanie okresowe" || swiadczeniaDodatkowe[i].opis == "Rozliczenie okresowe")
                 {
                     swiadczeniaDodatkowe.RemoveAt(i);
                     swiadczeniaDodatkoweZmodyfikowane.RemoveAt(i);
@@ -787,15 +787,15 @@ namespace Midas
         }
 
         /// <summary>
-        /// True when brutto of all payments starting in the same calendar year reaches
-        /// ProgPodatkowy.
+        /// True when brutto of all payments starting in the same calendar year, before this
+        /// payment's start, reaches ProgPodatkowy.
         /// </summary>
         private bool powyzejProgu(Kierowca k)
         {
             double brutto2 = 0;
             for (int i = 0; i < k.danePlacowe.listaPlatnosci.Count; i++)
             {
-                if (k.danePlacowe.listaPlatnosci[i].start.Year == pensjaSzczegoly.start.Year)
+                if (k.danePlacowe.listaPlatnosci[i].start.Year == pensjaSzczegoly.start.Year && k.danePlacowe.listaPlatnosci[i].start < pensjaSzczegoly.start)
                 {
                     brutto2 += k.danePlacowe.listaPlatnosci[i].brutto;
                 }
@@ -1221,6 +1221,7 @@ namespace Midas
             swiadczeniaDodatkowe = Pomocnicze.KontrolaListySwiadczen(swiadczeniaDodatkowe);
             swiadczeniaDodatkoweZmodyfikowane = Pomocnicze.KontrolaListySwiadczen(swiadczeniaDodatkoweZmodyfikowane);
 
+            Odliczenia();
             if (this.pensjaSzczegoly != null && pensjaSzczegoly.typUmowy < 1 && kierowca.danePlacowe.czyPodnosimyDoUmowy)
             {
                 KorektaZeWzgleduNaUmowe(kierowca);
@@ -1229,7 +1230,7 @@ namespace Midas
             {
                 if (Properties.Settings.Default.PodwyzszajDoMin == 1)
                 {
-                    KorektaZeWzgleduNaMinimum(ktory);
+                    KorektaZeWzgleduNaMinimum(ktory, 0);
                 }
             }
             if (this.kierowca.danePlacowe.stawkaMinimalna != 0 && pensjaSzczegoly.typUmowy < 1)
@@ -1265,7 +1266,7 @@ namespace Midas
             this.brutto = this.podstawaPodatek;
             for (int i = 0; i < swiadczeniaDodatkoweZmodyfikowane.Count; i++)
             {
-                if (!swiadczeniaDodatkoweZmodyfikowane[i].wyliczaneZGodzin)
+                if (!swiadczeniaDodatkoweZmodyfikowane[i].wyliczaneZGodzin && !swiadczeniaDodatkoweZmodyfikowane[i].odNetto)
                 {
                     this.dodatki += swiadczeniaDodatkoweZmodyfikowane[i].wysokosc;
                     if (swiadczeniaDodatkoweZmodyfikowane[i].podatek)
@@ -1300,7 +1301,6 @@ namespace Midas
             }
 
             this.brutto = Pomocnicze.Zaokraglij(this.brutto);
-            Odliczenia();
         }
 
 
@@ -1423,8 +1423,9 @@ namespace Midas
             {
                 
                 // Prorated over the period's days, counted inclusively: 4000 × 15 / 30 = 2000.
-                podstawaEmerytalneZUS += pensjaMinimalna * ileUWychowawczego / ((pensjaSzczegoly.stop - pensjaSzczegoly.start).Days + 1);
-                podstawaRentoweZUS += podstawaEmerytalneZUS;
+                double wychowawczy = pensjaMinimalna * ileUWychowawczego / ((pensjaSzczegoly.stop - pensjaSzczegoly.start).Days + 1);
+                podstawaEmerytalneZUS += wychowawczy;
+                podstawaRentoweZUS += wychowawczy;
                 podstawaZdrowotneZUS += 520;
                 podstawaEmerytalneZUS = Pomocnicze.Zaokraglij(podstawaEmerytalneZUS);
                 podstawaRentoweZUS = Pomocnicze.Zaokraglij(podstawaRentoweZUS);
@@ -1855,12 +1856,12 @@ namespace Midas
                                 if (kierowca.danePlacowe.ryczalt.czyNocne)
                                 {
                                     // With a flat night rate, the flat amount is taken off instead
-                                    // of the recorded night pay, and every item not derived from
-                                    // hours is subtracted here as well as in the loop below.
+                                    // of the recorded night pay, and every non-fixed item not derived
+                                    // from hours is subtracted here; fixed ones in the loop below.
                                     sumaPensji += kierowca.danePlacowe.listaPlatnosci[i].drobiazgi - kierowca.danePlacowe.ryczalt.nocne;
                                     for (int j = 0; j < kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen.Count; j++)
                                     {
-                                        if(!kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin)
+                                        if(!kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wyliczaneZGodzin && !Pomocnicze.SwiadczenieStale(kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j], kierowca))
                                             sumaPensji -= kierowca.danePlacowe.listaPlatnosci[i].listaDodatkowychSwiadczen[j].wysokosc;
                                     }
                                 }
