@@ -116,6 +116,10 @@ namespace Midas
                 ZdrowotneDoOdlPr = Properties.Settings.Default.UZdrowotneDoOdliczenia;
                 FPPl = Properties.Settings.Default.UFunduszPracyPlatnik;
                 FGSPPl = Properties.Settings.Default.UFunduszGSPPlatnik;
+                FPPr = Properties.Settings.Default.UFunduszPracyPracownik;
+                FGSPPr = Properties.Settings.Default.UFunduszGSPPracownik;
+                FEPPl = Properties.Settings.Default.UFEPPlatnik;
+                FEPPr = Properties.Settings.Default.UFEPPracownik;
             }
         }
 
