@@ -274,8 +274,8 @@ namespace Midas
 
         /// <summary>
         /// typ 0 loads one driver's pay settings by DriverID, and any other value loads all
-        /// drivers. Any exception ends the read silently. Rows read before it are kept, and an
-        /// empty result still gets one default element.
+        /// drivers. Any exception is passed on to the caller. An empty result gets one default
+        /// element.
         /// </summary>
         public static List<DanePlacoweKierowcy> WczytajDanePlacowe(int typ, int id, SqlCeConnection connection)
         {
@@ -365,9 +365,9 @@ namespace Midas
             }
             catch (Exception)
             {
-
+                throw;
             }
-            // Also reached after a swallowed exception, so a failed read looks like a driver with
+            // Reached only when the read completes, so an empty result gives one driver with
             // default pay settings.
             if (retList.Count == 0)
             {
@@ -378,7 +378,7 @@ namespace Midas
 
         /// <summary>
         /// Loads every absence of one driver. An exception, for example from the string cast on a
-        /// null Typ, ends the loop silently, and the absences read before it are still returned.
+        /// null Typ, is passed on to the caller.
         /// </summary>
         public static List<Nieobecnosc> WczytajNieobecnosci(int id, SqlCeConnection connection,CultureInfo ci)
         {
@@ -461,7 +461,7 @@ namespace Midas
                 }
             }
             catch (Exception) 
-            { }
+            { throw; }
             
             return retList;
         }
