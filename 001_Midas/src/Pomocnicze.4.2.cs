@@ -410,6 +410,7 @@ namespace Midas
                 tmp.zaChoroboweZUS = k.danePlacowe.listaPlatnosci[i].zaChoroboweZUS;
                 tmp.zaNadgodziny = k.danePlacowe.listaPlatnosci[i].zaNadgodziny;
                 tmp.zaUrlopy = k.danePlacowe.listaPlatnosci[i].zaUrlopy;
+                returnValue.danePlacowe.listaPlatnosci.Add(tmp);
 
             }
             returnValue.danePlacowe.okresRozliczeniowyIlosc = k.danePlacowe.okresRozliczeniowyIlosc;
@@ -569,6 +570,7 @@ namespace Midas
                     tmp.skladkiPokrywaZUS = lista[i].skladkiPokrywaZUS;
                     tmp.zasilek = lista[i].zasilek;
                     tmp.odNetto = lista[i].odNetto;
+                    tmp.idKodSwiadczenia = lista[i].idKodSwiadczenia;
                     returnValue.Add(tmp);
                 }
             }
