@@ -84,13 +84,13 @@ namespace Midas
                 double stawkaStazowy;
                 if (k.danePlacowe.stawka == 0)
                 {
-                    stawkaZasadnicza = (ksGodzinowe + placaZasadnicza) / iloscGodzin;
+                    stawkaZasadnicza = placaZasadnicza / iloscGodzin;
                     stawkaFunkcyjny = dFunkcyjny / iloscGodzin;
                     stawkaStazowy = dStazowy / iloscGodzin;
                 }
                 else
                 {
-                    stawkaZasadnicza = placaZasadnicza + ksGodzinowe / iloscGodzin;
+                    stawkaZasadnicza = placaZasadnicza;
                     stawkaFunkcyjny = dFunkcyjny;
                     stawkaStazowy = dStazowy;
                 }
