@@ -33,7 +33,7 @@ namespace Midas
             // Minutes of unpaid leave and excused absence are turned into days at wymiar hours per
             // day. Example: 960 minutes with wymiar 8 gives 2 days, so with 20 working days the
             // factor is 20 / 18 ≈ 1.111.
-            double nieprzepracowane = (zeroweMinuty + zeroweMinuty2 + niewyrownywanie) / (wymiar * 60);
+            double nieprzepracowane = (zeroweMinuty + zeroweMinuty2) / (wymiar * 60) + niewyrownywanie;
 
             double dniR = p.ileDniRoboczych;
             // A month with nothing left to scale returns 0, not 1, so Przeskaluj then multiplies
@@ -485,7 +485,7 @@ namespace Midas
         public static double IleDolozyc(Podsumowanie p, DaneDoPrzeliczen ddpZeszlyMiesiac, Kierowca k, Platnosci pensjaSzczegolyStara, ListaDni dni)
         {
             double doWyplaty = 0;
-            Platnosci nowaP = PoliczWynagrodzenie(p, ddpZeszlyMiesiac, k, k.danePlacowe.dodatkoweSwiadczenia, dni);
+            Platnosci nowaP = PoliczWynagrodzenie(p, ddpZeszlyMiesiac, k, new List<DodatkoweSwiadczenie>(k.danePlacowe.dodatkoweSwiadczenia), dni);
             // Back pay is the new gross minus the part of the old gross that was not itself back
             // pay. Example: old brutto 5000 including wyrownanie 200, new brutto 5100, gives 5100
             // − 5000 + 200 = 300. If the new gross is no higher than 4800, nothing is owed.
