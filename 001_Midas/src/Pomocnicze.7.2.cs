@@ -399,7 +399,7 @@ namespace Midas
         public static bool CzyPlatnoscMoznaZapisac(Platnosci ps, Kierowca k)
         {
             if (ps.typUmowy > 0) return true;
-            if (ps.start.Month >= k.umowa.pierwszyDzienWPracy.Month && ps.start.Year >= k.umowa.pierwszyDzienWPracy.Year)
+            if (ps.start.Year * 12 + ps.start.Month >= k.umowa.pierwszyDzienWPracy.Year * 12 + k.umowa.pierwszyDzienWPracy.Month)
                 if (k.umowa.dataZwolnienia == DateTime.MinValue || ps.start < k.umowa.dataZwolnienia) //kierowca pracuje lub data rozliczeniowa została przed datą zwolnienia
                     return true;
             return false;
