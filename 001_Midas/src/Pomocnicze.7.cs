@@ -396,7 +396,7 @@ namespace Midas
                     koniec = lista[i].stop.Date;
                     // Only days between iStart and iStop are visited for each absence. Days inside
                     // the absence's dates are marked with its type.
-                    for (int j = iStart; j < iStop; j++)
+                    for (int j = iStart; j <= iStop && j < listaDni.Count; j++)
                     {
                         if (listaDni[j].data.Date >= data && listaDni[j].data.Date <= koniec)
                         {
