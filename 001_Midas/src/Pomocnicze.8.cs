@@ -508,9 +508,17 @@ namespace Midas
                     lista.Add(temp);
                 }
             }
-            catch (Exception) { }
+            catch (Exception e) { PokazKomunikat(e.Message); }
 
             return lista;
+        }
+
+        /// <summary>
+        /// Shows the user a message box. Kept apart so that reading payments names no window type itself.
+        /// </summary>
+        private static void PokazKomunikat(string tekst)
+        {
+            MessageBox.Show(tekst);
         }
 
         /// <summary>
