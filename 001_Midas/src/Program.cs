@@ -137,7 +137,7 @@ namespace Midas
 		}
 
 		/// <summary>
-		/// Same layout and numbering as GenerujReportPIT11, except for the employee identifier.
+		/// Same layout and numbering as GenerujReportPIT11.
 		/// </summary>
 		public static ReportPIT11_v19 GenerujReportPIT11_v19(WindowPIT11 win, int rok, DateTime start, DateTime stop)
 		{
@@ -156,9 +156,11 @@ namespace Midas
 			report.ReportParameters["Parameter8_2"].Value = win.chbFizyczny.IsChecked.Value;
 			report.ReportParameters["Parameter9"].Value = win.txtIDPlatnika.Text;
 						
-			// This version always sends an empty identifier. txtNIPPrac and txtPeselPrac are not
-			// read here.
-			report.ReportParameters["Parameter20"].Value = "";
+			if (win.txtNIPPrac.Text == "") {
+				report.ReportParameters["Parameter20"].Value = win.txtPeselPrac.Text;
+			} else {
+				report.ReportParameters["Parameter20"].Value = win.txtNIPPrac.Text;
+			}
 
 			report.ReportParameters["Parameter21"].Value = win.txtNazwiskoPrac.Text;
 			report.ReportParameters["Parameter22"].Value = win.txtPierwszeImie.Text;
