@@ -52,7 +52,7 @@ namespace Midas
             
             // Move ReportItemBase.Filters for formattingRule2
             Telerik.Reporting.Data.FilterCollection formattingRule2Filters = formattingRule2.Filters;
-            Telerik.Reporting.Data.Filter[] formattingRule2_filterArray = new Telerik.Reporting.Data.Filter[] {new Telerik.Reporting.Data.Filter("Parameters.CzyKartaEwidencji", Telerik.Reporting.Data.FilterOperator.Equal, "True")};
+            Telerik.Reporting.Data.Filter[] formattingRule2_filterArray = new Telerik.Reporting.Data.Filter[] {new Telerik.Reporting.Data.Filter("=Parameters.CzyKartaEwidencji.Value", Telerik.Reporting.Data.FilterOperator.Equal, "True")};
             formattingRule2Filters.AddRange(formattingRule2_filterArray);
             formattingRule2.Style.Visible = false;
             Telerik.Reporting.Drawing.ConditionalFormatting textBox47ConditionalFormatting = this.textBox47.ConditionalFormatting;
