@@ -521,14 +521,14 @@ namespace Midas
                 // (25 + 3 + 2) = 2 zł/h.
                 row["UWZSU"] = Pomocnicze.ObjectToLDouble((detale.urlopWypoczynkowy - (detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH))) + "zł/h";
                 row["UWPLN"] = detale.urlopWypoczynkowyKasa;
-                row["UWPodstawaPLN"] = Pomocnicze.PLN((detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH) * (podsumowanie.urlopWypoczynkowy / 60));
-                row["UWZSUPLN"] = Pomocnicze.PLN((detale.urlopWypoczynkowy - (detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH)) * (podsumowanie.urlopWypoczynkowy / 60));
+                row["UWPodstawaPLN"] = Pomocnicze.PLN((detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH) * (podsumowanie.urlopWypoczynkowy / 60.0));
+                row["UWZSUPLN"] = Pomocnicze.PLN((detale.urlopWypoczynkowy - (detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH)) * (podsumowanie.urlopWypoczynkowy / 60.0));
 
                 row["Dodatki"] = "";
                 row["Chorobowe"] = "";
                 // Shown as "corrected norm * hourly rate = amount". Example: 160 hours at 30 zł/h
                 // gives 4800.
-                row["MinimalnaPodstawa"] = Pomocnicze.Minuty2Time(podsumowanie.normaSkorygowana) + "*" + Pomocnicze.ObjectToLDouble(detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH) + " = " + Pomocnicze.PLN((podsumowanie.normaSkorygowana/60)*(detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH));
+                row["MinimalnaPodstawa"] = Pomocnicze.Minuty2Time(podsumowanie.normaSkorygowana) + "*" + Pomocnicze.ObjectToLDouble(detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH) + " = " + Pomocnicze.PLN((podsumowanie.normaSkorygowana/60.0)*(detale.pZasadniczaH + detale.dStazowyH + detale.dFunkcyjnyH));
                 
                 // Sums work within the norm, downtime, Sunday and holiday work, night work, both
                 // on-call amounts and the adjustment. Overtime, leave and sick pay are not part of
