@@ -473,13 +473,12 @@ namespace Midas
             report.ReportParameters["WynagrodzenieZasadnicze"].Value = umowa.pZasadnicza.ToString("0.00") + " zł";
             report.ReportParameters["DodatekFunkcyjny"].Value = umowa.dFunkcyjny.ToString("0.00") + " zł";
             report.ReportParameters["DodatekStazowy"].Value = umowa.dStazowy.ToString("0.00") + " zł";
-            // The printed gross adds only the base pay and the seniority allowance. The functional
-            // allowance is shown on its own line but is not added, e.g. 3000 + 150 prints 3150.00
-            // zł.
-            report.ReportParameters["Brutto"].Value = (umowa.pZasadnicza + umowa.dStazowy).ToString("0.00") + " zł";
+            // The printed gross adds the base pay, the functional allowance and the seniority
+            // allowance, e.g. 3000 + 0 + 150 prints 3150.00 zł.
+            report.ReportParameters["Brutto"].Value = (umowa.pZasadnicza + umowa.dFunkcyjny + umowa.dStazowy).ToString("0.00") + " zł";
             // The cast truncates toward zero, so 3150.75 becomes 3150. This integer is what
             // Liczba2Napis receives.
-            int kwotaBrutto = (int)(umowa.pZasadnicza + umowa.dStazowy);
+            int kwotaBrutto = (int)(umowa.pZasadnicza + umowa.dFunkcyjny + umowa.dStazowy);
 
             String BruttoSlownie = Pomocnicze.Liczba2Napis(kwotaBrutto);
 
