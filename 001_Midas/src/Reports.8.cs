@@ -342,7 +342,8 @@ namespace Midas
                             tmp.przecietneZatrudnienieEtaty = tmp.przecietneZatrudnienieEtaty + (k.danePlacowe.wymiar / 7.0);
                             tmp.przecietneZatrudnienieOsobyNiepelnosprawne = tmp.przecietneZatrudnienieOsobyNiepelnosprawne + 1;
                             tmp.przecietneZatrudnienieOsobyZnacznieNiepelnosprawne = tmp.przecietneZatrudnienieOsobyZnacznieNiepelnosprawne + 1;
-                            tmp.przecietneZatrudnienieEtatyNiepelnosprawne = tmp.przecietneZatrudnienieEtatyNiepelnosprawne + (k.danePlacowe.wymiar / 8.0);
+                            tmp.przecietneZatrudnienieEtatyNiepelnosprawne = tmp.przecietneZatrudnienieEtatyNiepelnosprawne + (k.danePlacowe.wymiar / 7.0);
+                            tmp.przecietneZatrudnienieEtatyZnacznieNiepelnosprawne = tmp.przecietneZatrudnienieEtatyZnacznieNiepelnosprawne + (k.danePlacowe.wymiar / 7.0);
                         }
                     }
                     else if (zatrudnieniKierowcy[i])
@@ -451,6 +452,7 @@ namespace Midas
                                     tmp.zwolnionoEtaty = tmp.zwolnionoEtaty + (k.danePlacowe.wymiar / 8.0);
                                 }
                                 tmp.zwolnionoOsoby = tmp.zwolnionoOsoby + 1;
+                                zatrudnieniKierowcy[i] = false;
                             }
                                 
                             tmp.przecietneZatrudnienieOsoby = tmp.przecietneZatrudnienieOsoby + 1;
@@ -469,13 +471,14 @@ namespace Midas
                                 tmp.przecietneZatrudnienieEtaty = tmp.przecietneZatrudnienieEtaty + (k.danePlacowe.wymiar / 7.0);
                                 tmp.przecietneZatrudnienieOsobyNiepelnosprawne = tmp.przecietneZatrudnienieOsobyNiepelnosprawne + 1;
                                 tmp.przecietneZatrudnienieOsobyZnacznieNiepelnosprawne = tmp.przecietneZatrudnienieOsobyZnacznieNiepelnosprawne + 1;
-                                tmp.przecietneZatrudnienieEtatyNiepelnosprawne = tmp.przecietneZatrudnienieEtatyNiepelnosprawne + (k.danePlacowe.wymiar / 8.0);
+                                tmp.przecietneZatrudnienieEtatyNiepelnosprawne = tmp.przecietneZatrudnienieEtatyNiepelnosprawne + (k.danePlacowe.wymiar / 7.0);
+                                tmp.przecietneZatrudnienieEtatyZnacznieNiepelnosprawne = tmp.przecietneZatrudnienieEtatyZnacznieNiepelnosprawne + (k.danePlacowe.wymiar / 7.0);
                             }
                         }
                         else if(zatrudnieniKierowcy[i])
                         {
                             tmp.zwolnionoOsoby = tmp.zwolnionoOsoby + 1;
-                            tmp.zwolnionoEtaty = tmp.zwolnionoEtaty + 1.0;
+                            tmp.zwolnionoEtaty = tmp.zwolnionoEtaty + (k.danePlacowe.wymiar / (k.niepelnosprawnosc == 2 ? 7.0 : 8.0));
                             zatrudnieniKierowcy[i] = false;
                         }
                     }
@@ -717,7 +720,7 @@ namespace Midas
                     row["Miasto"] = pracownicy[i].miasto;
                     row["PESEL"] = pracownicy[i].pesel;
                     row["NIP"] = pracownicy[i].nip;
-                    row["TypUmowy"] = "umowa zlecenie";
+                    row["TypUmowy"] = "umowa o dzieło";
                     row["UmowaPierwszyDzien"] = pracownicy[i].umowyODzielo[j].dataZawarcia.ToString("yyyy-MM-dd");
                     row["UmowaCzasUmowy"] = "-------";
                     row["UmowaCzasZakonczenia"] = pracownicy[i].umowyODzielo[j].dataRealizacji.ToString("yyyy-MM-dd");
