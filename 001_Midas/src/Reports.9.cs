@@ -8,7 +8,7 @@ namespace Midas
     {
         public static ReportWarunkiZatrudnienia GenerujReportWarunkiZatrudnienia(List<Kierowca> pracownicy, Firma firma, DateTime start, DateTime stop)
         {
-            DSEwidencja.WarunkiZatrudnieniaDataTable dt = NaniesKierowcowNaDataSetWarunki(pracownicy);
+            DSEwidencja.WarunkiZatrudnieniaDataTable dt = NaniesKierowcowNaDataSetWarunki(pracownicy, start, stop);
             ReportWarunkiZatrudnienia report = new ReportWarunkiZatrudnienia();
             report.DataSource = dt;
 
@@ -32,7 +32,7 @@ namespace Midas
             return report;
         }
 
-        public static DSEwidencja.WarunkiZatrudnieniaDataTable NaniesKierowcowNaDataSetWarunki(List<Kierowca> pracownicy)
+        public static DSEwidencja.WarunkiZatrudnieniaDataTable NaniesKierowcowNaDataSetWarunki(List<Kierowca> pracownicy, DateTime start, DateTime stop)
         {
             DSEwidencja.WarunkiZatrudnieniaDataTable dt = new DSEwidencja.WarunkiZatrudnieniaDataTable();
             System.Data.DataRow row;
@@ -40,10 +40,10 @@ namespace Midas
 
             for (int i = 0; i < pracownicy.Count; i++)
             {
-                // The filter uses today to tomorrow, not `start` and `stop`. Those two values are
-                // only printed in the header.
-                bool b1 = Pomocnicze.CzyPracujeWOkresie(pracownicy[i], DateTime.Now, DateTime.Now.AddDays(1));
-                int b2 = Pomocnicze.CzyUmowaZlecenieWOkresie(pracownicy[i], DateTime.Now, DateTime.Now.AddDays(1));   //wylicza, czy umowa jest w podanym okresie
+                // The filter uses the requested `start` to `stop` period, the same one printed in
+                // the header.
+                bool b1 = Pomocnicze.CzyPracujeWOkresie(pracownicy[i], start, stop);
+                int b2 = Pomocnicze.CzyUmowaZlecenieWOkresie(pracownicy[i], start, stop);   //wylicza, czy umowa jest w podanym okresie
 
                 // An employee is listed if they are employed or if the contract check returns
                 // anything other than -1.
