@@ -312,8 +312,6 @@ namespace Midas
                     sumaKwota += fix;
                     // This parameter is set only when this flat rate is active.
                     report.ReportParameters["PracaWTrudnychWarunkach"].Value = Pomocnicze.ObjectToPLN(fix);
-
-                    suma -= Pomocnicze.ObjectToDouble(rowPlacenie["TotalPrWTrudnychWarunkach"]);
                 }
                 if (modulPlacowy.kierowcaAktywny.danePlacowe.ryczalt.czySredniotygodniowe)
                 {
