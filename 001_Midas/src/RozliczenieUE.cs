@@ -274,10 +274,9 @@ namespace Midas {
                 kwotaPPodstawowaWaluta = 0;
             else
                 kwotaPPodstawowaWaluta = Pomocnicze.Zaokraglij(kwotaPPodstawowaZL / kurs);
-            // With zero minutes, these double divisions give Infinity or NaN rather than throwing
-            // an exception.
-            stawkaNoclegWaluta = Pomocnicze.Zaokraglij(kwotaNoclegWaluta / ((double)czasPracyMinuty / 60));
-            stawkaDietyWaluta = Pomocnicze.Zaokraglij(kwotaDietyWaluta / ((double)czasPracyMinuty / 60));
+            // With zero minutes, the per-hour rates are set to 0.
+            stawkaNoclegWaluta = czasPracyMinuty == 0 ? 0 : Pomocnicze.Zaokraglij(kwotaNoclegWaluta / ((double)czasPracyMinuty / 60));
+            stawkaDietyWaluta = czasPracyMinuty == 0 ? 0 : Pomocnicze.Zaokraglij(kwotaDietyWaluta / ((double)czasPracyMinuty / 60));
             // In mode 5 the deduction is treated as monthly and prorated by days: 300 / 30 * 10
             // days = 100. Other modes subtract the whole amount. The result never goes below 0.
             if (bezpomndiety != 5) {
@@ -298,8 +297,8 @@ namespace Midas {
                 wklDniDateNoc = Properties.Settings.Default.kwotaAustriaNoclegiPomn * (double)dniNoclegi;
                 kwotaNoclegPomnAustriaWaluta = Math.Max(0, kwotaNoclegWaluta - wklDniDateNoc);
             }
-            stawkaNoclegPomn223Waluta = Pomocnicze.Zaokraglij(kwotaNoclegPomn223Waluta / ((double)czasPracyMinuty / 60));
-            stawkaDietyPomn229Waluta = Pomocnicze.Zaokraglij(kwotaDietyPomn229Waluta / ((double)czasPracyMinuty / 60));
+            stawkaNoclegPomn223Waluta = czasPracyMinuty == 0 ? 0 : Pomocnicze.Zaokraglij(kwotaNoclegPomn223Waluta / ((double)czasPracyMinuty / 60));
+            stawkaDietyPomn229Waluta = czasPracyMinuty == 0 ? 0 : Pomocnicze.Zaokraglij(kwotaDietyPomn229Waluta / ((double)czasPracyMinuty / 60));
 
             // The description prefix is added only for a positive mode.
             if ((bezpomndiety > 0) || (bezpomnddatowy > 0)) {
