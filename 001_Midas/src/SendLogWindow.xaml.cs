@@ -38,10 +38,12 @@ namespace Midas
             SendFileTo.MAPI k = new SendFileTo.MAPI();
             k.AddRecipientTo("errors@support.example");
             k.AddAttachment(plik);
-            k.SendMailPopup("Raport błędów " + DateTime.Now.ToShortDateString(), "Przygotowano do wysłania plik raportu błędów");
-            // The log is deleted as soon as the mail popup call returns, so the next error run
-            // starts a fresh file.
-            File.Delete(plik);
+            // The log is deleted only when the mail call reports success (0), so the next error
+            // run starts a fresh file; a cancelled or failed send keeps it.
+            if (k.SendMailPopup("Raport błędów " + DateTime.Now.ToShortDateString(), "Przygotowano do wysłania plik raportu błędów") == 0)
+            {
+                File.Delete(plik);
+            }
             this.Close();
         }
 
