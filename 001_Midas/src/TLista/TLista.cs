@@ -277,8 +277,9 @@ namespace TLista
 				km2 = 0;
 				if ((dowstawienia.TrwalMinuty > 0) && (dowstawienia.Kilometry > 0))
 				{
+					km2 = km1;
 					km1 = ((float)TPomocnicze.Minuty(dowstawienia.Od, this[indeks].Do) / dowstawienia.TrwalMinuty) * dowstawienia.Kilometry;
-					km2 = dowstawienia.Kilometry - km1;
+					km2 -= km1;
 				}
 
 				TPrzedzial p1 = new TPrzedzial(dowstawienia.Od, this[indeks].Do, km1, dowstawienia);
