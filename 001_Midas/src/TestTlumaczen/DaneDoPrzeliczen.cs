@@ -102,8 +102,8 @@ namespace TestTlumaczen
         }
         public DaneDoPrzeliczen(Boolean t)
         {
-            // wymiar is 176 here, not 8, so a later UstawSrednieZPrzeszlosci divides by 176 * 30.
-            wymiar = 176;
+            // wymiar is 8 here, so a later UstawSrednieZPrzeszlosci divides by 8 * 30.
+            wymiar = 8;
             norma = 176;
             dzielnik = 30;
             srZOst12Miesiecy = 1322.98;
@@ -151,10 +151,10 @@ namespace TestTlumaczen
             // calls none.
             if (sredniaZOst3Miesiecy * 0.6 < wynagrodzenieMinimalne)
             {
-                // An average over its hourly form gives back the divisor used: summed norma or
+                // An average over its hourly form gives back the divisor used: mean monthly norma or
                 // wymiar * dzielnik. A zero average makes this 0 / 0 and przestoj NaN.
                 double sredniaH = sredniaZOst3Miesiecy / sredniaZOst3MiesiecyNaH;
-                // Example: three months of 176 give 528, and 1276 / 528 = 2.42.
+                // Example: three months of 176 give 176, and 1276 / 176 = 7.25.
                 double lol = wynagrodzenieMinimalne / sredniaH;
                 przestoj = lol;
             }
@@ -219,8 +219,8 @@ namespace TestTlumaczen
             }
             suma /= tryMiesiace;
             sredniaZOst3Miesiecy = suma;
-            // Monthly average over summed norma: 1580 / 528 = 2.99 for three months of 176.
-            sredniaZOst3MiesiecyNaH = suma / norma;
+            // Monthly average over mean monthly norma: 1580 / 176 = 8.98 for three months of 176.
+            sredniaZOst3MiesiecyNaH = suma * tryMiesiace / norma;
         }
         public void UstawWskaznikiChorobowe()
         {
