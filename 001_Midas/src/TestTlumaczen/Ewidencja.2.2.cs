@@ -195,18 +195,20 @@ namespace TestTlumaczen
                      #region nieobecnosc z prawem do wynagrodzenia
             // This fills bazaDoNieobecnosciZPrawemDoWynagrodzenia, which lines 169 to 172 read, so
             // the call must come before them.
-            daneDoPrzeliczen.NieobecnoscZPrawemDoWynagrodzenia(wynagrodzenie + daneDoPrzeliczen.premia);
+            daneDoPrzeliczen.NieobecnoscZPrawemDoWynagrodzenia(wynagrodzenie);
             // The hourly rate for paid absence is the base divided by the hours of the corrected
             // norm, minus the paid absence, plus uncompensated averaging-period overtime and
             // unexcused absence. The sum is in minutes and is divided by 60 as an integer before
             // the base is divided. For example, a norm of 9600 minutes with 480 minutes of paid
             // absence gives 9120 / 60 = 152 hours, so a base of 3040 gives a rate of 20 per hour.
-            wynagrodzenie += tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia * (daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / ((normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60));
-            daneDoPrzeliczen.nieobecnoscZPrawemDoWynagrodzenia = daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / ((normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60);
+            var godzinyDoStawki = (normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60;
+            var stawkaNieobecnosci = godzinyDoStawki > 0 ? daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / godzinyDoStawki : 0;
+            wynagrodzenie += (tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia / 60) * stawkaNieobecnosci;
+            daneDoPrzeliczen.nieobecnoscZPrawemDoWynagrodzenia = stawkaNieobecnosci;
             // Occasional leave on line 178 uses this hourly rate as its variable component, so
             // this assignment must stay after line 170 and before the leave section.
             daneDoPrzeliczen.skladnikiZaUrlopOkolicznociowy = daneDoPrzeliczen.nieobecnoscZPrawemDoWynagrodzenia ;
-            raportPlacowy += "Nieobecność z prawem do wynagrodzenia: " + (tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia * (daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / ((normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60))).ToString("0.00")+"\n";
+            raportPlacowy += "Nieobecność z prawem do wynagrodzenia: " + ((tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia / 60) * stawkaNieobecnosci).ToString("0.00")+"\n";
             
         #endregion
 
