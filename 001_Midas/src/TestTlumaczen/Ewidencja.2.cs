@@ -389,22 +389,25 @@ namespace TestTlumaczen {
 			// This runs only after every earlier component and premia are in placa, because it is
 			// given the running total. bazaDoNieobecnosciZPrawemDoWynagrodzenia is read right
 			// after it.
-			this.daneDoPrzeliczen.NieobecnoscZPrawemDoWynagrodzenia(placa + this.daneDoPrzeliczen.premia);
+			this.daneDoPrzeliczen.NieobecnoscZPrawemDoWynagrodzenia(placa);
 			// The hourly rate is bazaDoNieobecnosciZPrawemDoWynagrodzenia divided by whole divisor
 			// hours, where the divisor is normaSkorygowana minus paid absence plus unworked
 			// averaging-period overtime plus unexcused absence, in minutes, then divided by 60 and
 			// truncated. For example, 9600 - 480 + 0 + 0 = 9120 minutes gives 152 hours, and a
-			// base of 7600 gives 50 per hour. Below 60 minutes the divisor becomes 0 hours.
-			placa += (double)tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia * (this.daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / ((normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60));
+			// base of 7600 gives 50 per hour. Below 60 minutes the divisor becomes 0 hours and the
+			// rate 0. The absence itself is paid in whole hours, like the other components.
+			int godzinyDoStawki = (normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60;
+			double stawkaNieobecnosci = (godzinyDoStawki > 0) ? (this.daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / (double)godzinyDoStawki) : 0.0;
+			placa += (double)(tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia / 60) * stawkaNieobecnosci;
 			// The same per-hour rate is stored again and reused as the variable component for
 			// circumstantial leave. It must be set before that leave is paid below.
-			this.daneDoPrzeliczen.nieobecnoscZPrawemDoWynagrodzenia = this.daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / ((normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60);
+			this.daneDoPrzeliczen.nieobecnoscZPrawemDoWynagrodzenia = stawkaNieobecnosci;
 			this.daneDoPrzeliczen.skladnikiZaUrlopOkolicznociowy = this.daneDoPrzeliczen.nieobecnoscZPrawemDoWynagrodzenia;
 			this.raportPlacowy = string.Concat(new string[]
 			{
 				this.raportPlacowy,
 				"Nieobecność z prawem do wynagrodzenia: ",
-				((double)tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia * (this.daneDoPrzeliczen.bazaDoNieobecnosciZPrawemDoWynagrodzenia / ((normaSkorygowana - tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia + tabelaMiesiaca.nadgodzinySredniookresoweNieodrobione + tabelaMiesiaca.nieobecnoscNieusprawiedliwiona) / 60))).ToString("0.00"),
+				((double)(tabelaMiesiaca.nieobecnoscZPrawemDoWynagrodzenia / 60) * stawkaNieobecnosci).ToString("0.00"),
 				"\n"
 			});
 			// Leave hours were removed from the norm, so they are paid here at the fixed hourly
