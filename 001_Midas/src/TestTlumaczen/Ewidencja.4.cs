@@ -59,7 +59,6 @@ namespace TestTlumaczen
             Dni = new List<DzienEwidencyjny>();
 
             Main = new TLista.TLista();
-            ZamienNieznaneNaPostoje();
             DniSpecjalne = new List<DzienSpecjalny>();
             tabelaMiesiaca = new List<TabelaMiesiaca>();
             daneDoPrzeliczen = new DaneDoPrzeliczen();
@@ -84,6 +83,7 @@ namespace TestTlumaczen
             daneDoPrzeliczen.UstawSredniaZOstatnich12Miesiecy();
             daneDoPrzeliczen.UstawZmienneWskaznikiUrlopowe();
             WczytajDaneZXML();
+            ZamienNieznaneNaPostoje();
         }
 
         /// <summary>
@@ -466,7 +466,7 @@ namespace TestTlumaczen
                 {
                     for (int i = 0; i < Dni.Count; i++)
                     {
-                        if (this.CzyJestSpecjalny(Dni[i].poczatekDoby.Date) == false && Dni[i].pracaWlasciwa == 0)
+                        if (this.CzyJestSpecjalny(Dni[i].poczatekDoby.Date) == false && Dni[i].pracaWlasciwa == 0 && Dni[i].statusSwiatecznosci != TypDnia.Swiateczny && Dni[i].statusSwiatecznosci != TypDnia.Wolny)
                         {
                             this.Dni[i].statusSwiatecznosci = TypDnia.Wolny;
                             ListaWolnych.Add(Dni[i].poczatekDoby.Date);
@@ -476,7 +476,7 @@ namespace TestTlumaczen
                                 break;
                             }
                         }
-                        else
+                        else if (Dni[i].statusSwiatecznosci != TypDnia.Swiateczny && Dni[i].statusSwiatecznosci != TypDnia.Wolny)
                         {
                             Para p = new Para(Dni[i].pracaWlasciwa, i);
                             pary.Add(p);
@@ -569,13 +569,13 @@ namespace TestTlumaczen
                 List<Para> pary = new List<Para>();
 
                 // Replacement days off go first, in calendar order, to days with no work that are
-                // not in DniSpecjalne. Each such day reduces ilosc, and the loop stops once the
-                // count reaches zero.
+                // not in DniSpecjalne and are not already holidays or days off. Each such day
+                // reduces ilosc, and the loop stops once the count reaches zero.
                 if (ilosc > 0)
                 {
                     for (int i = 0; i < Dni.Count; i++)
                     {
-                        if (this.CzyJestSpecjalny(Dni[i].poczatekDoby.Date) == false && Dni[i].pracaWlasciwa == 0)
+                        if (this.CzyJestSpecjalny(Dni[i].poczatekDoby.Date) == false && Dni[i].pracaWlasciwa == 0 && Dni[i].statusSwiatecznosci != TypDnia.Swiateczny && Dni[i].statusSwiatecznosci != TypDnia.Wolny)
                         {
                             this.Dni[i].statusSwiatecznosci = TypDnia.Wolny;
                             ilosc--;
@@ -584,7 +584,7 @@ namespace TestTlumaczen
                                 break;
                             }
                         }
-                        else
+                        else if (Dni[i].statusSwiatecznosci != TypDnia.Swiateczny && Dni[i].statusSwiatecznosci != TypDnia.Wolny)
                         {
                             Para p = new Para(Dni[i].pracaWlasciwa, i);
                             pary.Add(p);
@@ -593,8 +593,7 @@ namespace TestTlumaczen
                 }
                 pary = this.PosortujListeParPoPierwszymRosnaco(pary);
                 // Uses the least-worked days first. If fewer candidates exist than days owed,
-                // pary[0] throws ArgumentOutOfRangeException. The loop may also pick a day already
-                // marked holiday or already marked off.
+                // pary[0] throws ArgumentOutOfRangeException.
                 while (ilosc > 0)
                 {
                     this.Dni[pary[0].b].statusSwiatecznosci = TypDnia.Wolny;
@@ -613,19 +612,18 @@ namespace TestTlumaczen
                     }
                 }
                 // Looks one day ahead. When the next day is a holiday, the current day becomes
-                // pre-holiday. When the next day is a day off, the next day itself is set to
-                // Swiateczny.
+                // pre-holiday. When the next day is a day off, the current day becomes
+                // pre-day-off.
                 for (int i = 0; i < this.Dni.Count-1; i++)
                 {
                     if (Dni[i+1].statusSwiatecznosci == TypDnia.Wolny || Dni[i+1].statusSwiatecznosci == TypDnia.Swiateczny)
                     {
-                        // This condition is always true, because a status cannot equal both values
-                        // at once. So today's own status never stops the pre-holiday marking.
-                        if (Dni[i].statusSwiatecznosci != TypDnia.Swiateczny || Dni[i].statusSwiatecznosci != TypDnia.Wolny)
+                        // A day that is itself a holiday or a day off keeps its own status.
+                        if (Dni[i].statusSwiatecznosci != TypDnia.Swiateczny && Dni[i].statusSwiatecznosci != TypDnia.Wolny)
                         {
                             // Always true for any day starting before 24 + granicaSwieta hours
-                            // after its own midnight. In practice only the next day's status
-                            // matters.
+                            // after its own midnight. In practice only the two days' statuses
+                            // matter.
                             if (Dni[i].poczatekDoby.AddDays(1) > Dni[i].poczatekDoby.Date.AddHours(granicaSwieta))
                             {
                                 if (Dni[i + 1].statusSwiatecznosci == TypDnia.Swiateczny)
@@ -634,7 +632,7 @@ namespace TestTlumaczen
                                 }
                                 else
                                 {
-                                    this.Dni[i + 1].statusSwiatecznosci = TypDnia.Swiateczny;
+                                    this.Dni[i].statusSwiatecznosci = TypDnia.PreWolny;
                                 }
                                 
                             }
@@ -728,6 +726,10 @@ namespace TestTlumaczen
             if (!this.czyDyzurJestNadgodzinami)
             {
                 int indeks = dzien.Aktywnosci.Indeks(dzien.poczatekNormy);
+                if (indeks == -1)
+                {
+                    return dzien.poczatekNormy;
+                }
                 DateTime najmniejszaPropozycja = dzien.poczatekNormy;
                 for (int i = indeks; i < dzien.Aktywnosci.Ilosc; i++)
                 {
