@@ -58,6 +58,7 @@ namespace TestTlumaczen
                         temp = Dni[kandydat];
                         bylSwiateczny = temp.statusSwiatecznosci;
                         bylOczekuje = temp.typDnia;
+                        PoprawNadgodzinyPrzyRownowaznym(temp);
                         norma = temp.norma - 60;
                         temp = PrzygotujDzien(Dni[kandydat].poczatekDoby);
                         temp.statusSwiatecznosci = bylSwiateczny;
@@ -95,6 +96,7 @@ namespace TestTlumaczen
                             if (mieszany) ZnajdzPrzerweTrybZPrzerwa(temp);
                             RozetnijNaKoncuNormy(temp);
                             PracaWNocy(temp);
+                            ObliczDyzury(temp);
                             ObliczNadgodziny(temp);
                         }
                         // The day must be stored back before NaniesPoprawkiWPrzekazywaniuNadgodzin
@@ -415,7 +417,7 @@ namespace TestTlumaczen
                 double placa = ObliczPlace(start, stop, false, tabelaMiesiaca[0]);
                 raportPlacowy += start.Month.ToString() + ", płaca: " + placa.ToString("0.00") + "\n \n \n \n";
                 start = stop.AddDays(1);
-                while (start < Dni[Dni.Count - 1].poczatekDoby.Date)
+                while (start <= Dni[Dni.Count - 1].poczatekDoby.Date)
                 {
                     daneDoPrzeliczen = new DaneDoPrzeliczen(true);
                     stop = start.AddDays(DateTime.DaysInMonth(start.Year, start.Month) - start.Day);
@@ -427,7 +429,7 @@ namespace TestTlumaczen
 
                         daneDoPrzeliczen.ObnizWskazniki(dniBrakujace);
                     }
-                    placa = ObliczPlace(start, stop, false, tabelaMiesiaca[0]);
+                    placa = ObliczPlace(start, stop, false, WypelnijTabeleMiesiaca(start, stop.AddDays(1)));
                     raportPlacowy += start.Month.ToString() + ", płaca: " + placa.ToString("0.00") + "\n \n \n \n";
                     start = stop.AddDays(1);
 
@@ -456,11 +458,11 @@ namespace TestTlumaczen
                     stopIndex = i;
             }
             // A start before the first recorded day begins at index 0, and a stop after the last
-            // one ends at the last index.
+            // one includes the last index.
             if (startIndex == -1 && Dni.Count > 0 && Dni[0].poczatekDoby > start)
                 startIndex = 0;
             if (stopIndex == -1 && Dni.Count > 0 && Dni[Dni.Count - 1].poczatekDoby < stop)
-                stopIndex = Dni.Count - 1;
+                stopIndex = Dni.Count;
             for (i = startIndex; i < stopIndex; i++)
             {
                 if (Dni[i].typDnia == TypDnia.Chorobowe100)
@@ -545,9 +547,8 @@ namespace TestTlumaczen
             for (int i = 0; i < Dni.Count; i++)
             {
                 // Each working day in the range adds 8 hours (480 minutes), with both ends
-                // inclusive by date. If poczatekDoby carries a time of day, a day on the stop date
-                // fails the <= test against stop.Date.
-                if (Dni[i].poczatekDoby >= start.Date && Dni[i].poczatekDoby <= stop.Date && Dni[i].statusSwiatecznosci != TypDnia.Wolny && Dni[i].statusSwiatecznosci != TypDnia.Swiateczny)
+                // inclusive by date.
+                if (Dni[i].poczatekDoby >= start.Date && Dni[i].poczatekDoby.Date <= stop.Date && Dni[i].statusSwiatecznosci != TypDnia.Wolny && Dni[i].statusSwiatecznosci != TypDnia.Swiateczny)
                 {
                     daneDoPrzeliczen.norma += 8 * 60;
                 }
