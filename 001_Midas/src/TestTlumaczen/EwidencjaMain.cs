@@ -52,6 +52,7 @@ namespace TestTlumaczen
                     DzienEwidencyjny dzien = Dni[numerDnia];
                     TypDnia debugDzienSwiateczny = dzien.statusSwiatecznosci;
                     TypDnia debugTypDnia = dzien.typDnia;
+                    PoprawNadgodzinyPrzyRownowaznym(dzien);
                     // The new norm is taken before the day is rebuilt, because PrzygotujDzien
                     // makes a new record that no longer holds the old norm.
                     debug = dzien.norma - 60;
@@ -99,7 +100,7 @@ namespace TestTlumaczen
                             ZnajdzPrzerweTrybZPrzerwa(dzien);
                         RozetnijNaKoncuNormy(dzien);
                         PracaWNocy(dzien);
-                        // Unlike the lengthening branch, this path does not call ObliczDyzury.
+                        ObliczDyzury(dzien);
                         ObliczNadgodziny(dzien);
                     }
                     // The rebuilt day goes back at the same index, and then the overtime carried
@@ -445,12 +446,12 @@ namespace TestTlumaczen
                 raportPlacowy += startowy.Month + ", płaca: " + placa.ToString("0.00") + "\n \n \n \n";
                 startowy = stop.AddDays(1);
 
-                while (startowy < koniec)
+                while (startowy <= koniec)
                 {
                     daneDoPrzeliczen = new DaneDoPrzeliczen(true);
                     // The blocks after the first are as long as the month they start in. Only the
                     // last block, cut at koniec, has its rates lowered.
-                    stop = startowy.AddDays(System.DateTime.DaysInMonth(startowy.Year, startowy.Month));
+                    stop = startowy.AddDays(System.DateTime.DaysInMonth(startowy.Year, startowy.Month) - startowy.Day);
 
                     if (stop >= koniec)
                     {
@@ -461,8 +462,7 @@ namespace TestTlumaczen
                         daneDoPrzeliczen.ObnizWskazniki(ilosc);
                     }
 
-                    // Every block is priced against the first monthly table, tabelaMiesiaca[0].
-                    placa = ObliczPlace(startowy, stop, false, tabelaMiesiaca[0]);
+                    placa = ObliczPlace(startowy, stop, false, WypelnijTabeleMiesiaca(startowy, stop.AddDays(1)));
                     raportPlacowy += startowy.Month + ", płaca: " + placa.ToString("0.00") + "\n \n \n \n";
                     startowy = stop.AddDays(1);
                 }
@@ -489,10 +489,10 @@ namespace TestTlumaczen
             }
             if (startowyDzien == -1 && Dni.Count > 0 && Dni[0].poczatekDoby > start)
                 startowyDzien = 0;
-            // When stop falls after the list, koncowyDzien becomes the last index, and the loop's
-            // < test then leaves that last day out.
+            // When stop falls after the list, koncowyDzien is set one past the last index, so the
+            // loop's < test still takes in that last day.
             if (koncowyDzien == -1 && Dni.Count > 0 && Dni[Dni.Count - 1].poczatekDoby < stop)
-                koncowyDzien = Dni.Count - 1;
+                koncowyDzien = Dni.Count;
 
 
             for (int i = startowyDzien; i < koncowyDzien; i++)
@@ -585,7 +585,7 @@ namespace TestTlumaczen
             daneDoPrzeliczen.norma = 0;
             for (int i = 0; i < Dni.Count; i++)
             {
-                if (Dni[i].poczatekDoby >= start.Date && Dni[i].poczatekDoby <= stop.Date && Dni[i].statusSwiatecznosci != TypDnia.Wolny && Dni[i].statusSwiatecznosci != TypDnia.Swiateczny)
+                if (Dni[i].poczatekDoby >= start.Date && Dni[i].poczatekDoby.Date <= stop.Date && Dni[i].statusSwiatecznosci != TypDnia.Wolny && Dni[i].statusSwiatecznosci != TypDnia.Swiateczny)
                 {
                     daneDoPrzeliczen.norma += 480;
                 }
