@@ -174,7 +174,7 @@ namespace TestTlumaczen
         {
             // If 60% of the 3-month average is under the minimum wage, the minimum wage is spread
             // over the average's hours instead. With three default months: 1580 * 0.6 = 948 <
-            // 1276, per hour 1580 / 528 = 2.99, so 528 hours and 1276 / 528 = 2.42.
+            // 1276, per hour 1580 / 176 = 8.98, so 176 hours and 1276 / 176 = 7.25.
             if (sredniaZOst3Miesiecy * 0.6 < wynagrodzenieMinimalne)
             {
                 // Average divided by its per-hour rate gives back the hour count the rate was
@@ -262,9 +262,10 @@ namespace TestTlumaczen
                 sumaBrutto += listaPlatnosci[i].placaZasadnicza + listaPlatnosci[i].dodatekFunkcyjny + listaPlatnosci[i].dodatki;
                 sumaTwarda += listaPlatnosci[i].norma;
             }
-            // The amount is averaged per month but the hours stay summed, so the per-hour figure
-            // is the monthly average over the total hours.
+            // Both the amount and the hours are averaged per month, so the per-hour figure is the
+            // monthly average over the monthly hours.
             sumaBrutto /= index;
+            sumaTwarda /= index;
             
             sredniaZOst3Miesiecy = sumaBrutto;
             sredniaZOst3MiesiecyNaH = sumaBrutto / sumaTwarda;
