@@ -134,12 +134,12 @@ namespace Midas
                 {
                     second = DateTime.Parse(nodda[k].Attributes["TaNiedzOdebrana"].Value, ci);
                     indexDoby = GetIndexDoby(first, tmpDoby);
-                    tmpDoby[indexDoby].odebrany = true;
+                    if (indexDoby != -1) { tmpDoby[indexDoby].odebrany = true; }
                 }
                 else
                 {
                     indexDoby = GetIndexDoby(first, tmpDoby);
-                    tmpDoby[indexDoby].odebrany = false;
+                    if (indexDoby != -1) { tmpDoby[indexDoby].odebrany = false; }
                 }
             }
             
@@ -156,6 +156,7 @@ namespace Midas
 
                     second = DateTime.Parse(child[m].Attributes["Dzien"].Value, ci);
                     indexDoby = GetIndexDoby(second, tmpDoby);
+                    if (indexDoby == -1) { continue; }
 
                     switch (child[m].Attributes["CoOdebrano"].Value)
                     {
@@ -175,8 +176,9 @@ namespace Midas
                 }
             }
 
-            // The period end is the date of the last record in document order, so the list must
-            // hold at least one day at this point.
+            // The period end is the date of the last record in document order; an empty list is
+            // returned as it is.
+            if (tmpDoby.Count == 0) { return tmpDoby; }
             modulPlacowy.koniec = tmpDoby[tmpDoby.Count - 1].data;
             // An okresRozliczeniowy of 30 means a calendar month; any other value is a plain day
             // count. For example, 7 with an end of the 14th gives a start of the 7th.
