@@ -55,16 +55,19 @@ namespace Midas
                 MessageBox.Show("Wybierz kod świadczenia dla wybranych nieobecności");
                 return;  
             }
-            for (int i = 0; i < lbxPrzedzialChorobowy.SelectedItems.Count; i++)
+            object[] zaznaczone = new object[lbxPrzedzialChorobowy.SelectedItems.Count];
+            lbxPrzedzialChorobowy.SelectedItems.CopyTo(zaznaczone, 0);
+            for (int i = 0; i < zaznaczone.Length; i++)
             {
-                string s = lbxPrzedzialChorobowy.SelectedItems[i].ToString();
+                string s = zaznaczone[i].ToString();
                 // Takes the text between the leading "(" and the first ")". For example, "(3)..."
                 // gives 3.
                 string si = s.Substring(1, s.IndexOf(")") - 1);
                 int ii = Pomocnicze.ObjectToInt(si);
                 brakujaceDane[ii].kodSw = cmbKodPrzyczyny.SelectedItem.ToString();
                 brakujaceDane[ii].poprawione = true;               
-                lbxPrzedzialChorobowy.SelectedItems[i] = s + " "+ cmbKodPrzyczyny.SelectedItem.ToString();
+                int idx = lbxPrzedzialChorobowy.Items.IndexOf(zaznaczone[i]);
+                lbxPrzedzialChorobowy.Items[idx] = s + " "+ cmbKodPrzyczyny.SelectedItem.ToString();
             }   
         }
 
