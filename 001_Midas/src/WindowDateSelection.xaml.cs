@@ -9,7 +9,7 @@ namespace Midas
     public partial class WindowDateSelection : System.Windows.Window
     {
         /// <summary>
-        /// Starts as the current time. Cancelling sets it to DateTime.MinValue, which is how
+        /// Starts as DateTime.MinValue until a date is confirmed. Cancelling sets it to DateTime.MinValue, which is how
         /// callers can detect a cancel.
         /// </summary>
         public DateTime data;
@@ -17,12 +17,14 @@ namespace Midas
         {
             InitializeComponent();
             dtpData.SelectedDate = DateTime.Now;
-            data = DateTime.Now;
+            data = DateTime.MinValue;
         }
 
         private void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
-            // Assumes a date is selected in the picker; .Value is read without a check.
+            // Does nothing while no date is selected in the picker.
+            if (!dtpData.SelectedDate.HasValue)
+                return;
             data = dtpData.SelectedDate.Value;
             this.Close();
         }
