@@ -482,7 +482,7 @@ namespace Midas
         /// </summary>
         private void chbSkalowane_Checked(object sender, RoutedEventArgs e)
         {
-            if (!chbWyliczaneZGodzin.IsChecked.Value || !chbOdliczenie.IsChecked.Value)
+            if (!chbWyliczaneZGodzin.IsChecked.Value && !chbOdliczenie.IsChecked.Value)
             {
                 cmbWliczaneDoUrlopu.SelectedIndex = 1;
             }
