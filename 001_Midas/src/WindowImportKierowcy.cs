@@ -296,8 +296,8 @@ namespace Midas
             cmbCzasUmowy.SelectedIndex = (k.umowa.czasUmowy == 0) ? 0 : 1;
             cmbOkresUmowy.SelectedIndex = k.umowa.czasUmowy;
             // The contract dates saved to Umowa come from these pickers.
-            dtpZatrudnienie.SelectedDate = startEwidencji.AddMonths(-1);
-            dtpRozpoczecie.SelectedDate = startEwidencji.AddMonths(-1);
+            dtpZatrudnienie.SelectedDate = k.umowa.dataZawarcia;
+            dtpRozpoczecie.SelectedDate = k.umowa.pierwszyDzienWPracy;
             txtPESEL.Text = k.pesel;
             txtNIP.Text = k.nip;
             txtNrDomu.Text = k.nrDomu;
@@ -515,12 +515,6 @@ namespace Midas
             if (connection.State == ConnectionState.Closed)
                 connection.Open();
 
-            // Benefits entered in this window are stored under employee id -2 until the driver
-            // exists. They are read into memory and cleared from -2 here, then saved under the new
-            // id once the driver row is inserted.
-            nowy.danePlacowe.dodatkoweSwiadczenia = Comms.WczytajDodatkoweSwiadczenia(-2, 0, connection);
-            Comms.UsunDodatkoweSwiadczenia(-2, 0, connection);
-
             // One of the two names is enough. Only when both are blank is saving refused.
             if (txtImiona.Text.Trim() == "" && txtNazwisko.Text.Trim() == "")
             {
@@ -528,8 +522,15 @@ namespace Midas
                 return;
             }
 
+            // Benefits entered in this window are stored under employee id -2 until the driver
+            // exists. They are read into memory and cleared from -2 here, then saved under the new
+            // id once the driver row is inserted.
+            nowy.danePlacowe.dodatkoweSwiadczenia = Comms.WczytajDodatkoweSwiadczenia(-2, 0, connection);
+            Comms.UsunDodatkoweSwiadczenia(-2, 0, connection);
+
             nowy.imie = txtImiona.Text;
             nowy.nazwisko = txtNazwisko.Text;
+            nowy.numer = txtNumer.Text;
             nowy.ulica = txtUlica.Text;
             nowy.kod = txtKod.Text;
             nowy.miasto = txtMiasto.Text;
@@ -589,6 +590,8 @@ namespace Midas
             catch (Exception ee)
             {
                 MessageBox.Show(ee.ToString());
+                Comms.ZapiszDodatkoweSwiadczenia(-1, -2, 0, nowy.danePlacowe.dodatkoweSwiadczenia, connection);
+                return;
             }
 
             // Each dependent record is written only after the Kierowcy row exists, because every
@@ -638,6 +641,7 @@ namespace Midas
                 pm.dodatki = wm.dodatki;
                 // -2 marks a payment not yet tied to a saved driver.
                 pm.idPracownika = -2;
+                pm.id = listaPlatnosciMikro.Count == 0 ? 1 : listaPlatnosciMikro.Max(p => p.id) + 1;
                 listaPlatnosciMikro.Add(pm);
                 WypelnijDgSekret();
             }
