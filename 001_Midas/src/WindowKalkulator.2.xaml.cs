@@ -180,15 +180,15 @@ namespace Midas
             double prog;
             if (cmbProgPodatkowy.SelectedIndex == 0)
             {
-                prog = Properties.Settings.Default.ZalDoPodatkuPracownik;
+                prog = Properties.Settings.Default.ZalDoPodatkuPracownik / 100;
             }
             else
             {
-                prog = Properties.Settings.Default.ZalDoPodatkuPracownikProg2;
+                prog = Properties.Settings.Default.ZalDoPodatkuPracownikProg2 / 100;
             }
 
             // Tax relief and rate times costs are taken from net before dividing by two fixed
-            // factors. Here the rate is used as stored, not divided by 100 as in FullFromNettoMin.
+            // factors.
             mianownik = netto - ulga - prog * koszt;
 
             mianownik *= 10000;
@@ -206,11 +206,11 @@ namespace Midas
             double prog;
             if (cmbProgPodatkowy.SelectedIndex == 0)
             {
-                prog = Properties.Settings.Default.ZalDoPodatkuPracownik;
+                prog = Properties.Settings.Default.ZalDoPodatkuPracownik / 100;
             }
             else
             {
-                prog = Properties.Settings.Default.ZalDoPodatkuPracownikProg2;
+                prog = Properties.Settings.Default.ZalDoPodatkuPracownikProg2 / 100;
             }
             double mianownik = 0;
             if (k.danePlacowe.czyPrzyslugujeUlga)
@@ -476,8 +476,12 @@ namespace Midas
                     dol = licznik;
                 }
                 else gora = licznik;
-                licznik = (dol + gora) / 2;
-                licznik = Pomocnicze.Zaokraglij(licznik);
+                double nowyLicznik = Pomocnicze.Zaokraglij((dol + gora) / 2);
+                if (nowyLicznik == licznik)
+                {
+                    break;
+                }
+                licznik = nowyLicznik;
                 NetFGross = NettoFromBrutto2(licznik, k);
                 NetFGross = Pomocnicze.Zaokraglij(NetFGross);
             }
