@@ -200,8 +200,8 @@ namespace Midas
 
             double progPodatkowy;
             if (cmbProgPodatkowy.SelectedIndex == 0)
-                progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownik;
-            else progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownikProg2;
+                progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownik / 100;
+            else progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownikProg2 / 100;
 
             brutto = netto - ulga - (progPodatkowy * koszt);
             brutto *= 10000;
@@ -218,8 +218,8 @@ namespace Midas
             double koszt = Properties.Settings.Default.KosztUzyskania;
             double progPodatkowy;
             if (cmbProgPodatkowy.SelectedIndex == 0)
-                progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownik;
-            else progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownikProg2;
+                progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownik / 100;
+            else progPodatkowy = Properties.Settings.Default.ZalDoPodatkuPracownikProg2 / 100;
             double brutto = 0;
             if (k.danePlacowe.czyPrzyslugujeUlga)
                 ulga = Properties.Settings.Default.UlgaPodatkowa;
