@@ -75,8 +75,11 @@ namespace Midas
             {
                 txtFull.Text = (Pomocnicze.ObjectToDouble(txtFullBrutto.Text) * (1 - (Properties.Settings.Default.UChorobowePracownik + Properties.Settings.Default.UEmerytalnePracownik + Properties.Settings.Default.URentowePracownik) * 0.01)).ToString();
             }
+            if (!dtpData.SelectedDate.HasValue)
+            {
+                return;
+            }
             PlatnosciMikro p = new PlatnosciMikro();
-            // Requires a picked date, because Value throws when SelectedDate is null.
             p.data = dtpData.SelectedDate.Value;
             p.wysokosc = Pomocnicze.ObjectToDouble(txtFull.Text);
             p.idPracownika = workerID;
@@ -102,6 +105,10 @@ namespace Midas
             {
                 txtFull.Text = (Pomocnicze.ObjectToDouble(txtFullBrutto.Text) * (1 - (Properties.Settings.Default.UChorobowePracownik + Properties.Settings.Default.UEmerytalnePracownik + Properties.Settings.Default.URentowePracownik) * 0.01)).ToString();
             }
+            if (!dtpData.SelectedDate.HasValue)
+            {
+                return;
+            }
             PlatnosciMikro p;
             DateTime d = dtpData.SelectedDate.Value;
             for (int i = 0; i < 12; i++)
@@ -121,15 +128,19 @@ namespace Midas
         {
             // Everything in the list is inserted when the window closes. Nothing is written
             // earlier.
+            dataGrid1.CommitEdit(DataGridEditingUnit.Row, true);
+            dataGrid1_CurrentCellChanged(dataGrid1, EventArgs.Empty);
             ZapiszListe();
             this.Close();
         }
 
         private void btnUsun_Click(object sender, RoutedEventArgs e)
         {
-            // The grid row index is used as the list index. This holds because listaNaDataSet adds
-            // rows in list order, and the button is disabled when nothing is selected.
-            int ind = dataGrid1.SelectedIndex;
+            // The selected row's position in the table is used as the list index. This holds
+            // because listaNaDataSet adds rows in list order, whatever order the grid shows.
+            DataRowView drv = dataGrid1.SelectedItem as DataRowView;
+            int ind = drv == null ? -1 : ewidencja.Tables["PlaceMikro"].Rows.IndexOf(drv.Row);
+            if (ind < 0 || ind >= listaPlatnosciMikro.Count) return;
             listaPlatnosciMikro.RemoveAt(ind);
             listaNaDataSet();
         }
