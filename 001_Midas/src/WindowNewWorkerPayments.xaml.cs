@@ -74,8 +74,11 @@ namespace Midas
                 // Unlike the constructor, this net value is not rounded.
                 txtFull.Text = (Pomocnicze.ObjectToDouble(txtFullBrutto.Text) * (1 - (Properties.Settings.Default.UChorobowePracownik + Properties.Settings.Default.UEmerytalnePracownik + Properties.Settings.Default.URentowePracownik) * 0.01)).ToString();
             }
+                if (!dtpData.SelectedDate.HasValue)
+                {
+                    return;
+                }
                 PlatnosciMikro p = new PlatnosciMikro();
-                // Value throws when no date is picked.
                 p.data = dtpData.SelectedDate.Value;
                 p.wysokosc = Pomocnicze.ObjectToDouble(txtFull.Text);
                 p.idPracownika = workerID;
@@ -95,8 +98,11 @@ namespace Midas
             {
                 txtFull.Text = (Pomocnicze.ObjectToDouble(txtFullBrutto.Text) * (1 - (Properties.Settings.Default.UChorobowePracownik + Properties.Settings.Default.UEmerytalnePracownik + Properties.Settings.Default.URentowePracownik) * 0.01)).ToString();
             }
+            if (!dtpData.SelectedDate.HasValue)
+            {
+                return;
+            }
             PlatnosciMikro p;
-            // Value throws when no date is picked.
             DateTime tmpData = dtpData.SelectedDate.Value;
             for (int i = 0; i < 12; i++)
             {
@@ -118,14 +124,19 @@ namespace Midas
         private void buttonKoniec_Click(object sender, RoutedEventArgs e)
         {
             // Only this button saves; closing the window any other way writes nothing.
+            dataGrid1.CommitEdit(DataGridEditingUnit.Row, true);
+            dataGrid1_CurrentCellChanged(dataGrid1, EventArgs.Empty);
             ZapiszListe();
             this.Close();
         }
 
         private void btnUsun_Click(object sender, RoutedEventArgs e)
         {
-            int i = dataGrid1.SelectedIndex;
-            // Covers SelectedIndex -1 and indexes past the end of the list.
+            // The selected row's position in the table is the list index, whatever order the grid
+            // shows.
+            DataRowView drv = dataGrid1.SelectedItem as DataRowView;
+            int i = drv == null ? -1 : ewidencja.Tables["PlaceMikro"].Rows.IndexOf(drv.Row);
+            // Covers no row selected and indexes past the end of the list.
             if (i < 0 || i >= listaPlatnosciMikro.Count)
             {
                 return;
