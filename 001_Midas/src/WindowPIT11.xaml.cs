@@ -103,7 +103,7 @@ namespace Midas
             cmbKrajPracZagr.SelectedIndex = 165;
             krajPITZagr = listaKrajowPIT[cmbKrajPracZagr.SelectedIndex];
             // nrDowodu, nrUbezpieczenia, poczta and wojewodztwo must not be null, since Length is
-            // read directly. The indices 3 and 2 point into typDokumentu, so that list's order
+            // read directly. The indices 3 and 1 point into typDokumentu, so that list's order
             // must stay fixed.
             if (k.nrDowodu.Length > 0)
             {
@@ -113,7 +113,7 @@ namespace Midas
             else if (k.nrUbezpieczenia.Length > 0)
             {
                 txtNumerZagr.Text = k.nrUbezpieczenia;
-                cmbRodzajDokumentuZagr.SelectedIndex = 2;
+                cmbRodzajDokumentuZagr.SelectedIndex = 1;
             }
             txtGminaPrac.Text = k.gmina;
 
@@ -564,6 +564,10 @@ namespace Midas
             
 
             // Requires a start date in dtpOkresOd; its year selects the declaration year.
+            if (!this.dtpOkresOd.SelectedDate.HasValue)
+            {
+                return;
+            }
             wynikk = pit.GenerujXML_PIT11(this, firma, this.dtpOkresOd.SelectedDate.Value.Year);
 
 
