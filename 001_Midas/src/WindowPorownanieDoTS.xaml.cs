@@ -35,8 +35,8 @@ namespace Midas
             cmbPracownicy.ItemsSource = nazwiska;
             ActiveId = driverID;
             // The combo shows names built from pracownicy, so a combo index is used as an index
-            // into pracownicy. If no driver matches driverID, SelectedIndex stays -1 and the
-            // pracownicy lookup in Przelicz throws.
+            // into pracownicy. If no driver matches driverID, SelectedIndex stays -1 and Przelicz
+            // shows nothing.
             for (int a = 0; a < pracownicy.Count; a++)
             {
                 if (pracownicy[a].ID == ActiveId)
@@ -55,6 +55,8 @@ namespace Midas
         {
             // SelectedDate.Value throws InvalidOperationException when a picker is empty, so both
             // dates must be set before recalculating.
+            if (!dtpDo.SelectedDate.HasValue || !dtpOd.SelectedDate.HasValue || cmbPracownicy.SelectedIndex < 0)
+                return;
             stop = dtpDo.SelectedDate.Value;
             start = dtpOd.SelectedDate.Value;
             ActiveId = pracownicy[cmbPracownicy.SelectedIndex].ID;
@@ -67,6 +69,8 @@ namespace Midas
         /// </summary>
         private void Przelicz()
         {
+            if (cmbPracownicy.SelectedIndex < 0)
+                return;
             ListaDni dni = Comms.WczytajDni(start, stop, 0, ActiveId, connection, false, culture);
             Podsumowanie podsum = new Podsumowanie();
             podsum = podsum.GenerujPodsumowanieCalosciowe(start, stop, dni, DateTime.MinValue, pracownicy[cmbPracownicy.SelectedIndex], connection, culture);
@@ -118,9 +122,9 @@ namespace Midas
         private void btnZamknij_Click(object sender, RoutedEventArgs e)
         {
             // Closing copies the picker dates into the public start and stop fields; an empty
-            // picker throws here.
-            stop = dtpDo.SelectedDate.Value;
-            start = dtpOd.SelectedDate.Value;
+            // picker keeps the previous value.
+            stop = dtpDo.SelectedDate ?? stop;
+            start = dtpOd.SelectedDate ?? start;
             Close();
         }
     }
