@@ -70,7 +70,10 @@ namespace Midas
         // PRZELICZ PLACĘ
         private void btnOblicz_Click(object sender, RoutedEventArgs e)
         {
-            modul.aktywne = Pomocnicze.Predyktor(modul.kierowcaAktywny, modul.poczatek, 0);
+            // The combo lists 3 months first and 12 months second; Predyktor takes 1 for three
+            // months, 0 for the last year and 2 for the corresponding months.
+            int typ = cmbTyp.SelectedIndex == 0 ? 1 : cmbTyp.SelectedIndex == 1 ? 0 : 2;
+            modul.aktywne = Pomocnicze.Predyktor(modul.kierowcaAktywny, modul.poczatek, typ);
             modul.ObliczPlace(modul.aktywne);
             // Only the first row of Placenie and Pasek is shown. Both must hold a row after
             // ObliczPlace, or this throws.
