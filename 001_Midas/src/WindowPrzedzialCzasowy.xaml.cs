@@ -36,6 +36,8 @@ namespace Midas
 
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
+            if (!dtpStart.SelectedDate.HasValue || !dtpStop.SelectedDate.HasValue)
+                return;
             save = true;
             start = dtpStart.SelectedDate.Value;
             stop = dtpStop.SelectedDate.Value;
