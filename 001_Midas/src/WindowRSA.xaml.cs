@@ -20,10 +20,10 @@ namespace Midas
         {
             InitializeComponent();
 
-            txtNrRaportu.Text = "311";
+            txtNrRaportu.Text = "01";
             dtpOd.SelectedDate = Pomocnicze.PoczatekOstatniegoMiesiaca();
             dtpDo.SelectedDate = Pomocnicze.PoczatekOstatniegoMiesiaca().AddMonths(1).AddDays(-1);
-            txtKodSwiadczenia.Text = "";
+            txtKodSwiadczenia.Text = "311";
 
             txtNrRaportu.MaxLength = 2;
             txtKodSwiadczenia.MaxLength = 3;
