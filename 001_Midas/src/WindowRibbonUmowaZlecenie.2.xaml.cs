@@ -70,7 +70,7 @@ namespace Midas
                 bool kontynuuj = true;
                 // An idPlatnosci above zero marks a contract that is already settled into a
                 // payment.
-                if (this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex].idPlatnosci > 0)
+                if (this.listaUmow.First(u => u.ID == this.idUmowy).idPlatnosci > 0)
                     this.zaznaczonaUmowaRozliczona = true;
                 else
                     this.zaznaczonaUmowaRozliczona = false;
@@ -83,7 +83,7 @@ namespace Midas
                     windowUZRozliczona.Owner = this;
                     windowUZRozliczona.ShowDialog();
                     if (windowUZRozliczona.kontynuuj)
-                        Pomocnicze.UsunWyplateFull(this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex].idPlatnosci, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
+                        Pomocnicze.UsunWyplateFull(this.listaUmow.First(u => u.ID == this.idUmowy).idPlatnosci, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
                     kontynuuj = windowUZRozliczona.kontynuuj;
                 }
                 // A recurring contract needs a period, and cancelling the dialog stops settlement.
@@ -226,8 +226,8 @@ namespace Midas
                 windowStalaUZ.Owner = this;
                 windowStalaUZ.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 windowStalaUZ.ShowDialog();
-                // When the period dialog is cancelled no calculation runs, and the bill below is
-                // built from whatever modulPlacowy.pasek already holds.
+                // When the period dialog is cancelled no calculation runs and no bill is
+                // printed.
                 if (windowStalaUZ.save)
                 {
                     if (windowStalaUZ.wgEwidencji)
@@ -238,9 +238,9 @@ namespace Midas
                         DaneDoPrzeliczen daneDoP = this.modulPlacowy.daneDoPrzeliczen;
                         if (uz.wynagrodzenieH > 0)
                             daneDoP = modulPlacowy.DaneDoPrzeliczenUZ(uz, this.modulPlacowy.kierowcaAktywny, this.modulPlacowy.aktywne, 1386.0);
-                        // ObliczPlaceUZ receives daneDoPrzeliczen as it stands before this block.
-                        // daneDoP is written back to the module only after the calculation.
-                        this.modulPlacowy.ObliczPlaceUZ(this.modulPlacowy.kierowcaAktywny, podsumowanie, this.modulPlacowy.daneDoPrzeliczen);
+                        // ObliczPlaceUZ receives daneDoP, which is written back to the module
+                        // after the calculation.
+                        this.modulPlacowy.ObliczPlaceUZ(this.modulPlacowy.kierowcaAktywny, podsumowanie, daneDoP);
                         this.modulPlacowy.daneDoPrzeliczen = daneDoP;
                     }
                     else
@@ -248,6 +248,8 @@ namespace Midas
                         this.modulPlacowy.ObliczPlaceUZStala(uz, this.modulPlacowy.kierowcaAktywny, windowStalaUZ.dtpStart.SelectedDate.Value, windowStalaUZ.dtpEndDate.SelectedDate.Value);
                     }
                 }
+                else
+                    return;
             }
             else
             {
@@ -260,7 +262,7 @@ namespace Midas
         private void btnUZEdytuj_Click(object sender, RoutedEventArgs e)
         {
             bool edytuj = true;
-            if (this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex].idPlatnosci > 0)
+            if (this.listaUmow.First(u => u.ID == this.idUmowy).idPlatnosci > 0)
                 this.zaznaczonaUmowaRozliczona = true;
             else
                 this.zaznaczonaUmowaRozliczona = false;
@@ -357,7 +359,7 @@ namespace Midas
             }
             if (usun)
             {
-                int idPlat = this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex].idPlatnosci;
+                int idPlat = this.listaUmow.First(u => u.ID == this.idUmowy).idPlatnosci;
                 SqlCeCommand com = new SqlCeCommand();
                 com.Connection = this.Baza;
                 // One command runs both deletes, and the @idUmowy parameter added below also
@@ -550,10 +552,10 @@ namespace Midas
                 this.btnUZRozlicz.IsEnabled = true;
                 this.btnUZUsun.IsEnabled = true;
                 this.btnUZDruk.IsEnabled = true;
-                // The ID is resolved from the listed text, while the settled and recurring flags
-                // come from listaUmow at the same index.
+                // The ID is resolved from the listed text, and the settled and recurring flags
+                // come from the contract with that ID in listaUmow.
                 this.idUmowy = Pomocnicze.GetIdUmowyZlecZLbxUmowyZlecenia(this.lbxUmowyZlecenia.SelectedItem.ToString(), this.modulPlacowy.kierowcaAktywny.ID);
-                UmowaZlecenie choosedUmowa = this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex];
+                UmowaZlecenie choosedUmowa = this.listaUmow.First(u => u.ID == this.idUmowy);
                 if (choosedUmowa.idPlatnosci > 0)
                     this.zaznaczonaUmowaRozliczona = true;
                 else
