@@ -37,6 +37,8 @@ namespace Midas
         {
             // done is set only here, so the caller can tell a confirmed choice from the window
             // being closed any other way.
+            if (!dtpOd.SelectedDate.HasValue || !dtpDo.SelectedDate.HasValue)
+                return;
             done = true;
             rozliczone = cmbRozliczanie.SelectedIndex;
             start = dtpOd.SelectedDate.Value;
