@@ -186,6 +186,8 @@ namespace Midas
             if (indeksAktywny != -1)
             {
                 TypNieobecnosci typ = jakiTyp();
+                if (typ == TypNieobecnosci.brak && listaDob[indeksAktywny].typNieobecnosci == TypNieobecnosci.urlopNaZadanie)
+                    typ = TypNieobecnosci.urlopNaZadanie;
                 NaniesNaListeDob(typ);
             }
 
@@ -331,6 +333,8 @@ namespace Midas
             if (indeksAktywny != -1)
             {
                 TypNieobecnosci typ = jakiTyp();
+                if (typ == TypNieobecnosci.brak && listaDob[indeksAktywny].typNieobecnosci == TypNieobecnosci.urlopNaZadanie)
+                    typ = TypNieobecnosci.urlopNaZadanie;
                 NaniesNaListeDob(typ);
             }
         }
