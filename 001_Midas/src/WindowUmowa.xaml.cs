@@ -67,6 +67,7 @@ namespace Midas
             zawarcie = dtpDataZawarcia.SelectedDate.Value;
             koniec = dtpDataKonca.SelectedDate.Value;
             stanowisko = txtStanowisko.Text;
+            miejsce = txtMiejsce.Text;
             save = true;
             Close();
         }
