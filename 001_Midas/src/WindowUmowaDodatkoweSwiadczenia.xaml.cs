@@ -59,11 +59,12 @@ namespace Midas
             wds.idPracownika = -1;
             wds.modify = false;
             wds.ShowDialog();
-            // Every row read back under -2 is appended to the list.
+            // Every row read back under -2 that is not already in the list is appended to it.
             List<DodatkoweSwiadczenie> lds = Comms.WczytajDodatkoweSwiadczenia(-2, 1, connect);
             for (int i = 0; i < lds.Count; i++)
             {
-                listaSwiadczen.Add(lds[i]);
+                if (!listaSwiadczen.Exists(x => x.id == lds[i].id))
+                    listaSwiadczen.Add(lds[i]);
             }
             DaneDoListbboxa();
         }
