@@ -98,8 +98,15 @@ namespace Midas
             edycja = czyEdycja;
             firstload = false;
             save = false;
+            umowa = new UmowaODzielo(k, f);
+            connection = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
+            connection.Open();
             poczatkoweIdZlecenia();
             txtIdentyfikator.Text = Pomocnicze.DlugiIdZlecenia(idDziela, DateTime.Now, 2);
+            dtpZlecenieOd.SelectedDate = umowa.dataZawarcia;
+            dtpZlecenieDo.SelectedDate = umowa.dataRealizacji;
+            cmbKosztyUzyskania.ItemsSource = koszty;
+            cmbKosztyUzyskania.SelectedIndex = 0;
         }
 
         /// <summary>
