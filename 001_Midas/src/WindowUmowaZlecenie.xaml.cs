@@ -128,13 +128,17 @@ namespace Midas
         /// </summary>
         private void poczatkoweIdZlecenia()
         {
-            SqlCeConnection cnn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
-            cnn.Open();
-            SqlCeCommand sqlll = new SqlCeCommand("select * from UmowyZlecenia;", cnn);
-            SqlCeDataReader reader = sqlll.ExecuteReader();
-            while (reader.Read())
+            using (SqlCeConnection cnn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect))
             {
-                idZlecenia++;
+                cnn.Open();
+                using (SqlCeCommand sqlll = new SqlCeCommand("select * from UmowyZlecenia;", cnn))
+                using (SqlCeDataReader reader = sqlll.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        idZlecenia++;
+                    }
+                }
             }
         }
 
@@ -159,7 +163,8 @@ namespace Midas
         private void btnZapisz_Click(object sender, RoutedEventArgs e)
         {
             save = true;
-            SqlCeConnection cnn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
+            using (SqlCeConnection cnn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect))
+            {
             cnn.Open();
             SqlCeCommand sqlll = new SqlCeCommand();
             sqlll.Connection = cnn;
@@ -229,6 +234,7 @@ namespace Midas
                 warunkiUmowy[j].iDUmowy = idZlecenia;
                 warunkiUmowy[j].typUmowy = 1;
                 Pomocnicze.ZapiszWarunekUmowy(warunkiUmowy[j], cnn, idZlecenia, false);
+            }
             }
             this.Close();
         }
