@@ -88,7 +88,7 @@ namespace Midas
                     tabela.Rows.Add(nRow);
                     listaWUOpis.Add(listaWarunkow[i].opis);
                 }
-                dgWarunkiUmowy.ItemsSource = (System.Collections.IEnumerable)tabela;
+                dgWarunkiUmowy.ItemsSource = tabela.DefaultView;
             }
             else
                 WczytajWarunkiUmowy();
@@ -128,7 +128,7 @@ namespace Midas
             }
             scc_componentCMD.Close();
 
-            dgWarunkiUmowy.ItemsSource = (System.Collections.IEnumerable)tabela;
+            dgWarunkiUmowy.ItemsSource = tabela.DefaultView;
         }
 
         //obsluga przyciskow
@@ -294,16 +294,17 @@ namespace Midas
                     cmd.Parameters.AddWithValue("@ID", col);
 
                     cmd.ExecuteNonQuery();
+                    scc_WarunkiUmowydelete.Close();
                     changed = true;
 
                     // This must run before the reload, because clearing the table also drops the
                     // grid selection.
-                    if (typUmowy == 0)
+                    if (typUmowy > -1)
                     {
                         listaWarunkow.RemoveAt(dgWarunkiUmowy.SelectedIndex);
                     }
 
-                    WczytajWarunkiUmowy();
+                    WczytajWarunkiUmowy(typUmowy);
                 }
                 //Dla nowej umowy
                 else
