@@ -162,6 +162,9 @@ namespace Midas
         /// </summary>
         private void Button_Click(object sender, RoutedEventArgs e)
         {
+            // Does nothing while a visible date picker is empty.
+            if ((dtpData.Visibility == Visibility.Visible && !dtpData.SelectedDate.HasValue) || (dtpDataWystawienia.Visibility == Visibility.Visible && !dtpDataWystawienia.SelectedDate.HasValue))
+                return;
             output = Pomocnicze.ObjectToInt(cmbZakres.SelectedItem);
             if (cmbZakres2.Visibility == Visibility.Visible)
             {
