@@ -23,6 +23,8 @@ namespace Midas
 
         private void btnZatwierdz_Click(object sender, RoutedEventArgs e)
         {
+            if (!dtpPoczatek.SelectedDate.HasValue)
+                return;
             data = dtpPoczatek.SelectedDate.Value;
             output = true;
             this.Close();
