@@ -46,7 +46,7 @@ namespace Midas
             DSWyslanePITImport();
             // Bound through the table's default view, so grid items are DataRowView, which
             // PobierzAktualnieWybrane casts to.
-            dgWyslanePIT.ItemsSource = (System.Collections.IEnumerable)Ewidencja.Tables["WyslanePITDT"];
+            dgWyslanePIT.ItemsSource = Ewidencja.Tables["WyslanePITDT"].DefaultView;
             dgWyslanePIT.Items.Refresh();
         }
         
@@ -312,6 +312,11 @@ namespace Midas
                 noweWiersze["XMLFile"] = plikXml.InnerXml;
                 // Matches the qualified element name. Only the first match is read.
                 listanodow = plikXml.GetElementsByTagName("Potwierdzenie");
+                if (listanodow.Count == 0)
+                {
+                    pominiete++;
+                    continue;
+                }
 
                 foreach (XmlNode dzieckopotwierdzenie in listanodow[0].ChildNodes)
                 {
