@@ -308,6 +308,7 @@ namespace Midas
         private void btnKopiuj_Click(object sender, RoutedEventArgs e)
         {
             string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\" + Pomocnicze.WczytajCompanyName(System.Reflection.Assembly.GetExecutingAssembly()) + @"\" + applicationName + @"\";
+            if (cmbFirmy.SelectedItem == null) { return; }
             string source = path + cmbFirmy.SelectedItem;
 
             System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
@@ -389,13 +390,13 @@ namespace Midas
 
         /// <summary>
         /// Exact, case-sensitive comparison with the combo entries, which are full file names
-        /// including the extension.
+        /// including the extension; a name without ".sdf" matches its file too.
         /// </summary>
         private bool CzyJuzJest(string s)
         {
             for (int i = 0; i < cmbFirmy.Items.Count; i++)
             {
-                if (s == cmbFirmy.Items[i].ToString())
+                if (s == cmbFirmy.Items[i].ToString() || s + ".sdf" == cmbFirmy.Items[i].ToString())
                 {
                     return true;
                 }
