@@ -492,6 +492,7 @@ namespace Midas
 
             folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
             path = folder + @"\" + Comms.WczytajCompanyName(Assembly.GetExecutingAssembly()) + @"\" + this.applicationName + @"\";
+            if (this.cmbFirmy.SelectedItem == null) { return; }
             selectedPath = path + this.cmbFirmy.SelectedItem;
 
             saveFileDialog = new SaveFileDialog();
@@ -593,7 +594,7 @@ namespace Midas
         {
             for (int i = 0; i < this.cmbFirmy.Items.Count; i++)
             {
-                if (s == this.cmbFirmy.Items[i].ToString())
+                if (s == this.cmbFirmy.Items[i].ToString() || s + ".sdf" == this.cmbFirmy.Items[i].ToString())
                 {
                     return true;
                 }
@@ -664,6 +665,11 @@ namespace Midas
             destinationPath = destinationPath + @"\" + Comms.WczytajCompanyName(Assembly.GetExecutingAssembly()) + @"\" + this.applicationName + @"\";
             // With no overwrite flag, File.Copy throws if a file with that name already exists.
             // The imported database appears only after the next rescan.
+            if (File.Exists(destinationPath + filenameRenamed))
+            {
+                System.Windows.MessageBox.Show("Plik o tej nazwie już istnieje", "Uwaga", MessageBoxButton.OK);
+                return;
+            }
             File.Copy(folderBrowserDialog1.FileName, destinationPath + filenameRenamed);
         }
 
