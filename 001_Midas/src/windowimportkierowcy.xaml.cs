@@ -295,8 +295,8 @@ namespace Midas
             txtWymiar.Text = k.danePlacowe.wymiar.ToString();
             cmbCzasUmowy.SelectedIndex = (k.umowa.czasUmowy == 0 ? 0 : 1);
             cmbOkresUmowy.SelectedIndex = k.umowa.czasUmowy;
-            dtpZatrudnienie.SelectedDate = startEwidencji.AddMonths(-1);
-            dtpRozpoczecie.SelectedDate = startEwidencji.AddMonths(-1);
+            dtpZatrudnienie.SelectedDate = k.umowa.dataZawarcia;
+            dtpRozpoczecie.SelectedDate = k.umowa.pierwszyDzienWPracy;
 
             txtPESEL.Text = k.pesel;
             txtNIP.Text = k.nip;
@@ -492,20 +492,14 @@ namespace Midas
         private void btnZatwierdz_Click(object sender, RoutedEventArgs e)
         {
             Kierowca k = new Kierowca();
-            // Stays 0 if the insert or the identity read throws; the pay, contract, allowance,
-            // payment and benefit steps below still run with whatever value it holds.
+            // Set from the identity read after the insert; if either throws, the method returns
+            // before the pay, contract, allowance, payment and benefit steps.
             int mojeNajLepszeID = 0;
 
             // The connection comes from the caller, is opened here if it is closed, and is never
             // closed by this window.
             if (connection.State == System.Data.ConnectionState.Closed)
                 connection.Open();
-
-            // Benefits are created under the placeholder driver -2 before any driver exists. They
-            // are copied into memory here before the placeholder rows are deleted, and the
-            // in-memory copy is what gets saved under the new id.
-            k.danePlacowe.dodatkoweSwiadczenia = Pomocnicze.WczytajDodatkoweSwiadczenia(-2, 0, connection);
-            Pomocnicze.UsunDodatkoweSwiadczenia(-2, 0, connection); //usun zapisane sobie dodatkowe, no bo teraz ma wlasciwego kierowce :)))
 
             // One of the two names is enough; only both blank is rejected.
             if ((txtImiona.Text.Trim() == "") && (txtNazwisko.Text.Trim() == ""))
@@ -573,7 +567,14 @@ namespace Midas
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString());
+                return;
             }
+
+            // Benefits are created under the placeholder driver -2 before any driver exists. They
+            // are copied into memory here before the placeholder rows are deleted, and the
+            // in-memory copy is what gets saved under the new id.
+            k.danePlacowe.dodatkoweSwiadczenia = Pomocnicze.WczytajDodatkoweSwiadczenia(-2, 0, connection);
+            Pomocnicze.UsunDodatkoweSwiadczenia(-2, 0, connection); //usun zapisane sobie dodatkowe, no bo teraz ma wlasciwego kierowce :)))
 
             UtworzPlace(mojeNajLepszeID);
             UtworzUmowe(mojeNajLepszeID);
@@ -621,6 +622,7 @@ namespace Midas
                 p.wysokosc = win.netto;
                 p.dodatki = win.dodatki;
                 p.idPracownika = -2;
+                p.id = listaPlatnosciMikro.Count == 0 ? 1 : listaPlatnosciMikro.Max(x => x.id) + 1;
                 listaPlatnosciMikro.Add(p);
                 WypelnijDgSekret();
             }
