@@ -267,7 +267,7 @@ namespace Midas
                 {
                     dtStart = lista[i].start.Date;
                     dtStop = lista[i].stop.Date;
-                    for (int j = indeksStart; j < indeksStop; j++)
+                    for (int j = indeksStart; j <= indeksStop && j < listaDni.Count; j++)
                     {
                         if (listaDni[j].data.Date >= dtStart && listaDni[j].data.Date <= dtStop)
                             listaDni = NaniesNieobecnoscNaListeDob(lista[i].typ, j, listaDni);
