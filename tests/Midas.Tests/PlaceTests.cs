@@ -759,6 +759,13 @@ namespace Midas.Tests
             Assert.Equal(521.47, mp.pasek.zaliczkaNaPodatek, 2);
             Assert.Equal(2886.96, mp.pasek.netto, 2);
 
+            // A later payment of the year does not count toward March's threshold.
+            Placowe.Wyplata(b.Baza, k, new DateTime(2021, 4, 1), 46000);
+            k = Comms.WczytajKierowceFull(k.ID, b.Baza, BazaTestowa.Pl);
+            mp = Placowe.Modul(b.Baza, k, dni);
+            mp.ObliczPlace(mp.aktywne);
+            Assert.Equal(521.47, mp.pasek.zaliczkaNaPodatek, 2);
+
             Placowe.Wyplata(b.Baza, k, new DateTime(2021, 2, 1), 46000);
             k = Comms.WczytajKierowceFull(k.ID, b.Baza, BazaTestowa.Pl);
             mp = Placowe.Modul(b.Baza, k, dni);
