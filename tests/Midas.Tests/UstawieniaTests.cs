@@ -98,11 +98,13 @@ namespace Midas.Tests
                 p.PodatekZalPr = 12;
                 p.WypadkowePl = 1.67;
                 p.FPPl = 2.45;
+                p.FEPPl = 1.5;
                 p.PodatkiSynchronize();
                 Podatki uzyte = new Podatki(false);
                 Assert.Equal(12, uzyte.PodatekZalPr);
                 Assert.Equal(1.67, uzyte.WypadkowePl);
                 Assert.Equal(2.45, uzyte.FPPl);
+                Assert.Equal(1.5, uzyte.FEPPl);
             }
         }
 
