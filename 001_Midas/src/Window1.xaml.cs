@@ -298,10 +298,10 @@ namespace Midas
             kontrolaKierowcow();
 
             tabelaPracownicy = ewidencja.Tables["Kierowcy"];
-            dataGridPracownicy.ItemsSource = (System.Collections.IEnumerable)tabelaPracownicy;
+            dataGridPracownicy.ItemsSource = tabelaPracownicy.DefaultView;
 
             //wczytaj pracownikow
-            dataGridPracownicy.ItemsSource = (System.Collections.IEnumerable)tabelaPracownicy;
+            dataGridPracownicy.ItemsSource = tabelaPracownicy.DefaultView;
 
             // The grid only displays employees. Edits go through the employee forms.
             dataGridPracownicy.IsReadOnly = true;
