@@ -443,13 +443,12 @@ namespace Midas
                     plik.WriteString(kierowca.imie);
                     plik.WriteEndElement();
                     // "P" means the PESEL is written, which requires 11 characters after
-                    // kodbezkreski. Without a valid PESEL, "N" and the NIP are written instead. If
-                    // the ZUSDopuszczajBzNIP setting is non-zero, "N" is written even when the NIP
-                    // is not 10 characters long.
+                    // kodbezkreski. Without a valid PESEL, "N" and the NIP are written instead,
+                    // which requires a 10-character NIP whatever ZUSDopuszczajBzNIP says.
                     string przekazHUK = "P";
                     if (Pomocnicze.kodbezkreski(Pomocnicze.kodbezkreski(kierowca.pesel)).Length != 11)
                     {
-                        if (Pomocnicze.kodbezkreski(kierowca.nip).Length != 10 && Midas.Properties.Settings.Default.ZUSDopuszczajBzNIP == 0)
+                        if (Pomocnicze.kodbezkreski(kierowca.nip).Length != 10)
                         {
                             zwrot = (int)BladExportKDU.blad_nip_pesel;
                             return zwrot;
@@ -698,7 +697,7 @@ namespace Midas
                         string przekazHUK = "P";
                         if (Pomocnicze.kodbezkreski(Pomocnicze.kodbezkreski(kierowca.pesel)).Length != 11)
                         {
-                            if (Pomocnicze.kodbezkreski(kierowca.nip).Length != 10 && Midas.Properties.Settings.Default.ZUSDopuszczajBzNIP == 0)
+                            if (Pomocnicze.kodbezkreski(kierowca.nip).Length != 10)
                             {
                                 zwrot = (int)BladExportKDU.blad_nip_pesel;
                                 return zwrot;
