@@ -196,6 +196,9 @@ namespace Midas
                                     danezmiesiacaKierowcy.listaPaskow[zrodlo].wypadkowePr += danezmiesiacaKierowcy.listaPaskow[kopiowane].wypadkowePr;
                                     danezmiesiacaKierowcy.listaPaskow[zrodlo].zdrowotneZredukowane += danezmiesiacaKierowcy.listaPaskow[kopiowane].zdrowotneZredukowane;
                                     danezmiesiacaKierowcy.listaPlatnosci[zrodlo].choroboweZUS += danezmiesiacaKierowcy.listaPlatnosci[kopiowane].choroboweZUS;
+                                    danezmiesiacaKierowcy.listaPlatnosci[zrodlo].zaChorobowe += danezmiesiacaKierowcy.listaPlatnosci[kopiowane].zaChorobowe;
+                                    danezmiesiacaKierowcy.listaPlatnosci[zrodlo].macierzynski += danezmiesiacaKierowcy.listaPlatnosci[kopiowane].macierzynski;
+                                    danezmiesiacaKierowcy.listaPlatnosci[zrodlo].zaChoroboweZUS += danezmiesiacaKierowcy.listaPlatnosci[kopiowane].zaChoroboweZUS;
                                     danezmiesiacaKierowcy.listaPaskow[zrodlo].FPPl += danezmiesiacaKierowcy.listaPaskow[kopiowane].FPPl;
                                     danezmiesiacaKierowcy.listaPaskow[zrodlo].FGSPPl += danezmiesiacaKierowcy.listaPaskow[kopiowane].FGSPPl;
                                     danezmiesiacaKierowcy.listaPaskow[zrodlo].FEPPl += danezmiesiacaKierowcy.listaPaskow[kopiowane].FEPPl;
@@ -207,38 +210,38 @@ namespace Midas
                                     
                                 }
                                 // The totals below read only index 0, so a target at another
-                                // position is folded into index 0. Gross pay is copied over, while
-                                // the other fields are added. Example: choosing 2 and 3 puts their
-                                // sum into 2, and then 2 is added into 0.
+                                // position is copied over index 0. Example: choosing 2 and 3 puts
+                                // their sum into 2, and then 2 is copied into 0.
                                 if (zrodlo != 0)
                                 {
                                     danezmiesiacaKierowcy.listaPlatnosci[0].brutto = danezmiesiacaKierowcy.listaPlatnosci[zrodlo].brutto;
-                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaEmerytalne += danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaEmerytalne;
-                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaChorobowe += danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaChorobowe;
-                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaZdrowotne += danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaZdrowotne;
-                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaWypadkowe += danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaWypadkowe;
-                                    danezmiesiacaKierowcy.listaPaskow[0].rentowePr += danezmiesiacaKierowcy.listaPaskow[zrodlo].rentowePr;
-                                    danezmiesiacaKierowcy.listaPaskow[0].rentowePl += danezmiesiacaKierowcy.listaPaskow[zrodlo].rentowePl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].chorobowePr += danezmiesiacaKierowcy.listaPaskow[zrodlo].chorobowePr;
-                                    danezmiesiacaKierowcy.listaPaskow[0].chorobowePl += danezmiesiacaKierowcy.listaPaskow[zrodlo].chorobowePl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].zdrowotnePr += danezmiesiacaKierowcy.listaPaskow[zrodlo].zdrowotnePr;
-                                    danezmiesiacaKierowcy.listaPaskow[0].zdrowotnePl += danezmiesiacaKierowcy.listaPaskow[zrodlo].zdrowotnePl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].emerytalnePr += danezmiesiacaKierowcy.listaPaskow[zrodlo].emerytalnePr;
-                                    danezmiesiacaKierowcy.listaPaskow[0].emerytalnePl += danezmiesiacaKierowcy.listaPaskow[zrodlo].emerytalnePl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].wypadkowePl += danezmiesiacaKierowcy.listaPaskow[zrodlo].wypadkowePl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].wypadkowePr += danezmiesiacaKierowcy.listaPaskow[zrodlo].wypadkowePr;
-                                    danezmiesiacaKierowcy.listaPaskow[0].zdrowotneZredukowane += danezmiesiacaKierowcy.listaPaskow[zrodlo].zdrowotneZredukowane;
-                                    danezmiesiacaKierowcy.listaPlatnosci[0].zaChorobowe += danezmiesiacaKierowcy.listaPlatnosci[zrodlo].zaChorobowe;
-                                    danezmiesiacaKierowcy.listaPlatnosci[0].macierzynski += danezmiesiacaKierowcy.listaPlatnosci[zrodlo].macierzynski;
-                                    danezmiesiacaKierowcy.listaPlatnosci[0].choroboweZUS += danezmiesiacaKierowcy.listaPlatnosci[zrodlo].choroboweZUS;
-                                    danezmiesiacaKierowcy.listaPaskow[0].FPPl += danezmiesiacaKierowcy.listaPaskow[zrodlo].FPPl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].FGSPPl += danezmiesiacaKierowcy.listaPaskow[zrodlo].FGSPPl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].FEPPl += danezmiesiacaKierowcy.listaPaskow[zrodlo].FEPPl;
-                                    danezmiesiacaKierowcy.listaPaskow[0].ChoroboweZUS += danezmiesiacaKierowcy.listaPaskow[zrodlo].ChoroboweZUS;
-                                    danezmiesiacaKierowcy.listaPaskow[0].ZdrowotneZUS += danezmiesiacaKierowcy.listaPaskow[zrodlo].ZdrowotneZUS;
-                                    danezmiesiacaKierowcy.listaPaskow[0].EmerytalneZUS += danezmiesiacaKierowcy.listaPaskow[zrodlo].EmerytalneZUS;
-                                    danezmiesiacaKierowcy.listaPaskow[0].WypadkoweZUS += danezmiesiacaKierowcy.listaPaskow[zrodlo].WypadkoweZUS;
-                                    danezmiesiacaKierowcy.listaPaskow[0].RentoweZUS += danezmiesiacaKierowcy.listaPaskow[zrodlo].RentoweZUS;
+                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaEmerytalne = danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaEmerytalne;
+                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaChorobowe = danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaChorobowe;
+                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaZdrowotne = danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaZdrowotne;
+                                    danezmiesiacaKierowcy.listaPaskow[0].podstawaWypadkowe = danezmiesiacaKierowcy.listaPaskow[zrodlo].podstawaWypadkowe;
+                                    danezmiesiacaKierowcy.listaPaskow[0].rentowePr = danezmiesiacaKierowcy.listaPaskow[zrodlo].rentowePr;
+                                    danezmiesiacaKierowcy.listaPaskow[0].rentowePl = danezmiesiacaKierowcy.listaPaskow[zrodlo].rentowePl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].chorobowePr = danezmiesiacaKierowcy.listaPaskow[zrodlo].chorobowePr;
+                                    danezmiesiacaKierowcy.listaPaskow[0].chorobowePl = danezmiesiacaKierowcy.listaPaskow[zrodlo].chorobowePl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].zdrowotnePr = danezmiesiacaKierowcy.listaPaskow[zrodlo].zdrowotnePr;
+                                    danezmiesiacaKierowcy.listaPaskow[0].zdrowotnePl = danezmiesiacaKierowcy.listaPaskow[zrodlo].zdrowotnePl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].emerytalnePr = danezmiesiacaKierowcy.listaPaskow[zrodlo].emerytalnePr;
+                                    danezmiesiacaKierowcy.listaPaskow[0].emerytalnePl = danezmiesiacaKierowcy.listaPaskow[zrodlo].emerytalnePl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].wypadkowePl = danezmiesiacaKierowcy.listaPaskow[zrodlo].wypadkowePl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].wypadkowePr = danezmiesiacaKierowcy.listaPaskow[zrodlo].wypadkowePr;
+                                    danezmiesiacaKierowcy.listaPaskow[0].zdrowotneZredukowane = danezmiesiacaKierowcy.listaPaskow[zrodlo].zdrowotneZredukowane;
+                                    danezmiesiacaKierowcy.listaPlatnosci[0].zaChorobowe = danezmiesiacaKierowcy.listaPlatnosci[zrodlo].zaChorobowe;
+                                    danezmiesiacaKierowcy.listaPlatnosci[0].macierzynski = danezmiesiacaKierowcy.listaPlatnosci[zrodlo].macierzynski;
+                                    danezmiesiacaKierowcy.listaPlatnosci[0].zaChoroboweZUS = danezmiesiacaKierowcy.listaPlatnosci[zrodlo].zaChoroboweZUS;
+                                    danezmiesiacaKierowcy.listaPlatnosci[0].choroboweZUS = danezmiesiacaKierowcy.listaPlatnosci[zrodlo].choroboweZUS;
+                                    danezmiesiacaKierowcy.listaPaskow[0].FPPl = danezmiesiacaKierowcy.listaPaskow[zrodlo].FPPl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].FGSPPl = danezmiesiacaKierowcy.listaPaskow[zrodlo].FGSPPl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].FEPPl = danezmiesiacaKierowcy.listaPaskow[zrodlo].FEPPl;
+                                    danezmiesiacaKierowcy.listaPaskow[0].ChoroboweZUS = danezmiesiacaKierowcy.listaPaskow[zrodlo].ChoroboweZUS;
+                                    danezmiesiacaKierowcy.listaPaskow[0].ZdrowotneZUS = danezmiesiacaKierowcy.listaPaskow[zrodlo].ZdrowotneZUS;
+                                    danezmiesiacaKierowcy.listaPaskow[0].EmerytalneZUS = danezmiesiacaKierowcy.listaPaskow[zrodlo].EmerytalneZUS;
+                                    danezmiesiacaKierowcy.listaPaskow[0].WypadkoweZUS = danezmiesiacaKierowcy.listaPaskow[zrodlo].WypadkoweZUS;
+                                    danezmiesiacaKierowcy.listaPaskow[0].RentoweZUS = danezmiesiacaKierowcy.listaPaskow[zrodlo].RentoweZUS;
                                 }
                             }
                             else
