@@ -101,6 +101,9 @@ namespace Midas
                                 daneZMiesiaca.listaPaskow[index].wypadkowePr += daneZMiesiaca.listaPaskow[index2].wypadkowePr;
                                 daneZMiesiaca.listaPaskow[index].zdrowotneZredukowane += daneZMiesiaca.listaPaskow[index2].zdrowotneZredukowane;
                                 daneZMiesiaca.listaPlatnosci[index].choroboweZUS += daneZMiesiaca.listaPlatnosci[index2].choroboweZUS;
+                                daneZMiesiaca.listaPlatnosci[index].zaChorobowe += daneZMiesiaca.listaPlatnosci[index2].zaChorobowe;
+                                daneZMiesiaca.listaPlatnosci[index].macierzynski += daneZMiesiaca.listaPlatnosci[index2].macierzynski;
+                                daneZMiesiaca.listaPlatnosci[index].zaChoroboweZUS += daneZMiesiaca.listaPlatnosci[index2].zaChoroboweZUS;
                                 daneZMiesiaca.listaPaskow[index].FPPl += daneZMiesiaca.listaPaskow[index2].FPPl;
                                 daneZMiesiaca.listaPaskow[index].FGSPPl += daneZMiesiaca.listaPaskow[index2].FGSPPl;
                                 daneZMiesiaca.listaPaskow[index].FEPPl += daneZMiesiaca.listaPaskow[index2].FEPPl;
@@ -112,38 +115,38 @@ namespace Midas
                                 daneZMiesiaca.listaPaskow[index].ZdrowotneZUS += daneZMiesiaca.listaPaskow[index2].ZdrowotneZUS;
                             }
                             // Everything after this loop reads only entry 0. A target other than 0
-                            // is therefore carried over onto entry 0. Gross is assigned, and the
-                            // other fields are added.
+                            // is therefore copied over entry 0.
                             if (index != 0)
                             {
                                 daneZMiesiaca.listaPlatnosci[0].brutto = daneZMiesiaca.listaPlatnosci[index].brutto;
-                                daneZMiesiaca.listaPaskow[0].podstawaEmerytalne += daneZMiesiaca.listaPaskow[index].podstawaEmerytalne;
-                                daneZMiesiaca.listaPaskow[0].podstawaChorobowe += daneZMiesiaca.listaPaskow[index].podstawaChorobowe;
-                                daneZMiesiaca.listaPaskow[0].podstawaZdrowotne += daneZMiesiaca.listaPaskow[index].podstawaZdrowotne;
-                                daneZMiesiaca.listaPaskow[0].podstawaWypadkowe += daneZMiesiaca.listaPaskow[index].podstawaWypadkowe;
-                                daneZMiesiaca.listaPaskow[0].rentowePr += daneZMiesiaca.listaPaskow[index].rentowePr;
-                                daneZMiesiaca.listaPaskow[0].rentowePl += daneZMiesiaca.listaPaskow[index].rentowePl;
-                                daneZMiesiaca.listaPaskow[0].chorobowePr += daneZMiesiaca.listaPaskow[index].chorobowePr;
-                                daneZMiesiaca.listaPaskow[0].chorobowePl += daneZMiesiaca.listaPaskow[index].chorobowePl;
-                                daneZMiesiaca.listaPaskow[0].zdrowotnePr += daneZMiesiaca.listaPaskow[index].zdrowotnePr;
-                                daneZMiesiaca.listaPaskow[0].zdrowotnePl += daneZMiesiaca.listaPaskow[index].zdrowotnePl;
-                                daneZMiesiaca.listaPaskow[0].emerytalnePr += daneZMiesiaca.listaPaskow[index].emerytalnePr;
-                                daneZMiesiaca.listaPaskow[0].emerytalnePl += daneZMiesiaca.listaPaskow[index].emerytalnePl;
-                                daneZMiesiaca.listaPaskow[0].wypadkowePl += daneZMiesiaca.listaPaskow[index].wypadkowePl;
-                                daneZMiesiaca.listaPaskow[0].wypadkowePr += daneZMiesiaca.listaPaskow[index].wypadkowePr;
-                                daneZMiesiaca.listaPaskow[0].zdrowotneZredukowane += daneZMiesiaca.listaPaskow[index].zdrowotneZredukowane;
-                                daneZMiesiaca.listaPlatnosci[0].zaChorobowe += daneZMiesiaca.listaPlatnosci[index].zaChorobowe;
-                                daneZMiesiaca.listaPlatnosci[0].macierzynski += daneZMiesiaca.listaPlatnosci[index].macierzynski;
-                                daneZMiesiaca.listaPlatnosci[0].choroboweZUS += daneZMiesiaca.listaPlatnosci[index].choroboweZUS;
-                                daneZMiesiaca.listaPaskow[0].FPPl += daneZMiesiaca.listaPaskow[index].FPPl;
-                                daneZMiesiaca.listaPaskow[0].FGSPPl += daneZMiesiaca.listaPaskow[index].FGSPPl;
-                                daneZMiesiaca.listaPaskow[0].FEPPl += daneZMiesiaca.listaPaskow[index].FEPPl;
+                                daneZMiesiaca.listaPaskow[0].podstawaEmerytalne = daneZMiesiaca.listaPaskow[index].podstawaEmerytalne;
+                                daneZMiesiaca.listaPaskow[0].podstawaChorobowe = daneZMiesiaca.listaPaskow[index].podstawaChorobowe;
+                                daneZMiesiaca.listaPaskow[0].podstawaZdrowotne = daneZMiesiaca.listaPaskow[index].podstawaZdrowotne;
+                                daneZMiesiaca.listaPaskow[0].podstawaWypadkowe = daneZMiesiaca.listaPaskow[index].podstawaWypadkowe;
+                                daneZMiesiaca.listaPaskow[0].rentowePr = daneZMiesiaca.listaPaskow[index].rentowePr;
+                                daneZMiesiaca.listaPaskow[0].rentowePl = daneZMiesiaca.listaPaskow[index].rentowePl;
+                                daneZMiesiaca.listaPaskow[0].chorobowePr = daneZMiesiaca.listaPaskow[index].chorobowePr;
+                                daneZMiesiaca.listaPaskow[0].chorobowePl = daneZMiesiaca.listaPaskow[index].chorobowePl;
+                                daneZMiesiaca.listaPaskow[0].zdrowotnePr = daneZMiesiaca.listaPaskow[index].zdrowotnePr;
+                                daneZMiesiaca.listaPaskow[0].zdrowotnePl = daneZMiesiaca.listaPaskow[index].zdrowotnePl;
+                                daneZMiesiaca.listaPaskow[0].emerytalnePr = daneZMiesiaca.listaPaskow[index].emerytalnePr;
+                                daneZMiesiaca.listaPaskow[0].emerytalnePl = daneZMiesiaca.listaPaskow[index].emerytalnePl;
+                                daneZMiesiaca.listaPaskow[0].wypadkowePl = daneZMiesiaca.listaPaskow[index].wypadkowePl;
+                                daneZMiesiaca.listaPaskow[0].wypadkowePr = daneZMiesiaca.listaPaskow[index].wypadkowePr;
+                                daneZMiesiaca.listaPaskow[0].zdrowotneZredukowane = daneZMiesiaca.listaPaskow[index].zdrowotneZredukowane;
+                                daneZMiesiaca.listaPlatnosci[0].zaChorobowe = daneZMiesiaca.listaPlatnosci[index].zaChorobowe;
+                                daneZMiesiaca.listaPlatnosci[0].macierzynski = daneZMiesiaca.listaPlatnosci[index].macierzynski;
+                                daneZMiesiaca.listaPlatnosci[0].zaChoroboweZUS = daneZMiesiaca.listaPlatnosci[index].zaChoroboweZUS;
+                                daneZMiesiaca.listaPlatnosci[0].choroboweZUS = daneZMiesiaca.listaPlatnosci[index].choroboweZUS;
+                                daneZMiesiaca.listaPaskow[0].FPPl = daneZMiesiaca.listaPaskow[index].FPPl;
+                                daneZMiesiaca.listaPaskow[0].FGSPPl = daneZMiesiaca.listaPaskow[index].FGSPPl;
+                                daneZMiesiaca.listaPaskow[0].FEPPl = daneZMiesiaca.listaPaskow[index].FEPPl;
 
-                                daneZMiesiaca.listaPaskow[0].ChoroboweZUS += daneZMiesiaca.listaPaskow[index].ChoroboweZUS;
-                                daneZMiesiaca.listaPaskow[0].EmerytalneZUS += daneZMiesiaca.listaPaskow[index].EmerytalneZUS;
-                                daneZMiesiaca.listaPaskow[0].RentoweZUS += daneZMiesiaca.listaPaskow[index].RentoweZUS;
-                                daneZMiesiaca.listaPaskow[0].WypadkoweZUS += daneZMiesiaca.listaPaskow[index].WypadkoweZUS;
-                                daneZMiesiaca.listaPaskow[0].ZdrowotneZUS += daneZMiesiaca.listaPaskow[index].ZdrowotneZUS;
+                                daneZMiesiaca.listaPaskow[0].ChoroboweZUS = daneZMiesiaca.listaPaskow[index].ChoroboweZUS;
+                                daneZMiesiaca.listaPaskow[0].EmerytalneZUS = daneZMiesiaca.listaPaskow[index].EmerytalneZUS;
+                                daneZMiesiaca.listaPaskow[0].RentoweZUS = daneZMiesiaca.listaPaskow[index].RentoweZUS;
+                                daneZMiesiaca.listaPaskow[0].WypadkoweZUS = daneZMiesiaca.listaPaskow[index].WypadkoweZUS;
+                                daneZMiesiaca.listaPaskow[0].ZdrowotneZUS = daneZMiesiaca.listaPaskow[index].ZdrowotneZUS;
                             }
                         }
                         else
