@@ -139,12 +139,11 @@ namespace Midas {
                                 temp.listaPaskow[glowny].podstawaZdrowotne += temp.listaPaskow[doSumy].podstawaZdrowotne;
                             }
                             // The report always reads listaPaskow[0], so when the accumulator is
-                            // not slip 0, its total is added onto slip 0. Slip 0 keeps its own
-                            // amounts as well. Example: slips 0=100, 1=50, 2=30, with 1 and 2
-                            // selected, gives slip 1=80 and then slip 0=180.
+                            // not slip 0, its total is copied onto slip 0. Example: slips 0=100,
+                            // 1=50, 2=30, with 1 and 2 selected, gives slip 1=80 and then slip 0=80.
                             if (glowny != 0) {
-                                temp.listaPaskow[0].zdrowotneZredukowane += temp.listaPaskow[glowny].zdrowotneZredukowane;
-                                temp.listaPaskow[0].podstawaZdrowotne += temp.listaPaskow[glowny].podstawaZdrowotne;
+                                temp.listaPaskow[0].zdrowotneZredukowane = temp.listaPaskow[glowny].zdrowotneZredukowane;
+                                temp.listaPaskow[0].podstawaZdrowotne = temp.listaPaskow[glowny].podstawaZdrowotne;
                             }
                         }
                         else {
