@@ -98,19 +98,19 @@ namespace Midas
                             if (indeks != 0)
                             {
                                 zm.listaPlatnosci[0].brutto = zm.listaPlatnosci[indeks].brutto;
-                                zm.listaPaskow[0].podstawaEmerytalne += zm.listaPaskow[indeks].podstawaEmerytalne;
-                                zm.listaPaskow[0].podstawaChorobowe += zm.listaPaskow[indeks].podstawaChorobowe;
-                                zm.listaPaskow[0].podstawaZdrowotne += zm.listaPaskow[indeks].podstawaZdrowotne;
-                                zm.listaPaskow[0].rentowePr += zm.listaPaskow[indeks].rentowePr;
-                                zm.listaPaskow[0].rentowePl += zm.listaPaskow[indeks].rentowePl;
-                                zm.listaPaskow[0].chorobowePr += zm.listaPaskow[indeks].chorobowePr;
-                                zm.listaPaskow[0].chorobowePl += zm.listaPaskow[indeks].chorobowePl;
-                                zm.listaPaskow[0].zdrowotnePr += zm.listaPaskow[indeks].zdrowotnePr;
-                                zm.listaPaskow[0].zdrowotnePl += zm.listaPaskow[indeks].zdrowotnePl;
-                                zm.listaPaskow[0].emerytalnePr += zm.listaPaskow[indeks].emerytalnePr;
-                                zm.listaPaskow[0].emerytalnePl += zm.listaPaskow[indeks].emerytalnePl;
-                                zm.listaPaskow[0].wypadkowePl += zm.listaPaskow[indeks].wypadkowePl;
-                                zm.listaPaskow[0].wypadkowePr += zm.listaPaskow[indeks].wypadkowePr;
+                                zm.listaPaskow[0].podstawaEmerytalne = zm.listaPaskow[indeks].podstawaEmerytalne;
+                                zm.listaPaskow[0].podstawaChorobowe = zm.listaPaskow[indeks].podstawaChorobowe;
+                                zm.listaPaskow[0].podstawaZdrowotne = zm.listaPaskow[indeks].podstawaZdrowotne;
+                                zm.listaPaskow[0].rentowePr = zm.listaPaskow[indeks].rentowePr;
+                                zm.listaPaskow[0].rentowePl = zm.listaPaskow[indeks].rentowePl;
+                                zm.listaPaskow[0].chorobowePr = zm.listaPaskow[indeks].chorobowePr;
+                                zm.listaPaskow[0].chorobowePl = zm.listaPaskow[indeks].chorobowePl;
+                                zm.listaPaskow[0].zdrowotnePr = zm.listaPaskow[indeks].zdrowotnePr;
+                                zm.listaPaskow[0].zdrowotnePl = zm.listaPaskow[indeks].zdrowotnePl;
+                                zm.listaPaskow[0].emerytalnePr = zm.listaPaskow[indeks].emerytalnePr;
+                                zm.listaPaskow[0].emerytalnePl = zm.listaPaskow[indeks].emerytalnePl;
+                                zm.listaPaskow[0].wypadkowePl = zm.listaPaskow[indeks].wypadkowePl;
+                                zm.listaPaskow[0].wypadkowePr = zm.listaPaskow[indeks].wypadkowePr;
                             }
                         }
                         else
