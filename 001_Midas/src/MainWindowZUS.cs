@@ -163,6 +163,11 @@ namespace Midas
             List<DaneZMiesiaca> dane = new List<DaneZMiesiaca>();
             List<DniChoroboweDoRSA> chorobowe = new List<DniChoroboweDoRSA>();
 
+            if (dtpRaportyNewZUSDo.SelectedDate == null || dtpRaportyNewZUSOd.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
+            }
             DateTime do_data = dtpRaportyNewZUSDo.SelectedDate.Value;
             DateTime od_data = dtpRaportyNewZUSOd.SelectedDate.Value;
 
@@ -450,6 +455,11 @@ namespace Midas
             daneRZA.Clear();
             btnZUSGenerujRaport.IsEnabled = true;
 
+            if (dtpRaportyNewZUSDo.SelectedDate == null || dtpRaportyNewZUSOd.SelectedDate == null)
+            {
+                MessageBox.Show("Wybierz zakres dat");
+                return;
+            }
             DateTime do_data = dtpRaportyNewZUSDo.SelectedDate.Value;
             DateTime od_data = dtpRaportyNewZUSOd.SelectedDate.Value;
 
@@ -503,9 +513,9 @@ namespace Midas
                     if (window.ZUSListaWybranychRaportow.Count > 0)
                     {
                         // The first picked payslip collects the health amounts of the others. If
-                        // it is not payslip 0, its total is then added onto payslip 0 as well.
+                        // it is not payslip 0, its total is then copied onto payslip 0 as well.
                         // Example: picks [1,3] with reduced health 10, 20, 30, 40 give payslip 1 =
-                        // 60 and payslip 0 = 70. Picks [0,2] give payslip 0 = 40.
+                        // 60 and payslip 0 = 60. Picks [0,2] give payslip 0 = 40.
                         int ref_zdro = window.ZUSListaWybranychRaportow[0];
                         for (int k = 1; k < window.ZUSListaWybranychRaportow.Count; k++)
                         {
@@ -515,8 +525,8 @@ namespace Midas
                         }
                         if (ref_zdro != 0)
                         {
-                            tmp_dane.listaPaskow[0].zdrowotneZredukowane += tmp_dane.listaPaskow[ref_zdro].zdrowotneZredukowane;
-                            tmp_dane.listaPaskow[0].podstawaZdrowotne += tmp_dane.listaPaskow[ref_zdro].podstawaZdrowotne;
+                            tmp_dane.listaPaskow[0].zdrowotneZredukowane = tmp_dane.listaPaskow[ref_zdro].zdrowotneZredukowane;
+                            tmp_dane.listaPaskow[0].podstawaZdrowotne = tmp_dane.listaPaskow[ref_zdro].podstawaZdrowotne;
                         }
 
                     }
