@@ -147,6 +147,11 @@ namespace Midas {
 
       btnZUSGenerujRaport.IsEnabled = true;
 
+      if (dtpRaportyNewZUSDo.SelectedDate == null) {
+        MessageBox.Show("Wybierz zakres dat");
+        return;
+      }
+
       var okres = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
       // ReSharper disable once PossibleInvalidOperationException
       var startDate = (DateTime)dtpRaportyNewZUSDo.SelectedDate;
@@ -393,6 +398,11 @@ namespace Midas {
       // again from IV_3.
       if (cmbZWUA_IV_03.Items.Count > 0)
         cmbZWUA_IV_03.SelectedIndex = 0;
+
+      if (dtpRaportyNewZUSDo.SelectedDate == null || dtpRaportyNewZUSOd.SelectedDate == null) {
+        MessageBox.Show("Wybierz zakres dat");
+        return;
+      }
 
       // ReSharper disable once PossibleInvalidOperationException
       var okresOd = (DateTime) dtpRaportyNewZUSOd.SelectedDate;
