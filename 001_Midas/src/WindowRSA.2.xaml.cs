@@ -27,11 +27,11 @@ namespace Midas
             LbxWorkers();
             // Only the report number is validated on confirm. The benefit code, limited to three
             // characters, may be left empty.
-            txtNrRaportu.Text = "311";
+            txtNrRaportu.Text = "01";
             // The default range covers the previous month, from its first day to its last.
             dtpOd.SelectedDate = Pomocnicze.PoczatekOstatniegoMiesiaca();
             dtpDo.SelectedDate = Pomocnicze.PoczatekOstatniegoMiesiaca().AddMonths(1).AddDays(-1);
-            txtKodSwiadczenia.Text = "";
+            txtKodSwiadczenia.Text = "311";
             txtNrRaportu.MaxLength = 2;
             txtKodSwiadczenia.MaxLength = 3;
             lbxPracownicyZUS.SelectionMode = SelectionMode.Multiple;
