@@ -21,7 +21,7 @@ namespace Midas
         {
             InitializeComponent();
             LbxWorkers();
-            txtNrRaportu.Text = "311";
+            txtNrRaportu.Text = "01";
             // The default period is the whole last month, from its first day to the day before the
             // next month starts.
             dtpOd.SelectedDate = Pomocnicze.PoczatekOstatniegoMiesiaca();
