@@ -371,6 +371,21 @@ namespace Midas.Tests
             ub.o_emerytalne = ub.o_rentowe = ub.o_chorobowe = ub.o_wypadkowe = true;
             Assert.Equal(10, kdu.ExportZUA(Path.Combine(katalog, "zua.xml"), firma, jan, Maj, 0, false, "0", "0", jan.nrUbezpieczenia, Maj, Maj, ub));
 
+            // RZA and RCA of an insured person with neither PESEL nor NIP: status 10, also where
+            // the setting allows going without the NIP
+            Kierowca bezPesel = jan.KopiujKierowce();
+            bezPesel.pesel = "";
+            Properties.Settings.Default.ZUSDopuszczajBzNIP = 1;
+            try
+            {
+                Assert.Equal(10, kdu.ExportRZA(Path.Combine(katalog, "rza10.xml"), firma, new List<Kierowca> { bezPesel, anna }, KoniecMaja, dane, "01"));
+                Assert.Equal(10, kdu.ExportRCA(Path.Combine(katalog, "rca10.xml"), firma, new List<Kierowca> { bezPesel, anna }, KoniecMaja, dane, "01", false));
+            }
+            finally
+            {
+                Properties.Settings.Default.ZUSDopuszczajBzNIP = 0;
+            }
+
             // an unknown form symbol writes nothing
             KDUExport.ZBA zba = new KDUExport.ZBA();
             zba.Clear();
