@@ -216,24 +216,29 @@ namespace Midas
                     int tempDzien = DateTime.Now.Month;
                     int tempRok = DateTime.Now.Year;
                     // PrzelewMiesiac 0 takes the previous month and 2 the next; any other value
-                    // keeps the current month. The month wraps between 1 and 12 without changing
-                    // tempRok.
+                    // keeps the current month. The month wraps between 1 and 12 and tempRok
+                    // follows.
                     switch (Settings.Default.PrzelewMiesiac)
                     {
                         case 0:     //poprzednim is 0
                             if (tempDzien == 1)
+                            {
                                 tempDzien = 12;
+                                tempRok -= 1;
+                            }
                             else tempDzien -= 1;
                             break;
                         case 2:     //następny is 2
                             if (tempDzien == 12)
+                            {
                                 tempDzien = 1;
+                                tempRok += 1;
+                            }
                             else tempDzien += 1;
                             break;
                     }
 
-                    // Builds yyyyMM. A month of 12 at this point is written as January of tempRok
-                    // + 1.
+                    // Builds yyyyMM.
                     if (tempDzien != 12)
                     {
                         temp_stringData += tempRok;
@@ -243,8 +248,8 @@ namespace Midas
                     }
                     else
                     {
-                        temp_stringData += (tempRok + 1);
-                        temp_stringData += "01";
+                        temp_stringData += tempRok;
+                        temp_stringData += "12";
                     }
 
                     // PrzelewDzien is stored one lower than the day of month, so 0 gives "01" and
