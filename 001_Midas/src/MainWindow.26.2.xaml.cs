@@ -367,15 +367,14 @@ namespace Midas
             // same order.
             NaniesKierowcowNaDataSet();
             
-            // Two separate lists are generated, but both combo boxes below are bound to
-            // listaNazwisk.
+            // rcbWorkersWorkers gets its own list, so its items are not those of rcbWorkersEwidencja.
             modulPlacowy.listaNazwisk = GenerujListeDoComboBoxow();
             modulPlacowy.listaNazwiskPracownicy = GenerujListeDoComboBoxow();
 
             rcbWorkersEwidencja.ItemsSource = modulPlacowy.listaNazwisk;
             rcbWorkersEwidencja.Items.Refresh();
 
-            rcbWorkersWorkers.ItemsSource = modulPlacowy.listaNazwisk;
+            rcbWorkersWorkers.ItemsSource = modulPlacowy.listaNazwiskPracownicy;
             rcbWorkersWorkers.Items.Refresh();
 
             tabelaPracownicy = ewidencja.Tables["Kierowcy"];
