@@ -317,10 +317,6 @@ namespace Midas
                         wgSuma += wg;
 
                         raportVar.ReportParameters["PracaWTrudnychWarunkach"].Value = ObjectToPLN(wg);
-
-                        // The calculated difficult-conditions amount was never added to sumaNSuma,
-                        // yet it is subtracted here. Changing the initial sum affects this step.
-                        sumaNSuma -= ObjectToDouble(rekord["TotalPrWTrudnychWarunkach"]);
                     }
 
                     //RYCZALT SREDNIOTYGODNIOWY
