@@ -395,7 +395,6 @@ namespace Midas
                     report.ReportParameters["PrTWNSuma"].Value = Pomocnicze.ObjectToPLN(temp);
                     report.ReportParameters["PrTWNStawka"].Value = ("Ryczałt");
                     report.ReportParameters["PrTWRazem"].Value = Pomocnicze.ObjectToPLN(temp);
-                    sumaUmowa -= Pomocnicze.ObjectToDouble(r["TotalPrWTrudnychWarunkach"]);
                 }
 
 
