@@ -337,7 +337,7 @@ namespace Midas
             // Any contract type above zero skips the employment-date checks.
             if (ps.typUmowy > 0) return true;
             if (((ps.start.Month >= k.umowa.pierwszyDzienWPracy.Month) && (ps.start.Year == k.umowa.pierwszyDzienWPracy.Year)) ||
-                (ps.start.Year >= k.umowa.pierwszyDzienWPracy.Year))
+                (ps.start.Year > k.umowa.pierwszyDzienWPracy.Year))
             {
                 // DateTime.MinValue means no dismissal date, so any later start passes.
                 if ((k.umowa.dataZwolnienia == DateTime.MinValue) || ps.start < k.umowa.dataZwolnienia)
