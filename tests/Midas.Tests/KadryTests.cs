@@ -183,6 +183,12 @@ namespace Midas.Tests
             Assert.Equal(1, Convert.ToInt32(dni.Rows[0]["zatrWOsobach"]));
             Assert.Equal(2, Convert.ToInt32(dni.Rows[1]["zatrWOsobach"]));
             Assert.Equal(2.0, Convert.ToDouble(dni.Rows[1]["zatrWEtatach"]));
+            // a significantly disabled employee is counted in both disabled FTE columns, at wymiar / 7
+            pracownicy[1].niepelnosprawnosc = 2;
+            DataRow znacznie = ((DataTable)Reports.GenerujRaportStanZatrudnienia(pracownicy, styczen, styczen.AddMonths(1).AddDays(-1), firma).DataSource).Rows[1];
+            Assert.Equal(pracownicy[1].danePlacowe.wymiar / 7.0, Convert.ToDouble(znacznie["zatrWEtatachNiepeln"]), 4);
+            Assert.Equal(pracownicy[1].danePlacowe.wymiar / 7.0, Convert.ToDouble(znacznie["zatrWEtatachZnacznieNiepeln"]), 4);
+            pracownicy[1].niepelnosprawnosc = 0;
 
             // OnPracownicyStanZatrudnieniaSzczegoly: 2013 month by month, Anna hired in January
             DataTable miesiace = (DataTable)Reports.GenerujRaportStanZatrudnieniaSzczegoly(pracownicy, styczen, styczen.AddMonths(12).AddDays(-1), firma).DataSource;
