@@ -217,6 +217,9 @@ namespace Midas.Tests
             Assert.Equal("Jan Nowak", Assert.Single(lista.Rows.Cast<DataRow>())["Pracownik"]);
             Assert.Equal("pełny etat", lista.Rows[0]["Wymiar"]);
             Assert.Equal("01.03.2012", lista.Rows[0]["PoczatekPracy"]);
+            // and for 2013 Anna too, whose fixed-term contract ran that year
+            DataTable lista2013 = (DataTable)Reports.GenerujReportWarunkiZatrudnienia(pracownicy, firma, styczen, styczen.AddMonths(12).AddDays(-1)).DataSource;
+            Assert.Equal(2, lista2013.Rows.Count);
         }
 
         [Fact]
