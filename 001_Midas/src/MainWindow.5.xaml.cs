@@ -114,16 +114,17 @@ public partial class MainWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow
                         {
                             //uwaga - norma musi być wyciągnięta NAJPIERW
                             //tu obejście dla Świąt i niedziel, w których norma nie wynosi 0. Special cases
-                            XmlNodeList norma = raport.GetElementsByTagName("Etat");
+                            XmlNodeList norma = ((XmlElement)Dni[i].ParentNode.ParentNode).GetElementsByTagName("Etat");
+                            if (norma.Count == 0) norma = raport.GetElementsByTagName("Etat");
                             // typDnia is set only by a RodzajDniaRoboczego or RodzajDnia element.
                             // That element must come before PowodPostoju in the same day, or this
                             // check sees the value typDnia had before any of them was read.
                             if (doba.typDnia != "W" && doba.typDnia != "N/Ś")
                             {
-                                // This needs at least one Etat element in the report. The first
-                                // one found anywhere in the document replaces the day's Plan value
-                                // for working-type days, so every absence on such a day counts a
-                                // full Etat.
+                                // This needs at least one Etat element in the report. The driver's
+                                // own Etat, or else the first one in the document, replaces the
+                                // day's Plan value for working-type days, so every absence on such
+                                // a day counts a full Etat.
                                 doba.norma = Int32.Parse(norma[0].InnerText.Trim());
                             }
                             // At this point the absence equals the norm. brakDanych then zeroes
