@@ -718,7 +718,10 @@ namespace Midas
             Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
             dlg.Title = "Wybierz plik z płacami TELRORIAU";
             dlg.Filter = "Pliki z płacami TELRORIA(*.csv)|*.csv|" + "Wszystkie pliki(*.*)|*.*";
-            dlg.ShowDialog();
+            if (dlg.ShowDialog() != true)
+            {
+                return 0;
+            }
 
             int dodanoWierszy = DodajPZasadniczaZPlikuCSV(dlg.FileName, modulPlacowy.listaKierowcow);
 
@@ -731,7 +734,10 @@ namespace Midas
             Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
             dlg.Title = "Wybierz plik z nieobecnościami TELRORIAU";
             dlg.Filter = "Pliki z nieobecnościami TELRORIA(*.csv)|*.csv|" + "Wszystkie pliki(*.*)|*.*";
-            dlg.ShowDialog();
+            if (dlg.ShowDialog() != true)
+            {
+                return 0;
+            }
 
             int dodanoWierszy = DodajInfoONieobecnosciach(dlg.FileName, modulPlacowy.listaKierowcow);
 
@@ -744,7 +750,10 @@ namespace Midas
             Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
             dlg.Title = "Wybierz plik z płacami TELRORIAU";
             dlg.Filter = "Pliki z płacami TELRORIA(*.csv)|*.csv|" + "Wszystkie pliki(*.*)|*.*";
-            dlg.ShowDialog();
+            if (dlg.ShowDialog() != true)
+            {
+                return 0;
+            }
 
             int dodanoWierszy = DodajPlaceMikroZPlikuCSV(dlg.FileName, modulPlacowy.listaKierowcow);
 
