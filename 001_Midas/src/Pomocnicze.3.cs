@@ -448,9 +448,8 @@ namespace Midas
             SqlCeCommand commandSpot = new SqlCeCommand();
             DateTime poczatekRoku = PoczatekRoku(start, ci);
             commandSpot.Connection = connection;
-            // Both date bounds are strict, so a row stored exactly at poczatekRoku or at start is
-            // not counted.
-            commandSpot.CommandText = "select * from DniZaksiegowane where Dzien > @poczatekRoku and Dzien < @start";
+            // The year start is counted and start itself is not.
+            commandSpot.CommandText = "select * from DniZaksiegowane where Dzien >= @poczatekRoku and Dzien < @start";
             commandSpot.Parameters.AddWithValue("@poczatekRoku", poczatekRoku);
             commandSpot.Parameters.AddWithValue("@start", start);
 
