@@ -631,6 +631,22 @@ namespace Midas.Tests
             Assert.Equal(2, mp.aktywne.chorobowe80ZUS);
             Assert.Equal(276.12, mp.pensjaSzczegoly.zaChorobowe, 2);
             Assert.Equal(184.08, mp.pensjaSzczegoly.zaChoroboweZUS, 2);
+
+            // The days used are counted from the days booked this year, 1 January included:
+            // sick 1 to 5 January, booked with January's payment, are 5 days before March.
+            Kierowca k2 = Placowe.Kierowca(b.Baza, 4000);
+            ModulPlacowy styczen = Placowe.Modul(b.Baza, k2, Placowe.Miesiac(b.Baza, k2, new DateTime(2021, 1, 1), d =>
+            {
+                for (int i = 0; i < 5; i++)
+                {
+                    d[i].NaniesNieobecnosc(TypNieobecnosci.chorobowe80);
+                }
+            }));
+            styczen.ObliczPlace(styczen.aktywne);
+            Placowe.Zapisz(b.Baza, styczen);
+            styczen.poczatek = Placowe.Od;
+            Pomocnicze.PrzeliczChoroboweKierowcy(k2.ID, 2021, styczen, b.Baza, BazaTestowa.Pl);
+            Assert.Equal(5, k2.danePlacowe.ileMaDniChorobowych);
         }
 
         [Fact]
