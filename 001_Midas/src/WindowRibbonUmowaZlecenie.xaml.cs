@@ -86,8 +86,8 @@ namespace Midas
             
             // These are the default settlement dates. For a recurring contract the period dialog
             // below replaces them.
-            this.stalaOd = this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex].dataZawarcia;
-            this.stalaDo = this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex].dataRealizacji;
+            this.stalaOd = this.listaUmow.First(u => u.ID == this.idUmowy).dataZawarcia;
+            this.stalaDo = this.listaUmow.First(u => u.ID == this.idUmowy).dataRealizacji;
 
             if (lbxUmowyZlecenia.SelectedIndex != -1)
             {
@@ -95,7 +95,7 @@ namespace Midas
 
                 
 
-                if (listaUmow[lbxUmowyZlecenia.SelectedIndex].idPlatnosci > 0) { this.zaznaczonaUmowaRozliczona = true; }
+                if (listaUmow.First(u => u.ID == idUmowy).idPlatnosci > 0) { this.zaznaczonaUmowaRozliczona = true; }
                 else { this.zaznaczonaUmowaRozliczona = false; }
                 bool zatwierdzHaslo = true;
 
@@ -127,7 +127,7 @@ namespace Midas
                         // The existing payment is removed as soon as the user confirms, before the
                         // window closes, so settling again starts with no payment for this
                         // contract.
-                        Comms.UsunWyplateFull(this.listaUmow[lbxUmowyZlecenia.SelectedIndex].idPlatnosci, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
+                        Comms.UsunWyplateFull(listaUmow.First(u => u.ID == idUmowy).idPlatnosci, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
 
                          
                     }
@@ -404,10 +404,10 @@ namespace Midas
                             podsum.start = stala.dtpStart.SelectedDate.Value;
                             podsum.stop = stala.dtpEndDate.SelectedDate.Value;
 
-                            // daneDoPrzeliczen is replaced by bufferDPP after the calculation. For
-                            // a contract without an hourly rate, bufferDPP is the same object, so
-                            // nothing changes. For an hourly one, the data from DaneDoPrzeliczenUZ
-                            // is left in place.
+                            // The calculation takes bufferDPP, which replaces daneDoPrzeliczen
+                            // after it. For a contract without an hourly rate, bufferDPP is the
+                            // same object, so nothing changes. For an hourly one, the data from
+                            // DaneDoPrzeliczenUZ is used and left in place.
                             DaneDoPrzeliczen bufferDPP = this.modulPlacowy.daneDoPrzeliczen;
 
                             if (uz.wynagrodzenieH > 0)
@@ -416,7 +416,7 @@ namespace Midas
                             }
                             // With a register-based period, pay is computed for the dates chosen
                             // in the dialog.
-                            this.modulPlacowy.ObliczPlaceUZ(this.modulPlacowy.kierowcaAktywny, podsum,this.modulPlacowy.daneDoPrzeliczen,listaSwiadczen, uz);
+                            this.modulPlacowy.ObliczPlaceUZ(this.modulPlacowy.kierowcaAktywny, podsum,bufferDPP,listaSwiadczen, uz);
                             this.modulPlacowy.daneDoPrzeliczen = bufferDPP;
                         }
                         else
@@ -426,6 +426,8 @@ namespace Midas
                             this.modulPlacowy.ObliczPlaceUZStala(uz, this.modulPlacowy.kierowcaAktywny, stala.dtpStart.SelectedDate.Value, stala.dtpEndDate.SelectedDate.Value);
                         }
                     }
+                    // Cancelling the period dialog prints no bill.
+                    else { return; }
 
 
                 }
@@ -477,7 +479,7 @@ namespace Midas
             bool zatwierdzEdytuj = true;
             // The settled flag is recomputed from the current selection before the warning is
             // shown.
-            if (listaUmow[lbxUmowyZlecenia.SelectedIndex].idPlatnosci > 0) { this.zaznaczonaUmowaRozliczona = true; }
+            if (listaUmow.First(u => u.ID == idUmowy).idPlatnosci > 0) { this.zaznaczonaUmowaRozliczona = true; }
             else { this.zaznaczonaUmowaRozliczona = false; }
 
             if (zaznaczonaUmowaRozliczona)
@@ -630,7 +632,7 @@ namespace Midas
             {
                 // The payment ID is read before WyswietlUmowyZlecenia runs below, since that call
                 // clears and reloads listaUmow.
-                int IDPlatnosci = listaUmow[lbxUmowyZlecenia.SelectedIndex].idPlatnosci;
+                int IDPlatnosci = listaUmow.First(u => u.ID == idUmowy).idPlatnosci;
 
                 SqlCeCommand sqlCom = new SqlCeCommand();
                 sqlCom.Connection = this.Baza;
@@ -887,10 +889,10 @@ namespace Midas
                 this.btnUZRozlicz.IsEnabled = true;
                 this.btnUZUsun.IsEnabled = true;
                 this.btnUZDruk.IsEnabled = true;
-                // The ID is resolved from the listed text, while the settled and recurring flags
-                // come from listaUmow at the same index.
+                // The ID is resolved from the listed text, and the settled and recurring flags
+                // come from the contract with that ID in listaUmow.
                 this.idUmowy = Pomocnicze.GetIdUmowyZlecZLbxUmowyZlecenia(this.lbxUmowyZlecenia.SelectedItem.ToString(), this.modulPlacowy.kierowcaAktywny.ID);
-                UmowaZlecenie choosedUmowa = this.listaUmow[this.lbxUmowyZlecenia.SelectedIndex];
+                UmowaZlecenie choosedUmowa = this.listaUmow.First(u => u.ID == this.idUmowy);
                 if (choosedUmowa.idPlatnosci > 0)
                     this.zaznaczonaUmowaRozliczona = true;
                 else
