@@ -494,7 +494,8 @@ namespace Midas.Tests
             // A contract for specific work of 2000 zł with 50 % costs (a work with copyright),
             // settled as its window's button does (ModulPlacowy.RozliczUmoweODzielo): no
             // contributions; costs 1000; tax base 1000; 17 % = 170; net 2000 - 170 = 1830. The
-            // driver's own pay stays 4000 zł.
+            // driver's own pay stays 4000 zł. It is saved with two terms, as its window saves it
+            // when the terms were changed: the id returned must be the contract's, not a term's.
             Kierowca k = Placowe.Kierowca(b.Baza, 4000);
             UmowaODzielo u = new UmowaODzielo(k, Comms.WczytajFirmy(b.Baza)[0]);
             u.dzielo = "projekt trasy";
@@ -502,8 +503,17 @@ namespace Midas.Tests
             u.wynagrodzenie = 2000;
             u.dataZawarcia = Placowe.Od;
             u.dataRealizacji = Placowe.Do;
-            int id = Comms.ZapiszUmoweODzielo(0, u, b.Baza, false, true, false);
+            foreach (string naglowek in new[] { "Termin", "Odbiór" })
+            {
+                WarunkiUmowy w = new WarunkiUmowy();
+                w.opis = naglowek;
+                w.tresc = naglowek + " dzieła";
+                w.typUmowy = 2;
+                u.warunkiDodatkowe.Add(w);
+            }
+            int id = Comms.ZapiszUmoweODzielo(0, u, b.Baza, true, true, true);
             UmowaODzielo umowa = Comms.WczytajUmowyODzielo(id, b.Baza, 0)[0];
+            Assert.Equal(2, umowa.warunkiDodatkowe.Count);
             ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, d => { }));
 
             mp.RozliczUmoweODzielo(umowa, k, Placowe.Do, new List<DodatkoweSwiadczenie>());
