@@ -78,6 +78,8 @@ namespace Midas.Tests
             Assert.Equal(120.21, p.FPPl, 2);
             Assert.Equal(4.91, p.FGSPPl, 2);
 
+            // 30 minutes of French 25 % overtime, as the foreign-work window's confirm sets them
+            mp.aktywne.dodatkiFrancja = new FrancjaNadgodziny(0, 30, 0, 0, 0, 0);
             // saved as OnExportPlatnoscClicked saves it, read back as the payroll loads the driver's
             // payments and as "Szczegóły" (DBaseImportPlatnoscDataDoEdycji) loads one for its window
             int id = Placowe.Zapisz(b.Baza, mp);
@@ -98,6 +100,7 @@ namespace Midas.Tests
             Assert.Equal("Premia", w.listaDodatkowychSwiadczen[0].opis);
             Assert.Equal(300, w.listaDodatkowychSwiadczen[0].wysokosc, 2);
             Assert.Equal(184 * 60, Comms.WczytajPodsumowanie(id, b.Baza, BazaTestowa.Pl).norma);
+            Assert.Equal(30, Comms.WczytajPodsumowanie(id, b.Baza, BazaTestowa.Pl).dodatkiFrancja.francja_n25);
             Assert.Equal(43.48, Comms.WczytajSzczegolyPensji(id, b.Baza).n50, 2);
             Assert.Equal(21.74, Comms.WczytajDaneDoPrzeliczen(id, b.Baza).wynagrodzenieZasadniczePerH, 2);
             Assert.Single(Comms.WczytajRyczalty(id, b.Baza, 1));
