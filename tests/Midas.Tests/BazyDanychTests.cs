@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Midas.Tests
 {
-    // Job 3: a company database made at start (WindowZaDuzoKierowcow "Utwórz" -> Pomocnicze.PrzygotujBazeDanych)
+    // A company database made at start (WindowZaDuzoKierowcow "Utwórz" -> Pomocnicze.PrzygotujBazeDanych)
     // and opened again later (start-up / change of database).
     public class BazyDanychTests
     {

@@ -14,7 +14,7 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// Sending PIT declarations to e-Deklaracje (job 33): KomunikacjaEDEKLARACJE sends a signed
+    /// Sending PIT declarations to e-Deklaracje: KomunikacjaEDEKLARACJE sends a signed
     /// declaration through the generated client to the gateway stand-in, started for the test on
     /// the address of the GateServiceSOAP12port endpoint (App.config), and the send record and the
     /// UPO come back and are kept in the company database as the sending window keeps them.

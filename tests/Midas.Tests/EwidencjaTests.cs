@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Midas.Tests
 {
-    // Job 13: a month's time records of a driver and the period helpers they rest on.
+    // A month's time records of a driver and the period helpers they rest on.
     public class EwidencjaTests
     {
         private static Kierowca Kierowca(int okresIlosc, int okresJednostka, int wyplataIlosc)

@@ -7,7 +7,7 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// ZUS declarations (jobs 27 and 28): the KEDU files that KDUExport writes for May 2013 and
+    /// ZUS declarations: the KEDU files that KDUExport writes for May 2013 and
     /// two insured people saved in a fresh company database, read back as XML.
     /// </summary>
     public class KDUExportTests : IDisposable

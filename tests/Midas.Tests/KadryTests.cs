@@ -8,7 +8,7 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// HR documents and lists (jobs 36-41), followed from the Pracownicy ribbon commands (Main.xaml.cs,
+    /// HR documents and lists, followed from the Pracownicy ribbon commands (Main.xaml.cs,
     /// MainWindow.7.xaml.cs): their handlers and dialogs are WPF, so each test runs the Comms,
     /// Pomocnicze and Reports calls the handler makes, with the arguments it hands them, on employees,
     /// contracts, days and payments saved in a fresh database.

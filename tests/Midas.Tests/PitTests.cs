@@ -7,7 +7,7 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// PIT forms (jobs 29-33): the tax offices and countries the PIT windows are given, and the
+    /// PIT forms: the tax offices and countries the PIT windows are given, and the
     /// payments that RaportPit11Pit40 sums for a year.
     /// </summary>
     public class PitTests : IDisposable

@@ -7,7 +7,7 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// Payroll (jobs 16 to 24, issue 19): a driver, his contract, the rates and a month of days
+    /// Payroll: a driver, his contract, the rates and a month of days
     /// made in a fresh company database (Placowe), the pay worked out by the program's own
     /// classes as the payroll joins them (ModulPlacowy, DaneDoPrzeliczen, Platnosci, Pasek,
     /// Podatki, RozliczenieUE, Comms), and the amounts worked out by hand in each test's comment.
@@ -25,7 +25,7 @@ namespace Midas.Tests
         }
 
         /// <summary>
-        /// The month of jobs 17 and 18: pay 4000 zł with a function allowance of 460 zł and a
+        /// The month used here: pay 4000 zł with a function allowance of 460 zł and a
         /// monthly bonus of 300 zł; on Tuesday 2 and Wednesday 3 March 10 hours worked with
         /// 2 hours of 50 % overtime each; on Thursday 4 March 2 night hours. By hand:
         ///   per hour: base 4000 / 184 = 21,74; function 460 / 184 = 2,50; 50 % supplement

@@ -12,7 +12,7 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// Signing PIT declarations (job 33): PodpisX509Cert signs a declaration with a certificate
+    /// Signing PIT declarations: PodpisX509Cert signs a declaration with a certificate
     /// made for the test into an enveloping XAdES-BES signature written beside it (.xades), and
     /// the framework's SignedXml checks that signature.
     /// </summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Midas.Tests
 {
-    // Jobs 7 and 8: an employee with his pay data, contract, lump sums, benefits and micro-payments,
+    // An employee with his pay data, contract, lump sums, benefits and micro-payments,
     // saved and read back through Comms, changed and deleted.
     public class PracownicyTests
     {

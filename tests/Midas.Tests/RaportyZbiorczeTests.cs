@@ -6,7 +6,7 @@ using Xunit;
 namespace Midas.Tests
 {
     /// <summary>
-    /// Collective payroll reports for a period (job 25): the data set that RaportyZbiorcze and
+    /// Collective payroll reports for a period: the data set that RaportyZbiorcze and
     /// Reports hand to the report, and the report's declared parameters filled.
     /// </summary>
     public class RaportyZbiorczeTests : IDisposable

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Midas.Tests
 {
-    // Jobs 42-46 (Ustawienia tab): employer data, contribution and tax rates, payroll parameters and
+    // The Ustawienia tab: employer data, contribution and tax rates, payroll parameters and
     // bases, employee groups and schedules, tax offices; saved and read back through the handlers'
     // SQL and Comms calls.
     public class UstawieniaTests
@@ -19,7 +19,7 @@ namespace Midas.Tests
             return c.ExecuteNonQuery();
         }
 
-        // Job 42 on a database made by "Utwórz": at start GetFirmy takes the last company that
+        // Employer data on a database made by "Utwórz": at start GetFirmy takes the last company that
         // Comms.WczytajFirmy reads; btnPotwierdzUstawienia_Click fills it from the employer page,
         // deletes its row, saves it anew and reads the list again. The box "Firma działa krócej niż
         // 24 miesiące" unticked gives powyzej24Miesiecy, which comes back unchanged at every save.
@@ -60,7 +60,7 @@ namespace Midas.Tests
             }
         }
 
-        // Job 43: the rates of a month as OnExportPodatkiClicked stores them (insert, then update of
+        // The rates of a month as OnExportPodatkiClicked stores them (insert, then update of
         // the same month), OnModifyPodatkiClicked changes them and UsunPodatek deletes them, read as
         // GetPodatki reads them; btnZatwierdzUstawieniaPodatkow_Click hands them to the payroll.
         [Fact]
@@ -108,7 +108,7 @@ namespace Midas.Tests
             }
         }
 
-        // Job 44: btnZatwierdzParametryClick puts every page's settings into the company database
+        // btnZatwierdzParametryClick puts every page's settings into the company database
         // (Comms.UsunUstawienia, ZapiszUstawienia), and the next start reads them back from there
         // (Window_Loaded's Comms.WczytajUstawienia); btnUPPodstawyZatwierdz_Click's Podstawy row is
         // read back as GetPodstawy reads it.
