@@ -6,243 +6,261 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-
 namespace Midas
 {
-    /// <summary>
-    /// Logika interakcji dla klasy WindowUmowaZlecenie.xaml
-    /// </summary>
-    public partial class WindowUmowaZlecenie : System.Windows.Window
-    {
-        /// <summary>
-        /// Set to true as soon as saving starts, so callers can tell a save was attempted even when
-        /// the dialog closes right after.
-        /// </summary>
-        public bool save = false;
-        public bool savewarunkiUmowy = false;
-        public DataTable ewidencja = new DataTable();
+	/// <summary>
+	/// Logika interakcji dla klasy WindowUmowaZlecenie.xaml
+	/// </summary>
+	public partial class WindowUmowaZlecenie : Window
+	{
+		public bool save = false, savewarunkiUmowy = false;
+		public DataTable ewidencja = new DataTable();
+        public Kierowca K = null;
+        public Firma F = null;
+        private bool edycja = false;
         public int idZlecenia = 1;
-        /// <summary>
-        /// Stays true only when the parameterless constructor is used, so the pay-type checkbox
-        /// handlers do nothing there. The other constructors clear it before setting checkboxes, so
-        /// their handlers run.
-        /// </summary>
-        bool firstload = true;
-        public Kierowca K;
-        public Firma F;
+        private bool firstload = true;
+        public SqlCeConnection connection;
+        public ZUSAssistant zusAssistant;
         public List<WarunkiUmowy> warunkiUmowy = new List<WarunkiUmowy>();
-        bool edycja;
-        public WindowUmowaZlecenie()
-        {
-            InitializeComponent();
-        }
+		public List<DodatkoweSwiadczenie> swiadczenia = new List<DodatkoweSwiadczenie>();
+        public List<int> idsSwiadczen = new List<int>();
+        public UmowaZlecenie umowaZlecenie = new UmowaZlecenie();
 
-        /// <summary>
-        /// Creates a new contract for driver k and company f. Pay per job is the default, with a
-        /// period of today through one day short of a month ahead.
-        /// </summary>
-        public WindowUmowaZlecenie(Kierowca k,Firma f)
+		public WindowUmowaZlecenie()
+		{
+			this.InitializeComponent();
+		}
+
+        public WindowUmowaZlecenie(Kierowca k, Firma f, SqlCeConnection connect, ZUSAssistant zus)
         {
             K = k;
             F = f;
-            InitializeComponent();
-            // Cleared before the checkboxes below are set, so their Checked handlers run and keep
-            // the two pay boxes exclusive.
+            zusAssistant = zus;
+            connection = connect;
+            this.InitializeComponent();
+
+            // The pay checkbox handlers do nothing while firstload is true. It is cleared here so
+            // that checking chbZaZlecenie below runs its handler and sets up the fields. The
+            // parameterless constructor leaves it true, so there the two pay boxes are not linked.
             firstload = false;
             save = false;
+
             chbZaZlecenie.IsChecked = true;
             chbGodzinowe.IsChecked = false;
+
             txtZaZlecenie.Text = "0.00";
             txtGodzinowe.IsEnabled = false;
             txtZaZlecenie.IsEnabled = true;
             txtDni.Text = "7";
             dtpZlecenieOd.SelectedDate = DateTime.Now;
             dtpZlecenieDo.SelectedDate = DateTime.Now.AddMonths(1).AddDays(-1);
+            dtpUtworzenie.SelectedDate = DateTime.Now;
             edycja = false;
-            // The counted row total has to be in idZlecenia before the display identifier is built
-            // from it.
             poczatkoweIdZlecenia();
             txtIdentyfikator.Text = Pomocnicze.DlugiIdZlecenia(idZlecenia, DateTime.Now, 1);
         }
 
-        /// <summary>
-        /// Opens an existing contract for editing. Only the contract's own fields are shown; the
-        /// driver and company fields stored with it are left as they are.
-        /// </summary>
-        public WindowUmowaZlecenie(UmowaZlecenie uz)
+        public WindowUmowaZlecenie(UmowaZlecenie uz, SqlCeConnection connect, ZUSAssistant zus)
         {
-            InitializeComponent();
+            this.InitializeComponent();
             firstload = false;
+            connection = connect;
+            zusAssistant = zus;
+            // *** Ładowanie ustawień z bazy do forma *** //
             chbChorobowe.IsChecked = uz.uChorobowe;
             chbEmerytalne.IsChecked = uz.uEmerytalne;
             chbEmeryturaRenta.IsChecked = uz.emeryturaRenta;
-            // A positive hourly rate marks the contract as hourly. Zero or less falls back to pay
-            // per job.
-            if (uz.wynagrodzenieH > 0)
-            {
-                // Setting these runs the pay-type handlers, which overwrite both amount boxes with
-                // "0,00". The amounts are therefore loaded from uz afterwards.
-                chbGodzinowe.IsChecked = true;
-                chbZaZlecenie.IsChecked = false;
-            }
-            else
-            {
-                chbZaZlecenie.IsChecked = true;
-                chbGodzinowe.IsChecked = false;
-            }
+            chbZagraniczny.IsChecked = uz.zagraniczny;
+            // A positive hourly rate selects hourly pay and a zero rate selects flat pay, so the
+            // saved wynagrodzenieH alone decides the mode.
+            if (uz.wynagrodzenieH > 0) { chbGodzinowe.IsChecked = true; chbZaZlecenie.IsChecked = false; }
+            else { chbZaZlecenie.IsChecked = true; chbGodzinowe.IsChecked = false; }
             chbRentowe.IsChecked = uz.uRentowe;
             chbUczenStuden.IsChecked = uz.uczenStudent;
             chbWynagrMin.IsChecked = uz.powyzejMinimum;
             chbWypadkowe.IsChecked = uz.uWypadkowe;
             chbZatrudniony.IsChecked = uz.zatrudniony;
             chbZdrowotne.IsChecked = uz.uZdrowotne;
+            if (uz.stala) { chbCzyNieComiesieczna.IsChecked = false; chbCzyComiesieczna.IsChecked = true; }
+            else { chbCzyComiesieczna.IsChecked = false; chbCzyNieComiesieczna.IsChecked = true; }
             dtpZlecenieDo.SelectedDate = uz.dataRealizacji;
             dtpZlecenieOd.SelectedDate = uz.dataZawarcia;
+            dtpUtworzenie.SelectedDate = uz.dataUtworzenia;
             txtCzynnosc.Text = uz.usluga;
             txtDni.Text = uz.czas.ToString();
+            // Text boxes are filled only after the pay checkboxes, because the checkbox handlers
+            // reset the other amount to "0,00"; swapping the order would wipe the stored amount.
             txtZaZlecenie.Text = uz.wynagrodzenie.ToString("0.00");
             txtGodzinowe.Text = uz.wynagrodzenieH.ToString("0.00");
-            edycja = true;
-            // Editing keeps the stored ID, so saving updates this row and does not insert a new
-            // one.
-            idZlecenia = uz.ID;
+            edycja = true; idZlecenia = uz.ID;
             txtIdentyfikator.Text = uz.identyfikator;
-            WindowWarunkiUmowy WWU = new WindowWarunkiUmowy(1);
-            WWU.UmowaID = idZlecenia;
-            // The list box is filled only when there are extra terms, so an empty list leaves it
-            // untouched.
-            if (uz.warunkiDodatkowe.Count() > 0)
+
+            // Ładowanie dodatkowych warunków
+            WindowWarunkiUmowy win = new WindowWarunkiUmowy(1);
+            win.UmowaID = idZlecenia;
+            if(uz.warunkiDodatkowe.Count() > 0)
             {
-                List<string> opisy = new List<string>();
-                for (int i = 0; i < uz.warunkiDodatkowe.Count(); i++)
+                List<string> list = new List<string>();
+                for(int i = 0; i < uz.warunkiDodatkowe.Count(); ++i)
                 {
-                    opisy.Add(uz.warunkiDodatkowe[i].opis);
+                    list.Add(uz.warunkiDodatkowe[i].opis);
                 }
-                lbxDodatkoweWarunki.ItemsSource = opisy;
+                lbxDodatkoweWarunki.ItemsSource = list;
+            }
+
+            swiadczenia = Comms.WczytajDodatkoweSwiadczenia(idZlecenia, 4, connection);
+            for(int i = 0; i < swiadczenia.Count; ++i)
+            {
+                idsSwiadczen.Add(swiadczenia[i].id);
             }
         }
 
-        /// <summary>
-        /// Sets idZlecenia to one more than the number of rows read; the counting starts from the
-        /// field's value of 1. For example, with 5 stored contracts it becomes 6.
-        /// </summary>
         private void poczatkoweIdZlecenia()
         {
-            using (SqlCeConnection cnn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect))
+            // This opens its own connection from settings rather than using the one passed in.
+            SqlCeConnection conn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
+            conn.Open();
+            // Ustawianie nr identyfikatora na bazie ostatniego Id 
+            SqlCeCommand cmd = new SqlCeCommand("select * from UmowyZlecenia;", conn);
+            SqlCeDataReader reader = cmd.ExecuteReader();
+            while (reader.Read())
             {
-                cnn.Open();
-                using (SqlCeCommand sqlll = new SqlCeCommand("select * from UmowyZlecenia;", cnn))
-                using (SqlCeDataReader reader = sqlll.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        idZlecenia++;
-                    }
-                }
+                // idZlecenia starts at 1, so it ends as the row count plus one. For example, 4
+                // rows give 5. Until a new contract is saved, this provisional number is what the
+                // terms and benefits dialogs receive.
+                ++idZlecenia;
             }
+            reader.Close();
+            conn.Close();
         }
 
-        /// <summary>
-        /// Passes an empty string in place of null, so a missing driver or company field is still
-        /// bound as a value.
-        /// </summary>
-        private static object WartoscParametru(object wartosc)
-        {
-            return wartosc ?? "";
-        }
-
-        private void btnAnuluj_Click(object sender, RoutedEventArgs e)
-        {
+		private void btnAnuluj_Click(object sender, RoutedEventArgs e)
+		{
+            SqlCeConnection conn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
+            conn.Open();
+            Comms.UsunDodatkoweSwiadczenia(-2, 1, conn);
             this.Close();
+            conn.Close();
+		}
+
+        private UmowaZlecenie UmowaZlecenieZFormularza()
+        {
+            UmowaZlecenie nowa = new UmowaZlecenie();
+            // K and F must be set before saving. Only the constructor taking a driver and a
+            // company sets them.
+            nowa.IDPracownika = K.ID;
+            nowa.usluga = txtCzynnosc.Text;
+            // SelectedDate.Value throws if a date picker has been cleared, so all three dates must
+            // be present. Formatting as yyyy-MM-dd passes on only the date part.
+            nowa.dataZawarcia = Pomocnicze.ObjectToDateTime(dtpZlecenieOd.SelectedDate.Value.ToString("yyyy-MM-dd"));
+            nowa.dataRealizacji = Pomocnicze.ObjectToDateTime(dtpZlecenieDo.SelectedDate.Value.ToString("yyyy-MM-dd"));
+            nowa.dataUtworzenia = Pomocnicze.ObjectToDateTime(dtpUtworzenie.SelectedDate.Value.ToString("yyyy-MM-dd"));
+            nowa.wynagrodzenie = Pomocnicze.ObjectToDouble(txtZaZlecenie.Text);
+            nowa.czas = Pomocnicze.ObjectToInt(txtDni.Text);
+            nowa.wynagrodzenieH = Pomocnicze.ObjectToDouble(txtGodzinowe.Text);
+            nowa.stala = chbCzyComiesieczna.IsChecked.Value;
+            nowa.zatrudniony = chbZatrudniony.IsChecked.Value;
+            nowa.powyzejMinimum = chbWynagrMin.IsChecked.Value;
+            nowa.uczenStudent = chbUczenStuden.IsChecked.Value;
+            nowa.emeryturaRenta = chbEmeryturaRenta.IsChecked.Value;
+            nowa.zagraniczny = chbZagraniczny.IsChecked.Value;
+            nowa.identyfikator = txtIdentyfikator.Text;
+            nowa.uEmerytalne = chbEmerytalne.IsChecked.Value;
+            nowa.uChorobowe = chbChorobowe.IsChecked.Value;
+            nowa.uRentowe = chbRentowe.IsChecked.Value;
+            nowa.uWypadkowe = chbWypadkowe.IsChecked.Value;
+            nowa.uZdrowotne = chbZdrowotne.IsChecked.Value;
+
+            nowa.dWydanyPrzez = K.dowodWystawionyPrzez;
+            nowa.imie = K.imie;
+            nowa.kod = K.kod;
+            nowa.miasto = K.miasto;
+            nowa.nazwisko = K.nazwisko;
+            nowa.nazwaFirmy = F.nazwa;
+            nowa.NIP = F.nIP;
+            nowa.nrDomu = K.nrDomu;
+            nowa.nrDowodu = K.nrDowodu;
+            nowa.nrLokalu = K.nrLokalu;
+            nowa.REGON = F.rEGON;
+            nowa.reprezentantImie = F.repImie;
+            nowa.ReprezentantNazwisko = F.repNazwisko;
+            nowa.ulica = K.ulica;
+            return nowa;
         }
 
-        /// <summary>
-        /// Writes the contract, then stores each extra term against the contract's ID, using the
-        /// same connection throughout.
-        /// </summary>
         private void btnZapisz_Click(object sender, RoutedEventArgs e)
         {
             save = true;
-            using (SqlCeConnection cnn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect))
+            // *** Ustawianie odpowiednich wartości z formularza do nowej zmiennej ***
+            SqlCeConnection conn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
+            conn.Open();
+            UmowaZlecenie nowa = UmowaZlecenieZFormularza();
+
+            //Sprawdzanie czy nie jest poniżej najniższej krajowej
+            if (nowa.wynagrodzenieH > 0 && nowa.wynagrodzenieH < 13)
             {
-            cnn.Open();
-            SqlCeCommand sqlll = new SqlCeCommand();
-            sqlll.Connection = cnn;
+                if(MessageBox.Show("Uwaga: Wysokość stawki godzinowej za umowę zlecenie jest niższa niż wymagana płaca minimalna - 13 zł."
+                    + " Czy chcesz kontynuować?", "Uwaga płaca minimalna", MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.No)
+                {
+                    save = false;
+                    conn.Close();
+                    return;
+                }
+            }
+
+            // *** Zapisywanie nowej Umowy Zlecenie do bazy danych *** //
+            int id;
             if (edycja)
             {
-                sqlll.CommandText = "update UmowyZlecenia set Usluga = @Usluga, DataZawarcia = @DataZawarcia, DataRealizacji = @DataRealizacji, Wynagrodzenie = @Wynagrodzenie, Czas = @Czas, " +
-                "WynagrodzenieH = @WynagrodzenieH, Stala = @Stala, Zatrudniony = @Zatrudniony, PowyzejMinimalnego = @PowyzejMinimalnego, UczenStudent = @UczenStudent, EmeryturaRenta = @EmeryturaRenta, " +
-                "Identyfikator = @Identyfikator, UEmerytalne = @UEmerytalne, UChorobowe = @UChorobowe, URentowe = @URentowe, UWypadkowe = @UWypadkowe, UZdrowotne = @UZdrowotne where ID = @ID;";
-                // Only the update binds @ID. Only the insert binds the driver and company columns,
-                // which come from K and F and so need the two-argument constructor.
-                sqlll.Parameters.AddWithValue("@ID", idZlecenia.ToString());
+                nowa.ID = idZlecenia;
+                id = idZlecenia;
+                Comms.ZapiszUmoweZlecenie(idZlecenia, nowa, connection, false, false, false);
             }
             else
-            {  
-            sqlll.CommandText = "Insert into UmowyZlecenia (IdKierowcy, Imie, Nazwisko, NrDowodu, DWydanyPrzez, Ulica, NrDomu, NrLokalu, Kod, Miasto, NazwaFirmy, NIP, REGON, RImie, RNazwisko, "+
-                "Usluga, DataZawarcia, DataRealizacji, Wynagrodzenie, Czas, WynagrodzenieH, Stala, Zatrudniony, PowyzejMinimalnego, UczenStudent, EmeryturaRenta, UEmerytalne, UChorobowe, URentowe, UWypadkowe, UZdrowotne, Identyfikator) " +
-                "Values(@IdKierowcy, @Imie, @Nazwisko, @NrDowodu, @DWydanyPrzez, @Ulica, @NrDomu, @NrLokalu, @Kod, @Miasto, @NazwaFirmy, @NIP, @REGON, @RImie, @RNazwisko, " +
-                "@Usluga, @DataZawarcia, @DataRealizacji, @Wynagrodzenie, @Czas, @WynagrodzenieH, @Stala, @Zatrudniony, @PowyzejMinimalnego, @UczenStudent, @EmeryturaRenta, @UEmerytalne, @UChorobowe, @URentowe, @UWypadkowe, @UZdrowotne, @Identyfikator);";
-                sqlll.Parameters.AddWithValue("@IdKierowcy", WartoscParametru(K.ID));
-                sqlll.Parameters.AddWithValue("@Imie", WartoscParametru(K.imie));
-                sqlll.Parameters.AddWithValue("@Nazwisko", WartoscParametru(K.nazwisko));
-                sqlll.Parameters.AddWithValue("@NrDowodu", WartoscParametru(K.nrDowodu));
-                sqlll.Parameters.AddWithValue("@DWydanyPrzez", WartoscParametru(K.dowodWystawionyPrzez));
-                sqlll.Parameters.AddWithValue("@Ulica", WartoscParametru(K.ulica));
-                sqlll.Parameters.AddWithValue("@NrDomu", WartoscParametru(K.nrDomu));
-                sqlll.Parameters.AddWithValue("@NrLokalu", WartoscParametru(K.nrLokalu));
-                sqlll.Parameters.AddWithValue("@Kod", WartoscParametru(K.kod));
-                sqlll.Parameters.AddWithValue("@Miasto", WartoscParametru(K.miasto));
-                sqlll.Parameters.AddWithValue("@NazwaFirmy", WartoscParametru(F.nazwa));
-                sqlll.Parameters.AddWithValue("@NIP", WartoscParametru(F.nIP));
-                sqlll.Parameters.AddWithValue("@REGON", WartoscParametru(F.rEGON));
-                sqlll.Parameters.AddWithValue("@RImie", WartoscParametru(F.repImie));
-                sqlll.Parameters.AddWithValue("@RNazwisko", WartoscParametru(F.repNazwisko));
-            }
-            sqlll.Parameters.AddWithValue("@Usluga", txtCzynnosc.Text);
-            // Dates are sent as yyyy-MM-dd text. Both pickers must hold a date here, because
-            // .Value is read without a check.
-            sqlll.Parameters.AddWithValue("@DataZawarcia", dtpZlecenieOd.SelectedDate.Value.ToString("yyyy-MM-dd"));
-            sqlll.Parameters.AddWithValue("@DataRealizacji", dtpZlecenieDo.SelectedDate.Value.ToString("yyyy-MM-dd"));
-            // Both amounts and the day count are passed as the raw box text.
-            sqlll.Parameters.AddWithValue("@Wynagrodzenie", txtZaZlecenie.Text);
-            sqlll.Parameters.AddWithValue("@Czas", txtDni.Text);
-            sqlll.Parameters.AddWithValue("@WynagrodzenieH", txtGodzinowe.Text);
-            sqlll.Parameters.AddWithValue("@Stala", Pomocnicze.Bool2Int(chbCzyComiesieczna.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@Zatrudniony", Pomocnicze.Bool2Int(chbZatrudniony.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@PowyzejMinimalnego", Pomocnicze.Bool2Int(chbWynagrMin.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@UczenStudent", Pomocnicze.Bool2Int(chbUczenStuden.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@EmeryturaRenta", Pomocnicze.Bool2Int(chbEmeryturaRenta.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@Identyfikator", txtIdentyfikator.Text);
-            sqlll.Parameters.AddWithValue("@UEmerytalne", Pomocnicze.Bool2Int(chbEmerytalne.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@UChorobowe", Pomocnicze.Bool2Int(chbChorobowe.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@URentowe", Pomocnicze.Bool2Int(chbRentowe.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@UWypadkowe", Pomocnicze.Bool2Int(chbWypadkowe.IsChecked.Value));
-            sqlll.Parameters.AddWithValue("@UZdrowotne", Pomocnicze.Bool2Int(chbZdrowotne.IsChecked.Value));
-            sqlll.ExecuteNonQuery();
-            // @@IDENTITY is read on the same connection straight after the insert, so it gives the
-            // new row's key. In edit mode the query is built but never run.
-            sqlll = new SqlCeCommand("select @@IDENTITY;", cnn);
-            if (!edycja)
             {
-                idZlecenia = int.Parse(sqlll.ExecuteScalar().ToString());
+                // For a new contract, the id returned by the save replaces the count-based number,
+                // so the terms and benefits below attach to the stored row.
+                id = Comms.ZapiszUmoweZlecenie(0, nowa, connection, false, true, false);
+                idZlecenia = id;
             }
-            for (int j = 0; j < warunkiUmowy.Count; j++)
+
+            for (int i = 0; i < warunkiUmowy.Count; ++i)
             {
-                // Each term is retargeted to the saved contract's ID with type 1 before it is
-                // written. For a new contract this ID is the one just generated.
-                warunkiUmowy[j].iDUmowy = idZlecenia;
-                warunkiUmowy[j].typUmowy = 1;
-                Pomocnicze.ZapiszWarunekUmowy(warunkiUmowy[j], cnn, idZlecenia, false);
+                warunkiUmowy[i].iDUmowy = idZlecenia;
+                // 1 is the same type this window passes to WindowWarunkiUmowy.
+                warunkiUmowy[i].typUmowy = 1;
+                Comms.ZapiszWarunekUmowy(warunkiUmowy[i], conn, idZlecenia, false);
             }
+
+            // Zapisywanie świadczeń dodatkowych: //
+            idsSwiadczen = new List<int>(idsSwiadczen);
+            for(int i = 0; i < swiadczenia.Count; ++i)
+            {
+                swiadczenia[i].idUmowy = idZlecenia;
+                swiadczenia[i].typUmowy = 1;
+                idsSwiadczen.Add(swiadczenia[i].id);
             }
+            // Each benefit is deleted by its id before the whole list is saved again, so edited
+            // benefits are replaced rather than duplicated. The deletions must run first.
+            for(int i = 0; i < idsSwiadczen.Count; ++i)
+            {
+                Comms.UsunDodatkoweSwiadczenia(idsSwiadczen[i], 2, conn);
+            }
+            Comms.ZapiszDodatkoweSwiadczenia(-1, K.ID, 0, swiadczenia, conn);
+            // The same call runs on cancel, so it runs whichever way the window is left.
+            Comms.UsunDodatkoweSwiadczenia(-2, 1, conn);
+            // umowaZlecenie and save are what the caller reads after the window closes.
+            umowaZlecenie = nowa;
+            umowaZlecenie.warunkiDodatkowe = warunkiUmowy;
+            conn.Close();
             this.Close();
         }
 
         /// <summary>
-        /// This handler and the three below keep exactly one pay type checked. The disabled amount
-        /// box is reset to "0,00". Setting IsChecked to the value it already has raises no event,
-        /// so the handlers do not loop.
+        /// The four pay handlers keep exactly one pay mode checked and blank the other amount. The
+        /// cross-setting stops because WPF raises Checked and Unchecked only when the value
+        /// actually changes.
         /// </summary>
         private void chbZaZlecenie_Unchecked(object sender, RoutedEventArgs e)
         {
@@ -285,44 +303,43 @@ namespace Midas
                 chbZaZlecenie.IsChecked = false;
                 txtZaZlecenie.IsEnabled = false;
                 txtGodzinowe.IsEnabled = true;
-                
             }
         }
 
         private void txtZaZlecenie_LostFocus(object sender, RoutedEventArgs e)
         {
-            txtZaZlecenie.Text = Pomocnicze.PoprawkaTextBoxa(txtZaZlecenie);
+            txtZaZlecenie.Text = Pomocnicze.PoprawkaTextBoxa(txtZaZlecenie, false);
         }
 
         private void txtGodzinowe_LostFocus(object sender, RoutedEventArgs e)
         {
-            txtGodzinowe.Text = Pomocnicze.PoprawkaTextBoxa(txtGodzinowe);
+            txtGodzinowe.Text = Pomocnicze.PoprawkaTextBoxa(txtGodzinowe, false);
         }
 
         private void txtDni_LostFocus(object sender, RoutedEventArgs e)
         {
-            // Normalises the day count, for example "007" becomes "7". Text that is not an integer
-            // throws here.
-            txtDni.Text = int.Parse(txtDni.Text).ToString();
+            int dni;
+            // A failed parse leaves dni at 0, so "abc" becomes "0". Surrounding spaces are
+            // accepted, so " 7 " becomes "7".
+            int.TryParse(txtDni.Text, out dni);
+            txtDni.Text = dni.ToString();
         }
 
         private void btnWarunkiUmowy_Click(object sender, RoutedEventArgs e)
         {
-            // Type 1 marks these terms as belonging to this kind of contract, both when opening
-            // the dialog and when reloading it.
-            WindowWarunkiUmowy WWU = new WindowWarunkiUmowy(1);
-            WWU.Owner = this;
-            WWU.UmowaID = idZlecenia;
-            WWU.tabela = ewidencja;
-            WWU.ShowDialog();
-            // The list is reloaded and the pending terms replaced only when the dialog reports a
-            // change. They are written to the database only when the contract itself is saved.
-            if (WWU.changed)
+            WindowWarunkiUmowy win = new WindowWarunkiUmowy(1);
+            win.Owner = this;
+            win.UmowaID = idZlecenia;
+            win.tabela = this.ewidencja;
+            win.ShowDialog();
+            // The terms are reloaded only when the dialog reports a change. The button keeps
+            // "Edytuj" from then on.
+            if (win.changed)
             {
-                WWU.WczytajWarunkiUmowy(1);
-                warunkiUmowy = WWU.listaWarunkow;
-                lbxDodatkoweWarunki.ItemsSource = WWU.listaWUOpis;
-                if (lbxDodatkoweWarunki.Items.Count > 0)
+                win.WczytajWarunkiUmowy(1);
+                warunkiUmowy = win.listaWarunkow;
+                lbxDodatkoweWarunki.ItemsSource = win.listaWUOpis;
+                if(lbxDodatkoweWarunki.Items.Count > 0)
                 {
                     btnWarunkiUmowy.Content = "Edytuj";
                 }
@@ -331,8 +348,8 @@ namespace Midas
         }
 
         /// <summary>
-        /// These four handlers keep the monthly and not-monthly boxes opposite each other. Only the
-        /// monthly box is saved, as Stala.
+        /// These four handlers are not gated by firstload, so the two payment-frequency boxes are
+        /// always opposite, including while loading.
         /// </summary>
         private void chbCzyComiesieczna_Checked(object sender, RoutedEventArgs e)
         {
@@ -353,5 +370,15 @@ namespace Midas
         {
             chbCzyComiesieczna.IsChecked = true;
         }
+
+        private void btnSwiadczeniaDodatkowe_Click(object sender, RoutedEventArgs e)
+        {
+            WindowUmowaDodatkoweSwiadczenia win = new WindowUmowaDodatkoweSwiadczenia(swiadczenia, connection, idZlecenia, zusAssistant,1);
+            win.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            win.ShowDialog();
+            // The dialog's list replaces the current one. The benefits reach the database only
+            // when Zapisz is clicked.
+            swiadczenia = win.listaSwiadczen;
+       }
     }
 }

@@ -9,7 +9,7 @@ namespace Midas.Tests
 {
     /// <summary>
     /// HR documents and lists, followed from the Pracownicy ribbon commands (Main.xaml.cs,
-    /// MainWindow.7.xaml.cs): their handlers and dialogs are WPF, so each test runs the Comms,
+    /// MainWindow.KartotekaWynagrodzen.cs): their handlers and dialogs are WPF, so each test runs the Comms,
     /// Pomocnicze and Reports calls the handler makes, with the arguments it hands them, on employees,
     /// contracts, days and payments saved in a fresh database.
     /// </summary>

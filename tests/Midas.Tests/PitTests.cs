@@ -47,7 +47,7 @@ namespace Midas.Tests
         }
 
         /// <summary>
-        /// RaportPit11Pit40 (MainWindow.5.cs) selects the employee's payments of the year through
+        /// RaportPit11Pit40 (MainWindow.GrupyUstawieniaPit11.cs) selects the employee's payments of the year through
         /// Comms.WczytajPlatnosciSpecialized from 1 January to 31 December, the dates parsed with
         /// MainWindow.ci: the payment of 31 December counts, the one of January next year does not.
         /// </summary>

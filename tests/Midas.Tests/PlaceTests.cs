@@ -219,7 +219,7 @@ namespace Midas.Tests
         {
             // A month's payment saved by the payroll: the payment, its corrections, 31 days,
             // settings, contributions, the bonus, details, lump sums, payslip and summary. It is
-            // deleted by the calls of OnConfirmPlatnoscChangesClicked (MainWindow.11.xaml.cs)
+            // deleted by the calls of OnConfirmPlatnoscChangesClicked (MainWindow.UsuwaniePlatnosci.cs)
             // with what it reads from the selected row (the payment's id, column 33 the driver,
             // column 34 the contract type, 0 for a contract of employment) and its modulPlacowy,
             // which holds the driver's payments: nothing of it stays in any table or in memory.

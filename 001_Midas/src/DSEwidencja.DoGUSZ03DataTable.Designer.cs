@@ -424,7 +424,7 @@ namespace Midas {
                 base.Columns.Add(this.columnData);
                 this.columnWysokosc = new global::System.Data.DataColumn("Wysokosc", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWysokosc);
-                // The micro-payment handlers (MainWindow.18.xaml.cs) read the ID from column 2.
+                // The micro-payment handlers (MainWindow.PlatnosciMikro.cs) read the ID from column 2.
                 this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnID);
                 this.columnBrutto = new global::System.Data.DataColumn("Brutto", typeof(string), null, global::System.Data.MappingType.Element);
