@@ -81,7 +81,7 @@ namespace Midas
         
         private void OnRejectPlatnoscChangesClicked(object sender, EventArgs e)
         {
-            ResertPanelRaportow();
+            ResetPanelRaportow();
             // The selection handler is replayed with null arguments so the details panel is filled
             // again from the still-selected row.
             dgPlatnosci_SelectionChanged(null, null); // tu trzeba przywrócić zaznaczone informacje, aby nie ginęły

@@ -65,7 +65,7 @@ namespace Midas
         /// Sets the report figures back to placeholders, hides the payment confirm and delete
         /// buttons, and runs the import button handler with null arguments.
         /// </summary>
-        public void ResertPanelRaportow()
+        public void ResetPanelRaportow()
         {
             lblRaportyKosztSuma.Content = "---";
             lblRaportyKontoFP.Content = "---";

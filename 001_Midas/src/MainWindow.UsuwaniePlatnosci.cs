@@ -66,7 +66,7 @@ namespace Midas
                         Comms.UsunWyplateFull(int.Parse(idToRemove), modulPlacowy, IDPracownika, Baza);
                         Comms.UsunSladyZUmow(int.Parse(idToRemove), IDPracownika, typPlatnosci, Baza);
                         PrzeliczChoroboweKierowcy(modulPlacowy.kierowcaAktywny.ID, System.DateTime.Now.Year); //zakłada że zawsze chorobowe byly wyliczane dla obecnego roku
-                        ResertPanelRaportow();
+                        ResetPanelRaportow();
                         // The in-memory table is pruned to match the database, so the grid updates
                         // without a full reload.
                         UsunPlatnoscZDataSeta(Pomocnicze.ObjectToInt(idToRemove), IDPracownika, typPlatnosci);
@@ -98,7 +98,7 @@ namespace Midas
                         Comms.UsunWyplateFull(int.Parse(idToRemove), modulPlacowy, IDPracownika, Baza);
                         Comms.UsunSladyZUmow(int.Parse(idToRemove), IDPracownika, typPlatnosci, Baza);
                         PrzeliczChoroboweKierowcy(modulPlacowy.kierowcaAktywny.ID, System.DateTime.Now.Year); //zakłada że zawsze chorobowe byly wyliczane dla obecnego roku
-                        ResertPanelRaportow();
+                        ResetPanelRaportow();
                         UsunPlatnoscZDataSeta(Pomocnicze.ObjectToInt(idToRemove), IDPracownika, typPlatnosci);
                         // Removing the row from Wynagrodzenia2, the grid's source, shifts the next
                         // item down into index i, so i steps back to read that slot again. If an
