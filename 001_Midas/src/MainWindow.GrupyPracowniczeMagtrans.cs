@@ -29,7 +29,7 @@ namespace Midas
 			chbUPST3.IsChecked = new System.Nullable<bool>(Pomocnicze.Object2Bool(modulPlacowy.podstawy.sredniotygodniowe[2]));
 		}
 
-		private Podstawy UwtorzPodstawy()
+		private Podstawy UtworzPodstawy()
 		{
 			Podstawy podstawy = new Podstawy(false);
 			podstawy.sredniotygodniowe = ListaPodstaw(chbUPST1, chbUPST2, chbUPST3);
