@@ -1,7 +1,7 @@
 namespace Midas
 {
     /// <summary>
-    /// Report whose parameters are the ones its callers set (Reports.GenerujjRaportKosztyIndywidualne).
+    /// Report whose parameters are the ones its callers set (Reports.GenerujRaportKosztyIndywidualne).
     /// </summary>
     public partial class ReportKsiegowy : Telerik.Reporting.Report
     {

@@ -167,7 +167,7 @@ namespace Midas {
 		/// Fills the accounting cost summary from the pay slip. The same sums appear under several
 		/// names because the template shows them both per account and per institution.
 		/// </summary>
-		public static ReportKsiegowy GenerujjRaportKosztyIndywidualne(ModulPlacowy modulPlacowy, Firma firma) {
+		public static ReportKsiegowy GenerujRaportKosztyIndywidualne(ModulPlacowy modulPlacowy, Firma firma) {
 			ReportKsiegowy report = new ReportKsiegowy();
 
 			report.ReportParameters["Start"].Value = modulPlacowy.poczatek.ToShortDateString();
