@@ -23,7 +23,7 @@ namespace Midas
     {
 
         
-        public static double ObliczWspolczynnikWyronwnia(Podsumowanie p, Kierowca k)
+        public static double ObliczWspolczynnikWyrownania(Podsumowanie p, Kierowca k)
         {
             double w = 0;
             double wymiar = k.danePlacowe.wymiar;
@@ -308,7 +308,7 @@ namespace Midas
         public static double Przeskaluj(double kwota, Platnosci p, Kierowca k)
         {
             double liczba = kwota;
-            double wspolczynnikWyrownania = ObliczWspolczynnikWyronwnia(p.podsumowanie, k);
+            double wspolczynnikWyrownania = ObliczWspolczynnikWyrownania(p.podsumowanie, k);
             // A factor of 0 zeroes the amount. A factor of exactly 1 returns the amount unchanged.
             if (wspolczynnikWyrownania != 1)
                 return liczba * wspolczynnikWyrownania;
