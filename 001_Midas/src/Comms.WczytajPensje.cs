@@ -215,7 +215,7 @@ namespace Midas
                 tmp.prowizyjnie = Pomocnicze.ObjectToInt(SQLdataReader["prowizyjna"]);
                 tmp.Przestoj = Pomocnicze.ObjectToInt(SQLdataReader["Przestoj"]);
                 tmp.przestojPoczatkowy = Pomocnicze.ObjectToInt(SQLdataReader["przestojPoczatkowy"]);
-                tmp.rekompanesataDyzur50 = Pomocnicze.ObjectToInt(SQLdataReader["rekompensataDyzur50"]);
+                tmp.rekompensataDyzur50 = Pomocnicze.ObjectToInt(SQLdataReader["rekompensataDyzur50"]);
                 tmp.rekompensataDyzur100 = Pomocnicze.ObjectToInt(SQLdataReader["rekompensataDyzur100"]);
                 tmp.rekompensataNadgodziny100 = Pomocnicze.ObjectToInt(SQLdataReader["rekompensataNadgodziny100"]);
                 tmp.rekompensataNadgodziny50 = Pomocnicze.ObjectToInt(SQLdataReader["rekompensataNadgodziny50"]);

@@ -316,7 +316,7 @@ namespace Midas
                                               "pracaFrancjaNiS, dietyFR, noclegiFR, pracaWAustrii, dietyAT, noclegiAT, DniNoclegiAT, DniDietyAT, pracaWeWloszech, pracaWHolandii) " +
                                               "VALUES('" + idPlatnosci + "','" + p.start +
                                               "','" + p.stop + "','" + p.dodatekDyzurowy + "','" + p.norma + "','" + p.normaSkorygowana + "','" + p.pracaRealna + "','" + p.Przestoj +
-                                              "','" + p.nadgodziny50 + "','" + p.nadgodziny100 + "','" + p.dyzur50 + "','" + p.dyzur100 + "','" + p.rekompanesataDyzur50 +
+                                              "','" + p.nadgodziny50 + "','" + p.nadgodziny100 + "','" + p.dyzur50 + "','" + p.dyzur100 + "','" + p.rekompensataDyzur50 +
                                               "','" + p.rekompensataDyzur100 + "','" + p.rekompensataNadgodziny50 + "','" + p.rekompensataNadgodziny100 + "','" + p.godzinyNiS +
                                               "','" + p.godzinySrednioOkresowe + "','" + p.chorobowe100 + "','" + p.chorobowe100hrs + "','" + p.chorobowe80 + "','" + p.chorobowe80hrs + "','" +
                                               p.chorobowe70 + "','" + p.chorobowe70hrs + "','" + p.chorobowe100ZUS + "','" + p.chorobowe100hrsZUS + "','" + p.chorobowe80ZUS + "','" +

@@ -222,7 +222,7 @@ namespace Midas
             suma100 +=  sumaNiedoborow;
             sumaNiedoborow = 0;
 
-            czas = Pomocnicze.ZaokraglijCzas(podsumowanie.dyzur50 - podsumowanie.rekompanesataDyzur50, 60d);
+            czas = Pomocnicze.ZaokraglijCzas(podsumowanie.dyzur50 - podsumowanie.rekompensataDyzur50, 60d);
             double kosztD50 = Pomocnicze.Zaokraglij(Pomocnicze.Zaokraglij(ddp.dyzur50) * czas);
             czas = Pomocnicze.ZaokraglijCzas(podsumowanie.dyzur100 - podsumowanie.rekompensataDyzur100 , 60d);
             double kosztD100 = Pomocnicze.Zaokraglij(Pomocnicze.Zaokraglij(ddp.dyzur100) * czas);

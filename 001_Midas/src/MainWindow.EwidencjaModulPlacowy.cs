@@ -637,7 +637,7 @@ namespace Midas
                 txtRekompensataN100.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.rekompensataNadgodziny100);
                 txtRekompensataN50.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.rekompensataNadgodziny50);
                 txtRekompensataD100.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.rekompensataDyzur100);
-                txtRekompensataD50.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.rekompanesataDyzur50);
+                txtRekompensataD50.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.rekompensataDyzur50);
                 txtNadgodzinySredniokresowe.Text = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.godzinySrednioOkresowe);
                 // Sick-leave fields show days, own plus ZUS, not HH:MM.
                 txtChorobowe100.Text = (modulPlacowy.aktywne.chorobowe100 + modulPlacowy.aktywne.chorobowe100ZUS).ToString();
@@ -655,7 +655,7 @@ namespace Midas
                 lblENiDoRolzN100.Content = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny100 - modulPlacowy.aktywne.rekompensataNadgodziny100);
                 lblENiDoRolzN50.Content = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny50 - modulPlacowy.aktywne.rekompensataNadgodziny50);
                 lblENiDoRolzD100.Content = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur100 - modulPlacowy.aktywne.rekompensataDyzur100);
-                lblENiDoRolzD50.Content = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur50 - modulPlacowy.aktywne.rekompanesataDyzur50);
+                lblENiDoRolzD50.Content = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur50 - modulPlacowy.aktywne.rekompensataDyzur50);
                 int idx;
                 // The notes are hidden when the payout and settlement periods have the same unit
                 // and length. Otherwise they are shown only from the second part of the period on.

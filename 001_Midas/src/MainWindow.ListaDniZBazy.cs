@@ -324,7 +324,7 @@ namespace Midas
                 zwrot.prowizyjnie = (int)Pomocnicze.ObjectToDouble(reader["prowizyjna"]);
                 zwrot.Przestoj = (int)Pomocnicze.ObjectToDouble(reader["przestoj"]);
                 zwrot.przestojPoczatkowy = (int)Pomocnicze.ObjectToDouble(reader["przestojPoczatkowy"]);
-                zwrot.rekompanesataDyzur50 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur50"]);
+                zwrot.rekompensataDyzur50 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur50"]);
                 zwrot.rekompensataDyzur100 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur100"]);
                 zwrot.rekompensataNadgodziny100 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataNadgodziny100"]);
                 zwrot.rekompensataNadgodziny50 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataNadgodziny50"]);

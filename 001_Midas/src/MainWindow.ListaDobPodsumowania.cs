@@ -51,7 +51,7 @@ namespace Midas
             modulPlacowy.aktywne.rekompensataNadgodziny100 = Pomocnicze.Time2Minuty(txtRekompensataN100.Text);
             modulPlacowy.aktywne.rekompensataNadgodziny50 = Pomocnicze.Time2Minuty(txtRekompensataN50.Text);
             modulPlacowy.aktywne.rekompensataDyzur100 = Pomocnicze.Time2Minuty(txtRekompensataD100.Text);
-            modulPlacowy.aktywne.rekompanesataDyzur50 = Pomocnicze.Time2Minuty(txtRekompensataD50.Text);
+            modulPlacowy.aktywne.rekompensataDyzur50 = Pomocnicze.Time2Minuty(txtRekompensataD50.Text);
             modulPlacowy.aktywne.godzinySrednioOkresowe = Pomocnicze.Time2Minuty(txtNadgodzinySredniokresowe.Text);
             modulPlacowy.aktywne.Przestoj = Pomocnicze.Time2Minuty(txtPrzestoj.Text);
 
@@ -380,7 +380,7 @@ namespace Midas
                 // przestojPoczatkowy is filled from the same przestoj column as Przestoj, so both
                 // start with the same value.
                 p.przestojPoczatkowy = (int)Pomocnicze.ObjectToDouble(reader["przestoj"]);
-                p.rekompanesataDyzur50 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur50"]);
+                p.rekompensataDyzur50 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur50"]);
                 p.rekompensataDyzur100 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataDyzur100"]);
                 p.rekompensataNadgodziny100 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataNadgodziny100"]);
                 p.rekompensataNadgodziny50 = (int)Pomocnicze.ObjectToDouble(reader["rekompensataNadgodziny50"]);

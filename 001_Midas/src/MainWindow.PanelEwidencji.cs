@@ -90,7 +90,7 @@ namespace Midas
             txtRekompensataN100.Text = Pomocnicze.Minuty2Time(podsumowanie.rekompensataNadgodziny100);
             txtRekompensataN50.Text = Pomocnicze.Minuty2Time(podsumowanie.rekompensataNadgodziny50);
             txtRekompensataD100.Text = Pomocnicze.Minuty2Time(podsumowanie.rekompensataDyzur100);
-            txtRekompensataD50.Text = Pomocnicze.Minuty2Time(podsumowanie.rekompanesataDyzur50);
+            txtRekompensataD50.Text = Pomocnicze.Minuty2Time(podsumowanie.rekompensataDyzur50);
             txtNadgodzinySredniokresowe.Text = Pomocnicze.Minuty2Time(podsumowanie.godzinySrednioOkresowe);
             // The box shows the own and ZUS sick days summed.
             txtChorobowe100.Text = (podsumowanie.chorobowe100 + podsumowanie.chorobowe100ZUS).ToString();
@@ -108,7 +108,7 @@ namespace Midas
             lblENiDoRolzN100.Content = Pomocnicze.Minuty2Time(podsumowanie.nadgodziny100 - podsumowanie.rekompensataNadgodziny100);
             lblENiDoRolzN50.Content = Pomocnicze.Minuty2Time(podsumowanie.nadgodziny50 - podsumowanie.rekompensataNadgodziny50);
             lblENiDoRolzD100.Content = Pomocnicze.Minuty2Time(podsumowanie.dyzur100 - podsumowanie.rekompensataDyzur100);
-            lblENiDoRolzD50.Content = Pomocnicze.Minuty2Time(podsumowanie.dyzur50 - podsumowanie.rekompanesataDyzur50);
+            lblENiDoRolzD50.Content = Pomocnicze.Minuty2Time(podsumowanie.dyzur50 - podsumowanie.rekompensataDyzur50);
         }
 
         /// <returns>Wynik logiczny typu true/false</returns>     

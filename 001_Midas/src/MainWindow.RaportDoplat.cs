@@ -179,7 +179,7 @@ namespace Midas
 
                 // Standby at 50% and at 100% is each net of its own compensation. The two are
                 // summed against a single standby allowance.
-                tempDyzd = Pomocnicze.ZaokraglijCzas((mP.aktywne.dyzur50 - mP.aktywne.rekompanesataDyzur50), 60);
+                tempDyzd = Pomocnicze.ZaokraglijCzas((mP.aktywne.dyzur50 - mP.aktywne.rekompensataDyzur50), 60);
                 tempN50 = Pomocnicze.Zaokraglij(mP.daneDoPrzeliczen.dyzur50);
                 double Dyzury50 = Pomocnicze.Zaokraglij(tempN50 * tempDyzd);
                 tempDyzd = Pomocnicze.ZaokraglijCzas((mP.aktywne.dyzur100 - mP.aktywne.rekompensataDyzur100), 60);

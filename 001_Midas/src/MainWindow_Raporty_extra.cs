@@ -801,7 +801,7 @@ namespace Midas
             reportDOEwidencji.ReportParameters["DoRozliczeniaN100"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny100 - modulPlacowy.aktywne.rekompensataNadgodziny100); ;
             reportDOEwidencji.ReportParameters["DoRozliczeniaN50"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.nadgodziny50 - modulPlacowy.aktywne.rekompensataNadgodziny50);
             reportDOEwidencji.ReportParameters["DoRozliczeniaD100"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur100 - modulPlacowy.aktywne.rekompensataDyzur100);
-            reportDOEwidencji.ReportParameters["DoRozliczeniaD50"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur50 - modulPlacowy.aktywne.rekompanesataDyzur50);
+            reportDOEwidencji.ReportParameters["DoRozliczeniaD50"].Value = Pomocnicze.Minuty2Time(modulPlacowy.aktywne.dyzur50 - modulPlacowy.aktywne.rekompensataDyzur50);
 
                 WindowReportViewer reportViewerDOEwidencji = new WindowReportViewer(reportDOEwidencji);
             reportViewerDOEwidencji.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;

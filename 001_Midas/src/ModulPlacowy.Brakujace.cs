@@ -389,7 +389,7 @@ namespace Midas
                 p.dyzur100 += d.dyzur100;
                 p.rekompensataNadgodziny50 += d.rnad50;
                 p.rekompensataNadgodziny100 += d.rnad100;
-                p.rekompanesataDyzur50 += d.rdyz50;
+                p.rekompensataDyzur50 += d.rdyz50;
                 p.rekompensataDyzur100 += d.rdyz100;
                 p.udzielonyCzasWolny += d.rnad50 + d.rnad100 + d.rdyz50 + d.rdyz100;
                 p.nocne += d.nocne;

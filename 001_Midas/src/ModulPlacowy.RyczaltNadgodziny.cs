@@ -120,7 +120,7 @@ namespace Midas
                 nr["Nadgodziny100"] = Pomocnicze.Minuty2Time(podsumowanie.nadgodziny100 - podsumowanie.rekompensataNadgodziny100);
                 nr["Nadgodziny50"] = Pomocnicze.Minuty2Time(podsumowanie.nadgodziny50 - podsumowanie.rekompensataNadgodziny50);
                 nr["Dyzur100"] = Pomocnicze.Minuty2Time(podsumowanie.dyzur100 - podsumowanie.rekompensataDyzur100);
-                nr["Dyzur50"] = Pomocnicze.Minuty2Time(podsumowanie.dyzur50 - podsumowanie.rekompanesataDyzur50);
+                nr["Dyzur50"] = Pomocnicze.Minuty2Time(podsumowanie.dyzur50 - podsumowanie.rekompensataDyzur50);
 
                 nr["DzienChorobowego"] = double.Parse(daneDoPrzeliczen.zaDzienChorobowego.ToString());
                 nr["GodzinaChorobowego"] = double.Parse(daneDoPrzeliczen.dodatekStazowyZaHChorobyDoSposobuDrugiego.ToString());
@@ -193,7 +193,7 @@ namespace Midas
             double n100 = podsumowanie.nadgodziny100 - podsumowanie.rekompensataNadgodziny100;
             double n50 = podsumowanie.nadgodziny50 - podsumowanie.rekompensataNadgodziny50;
             double d100 = podsumowanie.dyzur100 - podsumowanie.rekompensataDyzur100;
-            double d50 = podsumowanie.dyzur50 - podsumowanie.rekompanesataDyzur50;
+            double d50 = podsumowanie.dyzur50 - podsumowanie.rekompensataDyzur50;
             double fd=0, sd=0;
             // Only row 0 is rewritten. In summary mode, later rows keep the totals set by
             // PrzygotujDSDoRaporu2. An empty table leaves everything untouched.

@@ -140,9 +140,9 @@ namespace Midas
             // Each compensation is capped at the hours it compensates. Example: dyzur50 120 with
             // compensation 180 leaves the compensation at 120. The fields are set on podsumowanie,
             // which is then returned.
-            if (podsumowanie.dyzur50 < podsumowanie.rekompanesataDyzur50)
+            if (podsumowanie.dyzur50 < podsumowanie.rekompensataDyzur50)
             {
-                podsumowanie.rekompanesataDyzur50 = podsumowanie.dyzur50;
+                podsumowanie.rekompensataDyzur50 = podsumowanie.dyzur50;
             }
             if (podsumowanie.dyzur100 < podsumowanie.rekompensataDyzur100)
             {

@@ -774,7 +774,7 @@ namespace Midas
         {
             int dyzury100odzDane, dyzury50odzDane;
             //Suma wyjściowa i dodatki za dyżury
-            dyzury50odzDane = p.dyzur50 - p.rekompanesataDyzur50;
+            dyzury50odzDane = p.dyzur50 - p.rekompensataDyzur50;
             dyzury100odzDane = p.dyzur100 - p.rekompensataDyzur100;
             d50 += Pomocnicze.Zaokraglij(Pomocnicze.ZaokraglijCzas(dyzury50odzDane, 60) * ddp.dyzur50);
             d100 += Pomocnicze.Zaokraglij(Pomocnicze.ZaokraglijCzas(dyzury100odzDane, 60) * ddp.dyzur100);

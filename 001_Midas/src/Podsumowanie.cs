@@ -32,7 +32,7 @@ namespace Midas
         // czas wolny
         public int rekompensataNadgodziny50;
         public int rekompensataNadgodziny100;
-        public int rekompanesataDyzur50;
+        public int rekompensataDyzur50;
         public int rekompensataDyzur100;
         // niewykorzystane
         public int godzinyNiS;
@@ -288,9 +288,9 @@ namespace Midas
         /// </summary>
         public void Korekta()
         {
-            if (dyzur50 < rekompanesataDyzur50)
+            if (dyzur50 < rekompensataDyzur50)
             {
-                rekompanesataDyzur50 = dyzur50;
+                rekompensataDyzur50 = dyzur50;
             }
             if (dyzur100 < rekompensataDyzur100)
             {

@@ -992,7 +992,7 @@ namespace Midas
             wynik.pracaWTrudnychWarunkach = SredniaSkladnika(listaZElementu, 28);
             wynik.Przestoj = SredniaSkladnika(listaZElementu, 29);
             wynik.przestojPoczatkowy = SredniaSkladnika(listaZElementu, 30);
-            wynik.rekompanesataDyzur50 = SredniaSkladnika(listaZElementu, 31);
+            wynik.rekompensataDyzur50 = SredniaSkladnika(listaZElementu, 31);
             wynik.rekompensataDyzur100 = SredniaSkladnika(listaZElementu, 32);
             wynik.rekompensataNadgodziny100 = SredniaSkladnika(listaZElementu, 33);
             wynik.rekompensataNadgodziny50 = SredniaSkladnika(listaZElementu, 34);

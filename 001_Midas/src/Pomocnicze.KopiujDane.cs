@@ -511,7 +511,7 @@ namespace Midas
             returnValue.prowizyjnie = p.prowizyjnie;
             returnValue.Przestoj = p.Przestoj;
             returnValue.przestojPoczatkowy = p.przestojPoczatkowy;
-            returnValue.rekompanesataDyzur50 = p.rekompanesataDyzur50;
+            returnValue.rekompensataDyzur50 = p.rekompensataDyzur50;
             returnValue.rekompensataDyzur100 = p.rekompensataDyzur100;
             returnValue.rekompensataNadgodziny100 = p.rekompensataNadgodziny100;
             returnValue.rekompensataNadgodziny50 = p.rekompensataNadgodziny50;

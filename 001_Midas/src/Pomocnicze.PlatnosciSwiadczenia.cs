@@ -140,7 +140,7 @@ namespace Midas
             kierunek = 0;
             // Duty compensation may not exceed the scaled downtime. The 100 and 50 counters are
             // lowered alternately, one unit at a time, until their sum fits.
-            while (p.rekompensataDyzur100 + p.rekompanesataDyzur50 > p.Przestoj)
+            while (p.rekompensataDyzur100 + p.rekompensataDyzur50 > p.Przestoj)
             {
                 switch (kierunek)
                 {
@@ -149,7 +149,7 @@ namespace Midas
                         kierunek = 1;
                         break;
                     case 1:
-                        p.rekompanesataDyzur50--;
+                        p.rekompensataDyzur50--;
                         kierunek = 0;
                         break;
                     default:
@@ -257,7 +257,7 @@ namespace Midas
                         ret += lista[i].przestojPoczatkowy;
                         break;
                     case 31:
-                        ret += lista[i].rekompanesataDyzur50;
+                        ret += lista[i].rekompensataDyzur50;
                         break;
                     case 32:
                         ret += lista[i].rekompensataDyzur100;

@@ -627,7 +627,7 @@ namespace Midas
             nowePodsumowanie.prowizyjnie = nowe.prowizyjnie + stare.prowizyjnie;
             nowePodsumowanie.Przestoj = nowe.Przestoj + stare.Przestoj;
             nowePodsumowanie.przestojPoczatkowy = nowe.przestojPoczatkowy + stare.przestojPoczatkowy;
-            nowePodsumowanie.rekompanesataDyzur50 = nowe.rekompanesataDyzur50 + stare.rekompanesataDyzur50;
+            nowePodsumowanie.rekompensataDyzur50 = nowe.rekompensataDyzur50 + stare.rekompensataDyzur50;
             nowePodsumowanie.rekompensataDyzur100 = nowe.rekompensataDyzur100 + stare.rekompensataDyzur100;
             nowePodsumowanie.rekompensataNadgodziny100 = nowe.rekompensataNadgodziny100 + stare.rekompensataNadgodziny100;
             nowePodsumowanie.rekompensataNadgodziny50 = nowe.rekompensataNadgodziny50 + stare.rekompensataNadgodziny50;

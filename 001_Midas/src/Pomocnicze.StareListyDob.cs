@@ -62,7 +62,7 @@ namespace Midas
             roznica.prowizyjnie = nowe.prowizyjnie - stare.prowizyjnie;
             roznica.Przestoj = nowe.Przestoj - stare.Przestoj;
             roznica.przestojPoczatkowy = nowe.przestojPoczatkowy - stare.przestojPoczatkowy;
-            roznica.rekompanesataDyzur50 = nowe.rekompanesataDyzur50 - stare.rekompanesataDyzur50;
+            roznica.rekompensataDyzur50 = nowe.rekompensataDyzur50 - stare.rekompensataDyzur50;
             roznica.rekompensataDyzur100 = nowe.rekompensataDyzur100 - stare.rekompensataDyzur100;
             roznica.rekompensataNadgodziny100 = nowe.rekompensataNadgodziny100 - stare.rekompensataNadgodziny100;
             roznica.rekompensataNadgodziny50 = nowe.rekompensataNadgodziny50 - stare.rekompensataNadgodziny50;
@@ -190,7 +190,7 @@ namespace Midas
             help = roznica.Przestoj;
             srsp += PorownanieWskaznika(help, "Przestój");
 
-            help = roznica.rekompanesataDyzur50;
+            help = roznica.rekompensataDyzur50;
             srsp += PorownanieWskaznika(help, "Rekomapensata dyżur 50");
 
             help = roznica.rekompensataDyzur100;

@@ -52,7 +52,7 @@ namespace Midas
                 tempList.prowizyjnie = ObjectToInt(dr2["prowizyjna"]);
                 tempList.Przestoj = ObjectToInt(dr2["Przestoj"]);
                 tempList.przestojPoczatkowy = ObjectToInt(dr2["przestojPoczatkowy"]);
-                tempList.rekompanesataDyzur50 = ObjectToInt(dr2["rekompensataDyzur50"]);
+                tempList.rekompensataDyzur50 = ObjectToInt(dr2["rekompensataDyzur50"]);
                 tempList.rekompensataDyzur100 = ObjectToInt(dr2["rekompensataDyzur100"]);
                 tempList.rekompensataNadgodziny100 = ObjectToInt(dr2["rekompensataNadgodziny100"]);
                 tempList.rekompensataNadgodziny50 = ObjectToInt(dr2["rekompensataNadgodziny50"]);

@@ -422,7 +422,7 @@ namespace Midas
                 sumaDoplatZaNadplatowe += roznica;
                 roznica = 0;
 
-                gg1 = ZaokraglijCzas(modul.aktywne.dyzur50 - modul.aktywne.rekompanesataDyzur50, 60);
+                gg1 = ZaokraglijCzas(modul.aktywne.dyzur50 - modul.aktywne.rekompensataDyzur50, 60);
                 gg = Zaokraglij(modul.daneDoPrzeliczen.dyzur50);
                 double wartoscD50 = Zaokraglij(gg * gg1);
                 gg1 = ZaokraglijCzas(modul.aktywne.dyzur100 - modul.aktywne.rekompensataDyzur100, 60);

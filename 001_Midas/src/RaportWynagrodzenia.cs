@@ -66,7 +66,7 @@ namespace Midas
             this.nadgodziny100 = podsumowanie.nadgodziny100 - podsumowanie.rekompensataNadgodziny100;
             this.nadgodziny50 = podsumowanie.nadgodziny50 - podsumowanie.rekompensataNadgodziny50;
             this.dyzur100 = podsumowanie.dyzur100 - podsumowanie.rekompensataDyzur100;
-            this.dyzur50 = podsumowanie.dyzur50 - podsumowanie.rekompanesataDyzur50;
+            this.dyzur50 = podsumowanie.dyzur50 - podsumowanie.rekompensataDyzur50;
             this.dzienChorbowego = double.Parse(daneDoPrzeliczen.zaDzienChorobowego.ToString());
             this.godzinaChorobowego = double.Parse(daneDoPrzeliczen.dodatekStazowyZaHChorobyDoSposobuDrugiego.ToString());
             // Each sick-leave rate is shown as one figure: the plain count plus its ZUS-suffixed

@@ -112,7 +112,7 @@ namespace Midas
                     // sumki.pracaWNormie.
                     if (sumki.idPlatnosci > 0)
                     {
-                        int nadgodziny50z = sumki.rekompanesataDyzur50;
+                        int nadgodziny50z = sumki.rekompensataDyzur50;
                         int dyzur100z = sumki.rekompensataDyzur100;
                         int nadgodziny50 = sumki.rekompensataNadgodziny50;
                         int nadgodziny100 = sumki.rekompensataNadgodziny100;
@@ -494,7 +494,7 @@ namespace Midas
                 row["N100PLN"] = Pomocnicze.PLN(detale.nadgodziny100ztKasa);
                 row["N100H"] = Pomocnicze.ObjectToLDouble(detale.nadgodziny100) + "zł/h";
                 row["N100NieodebranePLN"] = Pomocnicze.PLN(detale.nadgodziny100Kasa);
-                row["D50"] = Pomocnicze.Minuty2Time(podsumowanie.dyzur50 - podsumowanie.rekompanesataDyzur50);
+                row["D50"] = Pomocnicze.Minuty2Time(podsumowanie.dyzur50 - podsumowanie.rekompensataDyzur50);
                 row["D50H"] = Pomocnicze.ObjectToLDouble(detale.dyzur50H) + "zł/h";
                 row["D50PLN"] = Pomocnicze.PLN(detale.dyzur50Kasa);
                 row["D100"] = Pomocnicze.Minuty2Time(podsumowanie.dyzur100 - podsumowanie.rekompensataDyzur100);

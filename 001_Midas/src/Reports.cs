@@ -64,7 +64,7 @@ namespace Midas
             report.ReportParameters["DoRozliczeniaN100"].Value = Pomocnicze.Minuty2Time(p.nadgodziny100 - p.rekompensataNadgodziny100);
             report.ReportParameters["DoRozliczeniaN50"].Value = Pomocnicze.Minuty2Time(p.nadgodziny50 - p.rekompensataNadgodziny50);
             report.ReportParameters["DoRozliczeniaD100"].Value = Pomocnicze.Minuty2Time(p.dyzur100 - p.rekompensataDyzur100);
-            report.ReportParameters["DoRozliczeniaD50"].Value = Pomocnicze.Minuty2Time(p.dyzur50 - p.rekompanesataDyzur50);
+            report.ReportParameters["DoRozliczeniaD50"].Value = Pomocnicze.Minuty2Time(p.dyzur50 - p.rekompensataDyzur50);
             report.ReportParameters["WersjaMIDAS"].Value = wersja;
 
             return report;

@@ -82,8 +82,8 @@ namespace Midas
             lblD100Rozliczenie.Content = Pomocnicze.Minuty2Time(podsum.dyzur100 - podsum.rekompensataDyzur100);
             lblD100Suma.Content = Pomocnicze.Minuty2Time(podsum.dyzur100);
 
-            lblD50Odebrano.Content = Pomocnicze.Minuty2Time(podsum.rekompanesataDyzur50);
-            lblD50Rozliczenie.Content = Pomocnicze.Minuty2Time(podsum.dyzur50 - podsum.rekompanesataDyzur50);
+            lblD50Odebrano.Content = Pomocnicze.Minuty2Time(podsum.rekompensataDyzur50);
+            lblD50Rozliczenie.Content = Pomocnicze.Minuty2Time(podsum.dyzur50 - podsum.rekompensataDyzur50);
             lblD50Suma.Content = Pomocnicze.Minuty2Time(podsum.dyzur50); ;
 
             lblN100Odebrano.Content = Pomocnicze.Minuty2Time(podsum.rekompensataNadgodziny100);
