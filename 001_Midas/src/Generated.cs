@@ -132,7 +132,7 @@ namespace Midas
             // The report must be prepared before any raport field is read below. Those fields feed
             // the overtime, average-week and hard-conditions amounts and all displayed rates and
             // times.
-            raport.PrzygotujDSDoRaporu(platnosci, podsumowanie, platnosci.brutto, ddp);
+            raport.PrzygotujDSDoRaportu(platnosci, podsumowanie, platnosci.brutto, ddp);
             okresOD = platnosci.start;
             //Nadgodziny
 

@@ -58,7 +58,7 @@ namespace Midas
                 spelnienieObnizenia = mP.WspolczynnikObnizeniaRyczaltu(mP.aktywne);
             }
 
-            mP.PrzygotujDSDoRaporu(aktywne, mP.pensjaSzczegoly.brutto);
+            mP.PrzygotujDSDoRaportu(aktywne, mP.pensjaSzczegoly.brutto);
 
             // With no "Placenie" row, the method returns a default RozliczenieRyczaltu, with zero
             // amounts and no period dates.
@@ -325,7 +325,7 @@ namespace Midas
                     mP.pensjaSzczegoly = k.danePlacowe.listaPlatnosci[i];
 
                     aktywne = Midas.Pomocnicze.WczytajPodsumowanie(selectedP, Baza, ci);
-                    mP.PrzygotujDSDoRaporu(aktywne, mP.pensjaSzczegoly.brutto);
+                    mP.PrzygotujDSDoRaportu(aktywne, mP.pensjaSzczegoly.brutto);
 
                     if (mP.ewidencja.Tables["Placenie"].Rows.Count > 0)
                     {

@@ -138,7 +138,7 @@ namespace Midas
 
             // The slip comes first: it sets the levelling entries that the report row reads.
             PrzygotujDataSetaPodPasek(podatki, pensjaSzczegoly, p, k.danePlacowe.ryczalt, ddp, enforceKoncowe);
-            PrzygotujDSDoRaporu(p, pasek.brutto, ddp);
+            PrzygotujDSDoRaportu(p, pasek.brutto, ddp);
             pensjaSzczegoly.brutto = double.Parse(pasek.brutto.ToString("0.00"));
             pensjaSzczegoly.netto = double.Parse(pasek.netto.ToString("0.00"));
             pensjaSzczegoly.listaDodatkowychSwiadczen = Pomocnicze.KopiujListeSwiadczenDodatkowych(pasek.swiadczeniaDodatkoweZmodyfikowane);
@@ -209,16 +209,16 @@ namespace Midas
         /// Fills the Placenie table with the pay report row (RaportWynagrodzenia) for pensjaSzczegoly
         /// and the summary, with the module's rates.
         /// </summary>
-        public void PrzygotujDSDoRaporu(Podsumowanie podsumowanie, double placa)
+        public void PrzygotujDSDoRaportu(Podsumowanie podsumowanie, double placa)
         {
-            PrzygotujDSDoRaporu(podsumowanie, placa, daneDoPrzeliczen);
+            PrzygotujDSDoRaportu(podsumowanie, placa, daneDoPrzeliczen);
         }
 
         /// <summary>
         /// Fills the Placenie table with the pay report row (RaportWynagrodzenia) for pensjaSzczegoly,
         /// the summary and the rates ddp. The table is cleared first unless trybZbiorczy is set.
         /// </summary>
-        public void PrzygotujDSDoRaporu(Podsumowanie podsumowanie, double placa, DaneDoPrzeliczen ddp)
+        public void PrzygotujDSDoRaportu(Podsumowanie podsumowanie, double placa, DaneDoPrzeliczen ddp)
         {
             // The report reads seven levelling entries. A payment that has none yet (a new contract
             // payment, an old stored one) is reported from a copy holding zeros.
@@ -232,7 +232,7 @@ namespace Midas
                 }
             }
             RaportWynagrodzenia raport = new RaportWynagrodzenia();
-            raport.PrzygotujDSDoRaporu(pensja, podsumowanie, placa, ddp);
+            raport.PrzygotujDSDoRaportu(pensja, podsumowanie, placa, ddp);
             if (!trybZbiorczy)
             {
                 ewidencja.Tables["Placenie"].Rows.Clear();
@@ -695,7 +695,7 @@ namespace Midas
                 }
             }
             listaDodatkowychPlatnosci.Add(SwiadczenieZUmowyZlecenia(uz, k, wynagrodzenie));
-            PrzygotujDSDoRaporu(p, 0);
+            PrzygotujDSDoRaportu(p, 0);
             PrzygotujDataSetaPodPasek(podatki, pensjaSzczegoly, p, k.danePlacowe.ryczalt);
             pensjaSzczegoly.brutto = double.Parse(pasek.brutto.ToString("0.00"));
             pensjaSzczegoly.netto = double.Parse(pasek.netto.ToString("0.00"));
@@ -735,7 +735,7 @@ namespace Midas
             pensjaSzczegoly.data = System.DateTime.Now;
             listaDodatkowychPlatnosci = Pomocnicze.KopiujListeSwiadczenDodatkowych(lista);
             listaDodatkowychPlatnosci.Add(SwiadczenieZUmowyZlecenia(uz, k, uz.wynagrodzenie));
-            PrzygotujDSDoRaporu(pidSum, 0);
+            PrzygotujDSDoRaportu(pidSum, 0);
             PrzygotujDataSetaPodPasek(podatki, pensjaSzczegoly, pidSum, k.danePlacowe.ryczalt);
             pensjaSzczegoly.brutto = Double.Parse(pasek.brutto.ToString("0.00"));
             pensjaSzczegoly.netto = Double.Parse(pasek.netto.ToString("0.00"));
@@ -804,7 +804,7 @@ namespace Midas
             {
                 listaDodatkowychPlatnosci.Add(lista[i].KopiujSwiadczenieDodatkowe());
             }
-            PrzygotujDSDoRaporu(p, 0);
+            PrzygotujDSDoRaportu(p, 0);
             PrzygotujDataSetaPodPasek(podatki, pensjaSzczegoly, p, k.danePlacowe.ryczalt);
             pensjaSzczegoly.brutto = Double.Parse(pasek.brutto.ToString("0.00"));
             pensjaSzczegoly.netto = Double.Parse(pasek.netto.ToString("0.00"));

@@ -40,7 +40,7 @@ namespace Midas
 
 
             #region Przygotiwywanie datasetu pod Raport ListaPlac2012
-            PrzygotujDSDoRaporu(pidSum, 0);
+            PrzygotujDSDoRaportu(pidSum, 0);
             #endregion
             PrzygotujDataSetaPodPasek(podatki, pensjaSzczegoly, pidSum, k.danePlacowe.ryczalt);
             // Rounds to two decimals through a string round trip, e.g. 1234.567 becomes 1234.57.

@@ -219,7 +219,7 @@ namespace Midas
                 temp.wysokosc = k.danePlacowe.pZasadnicza + k.danePlacowe.dFunkcyjny + k.danePlacowe.dStazowy;
                 listaDodatkowychPlatnosci.Add(temp);
             }
-            PrzygotujDSDoRaporu(podsumowanie, 0);
+            PrzygotujDSDoRaportu(podsumowanie, 0);
             PrzygotujDataSetaPodPasek(podatki, pensjaSzczegoly, podsumowanie, k.danePlacowe.ryczalt);
             // Keeps brutto and netto at two decimals. Formatting and parsing both use the current
             // culture, so the round trip stays consistent.

@@ -569,7 +569,7 @@ namespace Midas
             suma = suma + pe.zaChorobowe + pe.zaChoroboweZUS;
             DodatkoweSwiadczenie ddd = modulPlacowy.ZasilkiDodatkowe(listaDob.lista, ddp);
             if(ddd.wysokosc>0)lds.Add(ddd);
-            modulPlacowy.PrzygotujDSDoRaporu(p, suma, ddp);
+            modulPlacowy.PrzygotujDSDoRaportu(p, suma, ddp);
             pe = modulPlacowy.PrzygotujDataSetaPodPasek(modulPlacowy.podatki, pe, p, k.danePlacowe.ryczalt, ddp, modulPlacowy.enforceKoncowe);
             // Rounding goes through a two-decimal string. ToString and Parse both use the current
             // culture, so the decimal separator matches in both directions.

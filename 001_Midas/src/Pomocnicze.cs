@@ -312,7 +312,7 @@ namespace Midas
             {
                 skala = r.WspolczynnikObnizeniaRyczaltu(modul.aktywne);
             }
-            modul.PrzygotujDSDoRaporu(podsumowanie, modul.pensjaSzczegoly.brutto, modul.daneDoPrzeliczen);
+            modul.PrzygotujDSDoRaportu(podsumowanie, modul.pensjaSzczegoly.brutto, modul.daneDoPrzeliczen);
             RozliczenieRyczaltu rr = new RozliczenieRyczaltu();
             // With no "Placenie" row, the empty settlement created above is returned with every
             // amount left at its default.

@@ -1,7 +1,7 @@
 namespace Midas
 {
     /// <summary>
-    /// Holds one employee's monthly figures for the salary report. Call PrzygotujDSDoRaporu first;
+    /// Holds one employee's monthly figures for the salary report. Call PrzygotujDSDoRaportu first;
     /// until then every field is zero and PrzygotujDataRow writes zeros.
     /// </summary>
     public class RaportWynagrodzenia
@@ -21,7 +21,7 @@ namespace Midas
         /// All four arguments are dereferenced, so none may be null. pensjaSzczegoly.listaWyrownan
         /// needs at least seven entries (indices 0 to 6), or this throws IndexOutOfRangeException.
         /// </summary>
-        public void PrzygotujDSDoRaporu(Platnosci pensjaSzczegoly, Podsumowanie podsumowanie, double placa, DaneDoPrzeliczen daneDoPrzeliczen) 
+        public void PrzygotujDSDoRaportu(Platnosci pensjaSzczegoly, Podsumowanie podsumowanie, double placa, DaneDoPrzeliczen daneDoPrzeliczen) 
         {
             // Starts from the norm and takes off every leave, unpaid absence and sick period,
             // including the ZUS-suffixed sick counts. There is no floor, so if these exceed the

@@ -80,7 +80,7 @@ namespace Midas
             modulPlacowy.aktywne = podsumowanie;
             // These two calls prepare the module's "Placenie" table. The report fillers below read
             // its first row, so they must run after them.
-            modulPlacowy.PrzygotujDSDoRaporu(modulPlacowy.aktywne, modulPlacowy.pasek.brutto, daneDoPrzeliczen);
+            modulPlacowy.PrzygotujDSDoRaportu(modulPlacowy.aktywne, modulPlacowy.pasek.brutto, daneDoPrzeliczen);
             modulPlacowy.KorygujDSDoRaportu(modulPlacowy.aktywne, daneDoPrzeliczen);
             string testowka = modulPlacowy.ewidencja.Tables["Placenie"].Rows[0]["Nadgodziny100H"].ToString();
             UpdatePanelPoZmianiePodsumowania();
