@@ -81,7 +81,7 @@ namespace Midas
             }
         }
 
-        public void PrzygotujDSDoRaporu2(Podsumowanie podsumowanie,double placa)
+        public void PrzygotujDSDoRaportu2(Podsumowanie podsumowanie,double placa)
         {
             // Corrected norm is the norm less leave and sick hours. It is not floored, so it can
             // go negative when absences exceed the norm.
@@ -196,7 +196,7 @@ namespace Midas
             double d50 = podsumowanie.dyzur50 - podsumowanie.rekompensataDyzur50;
             double fd=0, sd=0;
             // Only row 0 is rewritten. In summary mode, later rows keep the totals set by
-            // PrzygotujDSDoRaporu2. An empty table leaves everything untouched.
+            // PrzygotujDSDoRaportu2. An empty table leaves everything untouched.
             if (ewidencja.Tables["Placenie"].Rows.Count > 0)
             {
                 // Seniority and function supplements are paid on real work plus idle time
