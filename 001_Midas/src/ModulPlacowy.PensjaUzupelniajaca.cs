@@ -39,7 +39,7 @@ namespace Midas
 
 
 
-            #region Przygotiwywanie datasetu pod Raport ListaPlac2012
+            #region Przygotowywanie datasetu pod Raport ListaPlac2012
             PrzygotujDSDoRaportu(pidSum, 0);
             #endregion
             PrzygotujDataSetaPodPasek(podatki, pensjaSzczegoly, pidSum, k.danePlacowe.ryczalt);
