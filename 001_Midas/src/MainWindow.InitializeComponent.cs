@@ -240,7 +240,7 @@ namespace Midas
 		/// </summary>
 		internal Button btnKartaEwidencji = new Button();
 		internal Button btnListaUrlopow = new Button();
-		internal Button btnMagiczny = new Button();
+		internal Button btnUzupelnijAutomatycznie = new Button();
 		internal Label label18 = new Label();
 		internal TextBox txtDodatekDyzurowy = new TextBox();
 		internal TextBox txtPracaNocna = new TextBox();
@@ -1955,8 +1955,8 @@ namespace Midas
 			AddToPanel(gridPosumowaniePanel, null, btnKartaEwidencji);
 			btnListaUrlopow.Content = "Lista urlopów";
 			AddToPanel(gridPosumowaniePanel, null, btnListaUrlopow);
-			btnMagiczny.Content = "Uzupełnij automatycznie";
-			AddToPanel(gridPosumowaniePanel, null, btnMagiczny);
+			btnUzupelnijAutomatycznie.Content = "Uzupełnij automatycznie";
+			AddToPanel(gridPosumowaniePanel, null, btnUzupelnijAutomatycznie);
 			label18.Content = "Dodatek dyżurowy";
 			AddToPanel(gridPosumowaniePanel, label18, txtDodatekDyzurowy);
 			AddToPanel(gridPosumowaniePanel, "Praca nocna", txtPracaNocna);
@@ -3700,7 +3700,7 @@ namespace Midas
 			txtPrzestoj.LostFocus += TextChanged;
 			btnKartaEwidencji.Click += btnKartaEwidencji_Click;
 			btnListaUrlopow.Click += btnListaUrlopow_Click;
-			btnMagiczny.Click += btnMagiczny_Click;
+			btnUzupelnijAutomatycznie.Click += btnMagiczny_Click;
 			txtDodatekDyzurowy.LostFocus += TextChanged;
 			txtPracaNocna.LostFocus += TextChanged;
 			txtPracaNiS.LostFocus += TextChanged;
