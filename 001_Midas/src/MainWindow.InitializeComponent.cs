@@ -3700,7 +3700,7 @@ namespace Midas
 			txtPrzestoj.LostFocus += TextChanged;
 			btnKartaEwidencji.Click += btnKartaEwidencji_Click;
 			btnListaUrlopow.Click += btnListaUrlopow_Click;
-			btnUzupelnijAutomatycznie.Click += btnMagiczny_Click;
+			btnUzupelnijAutomatycznie.Click += btnUzupelnijAutomatycznie_Click;
 			txtDodatekDyzurowy.LostFocus += TextChanged;
 			txtPracaNocna.LostFocus += TextChanged;
 			txtPracaNiS.LostFocus += TextChanged;

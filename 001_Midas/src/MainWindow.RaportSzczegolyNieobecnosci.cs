@@ -273,7 +273,7 @@ namespace Midas
 
 
 
-        private void btnMagiczny_Click(object sender, RoutedEventArgs e)
+        private void btnUzupelnijAutomatycznie_Click(object sender, RoutedEventArgs e)
         {
             SqlCeCommand comand = new SqlCeCommand("select * from Kierowcy", Baza);
             SqlCeTransaction transaction = Baza.BeginTransaction();
