@@ -414,7 +414,7 @@ namespace Midas
             }
         }
 
-        private void WhatToDoWithThis(Object sender, EventArgs args)
+        private void DataGrid_MouseRightButtonDown(Object sender, EventArgs args)
         {
 
         }

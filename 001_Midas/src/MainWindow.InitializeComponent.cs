@@ -329,7 +329,7 @@ namespace Midas
 		internal Button btnUZZatwierdz = new Button();
 		internal Grid gridWorker = new Grid();
 		/// <summary>
-		/// Shares the WhatToDoWithThis right-click handler with dgPlatnosci.
+		/// Shares the DataGrid_MouseRightButtonDown right-click handler with dgPlatnosci.
 		/// </summary>
 		internal System.Windows.Controls.DataGrid dataGridPracownicy = new System.Windows.Controls.DataGrid();
 		internal MenuItem WorkerModify = new MenuItem();
@@ -847,7 +847,7 @@ namespace Midas
 		/// </summary>
 		internal CheckBox chbBruttoBezZasilkow = new CheckBox();
 		/// <summary>
-		/// Reuses dataGrid1's CellEditEnding handler and the WhatToDoWithThis right-click handler,
+		/// Reuses dataGrid1's CellEditEnding handler and the DataGrid_MouseRightButtonDown right-click handler,
 		/// so both run for this grid as well.
 		/// </summary>
 		internal System.Windows.Controls.DataGrid dgPlatnosci = new System.Windows.Controls.DataGrid();
@@ -3755,7 +3755,7 @@ namespace Midas
 
 			btnListaUrlopowRyczalt.Click += btnListaUrlopow_Click;
 			btnUZZatwierdz.Click += btnUZZatwierdz_Click;
-			dataGridPracownicy.MouseRightButtonDown += WhatToDoWithThis;
+			dataGridPracownicy.MouseRightButtonDown += DataGrid_MouseRightButtonDown;
 			dataGridPracownicy.CellEditEnding += dataGridWorkers_CellEditEnding;
 			dataGridPracownicy.CurrentCellChanged += dataGridWorkers_CurrentCellChanged;
 			dataGridPracownicy.SelectionChanged += dgPracownicy_SelectionChanged;
@@ -3831,7 +3831,7 @@ namespace Midas
 			chbBruttoBezZasilkow.Checked += chbSkladkiPracodawcy_Checked;
 			chbBruttoBezZasilkow.Unchecked += chbSkladkiPracodawcy_Unchecked;
 			dgPlatnosci.CellEditEnding += dataGrid1_CellEditEnding;
-			dgPlatnosci.MouseRightButtonDown += WhatToDoWithThis;
+			dgPlatnosci.MouseRightButtonDown += DataGrid_MouseRightButtonDown;
 			dgPlatnosci.CurrentCellChanged += dgPayments_CurrentCellChanged;
 			dgPlatnosci.SelectionChanged += dgPlatnosci_SelectionChanged;
 			lbxWorkersReports.SelectionChanged += lbxWorkersReports_SelectionChanged;
