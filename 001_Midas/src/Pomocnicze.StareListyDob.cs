@@ -653,7 +653,7 @@ namespace Midas
 
             return skeleton;
         }
-        public static List<Doba> OLDFillSkeleton(DateTime start, DateTime stop, int norma, int praca, Kierowca k)
+        public static List<Doba> OldFillSkeleton(DateTime start, DateTime stop, int norma, int praca, Kierowca k)
         {
             Doba d;
             DateTime date = start;
