@@ -289,7 +289,7 @@ namespace Midas
             }
         }
 
-        public static int ldGetIndexDoby(DateTime data, List<Doba> lista)
+        public static int OldGetIndexDoby(DateTime data, List<Doba> lista)
         {
             if (lista.Count == 0)
             {
