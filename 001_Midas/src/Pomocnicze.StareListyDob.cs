@@ -315,7 +315,7 @@ namespace Midas
             // date before the range, so callers treat such a gap like the time before the range.
             return -1; //nie znaleziono indeksu, ale przechodzi przez sam środek zakresu czyli bliżej bliżej mu do czasu przed oddaniem niż po oddaniu do spedycji
         }
-        public static List<Doba> EXResetujDni(DateTime start, DateTime stop, List<Doba> lista)
+        public static List<Doba> OldResetujDni(DateTime start, DateTime stop, List<Doba> lista)
         {
             for (int i = 0; i < lista.Count; i++)
             {
