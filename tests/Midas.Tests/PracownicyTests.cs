@@ -12,7 +12,7 @@ namespace Midas.Tests
     public class PracownicyTests
     {
         // A new driver as the program stores one (Comms.ZapiszKierowcePodstawa and the rows that hang
-        // on him, as MainWindow.myimport does), returning his DriverID.
+        // on him, as MainWindow.ImportCsv does), returning his DriverID.
         internal static int NowyKierowca(SqlCeConnection baza, string imie, string nazwisko)
         {
             var k = new Kierowca { imie = imie, nazwisko = nazwisko, pesel = "85031212345", miasto = "Łódź", kod = "90-001", ulica = "Piotrkowska", nrDomu = "10" };
