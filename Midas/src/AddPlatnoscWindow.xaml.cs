@@ -82,8 +82,7 @@ namespace Midas
                 cn = new SqlCeConnection(Properties.Settings.Default.BazaCustomConnect);
                 cn.Open();
                 cmd = cn.CreateCommand();
-                // Removes every row for this driver and month, so the following insert replaces
-                // that month's payment.
+                // Removes every row for this driver and month.
                 cmd.CommandText = cmd.CommandText = "delete from Platnosci where (DriverID = @DriverID and Data = @Data);";
                 cmd.Parameters.AddWithValue("@DriverID", idKierowcy);
                 cmd.Parameters.AddWithValue("@Data", p.data.ToString("yyyy-MM"));
