@@ -448,9 +448,9 @@ namespace Midas
 
         /// <summary>
         /// Doubles the upper bound by adding net until the net from it reaches the target, then
-        /// bisects on grosz-rounded midpoints until the net is within half a grosz. For example, a
-        /// net of 3000 starts the bounds at 3000 and 6000. If net stays flat the loops can run
-        /// without end, and a net of zero keeps the first loop from growing the bound.
+        /// bisects on grosz-rounded midpoints until the net is within half a grosz or the midpoint
+        /// stops moving. For example, a net of 3000 starts the bounds at 3000 and 6000. If net stays
+        /// flat the first loop can run without end, and a net of zero keeps it from growing the bound.
         /// </summary>
         private double BruttoFromNetto2(double netto, Kierowca k)
         {
