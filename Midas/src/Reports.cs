@@ -224,8 +224,8 @@ namespace Midas
 
                 // Two running totals are kept apart from here on. sumaNSuma holds the base-rate
                 // ("JakoPraca") part of overtime hours, and suma holds the surcharge totals. Each
-                // flat-rate branch below takes out the hourly amounts it replaces, so nothing is
-                // counted twice.
+                // flat-rate branch below takes out the hourly amounts it replaces, where these totals
+                // hold them, so nothing is counted twice.
                 double sumaNSuma = Pomocnicze.ObjectToDouble(rowPlacenie["N50JakoPraca"]) + Pomocnicze.ObjectToDouble(rowPlacenie["N100JakoPraca"]) + Pomocnicze.ObjectToDouble(rowPlacenie["NSredniotygodnioweJakoPraca"]) + Pomocnicze.ObjectToDouble(rowPlacenie["PonadwymiaroweJakoPraca"]);
 
                 suma = Pomocnicze.ObjectToDouble(rowPlacenie["TotalSredniotyg"]) + Pomocnicze.ObjectToDouble(rowPlacenie["TotalPrNocna"]) + Pomocnicze.ObjectToDouble(rowPlacenie["TotalNiS"]) + Pomocnicze.ObjectToDouble(rowPlacenie["TotalN50"]) + Pomocnicze.ObjectToDouble(rowPlacenie["TotalN100"]) + Pomocnicze.ObjectToDouble(rowPlacenie["TotalD100"]) + Pomocnicze.ObjectToDouble(rowPlacenie["TotalD50"]) + Pomocnicze.ObjectToDouble(rowPlacenie["TotalPonadwymiarowe"]);
