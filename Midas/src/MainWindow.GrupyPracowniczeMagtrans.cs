@@ -442,6 +442,7 @@ namespace Midas
 			// selection, so reading it afterwards would give -1.
 			listaGrupyPracownicze.RemoveAt(lbGrupyPracownicze.SelectedIndex);
 			lbGrupyPracownicze.ItemsSource = PodajGrupyPracowniczeDoList();
+			ComboBoxxxx.ItemsSource = lbGrupyPracownicze.ItemsSource;
 		}
 
 		private void btnZmienGrupe_Click(object sender, System.Windows.RoutedEventArgs e)
