@@ -210,7 +210,7 @@ namespace Midas
                             temp.data = DateTime.Parse(czytelnik["Data"].ToString(), ci);
                             temp.dniNominalne = int.Parse(czytelnik["DniNominalne"].ToString());
                             temp.dodatekFunkcyjny = double.Parse(czytelnik["DodatekFunkcyjny"].ToString());
-                            temp.dodatekStazowy = double.Parse(czytelnik["DodatekFunkcyjny"].ToString());
+                            temp.dodatekStazowy = double.Parse(czytelnik["DodatekStazowy"].ToString());
                             temp.dodatki = double.Parse(czytelnik["Dodatki"].ToString());
                             temp.drobiazgi = temp.dodatki;
                             temp.nadgodziny = int.Parse(czytelnik["Nadgodziny"].ToString());
