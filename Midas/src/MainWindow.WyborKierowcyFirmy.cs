@@ -555,11 +555,11 @@ namespace Midas
                 tekst = tekst + lista[j].start.ToShortDateString() + " - " + lista[j].stop.ToShortDateString() + "\n";
                 tekst += "                          Dopłata     Nadpłata \n";
                 tekst += "Nadgodziny            " + lista[j].dNadgodziny + "                  " + lista[j].nNadgodziny + "\n";
-                tekst += "Dyżury                " + lista[j].dNadgodziny + "                  " + lista[j].nNadgodziny + "\n";
-                tekst += "Nocne                 " + lista[j].dNadgodziny + "                  " + lista[j].nNadgodziny + "\n";
-                tekst += "N-św                  " + lista[j].dNadgodziny + "                  " + lista[j].nNadgodziny + "\n";
-                tekst += "Trudne warunki        " + lista[j].dNadgodziny + "                  " + lista[j].nNadgodziny + "\n";
-                tekst += "Średniotygodniowe     " + lista[j].dNadgodziny + "                  " + lista[j].nNadgodziny + "\n";
+                tekst += "Dyżury                " + lista[j].dDyzur + "                  " + lista[j].nDyzur + "\n";
+                tekst += "Nocne                 " + lista[j].dNocne + "                  " + lista[j].nNocne + "\n";
+                tekst += "N-św                  " + lista[j].dNIS + "                  " + lista[j].nNIS + "\n";
+                tekst += "Trudne warunki        " + lista[j].dPTW + "                  " + lista[j].nPTW + "\n";
+                tekst += "Średniotygodniowe     " + lista[j].dST + "                  " + lista[j].nST + "\n";
 
             }
             
