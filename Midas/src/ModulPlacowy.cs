@@ -48,7 +48,7 @@ namespace Midas
 
         public List<Doba> NaniesNaListeDob(DSEwidencja ewidencja)
         {
-            List<Doba> lista = new List<Doba>();
+            List<Doba> lista = listaDob;
             int index = 0;
             foreach (DataRow dr in ewidencja.Tables["Ewidencja"].Rows)
             {

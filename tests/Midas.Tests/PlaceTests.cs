@@ -110,6 +110,10 @@ namespace Midas.Tests
             Assert.Equal(600, dni[1].realna);
             Assert.Equal(120, dni[1].nadgodziny50);
             Assert.Equal(120, dni[3].nocne);
+            // the days as time-sheet rows, one edited, laid back onto the module's day list
+            DSEwidencja e = Pomocnicze.ListaDobNaEwidencje(dni.lista, k);
+            e.Tables["Ewidencja"].Rows[1]["Nadgodziny50"] = "03:00";
+            Assert.Equal(180, mp.NaniesNaListeDob(e)[1].nadgodziny50);
             // its contribution rates
             Podatki s = Comms.WczytajSkladkiZaksiegowane(id, false, b.Baza);
             Assert.Equal(9.76, s.EmerytalnePr, 2);
