@@ -332,9 +332,10 @@ namespace Midas
                         ewidencja.Tables["KartotekaWynagrodzen"].Rows.Add(row);
                     }
                     _miesiac = lP[i].data.Month;
+                    brutto = zaChorobowe = zaSwiadczeniaZUS = kosztyUzyskania = skladkaEmerytalna = skladkaChorobowa = skladkaRentowa = razemSkladkiZUS = skladkaZdrowotnaBrutto = skladkaZdrowotnaOdliczona = PodstawaDoZaliczkiNaPodatekDochodowy = ZaliczkaNaPodatekDochodowy = ZaliczkaUS = 0;
                     // Stepping i back makes the loop read the same payment again. Now that
                     // _miesiac equals its month, it falls into the accumulating branch and its
-                    // amounts are counted once.
+                    // amounts are counted once, onto the month's totals cleared above.
                     i--;
                 }
             }
