@@ -258,7 +258,7 @@ namespace Midas
             {
                 Comms.UsunDodatkoweSwiadczenia(idtr[i], 2, connection);
             }
-            Comms.ZapiszDodatkoweSwiadczenia(-1, K.ID, 0, swiadczeniaDodatkowe, connection);
+            Comms.ZapiszDodatkoweSwiadczenia(-1, umowa.IDPracownika, 0, swiadczeniaDodatkowe, connection);
 
             this.Close();
         }
