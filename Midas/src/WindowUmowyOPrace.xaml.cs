@@ -74,7 +74,7 @@ namespace Midas
                 btnDruk.IsEnabled = true; btnUsun.IsEnabled = true;
                 lblData.Content = lista[lbxUmowy.SelectedIndex].dataZawarcia.ToShortDateString();
                 lblStanowisko.Content = lista[lbxUmowy.SelectedIndex].stanowisko;
-                lblKwota.Content = Pomocnicze.Zaokraglij(lista[lbxUmowy.SelectedIndex].pZasadnicza + lista[lbxUmowy.SelectedIndex].dStazowy + lista[lbxUmowy.SelectedIndex].dStazowy);
+                lblKwota.Content = Pomocnicze.Zaokraglij(lista[lbxUmowy.SelectedIndex].pZasadnicza + lista[lbxUmowy.SelectedIndex].dStazowy + lista[lbxUmowy.SelectedIndex].dFunkcyjny);
             }
             else { btnDruk.IsEnabled = false; btnUsun.IsEnabled = false; }
         }
