@@ -337,8 +337,8 @@ namespace Midas
                     t.bruttoBezDodatkow = tmp[i].brutto - tmp[i].zaChoroboweZUS - tmp[i].zaUrlopy;
                     int id = tmp[i].id;
 
-                    // Takes the first element of the returned list, so a payment with no pasek
-                    // entries throws here and lands in the catch below.
+                    // Takes the first element of the returned list. For a payment with no pasek
+                    // entries WczytajPasek returns a default Pasek, whose idPlatnosci is 0.
                     Pasek p = Comms.WczytajPasek(0, id, connection)[0];
                     // Tax and contributions are taken only when the pasek has a positive
                     // idPlatnosci; otherwise t keeps the values a new PlatnosciDoGUS starts with.
