@@ -163,8 +163,7 @@ namespace Midas
 
         /// <summary>
         /// This variant merges all payments of the same calendar month into a single row and pads
-        /// with empty rows up to December. It takes payments in the order the reader returns them,
-        /// with no sorting.
+        /// with empty rows up to December. Payments are sorted by date first, as in the first variant.
         /// </summary>
         private double RaportKartotekaWynagrodzen2(Kierowca k, int rok, int mStart, int mStop)
         {
@@ -213,6 +212,7 @@ namespace Midas
                 lP.Add(plat);
             }
 
+            lP = Pomocnicze.SortujListePlatnosci(lP, true);
             for (int i = 0; i < lP.Count; i++)
             {
                 pas = WczytajPasek(lP[i].id);
