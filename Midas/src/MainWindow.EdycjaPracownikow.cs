@@ -64,6 +64,8 @@ namespace Midas
                 {
                     kierowca.IDUS = this.listaUrzedowSkarbowych[this.cmbPUUrzedySkarbowe.SelectedIndex].ID;
                 }
+                kierowca.nrDomu = this.txtNrDomu.Text;
+                kierowca.nrLokalu = this.txtNrLokalu.Text;
                 kierowca.gmina = this.txtGmina.Text;
                 kierowca.telefon = this.txtTelefon.Text;
                 kierowca.nrUbezpieczenia = this.txtNrUbezpieczenia.Text;
