@@ -29,18 +29,17 @@ namespace Midas
                     else
                         command.CommandText = "select * from Kierowcy;";
 
-                    // Any exception while reading ends the loop, and the rows read so far are
-                    // kept.
+                    // Any exception while reading ends the loop and is shown to the user; the rows
+                    // read so far are kept.
                     reader = command.ExecuteReader();
                     while (reader.Read())
                     {
                         kierowca = new Kierowca();
                         kierowca.ID = (int)reader["DriverID"];
-                        // Imie and Nazwisko are cast directly, so a NULL in either throws and
-                        // stops the read at that row. Columns read with ToString give an empty
-                        // string for NULL, and the Pomocnicze helpers handle the rest.
-                        kierowca.imie = (string)reader["Imie"];
-                        kierowca.nazwisko = (string)reader["Nazwisko"];
+                        // Columns read with ToString give an empty string for NULL, and the
+                        // Pomocnicze helpers handle the rest.
+                        kierowca.imie = reader["Imie"].ToString();
+                        kierowca.nazwisko = reader["Nazwisko"].ToString();
                         kierowca.miasto = reader["Miasto"].ToString();
                         kierowca.kod = reader["Kod"].ToString();
                         kierowca.pesel = reader["PESEL"].ToString();
@@ -78,6 +77,7 @@ namespace Midas
                 }
                 catch (Exception e)
                 {                   
+                    PokazKomunikat(e.Message);
                 }
                 // Never returns an empty list. When nothing matched, callers get one default
                 // Kierowca, so indexing [0] does not throw.

@@ -94,6 +94,12 @@ namespace Midas.Tests
                 Assert.Equal(1, Comms.WczytajRozkladWyplaty(id, b.Baza)[0]);
                 Assert.Equal(drugi, Comms.WczytajKierowceFull(drugi, b.Baza, BazaTestowa.Pl).ID);
                 Assert.Single(Comms.WczytajRyczalty(drugi, b.Baza, 0));
+
+                // A driver row with no first name (NULL) is listed with an empty one, after the others.
+                new SqlCeCommand("insert into Kierowcy (Nazwisko) values ('Bezimienny');", b.Baza).ExecuteNonQuery();
+                List<Kierowca> lista = Comms.WczytajKierowcow(1, 0, b.Baza);
+                Assert.Equal(new[] { "Zielińska", "Bezimienny" }, lista.Select(p => p.nazwisko));
+                Assert.Equal("", lista[1].imie);
             }
         }
 
