@@ -363,7 +363,7 @@ namespace Midas
         return "lubelskie";
       if (num1 == 26 && num2 >= 300 && num2 <= 341)
         return "łódzkie";
-      if (num1 == 38 && num2 <= 350 && (num2 >= 300 && num2 >= 245) && num2 <= 247)
+      if (num1 == 38 && (num2 <= 350 && num2 >= 300 || num2 >= 245 && num2 <= 247))
         return "małopolskie";
       if (num1 == 80 && num2 == 297)
         return "pomorskie";
@@ -371,7 +371,7 @@ namespace Midas
         return "pomorskie";
       if (num1 == 34 && num2 <= 382 && num2 >= 300)
         return "śląskie";
-      if (num1 == 47 && num2 <= 480 && (num2 >= 420 && num2 == 285))
+      if (num1 == 47 && (num2 <= 480 && num2 >= 420 || num2 == 285))
         return "śląskie";
       if (num1 == 27 && num2 <= 230 && num2 >= 200)
         return "świętokrzyskie";

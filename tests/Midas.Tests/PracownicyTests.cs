@@ -57,6 +57,7 @@ namespace Midas.Tests
                 // Changes as the worker panel saves them.
                 k.nazwisko = "Nowak";
                 k.nieaktywny = true;
+                k.kod = "38-300";
                 Comms.ZmienKierowce(id, k, b.Baza);
                 k.danePlacowe.pZasadnicza = 5000;
                 k.danePlacowe.wymiar = 4;
@@ -68,6 +69,9 @@ namespace Midas.Tests
                 k = Comms.WczytajKierowceFull(id, b.Baza, BazaTestowa.Pl);
                 Assert.Equal("Nowak", k.nazwisko);
                 Assert.True(k.nieaktywny);
+                // The PIT forms fill the employee's voivodeship from his postal code (Gorlice).
+                Assert.Equal("małopolskie", Pomocnicze.ZKoduPocztowegoNaWojewodztwo(k.kod));
+                Assert.Equal("śląskie", Pomocnicze.ZKoduPocztowegoNaWojewodztwo("47-450"));
                 Assert.Equal(5000, k.danePlacowe.pZasadnicza);
                 Assert.Equal(4, k.danePlacowe.wymiar);
                 Assert.Equal(99.99, k.danePlacowe.ryczalt.nocne);
