@@ -18,15 +18,15 @@ namespace CustomCalendar
             for (int i = 0; i < dayNames.Count(); i++)
             {
                 // The comparison is ordinal and case-sensitive, so the label must equal the
-                // culture's shortest day name exactly.
+                // culture's shortest day name exactly to be shown as the full day name.
                 if (dayNames[i] == value.ToString())
                 {
-                    return dayNames[i];
+                    return defaultDayNames[i];
                 }
             }
 
-            // Returns null when no shortest day name matches.
-            return null;
+            // Any other label is shown as it came.
+            return value;
         }
 
         object IValueConverter.ConvertBack(object value, System.Type targetType, object parameter, CultureInfo culture)
