@@ -118,6 +118,11 @@ namespace Midas
         /// </summary>
         private void ZUSDRA_Click()
         {
+            if (lbxPracownicyZUS.SelectedIndex == -1)
+            {
+                ObslugaBleduKDUExport(100);
+                return;
+            }
             List<Kierowca> listaKierowcow = KierowcyZListBoxa(lbxPracownicyZUS);
             KDUExport kdue = new KDUExport();
 
