@@ -305,6 +305,12 @@ namespace Midas
                     ZUSZmienDaneW_daneRSA(daneRSA.wybrany_indeks);
                 }
             }
+            // A new report empties the workers combo, which then reports -1: no one to show, and
+            // the period combo still holds the previous worker's periods.
+            if (cmbRSAWybraniPracownicy.SelectedIndex < 0)
+            {
+                return;
+            }
             daneRSA.firstLoadPracownik = true;
             ZUSWpiszDoOknaDaneRSA(cmbRSAWybraniPracownicy.SelectedIndex);
             daneRSA.wybrany_indeks = cmbRSAWybraniPracownicy.SelectedIndex;
