@@ -281,11 +281,13 @@ namespace Midas
                 }
             }
 
-            // firstLoad is set again before the fields are refilled, but it is not reset here, so
-            // later edits to this driver are not flagged until it goes back to false.
+            // firstLoad is set while the fields are refilled, so the refill is not flagged as an
+            // edit, and then put back as it was, so later edits to this driver are flagged.
+            bool wczytywanie = daneRCA.firstLoad;
             daneRCA.firstLoad = true;
             ZUSWpiszDoOknaDaneRCA(daneRCA, cmbRCAWybraniPracownicy.SelectedIndex);
             daneRCA.wybrany_indeks = cmbRCAWybraniPracownicy.SelectedIndex;
+            daneRCA.firstLoad = wczytywanie;
         }
 
         private void ZUSRCAdane_Changed(object sender, TextChangedEventArgs e)
