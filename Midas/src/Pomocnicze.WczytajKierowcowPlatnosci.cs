@@ -316,10 +316,10 @@ namespace Midas
                 {
                     temp = new Kierowca();
 
-                    //pierwsze obiekty muszą być kastowane (safe typowanie)
+                    //pierwszy obiekt musi być kastowany (safe typowanie)
                     temp.ID = (int)reader["DriverID"];
-                    temp.imie = (string)reader["Imie"];
-                    temp.nazwisko = (string)reader["Nazwisko"];
+                    temp.imie = reader["Imie"].ToString();
+                    temp.nazwisko = reader["Nazwisko"].ToString();
                     temp.miasto = reader["Miasto"].ToString();
                     temp.kod = reader["Kod"].ToString();
                     temp.pesel = reader["PESEL"].ToString();

@@ -104,6 +104,8 @@ namespace Midas.Tests
                 List<Kierowca> lista = Comms.WczytajKierowcow(1, 0, b.Baza);
                 Assert.Equal(new[] { "Zielińska", "Bezimienny" }, lista.Select(p => p.nazwisko));
                 Assert.Equal("", lista[1].imie);
+                // and alone, as the absence details report reads its worker
+                Assert.Equal("Bezimienny", Pomocnicze.WczytajKierowcow(0, lista[1].ID, b.Baza)[0].nazwisko);
             }
         }
 
