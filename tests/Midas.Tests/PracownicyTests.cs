@@ -100,7 +100,9 @@ namespace Midas.Tests
                 Assert.Single(Comms.WczytajRyczalty(drugi, b.Baza, 0));
 
                 // A driver row with no first name (NULL) is listed with an empty one, after the others.
-                new SqlCeCommand("insert into Kierowcy (Nazwisko) values ('Bezimienny');", b.Baza).ExecuteNonQuery();
+                SqlCeCommand c = new SqlCeCommand("insert into Kierowcy (Nazwisko) values (@nazwisko);", b.Baza);
+                c.Parameters.AddWithValue("@nazwisko", "Bezimienny");
+                c.ExecuteNonQuery();
                 List<Kierowca> lista = Comms.WczytajKierowcow(1, 0, b.Baza);
                 Assert.Equal(new[] { "Zielińska", "Bezimienny" }, lista.Select(p => p.nazwisko));
                 Assert.Equal("", lista[1].imie);
