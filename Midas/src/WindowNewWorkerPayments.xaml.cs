@@ -132,6 +132,8 @@ namespace Midas
 
         private void btnUsun_Click(object sender, RoutedEventArgs e)
         {
+            dataGrid1.CommitEdit(DataGridEditingUnit.Row, true);
+            dataGrid1_CurrentCellChanged(dataGrid1, EventArgs.Empty);
             // The selected row's position in the table is the list index, whatever order the grid
             // shows.
             DataRowView drv = dataGrid1.SelectedItem as DataRowView;
