@@ -136,6 +136,8 @@ namespace Midas
 
         private void btnUsun_Click(object sender, RoutedEventArgs e)
         {
+            dataGrid1.CommitEdit(DataGridEditingUnit.Row, true);
+            dataGrid1_CurrentCellChanged(dataGrid1, EventArgs.Empty);
             // The selected row's position in the table is used as the list index. This holds
             // because listaNaDataSet adds rows in list order, whatever order the grid shows.
             DataRowView drv = dataGrid1.SelectedItem as DataRowView;
