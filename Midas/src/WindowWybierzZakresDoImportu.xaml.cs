@@ -90,8 +90,7 @@ namespace Midas
                 this.Close();
             }
             // SelectedItems keeps the order in which items were picked, so the first and last
-            // picks are compared to find the earlier one. Picks in between do not change the
-            // range.
+            // picks are compared to find the earlier one. Picks in between widen the range below.
             if (lbxZakresy.SelectedItems.Count > 0)
             {
                 // Each item is "start-end" in short date form and this relies on that date being
@@ -108,6 +107,19 @@ namespace Midas
                 {
                     dataLow = Pomocnicze.ObjectToDateTime(lbxZakresy.SelectedItems[lbxZakresy.SelectedItems.Count - 1].ToString().Substring(0, 10));
                     dataHigh = Pomocnicze.ObjectToDateTime(lbxZakresy.SelectedItems[0].ToString().Substring(zakresy[0].Length - 10));
+                }
+                foreach (object zaznaczony in lbxZakresy.SelectedItems)
+                {
+                    DateTime od = Pomocnicze.ObjectToDateTime(zaznaczony.ToString().Substring(0, 10));
+                    DateTime doDnia = Pomocnicze.ObjectToDateTime(zaznaczony.ToString().Substring(zakresy[0].Length - 10));
+                    if (od < dataLow)
+                    {
+                        dataLow = od;
+                    }
+                    if (doDnia > dataHigh)
+                    {
+                        dataHigh = doDnia;
+                    }
                 }
             }
             else
