@@ -2348,9 +2348,8 @@ namespace TLista
 			if (lista2.Ilosc > 0)
 			{
 				np = lista2[0].Od;
-				// The end is counted from start, not from the chosen rest, so the marked period
-				// begins at np and ends at start plus odbior.
-				ns = start.AddMinutes(odbior); 
+				// The marked period is the first odbior minutes of the chosen rest.
+				ns = np.AddMinutes(odbior); 
 				this.WstawOkres(np,ns , TrybAnalizy.Wykorzystany);
 				return true;
 			}
