@@ -1354,13 +1354,27 @@ namespace Midas
                         // committed instead of rolled back. The test looks for the exact message
                         // text inside e.ToString(), so any other wording or any other error goes
                         // to the rollback branch. It does not matter which of the four alters
-                        // raised the message, and the alters after that one do not run.
+                        // raised the message: each of them runs again here, and only a column
+                        // that already exists is passed over.
                         if (e.ToString().Contains("A column ID occurred more than once in the specification."))
                         {
+                            foreach (string alter in new string[] { "alter table Pasek add ZasilkiZUS nvarchar(15);", "alter table Pasek add ZasilekChorobowy nvarchar(15);", "alter table Pasek add BruttoBezZasilkow nvarchar(15);", "alter table DodatkoweSwiadczeniaDlaPlatnosci add zasilek int;" })
+                            {
+                                try
+                                {
+                                    new SqlCeCommand(alter, connx, transaction).ExecuteNonQuery();
+                                }
+                                catch (SqlCeException e2)
+                                {
+                                    if (!e2.ToString().Contains("A column ID occurred more than once in the specification."))
+                                        throw;
+                                }
+                            }
                             // Only the text of the failing command is replaced, so the version
-                            // write runs on the same connx. If this write throws, the exception
-                            // leaves the catch block unhandled. The finally still closes the
-                            // connection, and the exception then propagates out of UpdateDB.
+                            // write runs on the same connx. If an alter above fails otherwise, or
+                            // this write throws, the exception leaves the catch block unhandled.
+                            // The finally still closes the connection, and the exception then
+                            // propagates out of UpdateDB.
                             command.CommandText = "update Wersja set Wersja ='1.48';";
                             command.ExecuteNonQuery();
                             // Committing here keeps the move to 1.48, and blad stays false.

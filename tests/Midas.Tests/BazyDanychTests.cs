@@ -41,6 +41,28 @@ namespace Midas.Tests
             }
         }
 
+        // A database at 1.47 whose Pasek already has ZasilkiZUS: the step still adds the other
+        // three columns before it moves on to 1.48.
+        [Fact]
+        public void Krok147_IstniejacaKolumnaZasilkiZUS_PozostaleKolumnyDodane()
+        {
+            using (var b = new BazaTestowa())
+            {
+                new SqlCeCommand("drop table Pasek;", b.Baza).ExecuteNonQuery();
+                new SqlCeCommand("create table Pasek (ID int IDENTITY, ZasilkiZUS nvarchar(15));", b.Baza).ExecuteNonQuery();
+                new SqlCeCommand("drop table DodatkoweSwiadczeniaDlaPlatnosci;", b.Baza).ExecuteNonQuery();
+                new SqlCeCommand("create table DodatkoweSwiadczeniaDlaPlatnosci (ID int IDENTITY);", b.Baza).ExecuteNonQuery();
+                new SqlCeCommand("update Wersja set Wersja ='1.47';", b.Baza).ExecuteNonQuery();
+
+                Assert.Equal(0, DBUpdater._UpdateDB("1.47", b.ConnectionString));
+
+                Assert.Equal("1.48", Comms.CheckWersja(b.Baza));
+                // the columns can be read (both tables are empty)
+                Assert.Equal(0L, Ile(b.Baza, "select ZasilkiZUS, ZasilekChorobowy, BruttoBezZasilkow from Pasek;"));
+                Assert.Equal(0L, Ile(b.Baza, "select zasilek from DodatkoweSwiadczeniaDlaPlatnosci;"));
+            }
+        }
+
         // The start-up path on an existing database: nothing is copied over it, no DBUpdater step runs
         // again, no second company row is inserted.
         [Fact]
