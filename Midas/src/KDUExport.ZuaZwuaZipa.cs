@@ -890,15 +890,13 @@ namespace Midas
                 if (Pomocnicze.kodbezkreski(F.nIP).Length == 10)
                 {
                     plik.WriteStartElement("p1");
-                    // The value is written as stored. Only the length test uses the kodbezkreski
-                    // form.
-                    plik.WriteString(F.nIP);
+                    plik.WriteString(Pomocnicze.kodbezkreski(F.nIP));
                     plik.WriteEndElement();
                 }
                 if (Pomocnicze.kodbezkreski(F.rEGON).Length == 9 || Pomocnicze.kodbezkreski(F.rEGON).Length == 14)
                 {
                     plik.WriteStartElement("p2");
-                    plik.WriteString(F.rEGON);
+                    plik.WriteString(Pomocnicze.kodbezkreski(F.rEGON));
                     plik.WriteEndElement();
                 }
                 plik.WriteEndElement();

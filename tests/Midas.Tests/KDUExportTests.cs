@@ -348,6 +348,26 @@ namespace Midas.Tests
         }
 
         [Fact]
+        public void ZIPA_DanePlatnika()
+        {
+            // a NIP stored with dashes; the file goes to the current folder
+            firma.nIP = "526-025-02-74";
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = katalog;
+            try
+            {
+                Assert.Equal(0, new KDUExport().ExportZIPA(firma));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+            XmlDocument x = Czytaj(Path.Combine(katalog, "ZusZipa_" + BazaTestowa.NazwaFirmy + ".xml"));
+            Assert.Equal(BazaTestowa.NipFirmy, W(x, "ZUSZIPA/III/p1"));
+            Assert.Equal(BazaTestowa.RegonFirmy, W(x, "ZUSZIPA/III/p2"));
+        }
+
+        [Fact]
         public void Bledy_BrakIdentyfikatoraPlatnikaNipuUbezpieczonegoLubNieznanyFormularz()
         {
             List<DaneZMiesiaca> dane = ZapiszMaj();
