@@ -837,8 +837,8 @@ namespace Midas
             
 
             // The relative path resolves against the process's current directory. F.nazwa becomes
-            // part of the file name as it stands.
-            using (XmlWriter plik = XmlWriter.Create("ZusZipa_"+F.nazwa+".xml", ustawienia))
+            // part of the file name, each character not allowed in a file name replaced by '_'.
+            using (XmlWriter plik = XmlWriter.Create("ZusZipa_"+string.Join("_", F.nazwa.Split(System.IO.Path.GetInvalidFileNameChars()))+".xml", ustawienia))
             {
                 String poczatek = "<KEDU wersja_schematu=\"1\" xmlns=\"http://www.zus.pl/2009/KEDU_3\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:schemaLocation=\"http://www.zus.pl/2009/KEDU_3 kedu_3.xsd\">";
                 plik.WriteRaw(poczatek);

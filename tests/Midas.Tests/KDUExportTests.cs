@@ -350,8 +350,10 @@ namespace Midas.Tests
         [Fact]
         public void ZIPA_DanePlatnika()
         {
-            // a NIP stored with dashes; the file goes to the current folder
+            // a NIP stored with dashes and a civil partnership's name with a slash; the file goes
+            // to the current folder
             firma.nIP = "526-025-02-74";
+            firma.nazwa = "Nowak/Kowalski s.c.";
             string folder = Environment.CurrentDirectory;
             Environment.CurrentDirectory = katalog;
             try
@@ -362,7 +364,7 @@ namespace Midas.Tests
             {
                 Environment.CurrentDirectory = folder;
             }
-            XmlDocument x = Czytaj(Path.Combine(katalog, "ZusZipa_" + BazaTestowa.NazwaFirmy + ".xml"));
+            XmlDocument x = Czytaj(Path.Combine(katalog, "ZusZipa_Nowak_Kowalski s.c..xml"));
             Assert.Equal(BazaTestowa.NipFirmy, W(x, "ZUSZIPA/III/p1"));
             Assert.Equal(BazaTestowa.RegonFirmy, W(x, "ZUSZIPA/III/p2"));
         }
