@@ -805,7 +805,7 @@ namespace Midas
                     dt = dt.AddMonths(k.danePlacowe.okresRozliczeniowyIlosc);
                 }
                 dt2 = dt;
-                dt = dt.AddDays(-k.danePlacowe.okresRozliczeniowyIlosc);
+                dt = dt.AddMonths(-k.danePlacowe.okresRozliczeniowyIlosc);
             }
             if (k.danePlacowe.coIleWyplataJednostka == 7)
             {

@@ -115,6 +115,9 @@ namespace Midas.Tests
             Assert.Equal(new DateTime(2024, 2, 19), Pomocnicze.PoczatekPoprzedniegoOkresuRozliczeniowego(new DateTime(2024, 3, 4), 7, 2));
             Assert.Equal(new DateTime(2023, 12, 1), Pomocnicze.PoczatekPoprzedniegoOkresuRozliczeniowego(new DateTime(2024, 3, 1), 30, 3));
             Assert.Equal(new DateTime(2024, 3, 4), Pomocnicze.ObliczPoczatekOkresu(new DateTime(2024, 3, 17), Kierowca(2, 7, 1)));
+
+            // Five-month periods (January-May, June-October), paid monthly: mid-July is the 2nd payment of June's period.
+            Assert.Equal(2, Pomocnicze.KtoryElementOkresu(new DateTime(2024, 7, 15), Kierowca(5, 30, 1)));
         }
 
         [Fact]
