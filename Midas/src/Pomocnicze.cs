@@ -935,7 +935,7 @@ namespace Midas
                     {
                         dt = dt.AddMonths(k.danePlacowe.okresRozliczeniowyIlosc);
                     }
-                    dt = dt.AddDays(-k.danePlacowe.okresRozliczeniowyIlosc);
+                    dt = dt.AddMonths(-k.danePlacowe.okresRozliczeniowyIlosc);
                 }
                 return dt;
             }
