@@ -88,6 +88,8 @@ namespace Midas
                 else
                     zapis = '0' + zapis;
             }
+            else if (zapis.Length == 4)
+                return bezpieczny;
             int godz = ObjectToInt(zapis.Substring(0, 2));
             int min = ObjectToInt(zapis.Substring(3, 2));
             if (godz == 0 || godz > 23 || min > 59)

@@ -149,6 +149,8 @@ namespace Midas.Tests
                 var k = new Kierowca();
                 k.danePlacowe.czyPrzyslugujeUlga = true;
                 Assert.Equal(4886.16, Pomocnicze.NettoFromBrutto(6000, k), 2);
+                // A typed start of two hour digits and one minute digit keeps the saved start.
+                Assert.Equal("06:30", Pomocnicze.ZapisCzasu("12:3"));
                 // The work start hour is used for the days of the records.
                 Assert.Equal(new DateTime(2024, 5, 2, 6, 30, 0), new ListaDni(new DateTime(2024, 5, 2), new DateTime(2024, 5, 2), k, 1, false)[0].start);
             }
