@@ -48,9 +48,8 @@ namespace Midas
                     choroby_reader = choroby_cmd.ExecuteReader();
                     if (choroby_reader.Read())
                     {
-                        // The value is formatted through ObjectToLDouble and then parsed as int,
-                        // so a fractional stored value lands in the catch and gives 0.
-                        res = int.Parse(Pomocnicze.ObjectToLDouble(choroby_reader["DniChorobowe"]));
+                        // Read as the other sick-day columns are, a fractional value truncated.
+                        res = Pomocnicze.ObjectToInt(choroby_reader["DniChorobowe"]);
                     }
                 }
             catch(Exception)
