@@ -315,7 +315,8 @@ namespace Midas
             ZUSWpiszDoOknaDaneRSA(cmbRSAWybraniPracownicy.SelectedIndex);
             daneRSA.wybrany_indeks = cmbRSAWybraniPracownicy.SelectedIndex;
             cmbRSAPrzedzialChorobowy.SelectedIndex = 0;
-            daneRSA.wybrany_zakres = 0;
+            // An empty period combo keeps -1, the "no period" mark, for a worker without periods.
+            daneRSA.wybrany_zakres = cmbRSAPrzedzialChorobowy.SelectedIndex;
             daneRSA.firstLoadPracownik = false;
         }
 
