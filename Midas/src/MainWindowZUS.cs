@@ -322,16 +322,12 @@ namespace Midas
 
         /// <summary>
         /// wybrany_zakres still names the period being left, so pending edits are written back to
-        /// that period before it is changed to the new selection.
+        /// that period before it is changed to the new selection. With -1 there is no period to
+        /// write back to, and the new selection (a period just added) is still shown.
         /// </summary>
         private void cmbRSAPrzedzialChorobowy_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
-            if (daneRSA.wybrany_zakres == -1)
-            {
-                return;
-            }
-
-            if (daneRSA.zmiana)
+            if (daneRSA.zmiana && daneRSA.wybrany_zakres != -1)
             {
                 daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_1[daneRSA.wybrany_zakres] = txtRSA_IIIB_01.Text;
                 daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_2[daneRSA.wybrany_zakres] = txtRSA_IIIB_02.Text;
@@ -376,7 +372,8 @@ namespace Midas
             // Cleared so edits made to the deleted period are not written into whichever period
             // takes its index.
             daneRSA.zmiana = false;
-            // -1 means "no period", and the period handlers and this button return early on it.
+            // -1 means "no period": the period handler writes nothing back and this button returns
+            // early on it.
             if (daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_1.Count > 0)
             {
                 daneRSA.wybrany_zakres = 0;
