@@ -368,10 +368,10 @@ namespace Midas
             daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_5.RemoveAt(daneRSA.wybrany_zakres);
             daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_6.RemoveAt(daneRSA.wybrany_zakres);
 
-            cmbRSAPrzedzialChorobowy.Items.RemoveAt(daneRSA.wybrany_zakres);
-            // Cleared so edits made to the deleted period are not written into whichever period
-            // takes its index.
+            // Cleared before the combo item goes, as its removal runs the period handler, so edits
+            // made to the deleted period are not written into whichever period takes its index.
             daneRSA.zmiana = false;
+            cmbRSAPrzedzialChorobowy.Items.RemoveAt(daneRSA.wybrany_zakres);
             // -1 means "no period": the period handler writes nothing back and this button returns
             // early on it.
             if (daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_1.Count > 0)
