@@ -377,6 +377,8 @@ namespace Midas
             if (daneRSA.III_B[daneRSA.wybrany_indeks].IIIB_1.Count > 0)
             {
                 daneRSA.wybrany_zakres = 0;
+                // The form shows that first period, not the deleted one, so later edits go to it.
+                cmbRSAPrzedzialChorobowy.SelectedIndex = 0;
             }
             else
             {
