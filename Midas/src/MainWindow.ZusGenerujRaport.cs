@@ -97,7 +97,7 @@ namespace Midas
 
                 if (rt != 0)
                 {
-                    DateTime dataKoncowa = (DateTime)dtpZUSZakresDo.SelectedDate;
+                    DateTime dataKoncowa = dtpZUSZakresDo.SelectedDate.GetValueOrDefault();
                     // Deletes the file before reporting the error, so a failed export does not
                     // leave a partial declaration on disk.
                     File.Delete(fileName);
