@@ -116,6 +116,7 @@ namespace Midas
                 catch(Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                    return;
                 }
 
                 //zapisanie i skasowanie listy świadczeń dodatkowych od kierowcy -2 dla wskazanego kierowcy
