@@ -282,7 +282,7 @@ namespace Midas
             p.timeStamp = DateTime.Now;
             p.rozliczaneKwotowo = Properties.Settings.Default.PakietoweDlugieOkresy;
 
-            if ((p.start.Month < modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy.Month) && (p.start.Year < modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy.Year))
+            if ((p.start.Year < modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy.Year) || ((p.start.Year == modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy.Year) && (p.start.Month < modulPlacowy.kierowcaAktywny.umowa.pierwszyDzienWPracy.Month)))
             {
                 if (!((modulPlacowy.kierowcaAktywny.umowa.dataZwolnienia > DateTime.MinValue) && (p.start < modulPlacowy.kierowcaAktywny.umowa.dataZwolnienia)))
                 {
