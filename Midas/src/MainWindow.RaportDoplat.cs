@@ -455,8 +455,7 @@ namespace Midas
 
         /// <summary>
         /// r == 0 selects payments by payment date. Any other value selects pay periods whose start
-        /// or stop falls inside the range. A period that starts before the range and ends after it
-        /// matches neither test.
+        /// or stop falls inside the range, or that start before the range and end after it.
         /// </summary>
         private List<RozliczenieRyczaltu> ZbiorczyRaportDoplat2(Kierowca k, DateTime start, DateTime stop, int r, int miesiecznie)
         {
@@ -482,7 +481,8 @@ namespace Midas
                 else
                 {
                     if ((k.danePlacowe.listaPlatnosci[i].start >= start && k.danePlacowe.listaPlatnosci[i].start <= stop)
-                    || (k.danePlacowe.listaPlatnosci[i].stop >= start && k.danePlacowe.listaPlatnosci[i].stop <= stop))
+                    || (k.danePlacowe.listaPlatnosci[i].stop >= start && k.danePlacowe.listaPlatnosci[i].stop <= stop)
+                    || (k.danePlacowe.listaPlatnosci[i].start < start && k.danePlacowe.listaPlatnosci[i].stop > stop))
                     {
                         temp = ZrobRozliczenie(k, k.danePlacowe.listaPlatnosci[i], miesiecznie);
                         result.Add(temp);
