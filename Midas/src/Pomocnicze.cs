@@ -269,9 +269,11 @@ namespace Midas
                 else
                 {
                     // Otherwise a payment is picked when its start or its stop falls inside the
-                    // range. It is then reloaded by id, and the first row returned is used.
+                    // range, or it starts before the range and ends after it. It is then reloaded
+                    // by id, and the first row returned is used.
                     if (k.danePlacowe.listaPlatnosci[i].start >= start && k.danePlacowe.listaPlatnosci[i].start <= stop || 
-                        k.danePlacowe.listaPlatnosci[i].stop >= start && k.danePlacowe.listaPlatnosci[i].stop <= stop)
+                        k.danePlacowe.listaPlatnosci[i].stop >= start && k.danePlacowe.listaPlatnosci[i].stop <= stop ||
+                        k.danePlacowe.listaPlatnosci[i].start < start && k.danePlacowe.listaPlatnosci[i].stop > stop)
                     {
                         Platnosci pp = Comms.WczytajPlatnosci(k.danePlacowe.listaPlatnosci[i].id, 1, connection, ci)[0];
                         rr = ZrobRozliczenie(k, pp, miesiecznie, connection, ci);
