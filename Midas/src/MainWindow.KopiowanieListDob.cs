@@ -359,10 +359,10 @@ namespace Midas
         #endregion
         #region Przerobki
         /// <summary>
-        /// Rebuilds the list as one unbroken run of consecutive days, starting at the earliest
-        /// date. Each pass copies the record dated one day after the last one taken. The loop runs
-        /// until as many records are copied as the input held. So the input must have no gaps and
-        /// no duplicate dates, or no pass ever finds the next day and the loop never ends.
+        /// Rebuilds the list in date order, starting at the earliest date. Each pass copies the
+        /// records dated the next day and then moves on a day, so a missing day is stepped over and
+        /// records sharing a date are all copied. The loop runs until as many records are copied
+        /// as the input held.
         /// </summary>
         private List<Doba> SortujListeDob(List<Doba> lista)
         {
@@ -389,10 +389,9 @@ namespace Midas
                         // Stores copies, so later edits to the sorted list leave the caller's
                         // records untouched.
                         wynik.Add(kopiujDobe(lista[i]));
-                        ostatnia = ostatnia.AddDays(+1);
-                        break;
                     }
                 }
+                ostatnia = ostatnia.AddDays(+1);
             }
             return wynik;
         }
