@@ -427,8 +427,8 @@ namespace Midas
             // An empty list skips the loop and returns an empty list.
             zapytanie = zapytanie.AddDays(-1);
 
-            // The loop ends only once every entry is placed, so the dates must form an unbroken
-            // run of distinct days. Each pass takes the day after the last one added.
+            // The loop ends once every entry is placed. Each pass takes the entries dated the next
+            // day and moves on a day, so a missing day is stepped over and a repeated one kept.
             while (lPosortowana.Count < ileDni)
             {
                 for (int i = 0; i < lista.Count; i++)
@@ -436,10 +436,9 @@ namespace Midas
                     if (lista[i].data == zapytanie.AddDays(1))
                     {
                         lPosortowana.Add(lista[i].Kopiuj());
-                        zapytanie = zapytanie.AddDays(1);
-                        break;
                     }
                 }
+                zapytanie = zapytanie.AddDays(1);
             }
 
             return lPosortowana;

@@ -125,6 +125,17 @@ namespace Midas.Tests
         }
 
         [Fact]
+        public void ListaDob_SortowanieZLukaIPowtorzeniem()
+        {
+            // 5, 3 and 3 March, 4 March missing: sorted by date, the repeated day kept.
+            var d = new DateTime(2024, 3, 3);
+            var lista = new List<Doba> { new Doba { data = d.AddDays(2) }, new Doba { data = d }, new Doba { data = d } };
+            var zadanie = System.Threading.Tasks.Task.Run(() => Pomocnicze.OldSortujListeDob(lista));
+            Assert.True(zadanie.Wait(5000));
+            Assert.Equal(new[] { d, d, d.AddDays(2) }, zadanie.Result.ConvertAll(x => x.data));
+        }
+
+        [Fact]
         public void MiesiecznaKartaPracy_Raport()
         {
             using (var b = new BazaTestowa())
