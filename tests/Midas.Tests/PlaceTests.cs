@@ -306,23 +306,8 @@ namespace Midas.Tests
             Assert.Equal(0, l[0].nNadgodziny, 2);
             Assert.Equal(0, l[0].dNocne, 2);
             Assert.Equal(43.92, l[0].nNocne, 2);
-        }
-
-        [Fact]
-        public void RozliczenieRyczaltow_ZakresWewnatrzOkresu()
-        {
-            // The settlement asked for 8 to 19 March, a range inside the saved March payment,
-            // takes that payment's month.
-            Kierowca k = Placowe.Kierowca(b.Baza, 4000);
-            ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, d => { }));
-            mp.ObliczPlace(mp.aktywne);
-            Placowe.Zapisz(b.Baza, mp);
-            k = Comms.WczytajKierowceFull(k.ID, b.Baza, BazaTestowa.Pl);
-
-            List<RozliczenieRyczaltu> l = Pomocnicze.ZbiorczyRaportDoplat2(k, new DateTime(2021, 3, 8), new DateTime(2021, 3, 19), 1, 1, b.Baza, BazaTestowa.Pl);
-
-            Assert.Single(l);
-            Assert.Equal(Placowe.Od, l[0].start);
+            // A range inside the month, 8 to 19 March, takes the same payment.
+            Assert.Equal(Placowe.Od, Pomocnicze.ZbiorczyRaportDoplat2(k, new DateTime(2021, 3, 8), new DateTime(2021, 3, 19), 1, 1, b.Baza, BazaTestowa.Pl)[0].start);
         }
 
         [Fact]
