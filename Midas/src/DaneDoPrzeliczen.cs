@@ -370,9 +370,9 @@ namespace Midas
 			// From here norma holds minutes: working days × daily hours × 60. Every later "norma /
 			// 60" turns it back into whole hours with integer division. Example: 21 days × 8 h ×
 			// 60 = 10080, and 10080 / 60 = 168.
-			norma = normaMiesieczna * k.danePlacowe.wymiar * 60 ;
+			norma = normaMiesieczna * wymiar * 60 ;
 			SetSwiadczeniaDodatkoweDoPodstaw( skala ) ;
-			double skala2 = ( ( double )k.danePlacowe.wymiar / 8 ) ;
+			double skala2 = ( ( double )wymiar / 8 ) ;
 			// Integer division means a norm under 60 minutes counts as zero hours and zeroes every
 			// rate.
 			if( norma / 60 != 0 )

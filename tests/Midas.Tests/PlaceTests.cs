@@ -669,6 +669,23 @@ namespace Midas.Tests
         }
 
         [Fact]
+        public void Stawki_BezWymiaruGodzinJakOsiemGodzin()
+        {
+            // Pay 4000 zł for a driver whose daily hours are 0 in memory (as the main window's
+            // driver check leaves them with the default setting), which the rates read as 8 hours:
+            // March's 184 h give 4000 / 184 = 21,74 an hour and a night supplement of
+            // 20 % × 2800 / 184 = 3,04 an hour.
+            Kierowca k = Placowe.Kierowca(b.Baza, 4000);
+            ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, d => { }));
+            k.danePlacowe.wymiar = 0;
+
+            mp.PrzygotujDaneDoPrzeliczen(mp.aktywne);
+
+            Assert.Equal(21.74, mp.daneDoPrzeliczen.wynagrodzenieZasadniczePerH, 2);
+            Assert.Equal(3.04, mp.daneDoPrzeliczen.godzinyNocne, 2);
+        }
+
+        [Fact]
         public void PlacaMinimalna_DoplataDoMinimalnej()
         {
             // Pay 2500 zł, below the minimum wage of 2800 zł: the month worked to the norm
