@@ -1048,7 +1048,7 @@ namespace Midas
             // norma is rebuilt here in minutes from working days, overriding the value copied from
             // the summary in the constructor; every later norma / 60 in this class depends on this
             // step running first.
-            this.norma = ileDniRoboczych * k.danePlacowe.wymiar * 60;
+            this.norma = ileDniRoboczych * this.wymiar * 60;
          
             // Integer division again: the guard is only true for norma of at least 60 minutes, so
             // a period with no working days zeroes all hourly rates instead of dividing by zero.
