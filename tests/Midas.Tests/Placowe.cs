@@ -70,14 +70,19 @@ namespace Midas.Tests
 
         /// <summary>
         /// Saves a monthly extra payment for driver k, subject to contributions and tax (the
-        /// driver's own list in DodatkoweSwiadczeniaDlaPlatnosci), and returns him loaded again.
+        /// driver's own list in DodatkoweSwiadczeniaDlaPlatnosci), and returns him loaded again;
+        /// ustaw may change the payment before it is saved.
         /// </summary>
-        public static Kierowca ZeSwiadczeniem(SqlCeConnection baza, Kierowca k, string opis, double kwota)
+        public static Kierowca ZeSwiadczeniem(SqlCeConnection baza, Kierowca k, string opis, double kwota, Action<DodatkoweSwiadczenie> ustaw = null)
         {
             DodatkoweSwiadczenie ds = new DodatkoweSwiadczenie(true);
             ds.opis = opis;
             ds.wysokosc = kwota;
             ds.wysokoscOrginalna = kwota;
+            if (ustaw != null)
+            {
+                ustaw(ds);
+            }
             Comms.ZapiszDodatkoweSwiadczenia(0, k.ID, 0, new List<DodatkoweSwiadczenie> { ds }, baza);
             return Comms.WczytajKierowceFull(k.ID, baza, BazaTestowa.Pl);
         }
