@@ -737,7 +737,7 @@ namespace Midas
             // Current-period 50% and 100% overtime and average-weekly hours are added to the base
             // components here. NaniesRyczalty removes them again when those hours are covered by a
             // lump sum.
-            placaZasadnicza += Pomocnicze.Zaokraglij(Pomocnicze.ZaokraglijCzas(n50100stygTeraz, 60) * ddp.podstawaNadgodzinH);
+            placaZasadnicza += Pomocnicze.Zaokraglij(Pomocnicze.ZaokraglijCzas(n50100stygTeraz, 60) * ddp.wynagrodzenieZasadniczePerH);
             dodatekFunkcyjny += Pomocnicze.Zaokraglij(Pomocnicze.ZaokraglijCzas(n50100stygTeraz, 60) * ddp.dodatekFunkcyjnyPerH);
             dodatekStazowy += Pomocnicze.Zaokraglij(Pomocnicze.ZaokraglijCzas(n50100stygTeraz, 60) * ddp.dodatekStazowyPerH);
             przestoj = Pomocnicze.Zaokraglij(Pomocnicze.ZaokraglijCzas(p.Przestoj, 60) * ddp.przestoj);
