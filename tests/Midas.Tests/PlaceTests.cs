@@ -758,14 +758,15 @@ namespace Midas.Tests
             Properties.Settings.Default.StawkaNiemiecka = 9.5;
             try
             {
-                Kierowca k = Placowe.Kierowca(b.Baza, 4000, dp => dp.czyPracaNiemcy = true);
-                ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, d =>
+                Action<ListaDni> niemcy = d =>
                 {
                     for (int i = 0; i < 5; i++)
                     {
                         d[i].pracaNiemcy = 480;
                     }
-                }));
+                };
+                Kierowca k = Placowe.Kierowca(b.Baza, 4000, dp => dp.czyPracaNiemcy = true);
+                ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, niemcy));
 
                 mp.ObliczPlace(mp.aktywne);
 
@@ -774,38 +775,12 @@ namespace Midas.Tests
                 Assert.Equal(840.42, milog.wysokosc, 2);
                 Assert.True(milog.uEmerytalnePr && milog.podatek);
                 Assert.Equal(4840.42, mp.pasek.brutto, 2);
-            }
-            finally
-            {
-                Properties.Settings.Default.KursEuro = kurs;
-                Properties.Settings.Default.StawkaNiemiecka = stawka;
-            }
-        }
 
-        [Fact]
-        public void Delegowanie_PremiaWliczanaDoMiLoGPomniejszaWyrownanie()
-        {
-            // As above, with a bonus of 90 zł marked as counting towards the German minimum
-            // (20,00 €): the top-up is 186,76 - 20,00 = 166,76 € = 750,42 zł, and the gross
-            // 4000,00 + 90,00 + 750,42 = 4840,42.
-            double kurs = Properties.Settings.Default.KursEuro;
-            double stawka = Properties.Settings.Default.StawkaNiemiecka;
-            Properties.Settings.Default.KursEuro = 4.5;
-            Properties.Settings.Default.StawkaNiemiecka = 9.5;
-            try
-            {
-                Kierowca k = Placowe.Kierowca(b.Baza, 4000, dp => dp.czyPracaNiemcy = true);
-                k = Placowe.ZeSwiadczeniem(b.Baza, k, "Premia", 90, ds => ds.czyWyrownanieMilog = true);
-                ModulPlacowy mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, d =>
-                {
-                    for (int i = 0; i < 5; i++)
-                    {
-                        d[i].pracaNiemcy = 480;
-                    }
-                }));
-
+                // A bonus of 90 zł counted towards the German minimum (20,00 €) lowers the top-up
+                // to 186,76 - 20,00 = 166,76 € = 750,42 zł; the gross is 4000,00 + 90,00 + 750,42.
+                k = Placowe.ZeSwiadczeniem(b.Baza, Placowe.Kierowca(b.Baza, 4000, dp => dp.czyPracaNiemcy = true), "Premia", 90, ds => ds.czyWyrownanieMilog = true);
+                mp = Placowe.Modul(b.Baza, k, Placowe.Marzec(b.Baza, k, niemcy));
                 mp.ObliczPlace(mp.aktywne);
-
                 Assert.Equal(750.42, mp.pasek.swiadczeniaDodatkoweZmodyfikowane.Find(s => s.opis.StartsWith("MiLoG")).wysokosc, 2);
                 Assert.Equal(4840.42, mp.pasek.brutto, 2);
             }
