@@ -95,7 +95,8 @@ namespace Midas
             listaDodatkowychPlatnosci.Clear();
             for (int i = 0; i < lista.Count; i++)
             {
-                DodatkoweSwiadczenie d = new DodatkoweSwiadczenie();
+                // The class's own copy carries the settings and codes that the lines below leave out.
+                DodatkoweSwiadczenie d = lista[i].KopiujSwiadczenieDodatkowe();
                 d.id = lista[i].id;
                 d.idPlatnosci = lista[i].idPlatnosci;
                 d.idPracownika = lista[i].idPracownika;
@@ -119,21 +120,6 @@ namespace Midas
                 d.skladkiPokrywaZUS = lista[i].skladkiPokrywaZUS;
                 d.zasilek = lista[i].zasilek;
                 d.odNetto = lista[i].odNetto;
-                d.wliczaneDoNadgodzin = lista[i].wliczaneDoNadgodzin;
-                d.wliczaneDoUrlopu = lista[i].wliczaneDoUrlopu;
-                d.czyWliczaneDoDyzurow = lista[i].czyWliczaneDoDyzurow;
-                d.idKodSwiadczenia = lista[i].idKodSwiadczenia;
-                d.typUmowy = lista[i].typUmowy;
-                d.idUmowy = lista[i].idUmowy;
-                d.idGrupy = lista[i].idGrupy;
-                d.obnizkaZasilkowa = lista[i].obnizkaZasilkowa;
-                d.czyPonadMinimalneUmowa = lista[i].czyPonadMinimalneUmowa;
-                d.czyWyrownanieMilog = lista[i].czyWyrownanieMilog;
-                d.czyWyrownanieNorwegia = lista[i].czyWyrownanieNorwegia;
-                d.czyWyrownanieFrancja = lista[i].czyWyrownanieFrancja;
-                d.czyWyrownanieAustria = lista[i].czyWyrownanieAustria;
-                d.czyWyrownanieWlochy = lista[i].czyWyrownanieWlochy;
-                d.czyWyrownanieHolandia = lista[i].czyWyrownanieHolandia;
                 listaDodatkowychPlatnosci.Add(d);
             }
         }
