@@ -59,7 +59,7 @@ namespace Midas
             dtpZlecenieOd.SelectedDate = DateTime.Now;
             dtpZlecenieDo.SelectedDate = DateTime.Now.AddMonths(1).AddDays(-1);
             edycja = false;
-            // The counted row total has to be in idZlecenia before the display identifier is built
+            // The next free number has to be in idZlecenia before the display identifier is built
             // from it.
             poczatkoweIdZlecenia();
             txtIdentyfikator.Text = Pomocnicze.DlugiIdZlecenia(idZlecenia, DateTime.Now, 1);
@@ -123,8 +123,8 @@ namespace Midas
         }
 
         /// <summary>
-        /// Sets idZlecenia to one more than the number of rows read; the counting starts from the
-        /// field's value of 1. For example, with 5 stored contracts it becomes 6.
+        /// Sets idZlecenia to one more than the highest ID read; with no rows it keeps the field's
+        /// value of 1. For example, with stored IDs 1, 2 and 4 it becomes 5.
         /// </summary>
         private void poczatkoweIdZlecenia()
         {
@@ -136,7 +136,7 @@ namespace Midas
                 {
                     while (reader.Read())
                     {
-                        idZlecenia++;
+                        idZlecenia = Math.Max(idZlecenia, Pomocnicze.ObjectToInt(reader["ID"]) + 1);
                     }
                 }
             }

@@ -126,10 +126,10 @@ namespace Midas
             SqlCeDataReader reader = cmd.ExecuteReader();
             while (reader.Read())
             {
-                // idZlecenia starts at 1, so it ends as the row count plus one. For example, 4
-                // rows give 5. Until a new contract is saved, this provisional number is what the
-                // terms and benefits dialogs receive.
-                ++idZlecenia;
+                // idZlecenia starts at 1, so it ends as the highest ID plus one. For example, IDs
+                // 1, 2 and 4 give 5. Until a new contract is saved, this provisional number is what
+                // the terms and benefits dialogs receive.
+                idZlecenia = Math.Max(idZlecenia, Pomocnicze.ObjectToInt(reader["ID"]) + 1);
             }
             reader.Close();
             conn.Close();
@@ -219,7 +219,7 @@ namespace Midas
             }
             else
             {
-                // For a new contract, the id returned by the save replaces the count-based number,
+                // For a new contract, the id returned by the save replaces the provisional number,
                 // so the terms and benefits below attach to the stored row.
                 id = Comms.ZapiszUmoweZlecenie(0, nowa, connection, false, true, false);
                 idZlecenia = id;
