@@ -96,6 +96,8 @@ namespace Midas
             chbWypadkowe.IsChecked = uz.uWypadkowe;
             chbZatrudniony.IsChecked = uz.zatrudniony;
             chbZdrowotne.IsChecked = uz.uZdrowotne;
+            if (uz.stala) { chbCzyNieComiesieczna.IsChecked = false; chbCzyComiesieczna.IsChecked = true; }
+            else { chbCzyComiesieczna.IsChecked = false; chbCzyNieComiesieczna.IsChecked = true; }
             dtpZlecenieDo.SelectedDate = uz.dataRealizacji;
             dtpZlecenieOd.SelectedDate = uz.dataZawarcia;
             txtCzynnosc.Text = uz.usluga;
