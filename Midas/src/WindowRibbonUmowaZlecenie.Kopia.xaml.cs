@@ -212,8 +212,12 @@ namespace Midas
             // The contract is looked up by its ID with argument 0, and the first result is used.
             UmowaZlecenie uz = Pomocnicze.WczytajUmoweZlecenie(idUmowy, this.Baza, 0)[0];
             // The copy is taken before listaDodatkowychPlatnosci is cleared below.
-            Pomocnicze.KopiujListeSwiadczenDodatkowych(this.modulPlacowy.listaDodatkowychPlatnosci);
-            // The active worker's pay data is overwritten for this calculation and stays that way
+            List<DodatkoweSwiadczenie> zapis = Pomocnicze.KopiujListeSwiadczenDodatkowych(this.modulPlacowy.listaDodatkowychPlatnosci);
+            double pZasadnicza = this.modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza;
+            double dFunkcyjny = this.modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny;
+            double dStazowy = this.modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy;
+            int kosztaUzyskania = this.modulPlacowy.kierowcaAktywny.danePlacowe.kosztaUzyskania;
+            // The active worker's pay data is overwritten for this calculation and put back
             // afterwards. Allowances are zeroed and the contract fee becomes the base pay.
             this.modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny = 0.0;
             this.modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy = 0.0;
@@ -226,8 +230,8 @@ namespace Midas
                 windowStalaUZ.Owner = this;
                 windowStalaUZ.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 windowStalaUZ.ShowDialog();
-                // When the period dialog is cancelled no calculation runs and no bill is
-                // printed.
+                // When the period dialog is cancelled no calculation runs, no bill is printed
+                // and the pay data is put back.
                 if (windowStalaUZ.save)
                 {
                     if (windowStalaUZ.wgEwidencji)
@@ -249,7 +253,14 @@ namespace Midas
                     }
                 }
                 else
+                {
+                    this.modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza = pZasadnicza;
+                    this.modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny = dFunkcyjny;
+                    this.modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy = dStazowy;
+                    this.modulPlacowy.kierowcaAktywny.danePlacowe.kosztaUzyskania = kosztaUzyskania;
+                    this.modulPlacowy.listaDodatkowychPlatnosci = zapis;
                     return;
+                }
             }
             else
             {
@@ -257,6 +268,11 @@ namespace Midas
                 this.modulPlacowy.ObliczPlaceUZ(uz, this.modulPlacowy.kierowcaAktywny, DateTime.MinValue, DateTime.MinValue);
             }
             this.RaportRachunekUmowaZlecenie(idUmowy, uz);
+            this.modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza = pZasadnicza;
+            this.modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny = dFunkcyjny;
+            this.modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy = dStazowy;
+            this.modulPlacowy.kierowcaAktywny.danePlacowe.kosztaUzyskania = kosztaUzyskania;
+            this.modulPlacowy.listaDodatkowychPlatnosci = zapis;
         }
         
         private void btnUZEdytuj_Click(object sender, RoutedEventArgs e)

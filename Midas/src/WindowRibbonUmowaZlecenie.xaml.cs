@@ -344,7 +344,7 @@ namespace Midas
             double wynagrodzenieh = modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza;
             double dFunkcyjny = modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny;
             double dStazowy = modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy;
-            double kosztaUzyskania = modulPlacowy.kierowcaAktywny.danePlacowe.kosztaUzyskania;
+            int kosztaUzyskania = modulPlacowy.kierowcaAktywny.danePlacowe.kosztaUzyskania;
             
 
             idPlatnosci = uz.idPlatnosci;
@@ -374,10 +374,10 @@ namespace Midas
             if (pNew.id == 0)
             {
                 // With no stored payment, the bill is computed on the fly from the active
-                // employee's pay data, which is overwritten here. Function and seniority
-                // allowances become 0, base pay becomes the contract pay, and kosztaUzyskania
-                // becomes 3 for a foreign contract and 2 otherwise.
-                Pomocnicze.KopiujListeSwiadczenDodatkowych(this.modulPlacowy.listaDodatkowychPlatnosci);
+                // employee's pay data, which is overwritten here until the bill is shown. Function
+                // and seniority allowances become 0, base pay becomes the contract pay, and
+                // kosztaUzyskania becomes 3 for a foreign contract and 2 otherwise.
+                List<DodatkoweSwiadczenie> zapis = Pomocnicze.KopiujListeSwiadczenDodatkowych(this.modulPlacowy.listaDodatkowychPlatnosci);
                 this.modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny = 0;
                 this.modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy = 0;
                 this.modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza = Pomocnicze.ObjectToDouble(uz.wynagrodzenie);
@@ -426,8 +426,16 @@ namespace Midas
                             this.modulPlacowy.ObliczPlaceUZStala(uz, this.modulPlacowy.kierowcaAktywny, stala.dtpStart.SelectedDate.Value, stala.dtpEndDate.SelectedDate.Value);
                         }
                     }
-                    // Cancelling the period dialog prints no bill.
-                    else { return; }
+                    // Cancelling the period dialog prints no bill and puts the pay data back.
+                    else
+                    {
+                        this.modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza = wynagrodzenieh;
+                        this.modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny = dFunkcyjny;
+                        this.modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy = dStazowy;
+                        this.modulPlacowy.kierowcaAktywny.danePlacowe.kosztaUzyskania = kosztaUzyskania;
+                        this.modulPlacowy.listaDodatkowychPlatnosci = zapis;
+                        return;
+                    }
 
 
                 }
@@ -439,8 +447,8 @@ namespace Midas
                 
                 // The tax rates and the employee tax-advance setting are swapped for the
                 // contract's own values only while the bill is built. Both are put back afterwards
-                // from the copies taken here. The bill viewer is modal, so the restore runs after
-                // it closes.
+                // from the copies taken here, and so is the pay data saved above. The bill viewer
+                // is modal, so the restore runs after it closes.
                 Podatki bufferP;
                 bufferP = this.modulPlacowy.podatki.KopiujPodatki();
 
@@ -455,6 +463,11 @@ namespace Midas
 
                 this.modulPlacowy.podatki = bufferP.KopiujPodatki();
                 Properties.Settings.Default.ZalDoPodatkuPracownik = zalNettoCache;
+                this.modulPlacowy.kierowcaAktywny.danePlacowe.pZasadnicza = wynagrodzenieh;
+                this.modulPlacowy.kierowcaAktywny.danePlacowe.dFunkcyjny = dFunkcyjny;
+                this.modulPlacowy.kierowcaAktywny.danePlacowe.dStazowy = dStazowy;
+                this.modulPlacowy.kierowcaAktywny.danePlacowe.kosztaUzyskania = kosztaUzyskania;
+                this.modulPlacowy.listaDodatkowychPlatnosci = zapis;
 
             }
             else
