@@ -380,13 +380,14 @@ namespace Midas
                 com.Connection = this.Baza;
                 // One command runs both deletes, and the @idUmowy parameter added below also
                 // serves the second statement. The order is the contract, then its terms with
-                // TypUmowy '1', then its payment.
+                // TypUmowy '1', then its payment if it was settled.
                 com.CommandText = "delete from UmowyZlecenia where ID = @idUmowy;";
                 com.Parameters.AddWithValue("@idUmowy", this.idUmowy);
                 com.ExecuteNonQuery();
                 com.CommandText = "delete from WarunkiUmowy where IDUmowy = @idUmowy and TypUmowy = '1';";
                 com.ExecuteNonQuery();
-                Pomocnicze.UsunWyplateFull(idPlat, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
+                if (idPlat != 0)
+                    Pomocnicze.UsunWyplateFull(idPlat, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
                 this.WyswietlUmowyZlecenia();
                 // Clearing the selection disables the contract buttons through the selection
                 // handler.

@@ -650,7 +650,8 @@ namespace Midas
                 SqlCeCommand sqlCom = new SqlCeCommand();
                 sqlCom.Connection = this.Baza;
                 // The same command and parameter serve both deletes: first the contract row, then
-                // its type-1 conditions, and then the payroll entry for its payment.
+                // its type-1 conditions, and then, for a settled contract, the payroll entry for
+                // its payment.
                 sqlCom.Parameters.AddWithValue("@idUmowy", idUmowy.ToString());
                 sqlCom.CommandText = "delete from UmowyZlecenia where ID = @idUmowy;";
                 sqlCom.ExecuteNonQuery();
@@ -658,7 +659,8 @@ namespace Midas
                 sqlCom.CommandText = "delete from WarunkiUmowy where IDUmowy = @idUmowy and TypUmowy = '1';";
                 sqlCom.ExecuteNonQuery();
 
-                Comms.UsunWyplateFull(IDPlatnosci, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
+                if (IDPlatnosci != 0)
+                    Comms.UsunWyplateFull(IDPlatnosci, this.modulPlacowy, this.modulPlacowy.kierowcaAktywny.ID, this.Baza);
 
                 WyswietlUmowyZlecenia();
                 lbxUmowyZlecenia.SelectedIndex = -1;
