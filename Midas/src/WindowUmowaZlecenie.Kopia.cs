@@ -304,8 +304,10 @@ namespace Midas
         private void txtDni_LostFocus(object sender, RoutedEventArgs e)
         {
             // Normalises the day count, for example "007" becomes "7". Text that is not an integer
-            // throws here.
-            txtDni.Text = int.Parse(txtDni.Text).ToString();
+            // becomes "0".
+            int dni;
+            int.TryParse(txtDni.Text, out dni);
+            txtDni.Text = dni.ToString();
         }
 
         private void btnWarunkiUmowy_Click(object sender, RoutedEventArgs e)
