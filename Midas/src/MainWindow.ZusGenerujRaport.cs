@@ -42,6 +42,11 @@ namespace Midas
             if (lbxPracownicyZUS.SelectedIndex != -1)
                 KierowcyZListBoxa(lbxPracownicyZUS);
 
+            if (lbxZUSSelectRaport.SelectedIndex == -1)
+            {
+                MessageBox.Show("Nie wybrano żadnego raportu.");
+                return;
+            }
             // The position selected in lbxZUSSelectRaport is mapped to a name through
             // listaRaportowZUS. Both lists must keep the same order.
             String raportZUS = listaRaportowZUS[lbxZUSSelectRaport.SelectedIndex];
