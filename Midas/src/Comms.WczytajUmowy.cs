@@ -349,13 +349,12 @@ namespace Midas
                 {
                     nieob = new Nieobecnosc();
                     nieob.idPracownika = Pomocnicze.ObjectToInt(reader["DriverID"]);
-                    // Start and Stop are parsed with the supplied culture. The stored text must be
-                    // in that culture's date format, or parsing throws and ends the read.
-                    nieob.start = DateTime.Parse(reader["Start"].ToString(), ci);
-                    nieob.stop = DateTime.Parse(reader["Stop"].ToString(), ci);
-                    // A direct cast to string throws on a NULL Typ, which ends the read at that
-                    // row.
-                    temp = (string)reader["Typ"];
+                    // Start and Stop are datetime columns, read as they are stored, whatever the
+                    // machine's date format.
+                    nieob.start = Pomocnicze.ObjectToDateTime(reader["Start"]);
+                    nieob.stop = Pomocnicze.ObjectToDateTime(reader["Stop"]);
+                    // A NULL Typ reads as empty text, which the switch treats as "brak".
+                    temp = Pomocnicze.ObjectToString(reader["Typ"]);
                     switch (temp)
                     {
                         // Any type text not listed below is treated the same as "brak".

@@ -30,6 +30,11 @@ namespace Midas.Tests
                 // Leave on 6-7 May, saved as the program keeps absences.
                 Comms.ZapiszNieobecnosc(new Nieobecnosc { typ = TypNieobecnosci.urlopWypoczynkowy, start = new DateTime(2024, 5, 6), stop = new DateTime(2024, 5, 7) }, id, b.Baza, false);
                 k.listaNieobecnosci = Comms.WczytajNieobecnosci(id, b.Baza, BazaTestowa.Pl);
+                // Read as the main window reads them (en-GB) on a machine whose date format puts the month first.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                Nieobecnosc wczytana = Assert.Single(Comms.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB")));
+                System.Threading.Thread.CurrentThread.CurrentCulture = BazaTestowa.Pl;
+                Assert.Equal(new DateTime(2024, 5, 7), wczytana.stop);
 
                 // "Wypełnij": the month's skeleton from the schedule, the holidays and the absences.
                 var maj = new ListaDni(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), k, 1, true);
