@@ -44,10 +44,8 @@ namespace Midas
 
             String sql = "select * from Platnosci where Data >= @dataMin and Data < @dataMax and DriverID = @driverId;";
             SqlCeCommand command = new SqlCeCommand(sql, Baza);
-            // The dates are passed as short date strings in the current culture, so the Data
-            // comparison depends on how the database reads that format.
-            command.Parameters.AddWithValue("@dataMin", dataMin.ToShortDateString());
-            command.Parameters.AddWithValue("@dataMax", dataMax.ToShortDateString());
+            command.Parameters.AddWithValue("@dataMin", dataMin);
+            command.Parameters.AddWithValue("@dataMax", dataMax);
             command.Parameters.AddWithValue("@driverId", Convert.ToString(k.ID));
 
             List<Platnosci> lP = new List<Platnosci>();
@@ -191,8 +189,8 @@ namespace Midas
 
             String sql = "select * from Platnosci where Data >= @dataMin and Data < @dataMax and DriverID = @driverId;";
             SqlCeCommand command = new SqlCeCommand(sql, Baza);
-            command.Parameters.AddWithValue("@dataMin", dataMin.ToShortDateString());
-            command.Parameters.AddWithValue("@dataMax", dataMax.ToShortDateString());
+            command.Parameters.AddWithValue("@dataMin", dataMin);
+            command.Parameters.AddWithValue("@dataMax", dataMax);
             command.Parameters.AddWithValue("@driverId", Convert.ToString(k.ID));
 
             List<Platnosci> lP = new List<Platnosci>();
