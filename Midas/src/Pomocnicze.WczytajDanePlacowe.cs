@@ -377,8 +377,7 @@ namespace Midas
         }
 
         /// <summary>
-        /// Loads every absence of one driver. An exception, for example from the string cast on a
-        /// null Typ, is passed on to the caller.
+        /// Loads every absence of one driver. An exception is passed on to the caller.
         /// </summary>
         public static List<Nieobecnosc> WczytajNieobecnosci(int id, SqlCeConnection connection,CultureInfo ci)
         {
@@ -399,9 +398,9 @@ namespace Midas
                 while (dr.Read())
                 {
                     tempNieobecnosc = new Nieobecnosc();
-                    tempNieobecnosc.start = DateTime.Parse(dr["Start"].ToString(), ci);
-                    tempNieobecnosc.stop = DateTime.Parse(dr["Stop"].ToString(), ci);
-                    typNieobecnosci = (string)dr["Typ"];
+                    tempNieobecnosc.start = ObjectToDateTime(dr["Start"]);
+                    tempNieobecnosc.stop = ObjectToDateTime(dr["Stop"]);
+                    typNieobecnosci = ObjectToString(dr["Typ"]);
 
                     // The strings must match the stored text exactly, including case. Any unknown
                     // text maps to brak rather than failing.

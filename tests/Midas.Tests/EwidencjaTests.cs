@@ -33,6 +33,7 @@ namespace Midas.Tests
                 // Read as the main window reads them (en-GB) on a machine whose date format puts the month first.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 Nieobecnosc wczytana = Assert.Single(Comms.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB")));
+                Assert.Equal(new DateTime(2024, 5, 7), Assert.Single(Pomocnicze.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB"))).stop);
                 System.Threading.Thread.CurrentThread.CurrentCulture = BazaTestowa.Pl;
                 Assert.Equal(new DateTime(2024, 5, 7), wczytana.stop);
 
