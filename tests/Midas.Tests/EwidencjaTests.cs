@@ -32,10 +32,11 @@ namespace Midas.Tests
                 k.listaNieobecnosci = Comms.WczytajNieobecnosci(id, b.Baza, BazaTestowa.Pl);
                 // Read as the main window reads them (en-GB) on a machine whose date format puts the month first.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                Nieobecnosc wczytana = Assert.Single(Comms.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB")));
-                Assert.Equal(new DateTime(2024, 5, 7), Assert.Single(Pomocnicze.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB"))).stop);
+                var wczytane = Comms.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB"));
+                wczytane.AddRange(Pomocnicze.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB")));
                 System.Threading.Thread.CurrentThread.CurrentCulture = BazaTestowa.Pl;
-                Assert.Equal(new DateTime(2024, 5, 7), wczytana.stop);
+                Assert.All(wczytane, n => Assert.Equal(new DateTime(2024, 5, 7), n.stop));
+                Assert.Equal(2, wczytane.Count);
 
                 // "Wypełnij": the month's skeleton from the schedule, the holidays and the absences.
                 var maj = new ListaDni(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), k, 1, true);
