@@ -300,7 +300,7 @@ namespace Midas
 
         private void ZUSZmienDaneW_daneRCA(int i)
         {
-            txtRCA_I_01.Text = daneRCA.nrRaportu;
+            daneRCA.nrRaportu = txtRCA_I_01.Text;
             txtRCA_II_01.Text = daneRCA.f.nIP;
             txtRCA_II_02.Text = daneRCA.f.rEGON;
             txtRCA_II_06.Text = daneRCA.f.nazwaSkrocona;

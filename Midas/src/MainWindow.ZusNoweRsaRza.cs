@@ -23,7 +23,7 @@ namespace Midas {
         }
 
         private void ZUSZmienDaneW_daneRSA(int i) {
-            txtRSA_I_01.Text = daneRSA.nrRaportu;
+            daneRSA.nrRaportu = txtRSA_I_01.Text;
             
             txtRSA_II_01.Text = daneRSA.f.nIP;
             txtRSA_II_02.Text = daneRSA.f.rEGON;
@@ -240,12 +240,12 @@ namespace Midas {
         }
 
         /// <summary>
-        /// Firm and report-number fields are written back from the data onto the form, so they are
-        /// not editable through this path. Only the section III fields at index i take the form's
-        /// values.
+        /// Firm fields are written back from the data onto the form, so they are not editable
+        /// through this path. The report number and the section III fields at index i take the
+        /// form's values.
         /// </summary>
         private void ZUSZmienDaneW_daneRZA(int i) {
-            txtRZA_I_01.Text = daneRZA.nrRaportu;
+            daneRZA.nrRaportu = txtRZA_I_01.Text;
             
             txtRZA_II_01.Text = daneRZA.f.nIP;
             txtRZA_II_02.Text = daneRZA.f.rEGON;
