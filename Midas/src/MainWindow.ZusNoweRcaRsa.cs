@@ -451,12 +451,12 @@ namespace Midas
                     for (int j = 0; j < wszystkieDNI[i].przedzialyChorobowe.Count(); j++)
                     {
                         iiib.IIIB_1.Add(daneRSA.ListaKierowcow[i].nrUbezpieczenia);
-                        // The same benefit code from the dialog goes into both field 2 as text and
-                        // field 5 as a number.
+                        // The benefit code from the dialog goes into field 2, and field 5 takes the
+                        // period's number of days.
                         iiib.IIIB_2.Add(window.txtKodSwiadczenia.Text);
                         iiib.IIIB_3.Add(wszystkieDNI[i].przedzialyChorobowe[j].poczatek);
                         iiib.IIIB_4.Add(wszystkieDNI[i].przedzialyChorobowe[j].koniec);
-                        iiib.IIIB_5.Add(Pomocnicze.ObjectToInt(window.txtKodSwiadczenia.Text));
+                        iiib.IIIB_5.Add(wszystkieDNI[i].przedzialyChorobowe[j].ileDni);
                         iiib.IIIB_6.Add(wszystkieMiesiace[i].listaPaskow[0].podstawaZdrowotne);
                     }
                     // When a driver has no sick periods, the lists are replaced with fresh empty
