@@ -457,7 +457,7 @@ namespace Midas
                         iiib.IIIB_3.Add(wszystkieDNI[i].przedzialyChorobowe[j].poczatek);
                         iiib.IIIB_4.Add(wszystkieDNI[i].przedzialyChorobowe[j].koniec);
                         iiib.IIIB_5.Add(wszystkieDNI[i].przedzialyChorobowe[j].ileDni);
-                        iiib.IIIB_6.Add(wszystkieMiesiace[i].listaPaskow[0].podstawaZdrowotne);
+                        iiib.IIIB_6.Add(wszystkieDNI[i].przedzialyChorobowe[j].doZaplaty);
                     }
                     // When a driver has no sick periods, the lists are replaced with fresh empty
                     // ones.
