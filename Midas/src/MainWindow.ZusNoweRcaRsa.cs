@@ -213,6 +213,7 @@ namespace Midas
                 ZUSWpiszDoOknaDaneRCA(daneRCA,0);
                 // Only from this point do user edits set zmiana.
                 daneRCA.firstLoad = false;
+                daneRCA.firstLoadPracownik = false;
             }
         }
 
