@@ -149,7 +149,7 @@ namespace Midas
                     }
                     else if (daneRCA.ListaKierowcow[i].nrDowodu != "")
                     {
-                        iiia.IIIA_3 = "dowod";
+                        iiia.IIIA_3 = "dowód";
                         iiia.IIIA_4 = daneRCA.ListaKierowcow[i].nrDowodu;
                     }
                     else
@@ -205,7 +205,7 @@ namespace Midas
                 daneRCA.nazwa = "ZUSRCA_" + firma.nazwaSkrocona + "_" + dataDo.ToString("yyyyMMdd") + ".xml";
                 daneRCA.nrRaportu = window.txtNrRaportu.Text;
                 daneRCA.wybrany_indeks = 0;
-                cmbRCA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
+                cmbRCA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowód", "inne" };
                 cmbRCAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRCA.ListaKierowcow.Count; i++)
                     cmbRCAWybraniPracownicy.Items.Add(daneRCA.ListaKierowcow[i].imie + " " + daneRCA.ListaKierowcow[i].nazwisko);
@@ -438,7 +438,7 @@ namespace Midas
                     }
                     else if (daneRSA.ListaKierowcow[i].nrDowodu != "")
                     {
-                        iiia.IIIA_3 = "dowod";
+                        iiia.IIIA_3 = "dowód";
                         iiia.IIIA_4 = daneRSA.ListaKierowcow[i].nrDowodu;
                     }
                     else
@@ -478,7 +478,7 @@ namespace Midas
                 daneRSA.wybrany_indeks = 0;
                 // The sick-period selection starts again at the first period.
                 daneRSA.wybrany_zakres = 0;
-                cmbRSA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
+                cmbRSA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowód", "inne" };
                 cmbRSAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRSA.ListaKierowcow.Count; i++)
                     cmbRSAWybraniPracownicy.Items.Add(daneRSA.ListaKierowcow[i].imie + " " + daneRSA.ListaKierowcow[i].nazwisko);

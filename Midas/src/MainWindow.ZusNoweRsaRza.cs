@@ -177,7 +177,7 @@ namespace Midas {
                         tempIIIA.IIIA_4 = daneRZA.ListaKierowcow[i].nip;
                     }
                     else if (daneRZA.ListaKierowcow[i].nrDowodu != "") {
-                        tempIIIA.IIIA_3 = "dowod";
+                        tempIIIA.IIIA_3 = "dowód";
                         tempIIIA.IIIA_4 = daneRZA.ListaKierowcow[i].nrDowodu;
                     }
                     else {
@@ -198,7 +198,7 @@ namespace Midas {
                 daneRZA.nazwa = "ZUSRZA_" + firma.nazwaSkrocona + "_" + dataDo.ToString("yyyyMMdd") + ".xml";
                 daneRZA.nrRaportu = a.txtNrRaportu.Text;
                 daneRZA.wybrany_indeks = 0;
-                cmbRZA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowod", "inne" };
+                cmbRZA_IIIA_03.ItemsSource = new List<string>() { "pesel", "nip", "dowód", "inne" };
                 cmbRZAWybraniPracownicy.Items.Clear();
                 for (int i = 0; i < daneRZA.ListaKierowcow.Count; i++) {
                     cmbRZAWybraniPracownicy.Items.Add(daneRZA.ListaKierowcow[i].imie + " " + daneRZA.ListaKierowcow[i].nazwisko);
