@@ -888,16 +888,17 @@ namespace Midas
         {
             // Starts (jednostka + 2) * ilosc days back, which is 32 days per month or 9 days per
             // week. Then it moves forward one day at a time until a period starting there ends on
-            // the day before start. The loop ends only if such a day exists. A monthly start on a
-            // day the earlier month lacks, such as the 31st after a 30-day month, has none.
+            // or after the day before start. A monthly start on a day the earlier month lacks, such
+            // as the 31st after a 30-day month, has no period ending the day before; the day before
+            // the one found is then the last start whose period ends before start.
             DateTime dt = start.AddDays(-(jednostka + 2) * ilosc);
             DateTime dt2;
             do
             {
                 dt = dt.AddDays(1);
                 dt2 = KoniecOkresuRozliczeniowego(dt, jednostka, ilosc);
-            } while (dt2.AddDays(1) != start);
-            return dt;
+            } while (dt2.AddDays(1) < start);
+            return dt2.AddDays(1) == start ? dt : dt.AddDays(-1);
         }
 
         /// <summary>
