@@ -313,9 +313,9 @@ namespace Midas
         public static DateTime PoczatekOstatniegoMiesiaca()
         {
             DateTime tmp = System.DateTime.Now;
-            // Subtracts the current day number plus one. On 15 March this gives 27 February, with
-            // the current time of day kept.
-            return tmp.AddDays(-(System.DateTime.Now.Day + 1));
+            // Goes back to the 1st of this month, then one month. On 15 March this gives 1 February,
+            // with the current time of day kept.
+            return tmp.AddDays(-(tmp.Day - 1)).AddMonths(-1);
         }
 
         /// <summary>

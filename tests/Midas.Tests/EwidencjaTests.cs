@@ -123,6 +123,7 @@ namespace Midas.Tests
             Assert.Equal(new DateTime(2023, 12, 1), Pomocnicze.PoczatekPoprzedniegoOkresuRozliczeniowego(new DateTime(2024, 3, 1), 30, 3));
             // A start on the 31st after a 30-day month: the period before starts on 30 April.
             Assert.Equal(new DateTime(2024, 4, 30), Pomocnicze.PoczatekPoprzedniegoOkresuRozliczeniowego(new DateTime(2024, 5, 31), 30, 1));
+            Assert.Equal(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-1), Pomocnicze.PoczatekOstatniegoMiesiaca().Date);
             Assert.Equal(new DateTime(2024, 3, 4), Pomocnicze.ObliczPoczatekOkresu(new DateTime(2024, 3, 17), Kierowca(2, 7, 1)));
 
             // Five-month periods (January-May, June-October), paid monthly: mid-July is the 2nd payment of June's period.
