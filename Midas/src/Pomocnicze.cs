@@ -790,9 +790,10 @@ namespace Midas
             }
             else if (k.danePlacowe.okresRozliczeniowyJednostka == 7)
             {
-                // Steps from the first working day until reaching or passing teraz. dt2 is the end
-                // boundary and dt is moved back to that period's start.
-                while (dt < teraz)
+                // Steps from the first working day until passing teraz, so a period starting on
+                // teraz is its own. dt2 is the end boundary and dt is moved back to that period's
+                // start.
+                while (dt <= teraz)
                 {
                     dt = dt.AddDays(7 * k.danePlacowe.okresRozliczeniowyIlosc);
                 }
@@ -802,7 +803,7 @@ namespace Midas
             }
             else
             {
-                while (dt < teraz)
+                while (dt <= teraz)
                 {
                     dt = dt.AddMonths(k.danePlacowe.okresRozliczeniowyIlosc);
                 }
@@ -811,7 +812,7 @@ namespace Midas
             }
             if (k.danePlacowe.coIleWyplataJednostka == 7)
             {
-                while (dt < teraz)
+                while (dt <= teraz)
                 {
                     dt = dt.AddDays(7 * k.danePlacowe.coIleWyplataIlosc);
                     ile ++;
@@ -819,7 +820,7 @@ namespace Midas
             }
             else
             {
-                while (dt < teraz)
+                while (dt <= teraz)
                 {
                     dt = dt.AddMonths(k.danePlacowe.coIleWyplataIlosc);
                     ile++;

@@ -128,6 +128,8 @@ namespace Midas.Tests
 
             // Five-month periods (January-May, June-October), paid monthly: mid-July is the 2nd payment of June's period.
             Assert.Equal(2, Pomocnicze.KtoryElementOkresu(new DateTime(2024, 7, 15), Kierowca(5, 30, 1)));
+            // The payment from 1 June opens that period, it does not close January's.
+            Assert.Equal(1, Pomocnicze.KtoryElementOkresu(new DateTime(2024, 6, 1), Kierowca(5, 30, 1)));
             // Paid weekly, the payment that closes the June-October period goes back to 1 June.
             Kierowca tyg = Kierowca(5, 30, 1);
             tyg.danePlacowe.coIleWyplataJednostka = 7;
