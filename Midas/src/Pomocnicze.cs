@@ -755,9 +755,9 @@ namespace Midas
                 return dt;
             if (k.danePlacowe.okresRozliczeniowyJednostka == 7)
             {
-                // Example: the 3rd weekly part goes back -2 * 7 + 1 = 13 days. For months it goes
-                // back numerCzastki - 1 whole months.
-                dt = dt.AddDays(-(numerCzastki - 1) * 7 + 1);
+                // Example: the 3rd part of weekly payouts goes back 2 payouts, 14 days. For months
+                // it goes back numerCzastki - 1 whole months.
+                dt = dt.AddDays(-(numerCzastki - 1) * 7 * k.danePlacowe.coIleWyplataIlosc);
             }
             else
             {

@@ -134,6 +134,10 @@ namespace Midas.Tests
             Kierowca tyg = Kierowca(5, 30, 1);
             tyg.danePlacowe.coIleWyplataJednostka = 7;
             Assert.Equal(new DateTime(2024, 6, 1), Pomocnicze.ObliczPoczatekOkresuRozliczeniowego(new DateTime(2024, 10, 28), tyg));
+            // Four-week periods paid weekly: the 3rd week's payment belongs to the period from 1 January.
+            Kierowca tyg4 = Kierowca(4, 7, 1);
+            tyg4.danePlacowe.coIleWyplataJednostka = 7;
+            Assert.Equal(new DateTime(2024, 1, 1), Pomocnicze.StartOkresuRozliczenowego(new DateTime(2024, 1, 15), new DateTime(2024, 1, 21), tyg4));
         }
 
         [Fact]
