@@ -74,10 +74,10 @@ namespace Midas
                     wymaganyWiek = 55;
 
                 // At exactly the required age, the exemption starts only after the birth month has
-                // ended. Above it, the driver is always exempt. Example: for someone born
-                // 1960-05-20 with the limit at 60, the result is false on 2020-05-25 and true on
-                // 2020-06-01.
-                if ((wiek == wymaganyWiek && data.Month > dataUrodzenia.Month) || wiek > wymaganyWiek)
+                // ended, and holds on into the next calendar year. Above it, the driver is always
+                // exempt. Example: for someone born 1960-05-20 with the limit at 60, the result is
+                // false on 2020-05-25 and true on 2020-06-01 and on 2021-02-28.
+                if ((wiek == wymaganyWiek && (data.Month > dataUrodzenia.Month || data.Year > dataUrodzenia.Year + wymaganyWiek)) || wiek > wymaganyWiek)
                     return true;
             }
 
