@@ -46,12 +46,12 @@ namespace Midas
                 ci.DateTimeFormat.FullDateTimePattern = "yyyy-MM-dd hh:mm:ss";
 
                 // PESEL digits 0-1 give the year, always taken as 19xx, 2-3 the month and 4-5 the
-                // day. Only months 1-12 and days 1-30 pass the check; anything else falls back to
+                // day. Only months 1-12 and days 1-31 pass the check; anything else falls back to
                 // 1990-01-01.
                 DateTime dataUrodzenia;
 
                 //Obliczenie daty urodzenia
-                if (ObjectToInt(pesel[2] + "" + pesel[3]) < 13 && ObjectToInt(pesel[4] + "" + pesel[5]) < 31 &&
+                if (ObjectToInt(pesel[2] + "" + pesel[3]) < 13 && ObjectToInt(pesel[4] + "" + pesel[5]) < 32 &&
                     ObjectToInt(pesel[2] + "" + pesel[3]) > 0 && ObjectToInt(pesel[4] + "" + pesel[5]) > 0)
                     dataUrodzenia = DateTime.Parse("19" + pesel[0] + pesel[1] + "-" + pesel[2] + pesel[3] + "-" + pesel[4] + pesel[5], ci);
                 else dataUrodzenia = DateTime.Parse("1990-01-01", ci);
