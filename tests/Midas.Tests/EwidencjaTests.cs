@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
 using Xunit;
 
 namespace Midas.Tests
@@ -31,10 +33,11 @@ namespace Midas.Tests
                 Comms.ZapiszNieobecnosc(new Nieobecnosc { typ = TypNieobecnosci.urlopWypoczynkowy, start = new DateTime(2024, 5, 6), stop = new DateTime(2024, 5, 7) }, id, b.Baza, false);
                 k.listaNieobecnosci = Comms.WczytajNieobecnosci(id, b.Baza, BazaTestowa.Pl);
                 // Read as the main window reads them (en-GB) on a machine whose date format puts the month first.
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                var wczytane = Comms.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB"));
-                wczytane.AddRange(Pomocnicze.WczytajNieobecnosci(id, b.Baza, new System.Globalization.CultureInfo("en-GB")));
-                System.Threading.Thread.CurrentThread.CurrentCulture = BazaTestowa.Pl;
+                var gb = new CultureInfo("en-GB");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                var wczytane = Comms.WczytajNieobecnosci(id, b.Baza, gb);
+                wczytane.AddRange(Pomocnicze.WczytajNieobecnosci(id, b.Baza, gb));
+                Thread.CurrentThread.CurrentCulture = BazaTestowa.Pl;
                 Assert.All(wczytane, n => Assert.Equal(new DateTime(2024, 5, 7), n.stop));
                 Assert.Equal(2, wczytane.Count);
 

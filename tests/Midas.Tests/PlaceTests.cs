@@ -79,6 +79,7 @@ namespace Midas.Tests
             Assert.Equal(4.91, p.FGSPPl, 2);
             // A man who turned 60 in May 2020 stays free of FP and FGŚP in 2021.
             Assert.True(Pomocnicze.ZwolnionyZFPFGSP(new Kierowca { imie = "Jan", pesel = "60052012345" }, new DateTime(2021, 3, 31)));
+            // A PESEL birth day of 31 is read as it stands.
             Assert.True(Pomocnicze.ZwolnionyZFPFGSP(new Kierowca { imie = "Jan", pesel = "55013112345" }, new DateTime(2021, 3, 31)));
 
             // 30 minutes of French 25 % overtime, as the foreign-work window's confirm sets them
